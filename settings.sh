@@ -1,0 +1,52 @@
+#!/usr/bin/env bash
+# Writes the settings that the programs read from the registry (Mono keeps it in files):
+# HKLM\Software\QuariTo\Policy Patrol\5 pointing into data/ of this checkout, and the console's
+# computer list (HKCU ...\5\Computers\<this machine>). Every start command runs it first.
+# PP_DATA may name another data folder (the tests use their own).
+set -e
+root=$(cd "$(dirname "$0")" && pwd)
+data=${PP_DATA:-$root/data}
+bin=$root/build/bin
+mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr}
+
+hklm=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/5
+hkcu=$HOME/.mono/registry/CurrentUser/software/quarito/policy\ patrol/5/computers/$(hostname | tr 'A-Z' 'a-z')
+
+# value NAME TYPE VALUE: one <value> element of Mono's values.xml
+value() { printf '<value name="%s"\ntype="%s">%s</value>\n' "$1" "$2" "$3"; }
+
+mkdir -p "$hklm" "$hkcu"
+{
+	echo '<values>'
+	value DataPath string "$data/db"
+	value ProgramPath string "$bin"
+	value ComponentPath string "$bin"
+	value ASComponentPath string "$bin"
+	value ToolsPath string "$bin"
+	value LogPath string "$data/logs"
+	value TempPath string "$data/temp"
+	value PickupPath string "$data/pickup"
+	value XsltPath string "$data/xslt"
+	value HelpPath string "$data/help"
+	value ReportPath string "$data/reports"
+	value MailBackupPath string "$data/mailbackup"
+	value StationeryPath string "$data/stationery"
+	value GreylistPath string "$data/greylist"
+	value LicensePath string "$data/licenses"
+	value CRPath string "$data/cr"
+	value LocalMonitorPort int 8010
+	value ProcessorInstalled string 1
+	value UpdaterInstalled string 1
+	echo '</values>'
+} > "$hklm/values.xml"
+{
+	echo '<values>'
+	value Desc string "This computer"
+	value IP string 127.0.0.1
+	value Port int 23165
+	value RemotePort int 8010
+	value IsLocal int 1
+	value AutoConnect int 1
+	echo '</values>'
+} > "$hkcu/values.xml"
+echo "settings written: data in $data"
