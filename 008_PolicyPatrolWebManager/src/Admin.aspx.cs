@@ -177,7 +177,7 @@ namespace PolicyPatrolWebManager
 				// matching the default branch of the sort switch in Page_Load.
 				if(ViewState["SortType"] == null)
 				{
-					return PPE_MonitoringCacheSortTypeEnum.Date;
+					return PPE_MonitoringCacheSortTypeEnum.DateProcessed;
 				}
 
 				return (PPE_MonitoringCacheSortTypeEnum)ViewState["SortType"];
@@ -600,7 +600,7 @@ namespace PolicyPatrolWebManager
 				switch (Request.Form["hidCurrentSortColumn"])
 				{
 					case "Date":
-						this.SortType = PPE_MonitoringCacheSortTypeEnum.Date;
+						this.SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
 						// This assumes hidCurrentSortOrder is posted whenever a sort column is
 						// posted. A missing order would throw here.
 						this.SortDirection = Request.Form["hidCurrentSortOrder"].Equals("default") ? PPE_MonitoringCacheSortDirectionEnum.Descending : PPE_MonitoringCacheSortDirectionEnum.Ascending;
@@ -611,7 +611,7 @@ namespace PolicyPatrolWebManager
 						break;
 					case "Recipient":
 					case "Recipients":
-						this.SortType = PPE_MonitoringCacheSortTypeEnum.Recipients;
+						this.SortType = PPE_MonitoringCacheSortTypeEnum.Recipient;
 						this.SortDirection = Request.Form["hidCurrentSortOrder"].Equals("default") ? PPE_MonitoringCacheSortDirectionEnum.Ascending : PPE_MonitoringCacheSortDirectionEnum.Descending;
 						break;
 					case "Subject":
@@ -623,7 +623,7 @@ namespace PolicyPatrolWebManager
 						this.SortDirection = Request.Form["hidCurrentSortOrder"].Equals("default") ? PPE_MonitoringCacheSortDirectionEnum.Ascending : PPE_MonitoringCacheSortDirectionEnum.Descending;
 						break;
 					default:
-						SortType = PPE_MonitoringCacheSortTypeEnum.Date;
+						SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
 						this.SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
 						break;
 				}

@@ -84,7 +84,7 @@ namespace PolicyPatrolWebManager
 					// An unset sort means by date; together with the Descending default below,
 					// newest events come first.
 					if (ViewState["SortType"] == null)
-						return PPE_MonitoringCacheEventSortTypeEnum.ByDate;
+						return PPE_MonitoringCacheEventSortTypeEnum.Date;
 
 					return (PPE_MonitoringCacheEventSortTypeEnum)ViewState["SortType"];
 				}
@@ -263,28 +263,28 @@ namespace PolicyPatrolWebManager
 				switch (Request.Form["hidCurrentSortColumn"])
 				{
 					case "Date":
-						SortType = PPE_MonitoringCacheEventSortTypeEnum.ByDate;
+						SortType = PPE_MonitoringCacheEventSortTypeEnum.Date;
 						if (Request.Form["hidCurrentSortOrder"].Equals("default"))
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
 						else
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;											  
 						break;
 					case "Message":
-						SortType = PPE_MonitoringCacheEventSortTypeEnum.ByEvent;
+						SortType = PPE_MonitoringCacheEventSortTypeEnum.Message;
 						if (Request.Form["hidCurrentSortOrder"].Equals("default"))
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
 						else
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;					 
 						break;
 					case "Type":
-						SortType = PPE_MonitoringCacheEventSortTypeEnum.ByEventType;
+						SortType = PPE_MonitoringCacheEventSortTypeEnum.Component;
 						if (Request.Form["hidCurrentSortOrder"].Equals("default"))
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
 						else
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;					 
 						break;
 					default:
-						SortType = PPE_MonitoringCacheEventSortTypeEnum.ByDate;
+						SortType = PPE_MonitoringCacheEventSortTypeEnum.Date;
 						SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
 						break;
 				}

@@ -96,7 +96,7 @@ namespace PolicyPatrolWebManager {
         private PPE_MonitoringCacheSortTypeEnum SortType {
             get {
                 if (ViewState["SortType"] == null)
-                    return PPE_MonitoringCacheSortTypeEnum.Date;
+                    return PPE_MonitoringCacheSortTypeEnum.DateProcessed;
                 else
                     return (PPE_MonitoringCacheSortTypeEnum)ViewState["SortType"];
             }
@@ -290,14 +290,14 @@ namespace PolicyPatrolWebManager {
                 if (null != Request.Form["hidCurrentSortColumn"]) {
                     switch (Request.Form["hidCurrentSortColumn"]) {
                         case "IPAddress":
-                            SortType = PPE_MonitoringCacheSortTypeEnum.IP;
+                            SortType = PPE_MonitoringCacheSortTypeEnum.IPAddress;
                             if (Request.Form["hidCurrentSortOrder"].Equals("default"))
                                 SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
                             else
                                 SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
                             break;                        
                         case "Date":
-                            SortType = PPE_MonitoringCacheSortTypeEnum.Date;
+                            SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
                             if (Request.Form["hidCurrentSortOrder"].Equals("default"))
                                 SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
                             else
@@ -327,7 +327,7 @@ namespace PolicyPatrolWebManager {
                                 SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
                             break;
                         case "Action":
-                            SortType = PPE_MonitoringCacheSortTypeEnum.Result;
+                            SortType = PPE_MonitoringCacheSortTypeEnum.Action;
                             if (Request.Form["hidCurrentSortOrder"].Equals("default"))
                                 SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
                             else
@@ -335,12 +335,12 @@ namespace PolicyPatrolWebManager {
                             break;
                         // Unknown column names fall back to the page default of Date, Descending.
                         default:
-                            SortType = PPE_MonitoringCacheSortTypeEnum.Date;
+                            SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
                             SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
                             break;
                     }
                 } else {
-                    SortType = PPE_MonitoringCacheSortTypeEnum.Date;
+                    SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
                     SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
                 }
                 #endregion

@@ -171,7 +171,7 @@ namespace PolicyPatrolWebManager
 			get
 			{
 				if (ViewState["SortType"] == null)
-					return PPE_MonitoringCacheSortTypeEnum.ByDate;
+					return PPE_MonitoringCacheSortTypeEnum.DateProcessed;
 				else
 					return (PPE_MonitoringCacheSortTypeEnum)ViewState["SortType"];
 			}
@@ -637,7 +637,7 @@ namespace PolicyPatrolWebManager
 					switch (Request.Form["hidCurrentSortColumn"])
 					{
 						case "Date":
-							SortType = PPE_MonitoringCacheSortTypeEnum.ByDate;
+							SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
 							
 							// "default" means each column's natural direction: descending for
 							// date, ascending for the text columns. Any other value reverses it.
@@ -648,7 +648,7 @@ namespace PolicyPatrolWebManager
 							break;
 						
 						case "Sender":
-							SortType = PPE_MonitoringCacheSortTypeEnum.BySender;
+							SortType = PPE_MonitoringCacheSortTypeEnum.Sender;
 							
 							if (Request.Form["hidCurrentSortOrder"].Equals("default")) //default asc
 								SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
@@ -657,7 +657,7 @@ namespace PolicyPatrolWebManager
 							break;
 						
 						case "Subject":
-							SortType = PPE_MonitoringCacheSortTypeEnum.BySubject;
+							SortType = PPE_MonitoringCacheSortTypeEnum.Subject;
 							
 							if (Request.Form["hidCurrentSortOrder"].Equals("default")) //default asc
 								SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
@@ -666,7 +666,7 @@ namespace PolicyPatrolWebManager
 							break;
 						
 						case "Folder":
-							SortType = PPE_MonitoringCacheSortTypeEnum.ByFolder;
+							SortType = PPE_MonitoringCacheSortTypeEnum.Folder;
 							
 							if (Request.Form["hidCurrentSortOrder"].Equals("default")) //default asc
 								SortDirection = PPE_MonitoringCacheSortDirectionEnum.Ascending;
@@ -675,7 +675,7 @@ namespace PolicyPatrolWebManager
 							break;
 
 						default :
-							SortType = PPE_MonitoringCacheSortTypeEnum.ByDate;
+							SortType = PPE_MonitoringCacheSortTypeEnum.DateProcessed;
 							SortDirection = PPE_MonitoringCacheSortDirectionEnum.Descending;
 							break;
 					}

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 
-using QuariTo.PolicyPatrol.Email.Administration.Remoting.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.AdminData;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Remoting

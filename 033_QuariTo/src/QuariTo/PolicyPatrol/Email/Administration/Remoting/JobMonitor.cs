@@ -385,7 +385,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 												monitorObj = userList.Add(
 													fld_user_email.str(),
 													fld_user_name.str(),
-													PPE_MonitoringCacheUserTypeEnum.Recipient);
+													PPE_MonitoringCacheUserTypeEnum.Unspecified);
 
 												if(tbl_proxy_users.seek(fld_user_id.getInt()) == 0)
 												{
@@ -430,7 +430,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 																PPE_MonitoringCacheUser monitorObj = userList.Add(
 																	fld_user_email.str(),
 																	fld_user_name.str(),
-																	PPE_MonitoringCacheUserTypeEnum.Recipient);
+																	PPE_MonitoringCacheUserTypeEnum.Unspecified);
 
 																if(tbl_proxy_users.seek(fld_user_id.getInt()) == 0)
 																{
@@ -929,7 +929,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 														PPE_MonitoringCacheUser monitorObj = userList.Add(
 															fld_user_email.str(),
 															fld_user_name.str(),
-															PPE_MonitoringCacheUserTypeEnum.Recipient);
+															PPE_MonitoringCacheUserTypeEnum.Unspecified);
 
 														if(table_proxy_users.seek(fld_user_id.getInt()) == 0)
 														{

@@ -29,7 +29,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 				// The any-user search object makes the count cover messages for every user across
 				// all root folders and their subfolders.
-				SearchUserObject = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUserObject = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				foreach (PPE_MonitoringCacheFolder folder in Monitor.MonitoringCacheFolders)
 					this.GetMessageCountRecursive(folder, SearchUserObject, ref iCount);
 
@@ -82,7 +82,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			{
 
 				folder = Monitor.MonitoringCacheFolders.GetByID(FolderID, true);
-				SearchUserObject = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUserObject = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				// FolderID must name an existing folder. Unlike the GetMessages overloads, this
 				// method has no not-found branch.
 				iCount = folder.GetMessageCount(SearchUserObject);
@@ -126,7 +126,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		public override PPE_MonitoringCacheGroupedMessages GetMessages()
 		{
 			// Messages default to date processed, descending.
-			return GetMessages(PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return GetMessages(PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages GetMessages(PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -147,7 +147,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					return null;
 				}
 
-				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				foreach (PPE_MonitoringCacheFolder folder in Monitor.MonitoringCacheFolders)
 					this.GetMessagesRecursive(folder, SearchUser, SortColumn, SortDirection, MessageList);
 
@@ -169,7 +169,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			// Same paging as the sorted overload, using the default processed-date descending
 			// order.
-			return this.GetMessages(Start, Count, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(Start, Count, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int Start, int Count, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -191,7 +191,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					return null;
 				}
 
-				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				foreach (PPE_MonitoringCacheFolder folder in Monitor.MonitoringCacheFolders)
 					this.GetMessagesRecursive(folder, SearchUser, SortColumn, SortDirection, MessageList);
 				
@@ -230,12 +230,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			// Start 0 and Count Int32.MaxValue switch paging off, since no list can be longer than
 			// that.
-			return GetMessages (UserList, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return GetMessages (UserList, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(PPE_MonitoringCacheUsers UserList, int Start, int Count)
 		{
-			return GetMessages (UserList, Start, Count, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return GetMessages (UserList, Start, Count, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(string[] UserList, int Start, int Count, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -247,7 +247,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			// array throws on enumeration before any lock is taken, and the exception is not
 			// logged.
 			foreach (string user in UserList)
-				Users.Add(user, "", PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_User);
+				Users.Add(user, "", PPE_MonitoringCacheUserTypeEnum.Unspecified);
 
 			return GetMessages(Users, Start, Count, SortColumn, SortDirection);
 		}
@@ -297,12 +297,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID)
 		{
 			// Count Int32.MaxValue means the whole folder is returned, with no paging.
-			return this.GetMessages(FolderID, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(FolderID, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, int Start, int Count)
 		{
-			return this.GetMessages(FolderID, Start, Count, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(FolderID, Start, Count, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, int Start, int Count, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -324,7 +324,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					return null;
 				}
 
-				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				SearchFolder = Monitor.MonitoringCacheFolders.GetByID(FolderID, true);
 				if (SearchFolder != null)
 				{
@@ -366,12 +366,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		public override PPE_MonitoringCacheGroupedMessages GetMessages(string CurrentUserEmailAddress)
 		{
 			// Count Int32.MaxValue means every message for the user is returned, with no paging.
-			return this.GetMessages(CurrentUserEmailAddress, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(CurrentUserEmailAddress, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages GetMessages(string CurrentUserEmailAddress, int Start, int Count)
 		{
-			return this.GetMessages(CurrentUserEmailAddress, Start, Count, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(CurrentUserEmailAddress, Start, Count, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(string CurrentUserEmailAddress, int Start, int Count, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -423,12 +423,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, string CurrentUserEmailAddress)
 		{
 			// Count Int32.MaxValue means every message for the user in that folder is returned.
-			return this.GetMessages(FolderID, CurrentUserEmailAddress, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(FolderID, CurrentUserEmailAddress, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, string CurrentUserEmailAddress, int Start, int Count)
 		{
-			return this.GetMessages(FolderID, CurrentUserEmailAddress, Start, Count, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(FolderID, CurrentUserEmailAddress, Start, Count, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, string CurrentUserEmailAddress, int Start, int Count, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -487,12 +487,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			// Count Int32.MaxValue means every message in that folder for the listed users is
 			// returned.
-			return this.GetMessages(FolderID, userList, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(FolderID, userList, 0, Int32.MaxValue, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, PPE_MonitoringCacheUsers userList, int Start, int Count)
 		{
-			return this.GetMessages(FolderID, userList, Start, Count, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return this.GetMessages(FolderID, userList, Start, Count, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
         public override PPE_MonitoringCacheGroupedMessages GetMessages(int FolderID, PPE_MonitoringCacheUsers userList, int Start, int Count, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -550,7 +550,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(string FindFreeText, int MaxEntries)
 		{
-			return this.FindMessagesFreeText(FindFreeText, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return this.FindMessagesFreeText(FindFreeText, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(string FindFreeText, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -569,7 +569,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					LogUtils.LogToFile(PP_LogTypeEnum.Error, "FindMessagesFreeText: Folder structure not initalized"); 
 					return null;
 				}
-				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				foreach (PPE_MonitoringCacheFolder folder in Monitor.MonitoringCacheFolders)
 					this.FindMessagesRecursive(folder, SearchUser, FindFreeText, SortColumn, SortDirection, MaxEntries, MessageList);
 
@@ -589,7 +589,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(string FindFreeText, string CurrentUserEmailAddress, int MaxEntries)
 		{
-			return this.FindMessagesFreeText(FindFreeText, CurrentUserEmailAddress, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return this.FindMessagesFreeText(FindFreeText, CurrentUserEmailAddress, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(string FindFreeText, string CurrentUserEmailAddress, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -612,7 +612,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 				// This overload gives the user type explicitly. The folder-level free-text
 				// overloads build the search user from the address alone.
-				SearchUser = new PPE_MonitoringCacheUser(CurrentUserEmailAddress, PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_User);
+				SearchUser = new PPE_MonitoringCacheUser(CurrentUserEmailAddress, PPE_MonitoringCacheUserTypeEnum.Unspecified);
 				foreach (PPE_MonitoringCacheFolder folder in Monitor.MonitoringCacheFolders)
 				{
 					this.FindMessagesRecursive(folder, SearchUser, FindFreeText, SortColumn, SortDirection, MaxEntries, MessageList);
@@ -640,7 +640,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(int FolderID, bool SearchRecursive, string FindFreeText, int MaxEntries)
 		{
-			return this.FindMessagesFreeText(FolderID, SearchRecursive, FindFreeText, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return this.FindMessagesFreeText(FolderID, SearchRecursive, FindFreeText, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(int FolderID, bool SearchRecursive, string FindFreeText, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -663,7 +663,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					return null;
 				}
 
-				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				SearchFolder = Monitor.MonitoringCacheFolders.GetByID(FolderID, true);
 				if (SearchFolder != null)
 				{
@@ -702,7 +702,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(int FolderID, bool SearchRecursive, string CurrentUserEmailAddress, string FindFreeText, int MaxEntries)
 		{
-			return this.FindMessagesFreeText(FolderID, SearchRecursive, CurrentUserEmailAddress, FindFreeText, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return this.FindMessagesFreeText(FolderID, SearchRecursive, CurrentUserEmailAddress, FindFreeText, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesFreeText(int FolderID, bool SearchRecursive, string CurrentUserEmailAddress, string FindFreeText, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -760,7 +760,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesAdvanced(bool SearchDateSent, DateTime DateSentFrom, DateTime DateSentTo, bool SearchDateProcessed, DateTime DateProcessedFrom, DateTime DateProcessedTo, bool SearchSize, int SizeFromKB, int SizeToKB, string SenderEmail, string RecipientEmail, string From, string To, string Cc, string Subject, string AttachmentName, string RuleTriggered, int MaxEntries)
 		{
-			return FindMessagesAdvanced(SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return FindMessagesAdvanced(SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesAdvanced(bool SearchDateSent, DateTime DateSentFrom, DateTime DateSentTo, bool SearchDateProcessed, DateTime DateProcessedFrom, DateTime DateProcessedTo, bool SearchSize, int SizeFromKB, int SizeToKB, string SenderEmail, string RecipientEmail, string From, string To, string Cc, string Subject, string AttachmentName, string RuleTriggered, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -791,7 +791,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				// An empty address selects the any-user search, which is how the overloads without
 				// an address reach this method. Any other address limits results to that user. The
 				// address must not be null, since its Length is read.
-				SearchUser = CurrentEmailAddress.Length > 0 ? new PPE_MonitoringCacheUser(CurrentEmailAddress) : new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = CurrentEmailAddress.Length > 0 ? new PPE_MonitoringCacheUser(CurrentEmailAddress) : new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				foreach (PPE_MonitoringCacheFolder folder in Monitor.MonitoringCacheFolders)
 				{
 					this.FindMessagesAdvancedRecursive(folder, SearchUser, SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, SortColumn, SortDirection, MaxEntries, MessageList);
@@ -816,7 +816,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesAdvanced(int FolderID, bool SearchRecursive, bool SearchDateSent, DateTime DateSentFrom, DateTime DateSentTo, bool SearchDateProcessed, DateTime DateProcessedFrom, DateTime DateProcessedTo, bool SearchSize, int SizeFromKB, int SizeToKB, string SenderEmail, string RecipientEmail, string From, string To, string Cc, string Subject, string AttachmentName, string RuleTriggered, int MaxEntries)
 		{
-			return FindMessagesAdvanced(FolderID, SearchRecursive, SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return FindMessagesAdvanced(FolderID, SearchRecursive, SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesAdvanced(int FolderID, bool SearchRecursive, bool SearchDateSent, DateTime DateSentFrom, DateTime DateSentTo, bool SearchDateProcessed, DateTime DateProcessedFrom, DateTime DateProcessedTo, bool SearchSize, int SizeFromKB, int SizeToKB, string SenderEmail, string RecipientEmail, string From, string To, string Cc, string Subject, string AttachmentName, string RuleTriggered, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -838,7 +838,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					return null;
 				}
 
-				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.PPE_MonUserType_Any);
+				SearchUser = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
 				SearchFolder = Monitor.MonitoringCacheFolders.GetByID(FolderID, true);
 				if (SearchFolder != null)
 				{
@@ -877,7 +877,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesAdvanced(int FolderID, bool SearchRecursive, string CurrentEmailAddress, bool SearchDateSent, DateTime DateSentFrom, DateTime DateSentTo, bool SearchDateProcessed, DateTime DateProcessedFrom, DateTime DateProcessedTo, bool SearchSize, int SizeFromKB, int SizeToKB, string SenderEmail, string RecipientEmail, string From, string To, string Cc, string Subject, string AttachmentName, string RuleTriggered, int MaxEntries)
 		{
-			return FindMessagesAdvanced(FolderID, SearchRecursive, CurrentEmailAddress, SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_DateProcessed, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc, MaxEntries);
+			return FindMessagesAdvanced(FolderID, SearchRecursive, CurrentEmailAddress, SearchDateSent, DateSentFrom, DateSentTo, SearchDateProcessed, DateProcessedFrom, DateProcessedTo, SearchSize, SizeFromKB, SizeToKB, SenderEmail, RecipientEmail, From, To, Cc, Subject, AttachmentName, RuleTriggered, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending, MaxEntries);
 		}
 
 		public override PPE_MonitoringCacheGroupedMessages FindMessagesAdvanced(int FolderID, bool SearchRecursive, string CurrentEmailAddress, bool SearchDateSent, DateTime DateSentFrom, DateTime DateSentTo, bool SearchDateProcessed, DateTime DateProcessedFrom, DateTime DateProcessedTo, bool SearchSize, int SizeFromKB, int SizeToKB, string SenderEmail, string RecipientEmail, string From, string To, string Cc, string Subject, string AttachmentName, string RuleTriggered, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection, int MaxEntries)
@@ -943,7 +943,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		public override PPE_MonitoringCacheHistoryMessages GetHistoryMessages(int nMaxEntries)
 		{
 			// History and event listings default to the Date column, descending.
-			return GetHistoryMessages(nMaxEntries, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_Date, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return GetHistoryMessages(nMaxEntries, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheHistoryMessages GetHistoryMessages(int nMaxEntries, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -988,7 +988,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheHistoryMessages FindHistoryMessages(int nMaxEntries, bool SearchDate, DateTime DateFrom, DateTime DateTo, string SenderEmail, string RecipientEmail, string Subject, string ActionDescription)
 		{
-			return FindHistoryMessages(nMaxEntries, SearchDate, DateFrom, DateTo, SenderEmail, RecipientEmail, Subject, ActionDescription, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_Date, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return FindHistoryMessages(nMaxEntries, SearchDate, DateFrom, DateTo, SenderEmail, RecipientEmail, Subject, ActionDescription, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheHistoryMessages FindHistoryMessages(int nMaxEntries, bool SearchDate, DateTime DateFrom, DateTime DateTo, string SenderEmail, string RecipientEmail, string Subject, string ActionDescription, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -1032,7 +1032,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheHistoryMessages FindHistoryMessagesFreeText(string FindFreeText)
 		{
-			return FindHistoryMessagesFreeText(FindFreeText, PPE_MonitoringCacheSortTypeEnum.PPE_MonSortType_Date, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return FindHistoryMessagesFreeText(FindFreeText, PPE_MonitoringCacheSortTypeEnum.DateProcessed, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheHistoryMessages FindHistoryMessagesFreeText(string FindFreeText, PPE_MonitoringCacheSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -1083,7 +1083,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheEvents GetEvents(int nMaxEntries)
 		{
-			return GetEvents(nMaxEntries, PPE_MonitoringCacheEventSortTypeEnum.PPE_MonitoringCacheEventSortTypeEnum_Date, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return GetEvents(nMaxEntries, PPE_MonitoringCacheEventSortTypeEnum.Date, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheEvents GetEvents(int Start, int Count, PPE_MonitoringCacheEventSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -1129,7 +1129,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheEvents FindEvents(int nMaxEntries, bool SearchDate, DateTime DateFrom, DateTime DateTo, string ComponentDescription, string EventMessage)
 		{
-			return FindEvents(nMaxEntries, SearchDate, DateFrom, DateTo, ComponentDescription, EventMessage, PPE_MonitoringCacheEventSortTypeEnum.PPE_MonitoringCacheEventSortTypeEnum_Date, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return FindEvents(nMaxEntries, SearchDate, DateFrom, DateTo, ComponentDescription, EventMessage, PPE_MonitoringCacheEventSortTypeEnum.Date, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheEvents FindEvents(int nMaxEntries, bool SearchDate, DateTime DateFrom, DateTime DateTo, string ComponentDescription, string EventMessage, PPE_MonitoringCacheEventSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
@@ -1147,7 +1147,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 		public override PPE_MonitoringCacheEvents FindEventsFreeText(string FindFreeText)
 		{
-			return FindEventsFreeText(FindFreeText, PPE_MonitoringCacheEventSortTypeEnum.PPE_MonitoringCacheEventSortTypeEnum_Date, PPE_MonitoringCacheSortDirectionEnum.PPE_MonSortDirection_Desc);
+			return FindEventsFreeText(FindFreeText, PPE_MonitoringCacheEventSortTypeEnum.Date, PPE_MonitoringCacheSortDirectionEnum.Descending);
 		}
 
 		public override PPE_MonitoringCacheEvents FindEventsFreeText(string FindFreeText, PPE_MonitoringCacheEventSortTypeEnum SortColumn, PPE_MonitoringCacheSortDirectionEnum SortDirection)
