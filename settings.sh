@@ -7,7 +7,7 @@ set -e
 root=$(cd "$(dirname "$0")" && pwd)
 data=${PP_DATA:-$root/data}
 bin=$root/build/bin
-mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr}
+mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,pending,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr}
 
 hklm=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/5
 hkcu=$HOME/.mono/registry/CurrentUser/software/quarito/policy\ patrol/5/computers/$(hostname | tr 'A-Z' 'a-z')
@@ -26,6 +26,8 @@ mkdir -p "$hklm" "$hkcu"
 	value LogPath string "$data/logs"
 	value TempPath string "$data/temp"
 	value PickupPath string "$data/pickup"
+	value PendingPath string "$data/pending"
+	value AuditLogPath string "$data/logs"
 	value XsltPath string "$data/xslt"
 	value HelpPath string "$data/help"
 	value ReportPath string "$data/reports"
