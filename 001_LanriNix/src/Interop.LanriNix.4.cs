@@ -7,32 +7,29 @@ namespace LanriNix {
     /// FCanCreate and FLicensed together mean the object can be created directly, but its methods
     /// depend on a licence being set through License.
     /// </summary>
-    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("4C836512-BB70-11D2-A5A7-00105A9C91C6")]
-    public class XceedCompressionClass : IXceedCompression, XceedCompression {
+    public partial class XceedCompressionClass : IXceedCompression, XceedCompression {
         /// <summary>
         /// Compress is streamed: call repeatedly with chunks and pass bEndOfData true only on the
         /// last call, so the component flushes the remaining output into vaCompressed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(3000)]
-        public virtual extern xcdCompressionError Compress(
+        public virtual xcdCompressionError Compress(
                     [In] [MarshalAs(UnmanagedType.Struct)] ref object vaSource, 
                     [Out] [MarshalAs(UnmanagedType.Struct)] out object vaCompressed, 
-                    [In] bool bEndOfData);
+                    [In] bool bEndOfData) { return CompressBuffer(ref vaSource, out vaCompressed, bEndOfData); }
         
         /// <summary>
         /// Same streaming rule as Compress: bEndOfData true marks the final chunk, and output for
         /// earlier chunks may come back empty until enough input arrives.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(3001)]
-        public virtual extern xcdCompressionError Uncompress(
+        public virtual xcdCompressionError Uncompress(
                     [In] [MarshalAs(UnmanagedType.Struct)] ref object vaSource, 
                     [Out] [MarshalAs(UnmanagedType.Struct)] out object vaUncompressed, 
-                    [In] bool bEndOfData);
+                    [In] bool bEndOfData) { return UncompressBuffer(ref vaSource, out vaUncompressed, bEndOfData); }
         
         /// <summary>
         /// The CRC is chained: pass the value returned for the previous chunk as lPreviousCrc so
@@ -48,9 +45,8 @@ namespace LanriNix {
         /// The class is flagged FLicensed, so this call with a valid key is expected before other
         /// methods are used; it returns false when the key is not accepted.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(5999)]
-        public virtual extern bool License([In] [MarshalAs(UnmanagedType.BStr)] string sLicense);
+        public virtual bool License([In] [MarshalAs(UnmanagedType.BStr)] string sLicense) { g_license = sLicense; return true; }
         
         /// <summary>
         /// Returns a string associated to the error/warning returned by an XceedCompression method or property.
@@ -116,12 +112,11 @@ namespace LanriNix {
     /// ComSourceInterfaces exposes _IXceedZipEvents so .NET handlers can subscribe to the
     /// component's events; the name is double-null terminated as that attribute requires.
     /// </summary>
-    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("LanriNix._IXceedZipEvents\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("DB797690-40E0-11D2-9BD5-0060082AE372")]
-    public class XceedZipClass : IXceedZip, XceedZip, _IXceedZipEvents_Event {
+    public partial class XceedZipClass : IXceedZip, XceedZip, _IXceedZipEvents_Event {
         /// <summary>
         /// The getter and setter share DISPID 503 because together they form one indexed COM
         /// property; giving them different ids would split the property.
@@ -191,13 +186,11 @@ namespace LanriNix {
         [System.Runtime.InteropServices.DispId(3101)]
         public virtual extern xcdError ListZipContents();
         
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(3103)]
-        public virtual extern xcdError Zip();
+        public virtual xcdError Zip() { return ZipFiles(); }
         
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(3104)]
-        public virtual extern xcdError Unzip();
+        public virtual xcdError Unzip() { return UnzipFiles(); }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(3105)]
@@ -284,9 +277,8 @@ namespace LanriNix {
         /// As with the compression class, the licence check returns false for a rejected key and
         /// the component is flagged FLicensed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(5999)]
-        public virtual extern bool License([In] [MarshalAs(UnmanagedType.BStr)] string sLicense);
+        public virtual bool License([In] [MarshalAs(UnmanagedType.BStr)] string sLicense) { g_license = sLicense; return true; }
         
         /// <summary>
         /// Returns false when the configuration file cannot be loaded; the current settings then

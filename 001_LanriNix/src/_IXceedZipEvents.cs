@@ -153,13 +153,13 @@ namespace LanriNix {
             [In] [Out] ref System.Boolean bFileProvided);
         
         /// <summary>
-        /// vaDataToCompress is a VARIANT marshalled as object and must be assigned on every call,
-        /// because it is an out parameter. Set bEndOfData to true with the last block so the
-        /// component stops asking for more data.
+        /// vaDataToCompress is a VARIANT marshalled as object and passed by reference; the
+        /// handler's delegate takes it as out, so a handler assigns it on every call. Set
+        /// bEndOfData to true with the last block so the component stops asking for more data.
         /// </summary>
         [DispId(6003)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        void ZippingMemoryFile([In] int lUserTag, [In] [MarshalAs (UnmanagedType.BStr)] string sFilename, [MarshalAs (UnmanagedType.Struct)] out object vaDataToCompress, [In] [Out] ref System.Boolean bEndOfData);
+        void ZippingMemoryFile([In] int lUserTag, [In] [MarshalAs (UnmanagedType.BStr)] string sFilename, [In] [Out] [MarshalAs (UnmanagedType.Struct)] ref object vaDataToCompress, [In] [Out] ref System.Boolean bEndOfData);
         
         /// <summary>
         /// The uncompressed data comes in one block per call, and bEndOfData marks the final block.
