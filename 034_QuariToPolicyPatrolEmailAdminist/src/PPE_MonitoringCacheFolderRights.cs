@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.DirectoryServices;
-using QuariTo.PolicyPatrol.Email.Administration.Remoting.CodeBase;
+using CodeBase;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 {

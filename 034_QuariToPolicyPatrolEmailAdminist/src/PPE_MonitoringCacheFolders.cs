@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using QuariTo.PolicyPatrol.Email.Administration.Remoting.CodeBase;
+using CodeBase;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 {

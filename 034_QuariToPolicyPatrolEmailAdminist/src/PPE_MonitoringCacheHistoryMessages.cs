@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
-using QuariTo.PolicyPatrol.Email.Administration.Remoting.CodeBase;
+using CodeBase;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 {

@@ -5,7 +5,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 	using System.Text;
 	using System.Collections.Generic;
 	using QuariTo.PolicyPatrol.Email.Administration;
-	using QuariTo.PolicyPatrol.Email.Administration.Remoting.CodeBase;
+	using CodeBase;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 	[Serializable]

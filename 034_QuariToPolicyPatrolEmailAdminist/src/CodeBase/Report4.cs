@@ -2,7 +2,7 @@ using System;
 using QuariTo.PolicyPatrol.Common;
 using System.Runtime.InteropServices;
 
-namespace QuariTo.PolicyPatrol.Email.Administration.Remoting.CodeBase
+namespace CodeBase
 {
     public class Report4 :Error4
     {
