@@ -113,8 +113,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					if (!found)
 					{
 						Data4 data2 = new Data4(cb, System.IO.Path.Combine(MonitoringMiscUtils.GetPPRegValueEx("DataPath", ""), "PP4_ADMIN_USER_RIGHTS")); 
-						Field4 fielduserid = new Field4(data2, "AD_USR_ID");
-						Field4 fieldrights = new Field4(data2, "RIGHTS");
+						Field4 fieldadminuserid = new Field4(data2, "AD_USR_ID");
+						Field4 fieldadminrights = new Field4(data2, "RIGHTS");
 						data2.select("FOLDER_TAG");
 
 						if (data2.seek(folderid) == 0)    
@@ -123,9 +123,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 							{
 								if (data2.deleted() == 0)    
 								{
-									if (fielduserid.getInt() == 0)    
+									if (fieldadminuserid.getInt() == 0)    
 									{
-										string r1 = DecryptString(fieldrights.str());
+										string r1 = DecryptString(fieldadminrights.str());
 										if (r1.Length < 20)
 											r1 = r1.PadRight(20, '_');
 

@@ -15,6 +15,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		private Timer timer;
 		private TimeSpan interval;
 		
+		public resTimer(TimeSpan Interval)
+		{
+			interval = Interval;
+			tickdelegate = new resTickDelegate();
+			timer = new Timer(new TimerCallback(tickdelegate.Tick), this, Timeout.Infinite, Timeout.Infinite);
+		}
+
         /// <summary>
         /// Synchronized add and remove lock on this instance so concurrent subscribers do not lose
         /// each other's handlers.
