@@ -72,6 +72,59 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		#endregion Fields
 
+		#region Constructor...
+
+		//	IsValid returns false when a page could not load its data; the form is then not shown...
+		public frmProperties(Control[] pages, PP_Folder Folder, System.Drawing.Size MinimumPropertiesSize, bool ShowDescription, string ItemID, string FormCaption, string TitleCaption, string TitleDesc, string TitleDataDesc, string AdditionalInfo, PP_ItemDataList ItemDataList, out bool IsValid)
+		{
+
+			IsValid = false;
+
+			try
+			{
+
+				InitializeComponent();
+				QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.UpdateFont(this);
+
+				//
+				this.Text = FormCaption;
+				this.lblTitle.Text = TitleCaption;
+				this.lblTitleDesc.Text = TitleDesc;
+				this.lblDataDesc.Text = TitleDataDesc;
+				this.btnOK.Text = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("BTN_OK");
+				this.btnCancel.Text = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("BTN_CANCEL");
+				this.btnHelp.Text = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("BTN_HELP");
+
+				//
+				this.Folder = Folder;
+				this.ItemIdentifier = ItemID;
+				this.ItemDataList = (ItemDataList != null ? ItemDataList : new PP_ItemDataList());
+				this.ItemDataList.UpdateItem("ADDITIONALINFO", AdditionalInfo);
+				this.ShowDescription = ShowDescription;
+
+				//	size: the stored size of this page set replaces the minimum...
+				this.MinPageSize = MinimumPropertiesSize;
+				this.MinimumSize = MinimumPropertiesSize;
+				this.Size = MinimumPropertiesSize;
+				if (pages.Length > 0)
+				{
+					LayoutUtils.LoadControlSizeEx(Folder.Component.ComponentDescriptor.Filename + pages[0].Name, this);
+				}
+
+				IsValid = UpdatePages(pages);
+
+			}
+			catch (Exception ex)
+			{
+
+				frmException frm = new frmException(ex, Folder.Component);
+				frm.ShowDialog();
+
+			}
+		}
+
+		#endregion Constructor
+
 		#region Dispose...
 
 		/// <summary>

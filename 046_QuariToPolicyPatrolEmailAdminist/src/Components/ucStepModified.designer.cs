@@ -88,7 +88,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
-				Utils.frmException ExceptionFrm = new Utils.frmException(ex, QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				Utils.frmException ExceptionFrm = new Utils.frmException(ex, this.Folder.Component);
 				ExceptionFrm.ShowDialog();
 			}
 		}

@@ -11,7 +11,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
-	public class ucStep_ActionEx : QuariTo.PolicyPatrol.Email.Administration.Utils.BaseUCWizard
+	public class ucStep_ActionEx : QuariTo.PolicyPatrol.Email.Administration.Components.BaseUCWizard
 	{
 		private System.ComponentModel.IContainer components;
 		private Xceed.Grid.VisualGridElementStyle visualGridElementStyle2;
@@ -1185,9 +1185,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				else if (this.radioMove.Checked) intPriAction = 3;
 				else if (this.radioIdentify.Checked) intPriAction = 4;
 
-				// The SCL argument passed here is the raw SelectedIndex, not the index minus one.
-				// Init reads the stored value back as SCLValue + 1. Any change to this pairing
-				// must keep both directions in step.
+				// The combo's first item is the -1 level, so the SCL level is the index minus one;
+				// Init reads the stored value back as SCLValue + 1.
 				objActionInformation = new QuariTo.PolicyPatrol.Email.Administration.Utils.PP4_AntiSpamActionInformationEx("",
 					intPriAction,
 					Convert.ToInt32(this.txtRejectCode.Value),
@@ -1205,7 +1204,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					Convert.ToInt32(this.txtTemplate.Tag),
 					this.txtTemplate.Text,
 					this.chkSCL.Checked,
-					Convert.ToInt32(this.comboSCL.SelectedIndex),
+					Convert.ToInt32(this.comboSCL.SelectedIndex) - 1,
                     !this.ItemDataList.GetItemValueStr("ADDITIONALINFO", "").Equals("EMAILBLACKLIST") && this.chkBlacklist.Checked,
 					!this.ItemDataList.GetItemValueStr("ADDITIONALINFO", "").Equals("IPBLACKLIST") && this.chkBlacklistIP.Checked);
 				// The action object is stored before any check below runs. The item list therefore

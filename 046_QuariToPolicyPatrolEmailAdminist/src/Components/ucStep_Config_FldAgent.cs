@@ -16,7 +16,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Configuration;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
-	public class ucStep_Config_FldAgent : QuariTo.PolicyPatrol.Email.Administration.BaseUCWizard
+	public class ucStep_Config_FldAgent : QuariTo.PolicyPatrol.Email.Administration.Components.BaseUCWizard
 	{
 		private System.Windows.Forms.RadioButton radioDisable;
 		private System.Windows.Forms.RadioButton radioEnable;

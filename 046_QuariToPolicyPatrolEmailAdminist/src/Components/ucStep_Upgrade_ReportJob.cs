@@ -10,7 +10,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// Wizard step that asks whether the report job should stay on. ValidateData stores the choice
 	/// in the item list and in PP4_REPORT_JOBS, and can also move the job to a chosen folder.
 	/// </summary>
-	public class ucStep_Upgrade_ReportJob : QuariTo.PolicyPatrol.Email.Administration.Utils.BaseUCWizard 
+	public class ucStep_Upgrade_ReportJob : QuariTo.PolicyPatrol.Email.Administration.Components.BaseUCWizard 
 	{
         private System.Windows.Forms.Label lblInfo;
         private System.Windows.Forms.RadioButton radioEnable;
@@ -53,7 +53,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception e)
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
 				frm.ShowDialog();
 			}
 		}
@@ -86,7 +86,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception e)
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
 				frm.ShowDialog();
 			}
 		}
@@ -99,7 +99,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // restore it when the user comes back, even if the table write throws.
                 this.ItemDataList.UpdateItem("REPORTJOB_ENABLE", this.radioEnable.Checked);
 
-                CodeBase.Data4 CurData = new CodeBase.Data4(QuariTo.PolicyPatrol.Email.Administration.Folder.Component.Computer.Codebase, "PP4_REPORT_JOBS");
+                CodeBase.Data4 CurData = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_REPORT_JOBS");
                 CodeBase.Field4 jobIDField = new CodeBase.Field4(CurData, "JOB_ID");
                 CodeBase.Field4 nameField = new CodeBase.Field4(CurData, "NAME");
                 CodeBase.Field4 enableField = new CodeBase.Field4(CurData, "ENABLE");
@@ -136,7 +136,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 {
                     // Adjust the report
                     // Set the report to use our folder
-                    CodeBase.Data4 data4Folders = new CodeBase.Data4(QuariTo.PolicyPatrol.Email.Administration.Folder.Component.Computer.Codebase, "PP4_REPORT_JOB_FOLDERS");
+                    CodeBase.Data4 data4Folders = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_REPORT_JOB_FOLDERS");
                     CodeBase.Field4 folder_idField = new CodeBase.Field4(data4Folders, "FOLDER_ID");
 			
                     // Deal with the records that match our constraints
@@ -178,7 +178,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             }
             catch(Exception e)
             {
-                QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+                QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
                 frm.ShowDialog();
             }
 			// Returns true even after an exception has been shown, so this step never stops the
@@ -194,7 +194,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception e)
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
 				frm.ShowDialog();
 			}
 			return null;
@@ -208,7 +208,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception e)
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
 				frm.ShowDialog();
 			}
 			return null;

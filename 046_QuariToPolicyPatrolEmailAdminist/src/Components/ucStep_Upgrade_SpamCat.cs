@@ -10,7 +10,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// Opening information page of the upgrade wizard. It has no input, and it has no previous
 	/// step.
 	/// </summary>
-	public class ucStep_Upgrade_SpamCat : QuariTo.PolicyPatrol.Email.Administration.Utils.BaseUCWizard 
+	public class ucStep_Upgrade_SpamCat : QuariTo.PolicyPatrol.Email.Administration.Components.BaseUCWizard 
 	{
 		private System.Windows.Forms.PictureBox picCaption;
 		private System.Windows.Forms.Label lblInfo;
@@ -48,7 +48,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception e)
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
 				frm.ShowDialog();
 			}
 		}
@@ -87,7 +87,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception e)
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,QuariTo.PolicyPatrol.Email.Administration.Folder.Component);
+				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,this.Folder.Component);
 				frm.ShowDialog();
 			}
 			return null;

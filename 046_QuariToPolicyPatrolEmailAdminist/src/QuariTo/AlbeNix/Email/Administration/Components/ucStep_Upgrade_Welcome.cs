@@ -1,9 +1,9 @@
-using QuariTo.AlbeNix.Email.Administration.Utils;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace QuariTo.AlbeNix.Email.Administration.Components {
+namespace QuariTo.PolicyPatrol.Email.Administration.Components {
   public class ucStep_Upgrade_Welcome : BaseUCWizard {
     private Xceed.Editors.WinCheckBox chkSkip;
     private Xceed.Editors.WinPanel winPanel2;

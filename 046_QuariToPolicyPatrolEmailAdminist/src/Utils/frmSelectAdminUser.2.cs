@@ -1,0 +1,36 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace QuariTo.PolicyPatrol.Email.Administration.Utils
+{
+	public partial class frmSelectAdminUser
+	{
+		private void btnOK_Click(object sender, System.EventArgs e)
+		{
+			try 
+			{
+				// With no selection, OK does nothing and the dialog stays open.
+				if (gridItems.SelectedRows.Count == 0)
+				{
+					return;
+				}
+
+				// The names of the selected rows, in selection order.
+				ArrayList users = new ArrayList();
+				foreach (Xceed.Grid.CellRow row in gridItems.SelectedRows)
+				{
+					users.Add(row.Cells["USER"].Value.ToString());
+				}
+				SelectedUsers = (string[])users.ToArray(typeof(string));
+
+				this.DialogResult = DialogResult.OK;
+			} 
+			catch (Exception ex) 
+			{
+				frmException fe = new frmException(ex);
+				fe.ShowDialog();
+			}
+		}
+	}
+}
