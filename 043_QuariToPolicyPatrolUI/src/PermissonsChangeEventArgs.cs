@@ -2,6 +2,8 @@ using System;
 
 namespace QuariTo.PolicyPatrol.UI
 {
+	public delegate void PermissonsChangeHandler(object sender, PermissonsChangeEventArgs e);
+
 	/// <summary>
 	/// Read-only event data naming a permission and whether it was switched on (true) or off.
 	/// </summary>

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using QuariTo.PolicyPatrol.UI.Win32;
 using QuariTo.PolicyPatrol.UI.Resources;
-using QuariTo.PolicyPatrol.UI.Configuration;
 
 namespace QuariTo.PolicyPatrol.UI.Misc
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Xceed.Editors;
 using QuariTo.PolicyPatrol.UI.Resources;
-using QuariTo.PolicyPatrol.UI.Editors;
 
 namespace QuariTo.PolicyPatrol.UI.Misc
 {
