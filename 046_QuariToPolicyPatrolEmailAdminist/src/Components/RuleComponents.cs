@@ -743,6 +743,33 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         }
 
         /// <summary>
+        /// Component specific context menu items for the selection; none by default
+        /// </summary>
+        public virtual bool HasContextMenuItems(PP_SelectionType SelType, PP_SelectionAt SelAt, PP_ItemType ItemType, PP_ItemFileAccessMode FileAccessMode, bool Read_ValidLicense, bool ReadWrite_ValidLicense, out string[] Names, out string[] ButtonImageKeys, out Shortcut[] Shortcuts)
+        {
+            Names = new string[0];
+            ButtonImageKeys = new string[0];
+            Shortcuts = new Shortcut[0];
+            return false;
+        }
+
+        /// <summary>
+        /// Strings of the console's resource tables, in the language chosen for the console
+        /// </summary>
+        public System.Resources.ResourceManager Resources
+        {
+            get { return new ComponentResourceManager(); }
+        }
+
+        private class ComponentResourceManager : System.Resources.ResourceManager
+        {
+            public override string GetString(string name)
+            {
+                return QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString(name);
+            }
+        }
+
+        /// <summary>
         /// Insert this component after the parent
         /// </summary>
         public virtual bool ParentComponentInsertFirst()

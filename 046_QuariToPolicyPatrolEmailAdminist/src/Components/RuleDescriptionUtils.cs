@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using QuariTo.PolicyPatrol.Utils;
 using QuariTo.PolicyPatrol.UI;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;	
 

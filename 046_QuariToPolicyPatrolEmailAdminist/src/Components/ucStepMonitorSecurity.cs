@@ -489,9 +489,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					foreach (QuariTo.PolicyPatrol.Email.Administration.Utils.PP_SelectedUserItem selectedItem in selectForm.SelectedPPUsers)
 					{
 						Xceed.Grid.DataRow lvItem1 = this.gridItems.DataRows.AddNew(); 
-						// Uses the same mapping as loading: GENERAL users get image 2, and all
+						// Uses the same mapping as loading: plain users get image 2, and all
 						// other users get image 3.
-						lvItem1.Cells["IMAGE"].Value = ((selectedItem.Type == Utils.PPE_T_USER.GENERAL) ? 2 : 3);
+						lvItem1.Cells["IMAGE"].Value = ((selectedItem.Type == Utils.PP_UserTypeEnum.User) ? 2 : 3);
 						lvItem1.Cells["NAME"].Value = selectedItem.Name;
 						lvItem1.Cells["VIEW"].Value = ResourceUtils.GetString("ALLFORMS_STANDARDTEXTS_YES");
 						lvItem1.Cells["CREATE"].Value = ResourceUtils.GetString("ALLFORMS_STANDARDTEXTS_YES");

@@ -95,7 +95,34 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
     {
         InitConfig = 0x00,
         UpgradeConfig = 0x01,
-        None = 0x02
+        None = 0x02,
+        /// <summary>
+        /// Started to connect on request only: the local computer is not connected automatically
+        /// </summary>
+        Connect = 0x03
+    }
+    #endregion
+
+    #region Context menu selection enums
+
+    /// <summary>
+    /// Describe the selection a component's context menu items are asked for
+    /// (BaseComponentDescriptor.HasContextMenuItems)
+    /// </summary>
+    public enum PP_SelectionType
+    {
+    }
+
+    public enum PP_SelectionAt
+    {
+    }
+
+    public enum PP_ItemType
+    {
+    }
+
+    public enum PP_ItemFileAccessMode
+    {
     }
     #endregion
 

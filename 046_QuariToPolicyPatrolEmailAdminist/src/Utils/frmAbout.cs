@@ -19,7 +19,6 @@ using Microsoft.Win32;
 using DirectoryServices = System.DirectoryServices;
 
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 {

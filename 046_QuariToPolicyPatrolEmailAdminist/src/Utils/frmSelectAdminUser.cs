@@ -16,7 +16,6 @@ using System.DirectoryServices;
 using ActiveDs;
 using System.Collections;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.Controls;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 {

@@ -15,7 +15,6 @@ using Xceed.Grid.Persistence;
 using Xceed.Grid.Editors;
 using Xceed.Grid.Viewers;
 using Xceed.Editors;
-using QuariTo.PolicyPatrol.Common;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils

@@ -9,13 +9,7 @@ using System.Web;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using CodeBase;
-using PPE_Remote.Remote;
-using PPE_Remote;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.ComputerPad;
-using QuariTo.PolicyPatrol.Email.Administration.Repository;
-using QuariTo.PolicyPatrol.Email.Administration.LevelPad;
-using QuariTo.PolicyPatrol.Email.Administration.Repository_Free;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 {

@@ -9,7 +9,6 @@ using Xceed.Editors;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using Xceed.UI;
-using PP4PolicyDAORs;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Xceed.Editors; 
 
-using QuariTo.PolicyPatrol.Email.Administration.Datasets; 
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils
