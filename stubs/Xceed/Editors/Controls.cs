@@ -1,0 +1,367 @@
+// Stands in for Xceed Editors for .NET (Xceed.Editors): WinButton, WinCheckBox, WinPanel and the
+// text box family (WinTextBoxBase, WinTextBox, TextBoxArea), each built on the closest Windows Forms control.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Xceed.UI;
+
+namespace Xceed.Editors
+{
+	#region WinButton
+
+	/// <summary>Push button; ButtonType, Margins and UIStyle are stored looks.</summary>
+	public class WinButton : Button
+	{
+		private UIStyle g_uiStyle = UIStyle.System;
+		private ButtonType g_buttonType;
+		private Margins g_margins;
+		private EnhancedBorderStyle g_borderStyle = EnhancedBorderStyle.RaisedBorder;
+		private bool g_canSelect = true;
+
+		public WinButton()
+		{
+		}
+
+		public UIStyle UIStyle
+		{
+			get { return g_uiStyle; }
+			set { g_uiStyle = value; }
+		}
+
+		public ButtonType ButtonType
+		{
+			get { return g_buttonType; }
+			set
+			{
+				g_buttonType = value;
+				Invalidate();
+			}
+		}
+
+		public Margins Margins
+		{
+			get { return g_margins; }
+			set { g_margins = value; }
+		}
+
+		public EnhancedBorderStyle BorderStyle
+		{
+			get { return g_borderStyle; }
+			set { g_borderStyle = value; }
+		}
+
+		/// <summary>False keeps the button from taking the focus when clicked (e.g. a combo's drop-down button).</summary>
+		public new bool CanSelect
+		{
+			get { return g_canSelect && base.CanSelect; }
+			set
+			{
+				g_canSelect = value;
+				SetStyle( ControlStyles.Selectable, value );
+			}
+		}
+
+		/// <summary>Draws the arrow of a drop-down or scroll button that carries no text or image.</summary>
+		protected override void OnPaint( PaintEventArgs e )
+		{
+			base.OnPaint( e );
+			if( g_buttonType == null || Image != null || Text.Length > 0 )
+				return;
+
+			string name = g_buttonType.ImageType.ToString();
+			if( name.IndexOf( "Down" ) < 0 && name.IndexOf( "Combo" ) < 0 && name.IndexOf( "Left" ) < 0 && name.IndexOf( "Right" ) < 0
+				&& name.IndexOf( "Next" ) < 0 && name.IndexOf( "Previous" ) < 0 )
+				return;
+
+			int cx = ClientSize.Width / 2;
+			int cy = ClientSize.Height / 2;
+			Point[] arrow;
+			if( name.IndexOf( "Left" ) >= 0 || name.IndexOf( "Previous" ) >= 0 )
+				arrow = new Point[] { new Point( cx + 2, cy - 4 ), new Point( cx + 2, cy + 4 ), new Point( cx - 2, cy ) };
+			else if( name.IndexOf( "Right" ) >= 0 || name.IndexOf( "Next" ) >= 0 )
+				arrow = new Point[] { new Point( cx - 2, cy - 4 ), new Point( cx - 2, cy + 4 ), new Point( cx + 2, cy ) };
+			else
+				arrow = new Point[] { new Point( cx - 4, cy - 2 ), new Point( cx + 4, cy - 2 ), new Point( cx, cy + 2 ) };
+
+			using( Brush brush = new SolidBrush( Enabled ? ForeColor : SystemColors.GrayText ) )
+				e.Graphics.FillPolygon( brush, arrow );
+		}
+	}
+
+	#endregion
+
+	#region WinCheckBox
+
+	/// <summary>Check box with a stored UIStyle.</summary>
+	public class WinCheckBox : CheckBox
+	{
+		private UIStyle g_uiStyle = UIStyle.System;
+
+		public UIStyle UIStyle
+		{
+			get { return g_uiStyle; }
+			set { g_uiStyle = value; }
+		}
+	}
+
+	#endregion
+
+	#region WinPanel
+
+	/// <summary>Panel whose enhanced border styles map onto the Windows Forms ones.</summary>
+	public class WinPanel : ThemedScrollableControl
+	{
+		private EnhancedBorderStyle g_borderStyle = EnhancedBorderStyle.None;
+
+		public new EnhancedBorderStyle BorderStyle
+		{
+			get { return g_borderStyle; }
+			set
+			{
+				g_borderStyle = value;
+				base.BorderStyle = EnhancedBorderStyleMap.ToBorderStyle( value );
+			}
+		}
+	}
+
+	internal class EnhancedBorderStyleMap
+	{
+		public static BorderStyle ToBorderStyle( EnhancedBorderStyle style )
+		{
+			switch( style )
+			{
+				case EnhancedBorderStyle.None:
+				case EnhancedBorderStyle.NoBevel:
+					return System.Windows.Forms.BorderStyle.None;
+				case EnhancedBorderStyle.FixedSingle:
+				case EnhancedBorderStyle.Single:
+				case EnhancedBorderStyle.Solid:
+				case EnhancedBorderStyle.Flat:
+				case EnhancedBorderStyle.FlatSingle:
+				case EnhancedBorderStyle.Thin:
+				case EnhancedBorderStyle.FixedThin:
+					return System.Windows.Forms.BorderStyle.FixedSingle;
+				default:
+					return System.Windows.Forms.BorderStyle.Fixed3D;
+			}
+		}
+	}
+
+	#endregion
+
+	#region TextBoxArea
+
+	/// <summary>The editing part of the Xceed text boxes: a TextBox with select-on-focus and a simple digit mask ('9' = digit).</summary>
+	public class TextBoxArea : TextBox
+	{
+		private bool g_selectOnFocus;
+		private bool g_hideCaret;
+		private string g_mask = "";
+
+		public bool SelectOnFocus
+		{
+			get { return g_selectOnFocus; }
+			set { g_selectOnFocus = value; }
+		}
+
+		public bool HideCaret
+		{
+			get { return g_hideCaret; }
+			set { g_hideCaret = value; }
+		}
+
+		/// <summary>Literal characters of the mask are shown; '9', '0' and '#' stand for one digit each.</summary>
+		public string Mask
+		{
+			get { return g_mask; }
+			set
+			{
+				string raw = RawText;
+				g_mask = value == null ? "" : value;
+				RawText = raw;
+			}
+		}
+
+		/// <summary>The text without the mask's literal characters.</summary>
+		public string RawText
+		{
+			get
+			{
+				if( g_mask.Length == 0 )
+					return Text;
+				System.Text.StringBuilder raw = new System.Text.StringBuilder();
+				string text = Text;
+				for( int i = 0; i < text.Length && i < g_mask.Length; i++ )
+					if( IsMaskDigit( g_mask[ i ] ) && text[ i ] != ' ' )
+						raw.Append( text[ i ] );
+				return raw.ToString();
+			}
+			set
+			{
+				if( value == null )
+					value = "";
+				if( g_mask.Length == 0 )
+				{
+					Text = value;
+					return;
+				}
+				System.Text.StringBuilder text = new System.Text.StringBuilder();
+				int next = 0;
+				foreach( char c in g_mask )
+				{
+					if( IsMaskDigit( c ) )
+						text.Append( next < value.Length ? value[ next++ ] : ' ' );
+					else
+						text.Append( c );
+				}
+				Text = text.ToString();
+			}
+		}
+
+		private static bool IsMaskDigit( char c )
+		{
+			return c == '9' || c == '0' || c == '#';
+		}
+
+		protected override void OnKeyPress( KeyPressEventArgs e )
+		{
+			base.OnKeyPress( e );
+			if( e.Handled || g_mask.Length == 0 || Char.IsControl( e.KeyChar ) )
+				return;
+
+			// Typing into a masked area overwrites the next digit place, skipping the literals.
+			e.Handled = true;
+			if( !Char.IsDigit( e.KeyChar ) )
+				return;
+			int pos = SelectionStart;
+			while( pos < g_mask.Length && !IsMaskDigit( g_mask[ pos ] ) )
+				pos++;
+			if( pos >= g_mask.Length )
+				return;
+			string text = Text.PadRight( g_mask.Length );
+			Text = text.Substring( 0, pos ) + e.KeyChar + text.Substring( pos + 1 );
+			SelectionStart = pos + 1;
+		}
+
+		protected override void OnEnter( EventArgs e )
+		{
+			base.OnEnter( e );
+			if( g_selectOnFocus )
+				SelectAll();
+		}
+	}
+
+	#endregion
+
+	#region WinTextBoxBase / WinTextBox
+
+	/// <summary>
+	/// Container holding a TextBoxArea (filling it) and optional side buttons added to its Controls;
+	/// Text reads and writes the area's text.
+	/// </summary>
+	public class WinTextBoxBase : ThemedScrollableControl
+	{
+		private TextBoxArea g_textBoxArea;
+		private EnhancedBorderStyle g_borderStyle = EnhancedBorderStyle.Inset;
+		private Margins g_textPadding;
+
+		public WinTextBoxBase()
+		{
+			g_textBoxArea = CreateTextBoxArea();
+			g_textBoxArea.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			g_textBoxArea.Dock = DockStyle.Fill;
+			g_textBoxArea.TextChanged += new EventHandler( TextBoxArea_TextChanged );
+			Controls.Add( g_textBoxArea );
+			base.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			BackColor = SystemColors.Window;
+			Size = new Size( 100, 20 );
+		}
+
+		protected virtual TextBoxArea CreateTextBoxArea()
+		{
+			return new TextBoxArea();
+		}
+
+		public TextBoxArea TextBoxArea
+		{
+			get { return g_textBoxArea; }
+		}
+
+		public override string Text
+		{
+			get { return g_textBoxArea.Text; }
+			set { g_textBoxArea.Text = value; }
+		}
+
+		public new EnhancedBorderStyle BorderStyle
+		{
+			get { return g_borderStyle; }
+			set
+			{
+				g_borderStyle = value;
+				base.BorderStyle = EnhancedBorderStyleMap.ToBorderStyle( value );
+			}
+		}
+
+		public Margins TextPadding
+		{
+			get { return g_textPadding; }
+			set
+			{
+				g_textPadding = value;
+				DockPadding.Left = value.Left;
+				DockPadding.Top = value.Top;
+				DockPadding.Right = value.Right;
+				DockPadding.Bottom = value.Bottom;
+			}
+		}
+
+		public bool ReadOnly
+		{
+			get { return g_textBoxArea.ReadOnly; }
+			set { g_textBoxArea.ReadOnly = value; }
+		}
+
+		public int MaxLength
+		{
+			get { return g_textBoxArea.MaxLength; }
+			set { g_textBoxArea.MaxLength = value; }
+		}
+
+		private void TextBoxArea_TextChanged( object sender, EventArgs e )
+		{
+			OnTextChanged( e );
+		}
+
+		protected override void OnEnabledChanged( EventArgs e )
+		{
+			base.OnEnabledChanged( e );
+			BackColor = Enabled ? SystemColors.Window : SystemColors.Control;
+		}
+
+		protected override void OnGotFocus( EventArgs e )
+		{
+			base.OnGotFocus( e );
+			g_textBoxArea.Focus();
+		}
+	}
+
+	/// <summary>Single or multi-line text box.</summary>
+	public class WinTextBox : WinTextBoxBase
+	{
+		public bool Multiline
+		{
+			get { return TextBoxArea.Multiline; }
+			set { TextBoxArea.Multiline = value; }
+		}
+
+		public bool AcceptsReturn
+		{
+			get { return TextBoxArea.AcceptsReturn; }
+			set { TextBoxArea.AcceptsReturn = value; }
+		}
+	}
+
+	#endregion
+}

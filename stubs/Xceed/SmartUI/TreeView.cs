@@ -1,0 +1,463 @@
+// Stands in for Xceed SmartUI for .NET (Xceed.SmartUI.Controls.TreeView, .OptionList, .TabStrip and
+// .StatusBar): SmartTreeView on a TreeView, SmartOptionList on a check box TreeView, SmartTabStrip on a
+// TabControl and SmartStatusBar on a StatusStrip, each showing its SmartItems.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Xceed.SmartUI;
+
+namespace Xceed.SmartUI.Controls.TreeView
+{
+	/// <summary>Tree node: a SmartItem shown by a Windows Forms TreeNode (whose Tag is the Node).</summary>
+	public class Node : SmartItem
+	{
+		internal TreeNode g_view = new TreeNode();
+
+		public Node()
+		{
+			g_view.Tag = this;
+		}
+
+		public Node( string text ) : base( text )
+		{
+			g_view.Tag = this;
+			g_view.Text = text;
+		}
+
+		public bool Expanded
+		{
+			get { return g_view.IsExpanded; }
+			set
+			{
+				if( value )
+					g_view.Expand();
+				else
+					g_view.Collapse();
+			}
+		}
+
+		public bool Selected
+		{
+			get { return g_view.TreeView != null && g_view.TreeView.SelectedNode == g_view; }
+			set
+			{
+				if( value && g_view.TreeView != null )
+					g_view.TreeView.SelectedNode = g_view;
+			}
+		}
+
+		internal override void Refresh()
+		{
+			g_view.Text = Text;
+			g_view.ImageIndex = ImageIndex < 0 ? 0 : ImageIndex;
+			g_view.SelectedImageIndex = g_view.ImageIndex;
+			g_view.ForeColor = Enabled ? Color.Empty : SystemColors.GrayText;
+			g_view.NodeFont = Font;
+			g_view.ToolTipText = ToolTipText;
+		}
+
+		internal override void ChildInserted( int index, SmartItem item )
+		{
+			Node child = (Node)item;
+			child.g_view.Remove();
+			g_view.Nodes.Insert( index, child.g_view );
+		}
+
+		internal override void ChildRemoved( SmartItem item )
+		{
+			if( ( (Node)item ).g_view.Parent == g_view )
+				( (Node)item ).g_view.Remove();
+		}
+	}
+
+	/// <summary>Tree view of Nodes; ItemsImageList gives the images of ImageIndex.</summary>
+	public class SmartTreeView : System.Windows.Forms.TreeView, ISupportInitialize, ISmartItemControl, ISmartItemOwner, ISmartItemSelector
+	{
+		private SmartItemCollection g_items;
+		private Xceed.SmartUI.UIStyle.UIStyle g_uiStyle = Xceed.SmartUI.UIStyle.UIStyle.System;
+
+		public event EventHandler SelectedItemChanged;
+		public event SmartItemClickEventHandler ItemClick;
+		public event SmartItemEventHandler ItemDoubleClick;
+
+		public SmartTreeView()
+		{
+			g_items = new SmartItemCollection( this );
+			HideSelection = false;
+		}
+
+		public SmartTreeView( IContainer container ) : this()
+		{
+			container.Add( this );
+		}
+
+		public SmartItemCollection Items
+		{
+			get { return g_items; }
+		}
+
+		public System.Windows.Forms.ImageList ItemsImageList
+		{
+			get { return ImageList; }
+			set { ImageList = value; }
+		}
+
+		public Xceed.SmartUI.UIStyle.UIStyle UIStyle
+		{
+			get { return g_uiStyle; }
+			set { g_uiStyle = value; }
+		}
+
+		public SmartItem SelectedItem
+		{
+			get { return SelectedNode == null ? null : (SmartItem)SelectedNode.Tag; }
+			set { SelectedNode = value == null ? null : ( (Node)value ).g_view; }
+		}
+
+		public void SuspendUpdate()
+		{
+			BeginUpdate();
+		}
+
+		public void ResumeUpdate()
+		{
+			EndUpdate();
+		}
+
+		protected override void OnAfterSelect( TreeViewEventArgs e )
+		{
+			base.OnAfterSelect( e );
+			if( SelectedItemChanged != null )
+				SelectedItemChanged( this, EventArgs.Empty );
+		}
+
+		protected override void OnNodeMouseClick( TreeNodeMouseClickEventArgs e )
+		{
+			base.OnNodeMouseClick( e );
+			if( e.Button == MouseButtons.Left && e.Node.Tag is SmartItem )
+				( (SmartItem)e.Node.Tag ).RaiseClick( this );
+		}
+
+		protected override void OnNodeMouseDoubleClick( TreeNodeMouseClickEventArgs e )
+		{
+			base.OnNodeMouseDoubleClick( e );
+			if( ItemDoubleClick != null && e.Node.Tag is SmartItem )
+				ItemDoubleClick( this, new SmartItemEventArgs( (SmartItem)e.Node.Tag ) );
+		}
+
+		void ISmartItemControl.OnItemClick( SmartItemClickEventArgs e )
+		{
+			if( ItemClick != null )
+				ItemClick( this, e );
+		}
+
+		void ISmartItemOwner.ItemInserted( int index, SmartItem item )
+		{
+			Node node = (Node)item;
+			node.g_view.Remove();
+			Nodes.Insert( index, node.g_view );
+		}
+
+		void ISmartItemOwner.ItemRemoved( SmartItem item )
+		{
+			if( ( (Node)item ).g_view.TreeView == this && ( (Node)item ).g_view.Parent == null )
+				( (Node)item ).g_view.Remove();
+		}
+
+		void ISmartItemOwner.ItemChanged( SmartItem item )
+		{
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+		}
+	}
+}
+
+namespace Xceed.SmartUI.Controls.OptionList
+{
+	/// <summary>Option with a check box.</summary>
+	public class CheckBoxNode : Xceed.SmartUI.Controls.TreeView.Node
+	{
+		public CheckBoxNode()
+		{
+		}
+
+		public CheckBoxNode( string text ) : base( text )
+		{
+		}
+
+		public bool Checked
+		{
+			get { return g_view.Checked; }
+			set { g_view.Checked = value; }
+		}
+	}
+
+	/// <summary>List of options shown as a tree with check boxes.</summary>
+	public class SmartOptionList : Xceed.SmartUI.Controls.TreeView.SmartTreeView
+	{
+		public SmartOptionList()
+		{
+			CheckBoxes = true;
+			ShowLines = false;
+			ShowRootLines = false;
+		}
+
+		public SmartOptionList( IContainer container ) : this()
+		{
+			container.Add( this );
+		}
+
+		/// <summary>Ticking a check box counts as a click on its option.</summary>
+		protected override void OnAfterCheck( TreeViewEventArgs e )
+		{
+			base.OnAfterCheck( e );
+			if( e.Action != TreeViewAction.Unknown && e.Node.Tag is SmartItem )
+				( (SmartItem)e.Node.Tag ).RaiseClick( this );
+		}
+	}
+}
+
+namespace Xceed.SmartUI.Controls.TabStrip
+{
+	/// <summary>One tab: a SmartItem shown by a TabPage.</summary>
+	public class Tab : SmartItem
+	{
+		internal TabPage g_view = new TabPage();
+
+		public Tab()
+		{
+			g_view.Tag = this;
+		}
+
+		public Tab( string text ) : base( text )
+		{
+			g_view.Tag = this;
+			g_view.Text = text;
+		}
+
+		internal override void Refresh()
+		{
+			g_view.Text = Text;
+			g_view.ImageIndex = ImageIndex;
+			g_view.ToolTipText = ToolTipText;
+			g_view.Enabled = Enabled;
+		}
+	}
+
+	/// <summary>Strip of tabs; the program shows the content of the selected tab itself.</summary>
+	public class SmartTabStrip : System.Windows.Forms.TabControl, ISupportInitialize, ISmartItemControl, ISmartItemOwner, ISmartItemSelector
+	{
+		private SmartItemCollection g_items;
+
+		public event EventHandler SelectedItemChanged;
+		public event SmartItemClickEventHandler ItemClick;
+
+		public SmartTabStrip()
+		{
+			g_items = new SmartItemCollection( this );
+		}
+
+		public SmartTabStrip( IContainer container ) : this()
+		{
+			container.Add( this );
+		}
+
+		public SmartItemCollection Items
+		{
+			get { return g_items; }
+		}
+
+		public System.Windows.Forms.ImageList ItemsImageList
+		{
+			get { return ImageList; }
+			set { ImageList = value; }
+		}
+
+		public SmartItem SelectedItem
+		{
+			get { return SelectedTab == null ? null : (SmartItem)SelectedTab.Tag; }
+			set { SelectedTab = value == null ? null : ( (Tab)value ).g_view; }
+		}
+
+		public void SuspendUpdate()
+		{
+			SuspendLayout();
+		}
+
+		public void ResumeUpdate()
+		{
+			ResumeLayout();
+		}
+
+		protected override void OnSelectedIndexChanged( EventArgs e )
+		{
+			base.OnSelectedIndexChanged( e );
+			if( SelectedItemChanged != null )
+				SelectedItemChanged( this, EventArgs.Empty );
+			if( SelectedTab != null )
+				( (SmartItem)SelectedTab.Tag ).RaiseClick( this );
+		}
+
+		void ISmartItemControl.OnItemClick( SmartItemClickEventArgs e )
+		{
+			if( ItemClick != null )
+				ItemClick( this, e );
+		}
+
+		void ISmartItemOwner.ItemInserted( int index, SmartItem item )
+		{
+			TabPages.Insert( index, ( (Tab)item ).g_view );
+		}
+
+		void ISmartItemOwner.ItemRemoved( SmartItem item )
+		{
+			TabPages.Remove( ( (Tab)item ).g_view );
+		}
+
+		void ISmartItemOwner.ItemChanged( SmartItem item )
+		{
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+		}
+	}
+}
+
+namespace Xceed.SmartUI.Controls.StatusBar
+{
+	/// <summary>Text panel of a status bar.</summary>
+	public class Panel : SmartItem
+	{
+		public Panel()
+		{
+		}
+
+		public Panel( string text ) : base( text )
+		{
+		}
+	}
+
+	/// <summary>Panel taking the room the others leave.</summary>
+	public class SpringPanel : Panel
+	{
+	}
+
+	/// <summary>Panel showing a progress bar.</summary>
+	public class ProgressPanel : Panel
+	{
+		private int g_value;
+		private int g_maximum = 100;
+
+		public int Value
+		{
+			get { return g_value; }
+			set
+			{
+				g_value = value;
+				OnChanged();
+			}
+		}
+
+		public int Maximum
+		{
+			get { return g_maximum; }
+			set
+			{
+				g_maximum = value;
+				OnChanged();
+			}
+		}
+	}
+
+	/// <summary>Status bar (a StatusStrip) showing its panels.</summary>
+	public class SmartStatusBar : StatusStrip, ISupportInitialize, ISmartItemControl, ISmartItemOwner
+	{
+		private SmartItemCollection g_items;
+
+		public SmartStatusBar()
+		{
+			g_items = new SmartItemCollection( this );
+		}
+
+		public SmartStatusBar( IContainer container ) : this()
+		{
+			container.Add( this );
+		}
+
+		public new SmartItemCollection Items
+		{
+			get { return g_items; }
+		}
+
+		private void UpdateView( ToolStripItem view, SmartItem item )
+		{
+			view.Visible = item.Visible;
+			view.Enabled = item.Enabled;
+			view.ToolTipText = item.ToolTipText;
+			if( view is ToolStripProgressBar )
+			{
+				ToolStripProgressBar bar = (ToolStripProgressBar)view;
+				bar.Maximum = ( (ProgressPanel)item ).Maximum;
+				bar.Value = Math.Max( bar.Minimum, Math.Min( bar.Maximum, ( (ProgressPanel)item ).Value ) );
+				return;
+			}
+			view.Text = item.Text;
+			view.Image = item.DisplayImage( ImageList );
+		}
+
+		void ISmartItemControl.OnItemClick( SmartItemClickEventArgs e )
+		{
+		}
+
+		void ISmartItemOwner.ItemInserted( int index, SmartItem item )
+		{
+			ToolStripItem view;
+			if( item is ProgressPanel )
+				view = new ToolStripProgressBar();
+			else
+			{
+				ToolStripStatusLabel label = new ToolStripStatusLabel();
+				label.Spring = item is SpringPanel;
+				label.TextAlign = ContentAlignment.MiddleLeft;
+				view = label;
+			}
+			view.Tag = item;
+			UpdateView( view, item );
+			base.Items.Insert( index, view );
+		}
+
+		void ISmartItemOwner.ItemRemoved( SmartItem item )
+		{
+			for( int i = base.Items.Count - 1; i >= 0; i-- )
+				if( base.Items[ i ].Tag == item )
+					base.Items[ i ].Dispose();
+		}
+
+		void ISmartItemOwner.ItemChanged( SmartItem item )
+		{
+			foreach( ToolStripItem view in base.Items )
+				if( view.Tag == item )
+					UpdateView( view, item );
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+		}
+	}
+}
