@@ -77,9 +77,12 @@ namespace CodeBase
 
 		public int closeAll()
 		{
-			foreach (Data4 d in g_data.ToArray())
+			Data4[] open;
+			lock (g_data)
+				open = g_data.ToArray();
+			foreach (Data4 d in open)
 				d.close();
-			return errorCode;
+			return 0;
 		}
 
 		public int initUndo()

@@ -198,8 +198,8 @@ namespace CodeBase
 			if (!g_changed || g_appending || g_table == null || g_recNo < 1 || g_recNo > g_table.RecCount)
 				return 0;
 			long pos = Table.LOCK_BASE + g_recNo;
-			bool held = g_table.HoldsLock(this, pos, 1);
-			if (!held && g_table.Lock(this, pos, 1, g_code.lockAttempts, g_code.lockDelay) != 0)
+			bool held = g_table.HoldsLock(g_code, pos, 1);
+			if (!held && g_table.Lock(g_code, this, pos, 1, g_code.lockAttempts, g_code.lockDelay) != 0)
 				return Table.r4locked;
 			int rc, rec;
 			try
@@ -430,8 +430,8 @@ namespace CodeBase
 		{
 			if (g_table == null)
 				return Table.e4struct;
-			bool held = g_table.HoldsLock(this, Table.LOCK_BASE, 1);
-			if (!held && g_table.Lock(this, Table.LOCK_BASE, 1, g_code.lockAttempts, g_code.lockDelay) != 0)
+			bool held = g_table.HoldsLock(g_code, Table.LOCK_BASE, 1);
+			if (!held && g_table.Lock(g_code, this, Table.LOCK_BASE, 1, g_code.lockAttempts, g_code.lockDelay) != 0)
 				return Table.r4locked;
 			int rc, rec;
 			try
@@ -477,8 +477,8 @@ namespace CodeBase
 			if (g_table == null)
 				return Table.e4struct;
 			Flush();
-			bool held = g_table.HoldsLock(this, Table.LOCK_BASE, Table.LOCK_RANGE + 1);
-			if (!held && g_table.Lock(this, Table.LOCK_BASE, Table.LOCK_RANGE + 1, g_code.lockAttempts, g_code.lockDelay) != 0)
+			bool held = g_table.HoldsLock(g_code, Table.LOCK_BASE, Table.LOCK_RANGE + 1);
+			if (!held && g_table.Lock(g_code, this, Table.LOCK_BASE, Table.LOCK_RANGE + 1, g_code.lockAttempts, g_code.lockDelay) != 0)
 				return Table.r4locked;
 			try
 			{
@@ -538,7 +538,7 @@ namespace CodeBase
 		{
 			if (g_table == null)
 				return Table.e4struct;
-			int rc = g_table.Lock(this, start, length, g_code.lockAttempts, g_code.lockDelay);
+			int rc = g_table.Lock(g_code, this, start, length, g_code.lockAttempts, g_code.lockDelay);
 			if (rc == 0 && !g_changed && !g_appending && !g_eof && g_recNo >= 1)
 				lock (g_table)
 				{

@@ -68,7 +68,8 @@ namespace CodeBase
 
 		class HeldLock
 		{
-			public object Owner;
+			public object Session;
+			public object Holder;
 			public long Start;
 			public long Length;
 		}
@@ -607,24 +608,24 @@ namespace CodeBase
 		#region Locks
 
 		/// <summary>
-		/// Locks a byte range for an owner (a Data4): refused while another owner of this process
-		/// holds an overlapping range, or while another process holds it. Tries attempts times
-		/// (-1: until it succeeds), waiting delay hundredths of a second in between.
+		/// Locks a byte range for a holder (a Data4) of a session (a Code4): refused while another
+		/// session of this process or another process holds an overlapping range. Tries attempts
+		/// times (-1: until it succeeds), waiting delay hundredths of a second in between.
 		/// </summary>
-		internal int Lock(object owner, long start, long length, int attempts, int delay)
+		internal int Lock(object session, object holder, long start, long length, int attempts, int delay)
 		{
 			for (int attempt = 1; ; attempt++)
 			{
 				lock (this)
 				{
-					if (HoldsLock(owner, start, length))
+					if (g_locks.Exists(l => l.Holder == holder && l.Start <= start && start + length <= l.Start + l.Length))
 						return r4success;
-					if (!g_locks.Exists(l => l.Owner != owner && l.Start < start + length && start < l.Start + l.Length))
+					if (!g_locks.Exists(l => l.Session != session && l.Start < start + length && start < l.Start + l.Length))
 					{
 						try
 						{
 							g_dbf.Lock(start, length);
-							g_locks.Add(new HeldLock { Owner = owner, Start = start, Length = length });
+							g_locks.Add(new HeldLock { Session = session, Holder = holder, Start = start, Length = length });
 							return r4success;
 						}
 						catch (IOException)
@@ -638,33 +639,57 @@ namespace CodeBase
 			}
 		}
 
-		/// <summary>True when the owner already holds a range that covers this one.</summary>
-		internal bool HoldsLock(object owner, long start, long length)
+		/// <summary>True when the session already holds a range that covers this one.</summary>
+		internal bool HoldsLock(object session, long start, long length)
 		{
 			lock (this)
-				return g_locks.Exists(l => l.Owner == owner && l.Start <= start && start + length <= l.Start + l.Length);
+				return g_locks.Exists(l => l.Session == session && l.Start <= start && start + length <= l.Start + l.Length);
 		}
 
-		internal void Unlock(object owner, long start, long length)
+		internal void Unlock(object holder, long start, long length)
 		{
 			lock (this)
 			{
-				HeldLock l = g_locks.Find(x => x.Owner == owner && x.Start == start && x.Length == length);
-				if (l == null)
-					return;
-				g_locks.Remove(l);
-				g_dbf.Unlock(start, length);
+				HeldLock l = g_locks.Find(x => x.Holder == holder && x.Start == start && x.Length == length);
+				if (l != null)
+					Drop(l);
 			}
 		}
 
-		internal void ReleaseLocks(object owner)
+		internal void ReleaseLocks(object holder)
 		{
 			lock (this)
-				foreach (HeldLock l in g_locks.FindAll(x => x.Owner == owner))
+				foreach (HeldLock l in g_locks.FindAll(x => x.Holder == holder))
+					Drop(l);
+		}
+
+		/// <summary>
+		/// Forgets a lock and frees, in the file, the parts of its range that no other lock of this
+		/// process still covers (the file's locks belong to the process, not to the holder).
+		/// </summary>
+		void Drop(HeldLock dropped)
+		{
+			g_locks.Remove(dropped);
+			List<long[]> free = new List<long[]> { new long[] { dropped.Start, dropped.Start + dropped.Length } };
+			foreach (HeldLock l in g_locks)
+			{
+				List<long[]> rest = new List<long[]>();
+				foreach (long[] r in free)
 				{
-					g_locks.Remove(l);
-					g_dbf.Unlock(l.Start, l.Length);
+					if (l.Start + l.Length <= r[0] || r[1] <= l.Start)
+					{
+						rest.Add(r);
+						continue;
+					}
+					if (r[0] < l.Start)
+						rest.Add(new long[] { r[0], l.Start });
+					if (l.Start + l.Length < r[1])
+						rest.Add(new long[] { l.Start + l.Length, r[1] });
 				}
+				free = rest;
+			}
+			foreach (long[] r in free)
+				g_dbf.Unlock(r[0], r[1] - r[0]);
 		}
 
 		#endregion
