@@ -10,7 +10,6 @@ namespace LanriNix
 	/// <summary>
 	/// Default interface of the zip component, with the members the product calls.
 	/// </summary>
-	[Guid("DB79768F-40E0-11D2-9BD5-0060082AE372")]
 	public interface IXceedZip
 	{
 		string BasePath { get; set; }
@@ -25,19 +24,16 @@ namespace LanriNix
 		xcdError Unzip();
 	}
 
-	[Guid("DB79768F-40E0-11D2-9BD5-0060082AE372")]
 	[CoClass(typeof(XceedZipClass))]
 	public interface XceedZip : IXceedZip
 	{
 	}
 
-	[Guid("4C836511-BB70-11D2-A5A7-00105A9C91C6")]
 	[CoClass(typeof(XceedCompressionClass))]
 	public interface XceedCompression : IXceedCompression__0402
 	{
 	}
 
-	[Guid("AFA9FDF0-B99F-11D4-BFE7-0060082AE372")]
 	public interface IXceedZipItems : System.Collections.IEnumerable
 	{
 	}
