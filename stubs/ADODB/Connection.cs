@@ -52,6 +52,9 @@ namespace ADODB
 		void Open(string ConnectionString, string UserID, string Password, int Options);
 		void Close();
 		Recordset Execute(string CommandText, out object RecordsAffected, int Options);
+		int BeginTrans();
+		void CommitTrans();
+		void RollbackTrans();
 	}
 
 	public class Connection : _Connection
@@ -61,6 +64,7 @@ namespace ADODB
 		private string g_provider = "";
 		private Errors g_errors = new Errors();
 		private NpgsqlConnection g_connection = null;
+		private NpgsqlTransaction g_transaction = null;
 		#endregion
 
 		public string Provider
@@ -173,6 +177,26 @@ namespace ADODB
 		{
 			g_errors.g_errors.Add(new Error(E_FAIL, Message));
 			return new COMException(Message, E_FAIL);
+		}
+		#endregion
+
+		#region Transactions
+		public int BeginTrans()
+		{
+			g_transaction = NpgsqlConnection.BeginTransaction();
+			return 1;
+		}
+
+		public void CommitTrans()
+		{
+			g_transaction.Commit();
+			g_transaction = null;
+		}
+
+		public void RollbackTrans()
+		{
+			g_transaction.Rollback();
+			g_transaction = null;
 		}
 		#endregion
 

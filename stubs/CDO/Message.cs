@@ -113,13 +113,13 @@ namespace CDO
 
 		public string TextBody
 		{
-			get { return g_message.TextBody ?? ""; }
+			get { return WithCrLf(g_message.TextBody); }
 			set { SetBodies(value, HTMLBody); }
 		}
 
 		public string HTMLBody
 		{
-			get { return g_message.HtmlBody ?? ""; }
+			get { return WithCrLf(g_message.HtmlBody); }
 			set
 			{
 				// With AutoGenerateTextBody the plain body is made from the HTML one (an empty HTML
@@ -129,6 +129,14 @@ namespace CDO
 					text = HtmlToText(value);
 				SetBodies(text, value);
 			}
+		}
+
+		/// <summary>
+		/// A body's text with the message's line ends (CR LF), as it stands in the .eml.
+		/// </summary>
+		private static string WithCrLf(string Text)
+		{
+			return Text == null ? "" : System.Text.RegularExpressions.Regex.Replace(Text, "\r?\n", "\r\n");
 		}
 
 		/// <summary>

@@ -17,6 +17,7 @@ namespace PP4_RedoLib
 	public interface IRedoAttachment4
 	{
 		string DisplayName { get; }
+		string Name { get; }
 		string Extension { get; }
 		RedoAttachmentType AttachmentType { get; }
 		object Data { get; }
@@ -66,6 +67,15 @@ namespace PP4_RedoLib
 		public string DisplayName
 		{
 			get { return g_name; }
+		}
+
+		/// <summary>
+		/// The name that the part's Content-Type gives (DisplayName also looks at its
+		/// Content-Disposition).
+		/// </summary>
+		public string Name
+		{
+			get { return g_entity == null ? g_name : (g_entity.ContentType.Name ?? ""); }
 		}
 
 		public string Extension
