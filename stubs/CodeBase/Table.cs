@@ -256,7 +256,6 @@ namespace CodeBase
 			h[headerLen] = 0x1A;
 			try
 			{
-				Directory.CreateDirectory(Path.GetDirectoryName(path));
 				using (FileStream fs = new FileStream(path, FileMode.CreateNew, FileAccess.Write, FileShare.ReadWrite))
 					fs.Write(h, 0, h.Length);
 				if (memo)
@@ -540,9 +539,12 @@ namespace CodeBase
 		{
 			if (block <= 0 || g_fpt == null)
 				return "";
-			byte[] head = ReadAt(g_fpt, (long)block * MEMO_BLOCK, 8);
-			int len = GetBigEndian(head, 4);
-			return Ansi.GetString(ReadAt(g_fpt, (long)block * MEMO_BLOCK + 8, len));
+			lock (this)
+			{
+				byte[] head = ReadAt(g_fpt, (long)block * MEMO_BLOCK, 8);
+				int len = GetBigEndian(head, 4);
+				return Ansi.GetString(ReadAt(g_fpt, (long)block * MEMO_BLOCK + 8, len));
+			}
 		}
 
 		/// <summary>Stores a memo entry at the end of the memo file; an empty text needs no block.</summary>
