@@ -1,6 +1,6 @@
 // Stand-in for ActiveDs (Active Directory Service Interfaces): ADSystemInfo, which names the
-// domain this machine belongs to. The domain is the machine's DNS domain; a machine in no domain
-// fails as ADSystemInfo does there.
+// domain this machine belongs to and its account there. The domain is the machine's DNS
+// domain; a machine in no domain fails as ADSystemInfo does there.
 namespace ActiveDs
 {
 	using System;
@@ -8,15 +8,23 @@ namespace ActiveDs
 	using System.Net.NetworkInformation;
 	using System.Runtime.InteropServices;
 
-	[ComImport, Guid("5BB11929-AFD1-11D2-9CB9-0000F87A369E"), CoClass(typeof(ADSystemInfoClass))]
 	public interface ADSystemInfo
 	{
+		string ComputerName { get; }
 		string DomainDNSName { get; }
 		string DomainShortName { get; }
 	}
 
 	public class ADSystemInfoClass : ADSystemInfo
 	{
+		/// <summary>
+		/// The distinguished name of this machine's account, in the domain's Computers container.
+		/// </summary>
+		public virtual string ComputerName
+		{
+			get { return "CN=" + Dns.GetHostName().Split('.')[0].ToUpper() + ",CN=Computers,DC=" + DomainDNSName.Replace(".", ",DC="); }
+		}
+
 		/// <summary>
 		/// The DNS domain of this machine: the system's domain name, else what follows the host
 		/// name in its fully qualified name.

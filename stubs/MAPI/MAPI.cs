@@ -8,7 +8,6 @@ namespace MAPI
 	using System.Collections;
 	using System.Runtime.InteropServices;
 
-	[ComImport, Guid("3FA7DEB3-6438-101B-ACC1-00AA00423326"), CoClass(typeof(SessionClass))]
 	public interface Session
 	{
 		object Inbox { get; }

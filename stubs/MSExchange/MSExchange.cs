@@ -27,7 +27,6 @@ namespace MSExchange
 	#endregion
 
 	#region Conditions and actions
-	[ComImport, Guid("D2D2A0C4-0F29-11D1-9B08-00C04FB15BE4"), CoClass(typeof(ContentConditionClass))]
 	public interface ContentCondition
 	{
 		CdoPropTags PropertyType { get; set; }
@@ -42,7 +41,6 @@ namespace MSExchange
 		public virtual object Value { get; set; }
 	}
 
-	[ComImport, Guid("D2D2A0C5-0F29-11D1-9B08-00C04FB15BE4"), CoClass(typeof(ActionClass))]
 	public interface Action
 	{
 		ACTION_TYPE ActionType { get; set; }
@@ -83,7 +81,6 @@ namespace MSExchange
 	#endregion
 
 	#region Rules
-	[ComImport, Guid("D2D2A0C2-0F29-11D1-9B08-00C04FB15BE4"), CoClass(typeof(RuleClass))]
 	public interface Rule
 	{
 		string Name { get; set; }
@@ -110,7 +107,6 @@ namespace MSExchange
 		}
 	}
 
-	[ComImport, Guid("D2D2A0C3-0F29-11D1-9B08-00C04FB15BE4"), CoClass(typeof(RulesClass))]
 	public interface Rules : IEnumerable
 	{
 		object Folder { get; set; }

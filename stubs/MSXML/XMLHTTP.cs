@@ -6,10 +6,8 @@ namespace MSXML
 	using System.Collections;
 	using System.IO;
 	using System.Net;
-	using System.Runtime.InteropServices;
 	using System.Text;
 
-	[ComImport, Guid("ED8C108D-4349-11D2-91A4-00C04F7969E8"), CoClass(typeof(XMLHTTPRequestClass))]
 	public interface XMLHTTPRequest
 	{
 		object responseXML { get; }

@@ -11,7 +11,6 @@ namespace MSXML
 	using System;
 	using System.Collections;
 	using System.IO;
-	using System.Runtime.InteropServices;
 	using System.Xml;
 	using System.Xml.Xsl;
 
@@ -55,7 +54,6 @@ namespace MSXML
 	{
 	}
 
-	[ComImport, Guid("F6D90F11-9C73-11D3-B32E-00C04F990BB4"), CoClass(typeof(DOMDocument30Class))]
 	public interface DOMDocument30 : IXMLDOMDocument2
 	{
 	}
@@ -64,7 +62,6 @@ namespace MSXML
 	{
 	}
 #else
-	[ComImport, Guid("2933BF90-7B36-11D2-B20E-00C04F983E60"), CoClass(typeof(DOMDocumentClass))]
 	public interface DOMDocument : IXMLDOMDocument
 	{
 	}

@@ -40,7 +40,6 @@ namespace SEOLib
 		IEventSourceTypes SourceTypes { get; }
 	}
 
-	[ComImport, Guid("A1E041D7-CD73-11D0-A4E2-00AA00C10B52"), CoClass(typeof(CEventManagerClass))]
 	public interface CEventManager : IEventManager
 	{
 	}

@@ -16,12 +16,7 @@ namespace exchange_restoreLib
 		void GetErrorInfo(ref int Source, ref int Code);
 	}
 
-	[ComImport, Guid("6B1E1F01-8D0A-4E3B-9E55-3C2A7F0E5A11"), CoClass(typeof(MailboxRestoreClass))]
-	public interface MailboxRestore : IMailboxRestore
-	{
-	}
-
-	public class MailboxRestoreClass : MailboxRestore
+	public class MailboxRestoreClass : IMailboxRestore
 	{
 		// Restored messages of each mailbox, by mailbox name.
 		private static Hashtable g_mailboxes = new Hashtable();
