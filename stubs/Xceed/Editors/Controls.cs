@@ -258,7 +258,8 @@ namespace Xceed.Editors
 
 	/// <summary>
 	/// Container holding a TextBoxArea (filling it) and optional side buttons added to its Controls;
-	/// Text reads and writes the area's text.
+	/// Text reads and writes the area's text. The drop-down button (a WinButton the designer adds)
+	/// opens the drop-down control, if the box has one, below the box.
 	/// </summary>
 	public class WinTextBoxBase : ThemedScrollableControl
 	{
@@ -345,6 +346,85 @@ namespace Xceed.Editors
 			base.OnGotFocus( e );
 			g_textBoxArea.Focus();
 		}
+
+		#region Drop-down
+
+		private WinButton g_dropDownButton;
+		private ToolStripDropDown g_popup;
+		private bool g_allowDropDown = true;
+
+		public WinButton DropDownButton
+		{
+			get { return g_dropDownButton; }
+			set
+			{
+				if( g_dropDownButton != null )
+					g_dropDownButton.Click -= new EventHandler( DropDownButton_Click );
+				g_dropDownButton = value;
+				if( g_dropDownButton != null )
+					g_dropDownButton.Click += new EventHandler( DropDownButton_Click );
+			}
+		}
+
+		public bool AllowDropDown
+		{
+			get { return g_allowDropDown; }
+			set
+			{
+				g_allowDropDown = value;
+				if( g_dropDownButton != null )
+					g_dropDownButton.Visible = value;
+			}
+		}
+
+		protected virtual Control PopupControl
+		{
+			get { return null; }
+		}
+
+		public bool DroppedDown
+		{
+			get { return g_popup != null && g_popup.Visible; }
+			set
+			{
+				if( value == DroppedDown )
+					return;
+				if( !value )
+				{
+					g_popup.Close();
+					return;
+				}
+				Control content = PopupControl;
+				if( content == null || !g_allowDropDown )
+					return;
+				OnDroppingDown();
+				if( g_popup == null )
+				{
+					g_popup = new ToolStripDropDown();
+					g_popup.Padding = Padding.Empty;
+					ToolStripControlHost host = new ToolStripControlHost( content );
+					host.Margin = Padding.Empty;
+					host.Padding = Padding.Empty;
+					host.AutoSize = false;
+					g_popup.Items.Add( host );
+				}
+				ToolStripControlHost item = (ToolStripControlHost)g_popup.Items[ 0 ];
+				item.Size = new Size( Math.Max( Width, content.Width ), content.Height );
+				g_popup.Show( this, new Point( 0, Height ) );
+				content.Focus();
+			}
+		}
+
+		protected virtual void OnDroppingDown()
+		{
+		}
+
+		private void DropDownButton_Click( object sender, EventArgs e )
+		{
+			DroppedDown = !DroppedDown;
+		}
+
+		#endregion
 	}
 
 	/// <summary>Single or multi-line text box.</summary>

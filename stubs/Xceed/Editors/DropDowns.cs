@@ -9,92 +9,6 @@ using System.Windows.Forms;
 
 namespace Xceed.Editors
 {
-	#region Drop-down base
-
-	/// <summary>
-	/// Text box with a drop-down button (a WinButton the designer adds to Controls) that opens
-	/// DropDownControl below the box.
-	/// </summary>
-	public class WinTextBoxWithDropDown : WinTextBoxBase
-	{
-		private WinButton g_dropDownButton;
-		private ToolStripDropDown g_popup;
-		private bool g_allowDropDown = true;
-
-		public WinButton DropDownButton
-		{
-			get { return g_dropDownButton; }
-			set
-			{
-				if( g_dropDownButton != null )
-					g_dropDownButton.Click -= new EventHandler( DropDownButton_Click );
-				g_dropDownButton = value;
-				if( g_dropDownButton != null )
-					g_dropDownButton.Click += new EventHandler( DropDownButton_Click );
-			}
-		}
-
-		public bool AllowDropDown
-		{
-			get { return g_allowDropDown; }
-			set
-			{
-				g_allowDropDown = value;
-				if( g_dropDownButton != null )
-					g_dropDownButton.Visible = value;
-			}
-		}
-
-		protected virtual Control PopupControl
-		{
-			get { return null; }
-		}
-
-		public bool DroppedDown
-		{
-			get { return g_popup != null && g_popup.Visible; }
-			set
-			{
-				if( value == DroppedDown )
-					return;
-				if( !value )
-				{
-					g_popup.Close();
-					return;
-				}
-				Control content = PopupControl;
-				if( content == null || !g_allowDropDown )
-					return;
-				OnDroppingDown();
-				if( g_popup == null )
-				{
-					g_popup = new ToolStripDropDown();
-					g_popup.Padding = Padding.Empty;
-					ToolStripControlHost host = new ToolStripControlHost( content );
-					host.Margin = Padding.Empty;
-					host.Padding = Padding.Empty;
-					host.AutoSize = false;
-					g_popup.Items.Add( host );
-				}
-				ToolStripControlHost item = (ToolStripControlHost)g_popup.Items[ 0 ];
-				item.Size = new Size( Math.Max( Width, content.Width ), content.Height );
-				g_popup.Show( this, new Point( 0, Height ) );
-				content.Focus();
-			}
-		}
-
-		protected virtual void OnDroppingDown()
-		{
-		}
-
-		private void DropDownButton_Click( object sender, EventArgs e )
-		{
-			DroppedDown = !DroppedDown;
-		}
-	}
-
-	#endregion
-
 	#region WinComboBox
 
 	/// <summary>One line of a WinComboBox: one value per column.</summary>
@@ -244,11 +158,11 @@ namespace Xceed.Editors
 	/// <summary>The list shown under a WinComboBox.</summary>
 	public class ComboBoxDropDownControl : ListBox, ISupportInitialize
 	{
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}
@@ -257,7 +171,7 @@ namespace Xceed.Editors
 	/// Combo box: picks one ComboBoxItem from a drop-down list; its text is the item's first value
 	/// (free text may be typed when AllowFreeText).
 	/// </summary>
-	public class WinComboBox : WinTextBoxWithDropDown
+	public class WinComboBox : WinTextBoxBase
 	{
 		private ComboBoxItemCollection g_items;
 		private ColumnInfoCollection g_columns = new ColumnInfoCollection();
@@ -414,17 +328,17 @@ namespace Xceed.Editors
 	/// <summary>Drop-down of the numeric text box (kept for the designer's settings; nothing opens).</summary>
 	public class NumericDropDownControl : Panel, ISupportInitialize
 	{
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}
 
 	/// <summary>Text box accepting a number of DataType (int by default) between MinValue and MaxValue.</summary>
-	public class WinNumericTextBox : WinTextBoxWithDropDown
+	public class WinNumericTextBox : WinTextBoxBase
 	{
 		private Type g_dataType = typeof( decimal );
 		private object g_minValue;
@@ -662,17 +576,17 @@ namespace Xceed.Editors
 			SelectedDate = DateTime.Today;
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}
 
 	/// <summary>Date box: shows Value as a short date and drops a WinCalendar to pick another.</summary>
-	public class WinDatePicker : WinTextBoxWithDropDown
+	public class WinDatePicker : WinTextBoxBase
 	{
 		private WinCalendar g_dropDownControl = new WinCalendar();
 		private object g_value = DateTime.Today;

@@ -236,11 +236,11 @@ namespace Xceed.Grid
 				GridControl.LayoutChanged();
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}

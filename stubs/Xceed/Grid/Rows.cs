@@ -92,11 +92,11 @@ namespace Xceed.Grid
 				graphics.FillRectangle( brush, bounds );
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}
@@ -509,11 +509,11 @@ namespace Xceed.Grid
 			CollapsedChanged = template.CollapsedChanged;
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}

@@ -122,6 +122,8 @@ namespace Xceed.SmartUI.Controls.MenuBar
 			view.Tag = item;
 			Update( view, item, control );
 			view.Click += new EventHandler( new ViewClick( item, control ).OnClick );
+			if( item.HasPaintHandler )
+				view.Paint += new PaintEventHandler( new ViewClick( item, control ).OnPaint );
 			if( item.Items.Count > 0 || item is PopupMenuItem )
 			{
 				view.DropDownItems.Add( new ToolStripSeparator() );
@@ -175,6 +177,12 @@ namespace Xceed.SmartUI.Controls.MenuBar
 			{
 				if( g_item.Enabled )
 					g_item.RaiseClick( g_control );
+			}
+
+			public void OnPaint( object sender, PaintEventArgs e )
+			{
+				ToolStripItem view = (ToolStripItem)sender;
+				g_item.RaisePaint( e.Graphics, new Rectangle( Point.Empty, view.Size ) );
 			}
 
 			public void OnOpening( object sender, EventArgs e )
@@ -242,12 +250,12 @@ namespace Xceed.SmartUI.Controls.MenuBar
 			MenuViews.UpdateViews( base.Items, item, this );
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 			SuspendLayout();
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 			ResumeLayout();
 		}

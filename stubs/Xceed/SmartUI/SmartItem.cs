@@ -13,6 +13,7 @@ namespace Xceed.SmartUI
 
 	public delegate void SmartItemClickEventHandler( object sender, SmartItemClickEventArgs e );
 	public delegate void SmartItemEventHandler( object sender, SmartItemEventArgs e );
+	public delegate void SmartItemPaintEventHandler( object sender, SmartItemPaintEventArgs e );
 
 	public class SmartItemEventArgs : EventArgs
 	{
@@ -33,6 +34,53 @@ namespace Xceed.SmartUI
 	{
 		public SmartItemClickEventArgs( SmartItem item ) : base( item )
 		{
+		}
+	}
+
+	/// <summary>Raised after an item is drawn, so the program can draw over it.</summary>
+	public class SmartItemPaintEventArgs : SmartItemEventArgs
+	{
+		private System.Drawing.Graphics g_graphics;
+		private Rectangle g_bounds;
+		private SmartPaint g_smartPaint;
+
+		public SmartItemPaintEventArgs( SmartItem item, System.Drawing.Graphics graphics, Rectangle bounds ) : base( item )
+		{
+			g_graphics = graphics;
+			g_bounds = bounds;
+			g_smartPaint = new SmartPaint( graphics );
+		}
+
+		public System.Drawing.Graphics Graphics
+		{
+			get { return g_graphics; }
+		}
+
+		public Rectangle Bounds
+		{
+			get { return g_bounds; }
+		}
+
+		public SmartPaint SmartPaint
+		{
+			get { return g_smartPaint; }
+		}
+	}
+
+	/// <summary>Drawing helper handed to item painting.</summary>
+	public class SmartPaint
+	{
+		private System.Drawing.Graphics g_graphics;
+
+		public SmartPaint( System.Drawing.Graphics graphics )
+		{
+			g_graphics = graphics;
+		}
+
+		public void DrawRectangle( Color color, Rectangle rectangle )
+		{
+			using( Pen pen = new Pen( color ) )
+				g_graphics.DrawRectangle( pen, rectangle );
 		}
 	}
 
@@ -72,6 +120,7 @@ namespace Xceed.SmartUI
 	public class SmartItem : Component, ISmartItemOwner
 	{
 		private string g_text = "";
+		private string g_name = "";
 		private Image g_image;
 		private int g_imageIndex = -1;
 		private object g_tag;
@@ -83,6 +132,7 @@ namespace Xceed.SmartUI
 		internal ArrayList g_owners = new ArrayList();
 
 		public event SmartItemClickEventHandler Click;
+		public event SmartItemPaintEventHandler Paint;
 
 		public SmartItem()
 		{
@@ -97,6 +147,12 @@ namespace Xceed.SmartUI
 		public SmartItemCollection Items
 		{
 			get { return g_items; }
+		}
+
+		public string Name
+		{
+			get { return g_name; }
+			set { g_name = value; }
 		}
 
 		public virtual string Text
@@ -222,6 +278,24 @@ namespace Xceed.SmartUI
 				control.OnItemClick( e );
 		}
 
+		/// <summary>Lets Paint handlers draw over the item's Windows Forms part.</summary>
+		internal void RaisePaint( System.Drawing.Graphics graphics, Rectangle bounds )
+		{
+			if( Paint != null )
+				Paint( this, new SmartItemPaintEventArgs( this, graphics, bounds ) );
+		}
+
+		internal bool HasPaintHandler
+		{
+			get { return Paint != null; }
+		}
+
+		/// <summary>The item a text added to Items becomes.</summary>
+		internal virtual SmartItem CreateChild( string text )
+		{
+			return new SmartItem( text );
+		}
+
 		/// <summary>Brings the Windows Forms part that shows this item up to date.</summary>
 		internal virtual void Refresh()
 		{
@@ -294,6 +368,13 @@ namespace Xceed.SmartUI
 		public int Add( SmartItem item )
 		{
 			return List.Add( item );
+		}
+
+		/// <summary>Adds an item showing the text (a combo box entry in a combo box tool).</summary>
+		public int Add( string text )
+		{
+			SmartItem parent = g_owner as SmartItem;
+			return List.Add( parent != null ? parent.CreateChild( text ) : new SmartItem( text ) );
 		}
 
 		public void AddRange( object[] items )

@@ -73,6 +73,14 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 		public event EventHandler CheckedChanged;
 
+		public CheckTool()
+		{
+		}
+
+		public CheckTool( int imageIndex ) : base( imageIndex )
+		{
+		}
+
 		public bool Checked
 		{
 			get { return g_checked; }
@@ -151,6 +159,11 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				g_width = value;
 				OnChanged();
 			}
+		}
+
+		internal override SmartItem CreateChild( string text )
+		{
+			return new ComboBoxItem( text );
 		}
 	}
 
@@ -339,12 +352,12 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			}
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 			SuspendLayout();
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 			ResumeLayout();
 		}

@@ -169,11 +169,11 @@ namespace Xceed.SmartUI.Controls.TreeView
 		{
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}
@@ -325,11 +325,11 @@ namespace Xceed.SmartUI.Controls.TabStrip
 		{
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}
@@ -452,11 +452,11 @@ namespace Xceed.SmartUI.Controls.StatusBar
 					UpdateView( view, item );
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 		}
 	}

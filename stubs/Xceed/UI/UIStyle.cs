@@ -28,12 +28,12 @@ namespace Xceed.UI
 			set { g_uiStyle = value; Invalidate(); }
 		}
 
-		void ISupportInitialize.BeginInit()
+		public void BeginInit()
 		{
 			SuspendLayout();
 		}
 
-		void ISupportInitialize.EndInit()
+		public void EndInit()
 		{
 			ResumeLayout();
 		}
