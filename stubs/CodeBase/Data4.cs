@@ -336,6 +336,7 @@ namespace CodeBase
 			if (g_code.autoOpen == 0 || !g_table.Tags.Exists(t => string.Equals(t.Name, tagName, StringComparison.OrdinalIgnoreCase)))
 			{
 				g_code.errorCode = Table.e4tagName;
+				g_tag = null;
 				return;
 			}
 			g_tag = tagName;
@@ -381,8 +382,10 @@ namespace CodeBase
 				g_table.Sync();
 				string tag = g_tag ?? (g_table.Tags.Count > 0 && g_code.autoOpen != 0 ? g_table.Tags[0].Name : null);
 				if (tag == null)
-					return 80;
+					return Table.r4noTag;
 				TagIndex idx = g_table.Index(tag);
+				if (idx == null)
+					return Table.r4noTag;
 				object search = idx.SearchKey(value);
 				int pos;
 				if (next && !g_eof && g_recNo >= 1 && g_recNo <= g_table.RecCount && TagIndex.Matches(idx.KeyOf(g_rec, g_recNo), search))

@@ -76,7 +76,7 @@ namespace CodeBase
 			}
 			catch (InvalidOperationException)
 			{
-				return g_master.Code.errorCode = -460;
+				return g_master.Code.errorCode = Table.e4typeSub;
 			}
 			return 0;
 		}

@@ -40,10 +40,10 @@ namespace CodeBase
 		const int MEMO_HEADER = 512;
 
 		internal const int r4success = 0, r4after = 2, r4eof = 3, r4bof = 4, r4entry = 5;
-		internal const int r4unique = 20, r4uniqueContinue = 25, r4locked = 50;
-		internal const int e4create = -20, e4lock = -50, e4open = -60, e4read = -70, e4write = -120;
+		internal const int r4unique = 20, r4uniqueContinue = 25, r4locked = 50, r4noTag = 80;
+		internal const int e4create = -20, e4open = -60;
 		internal const int e4data = -200, e4fieldName = -210, e4tagName = -330, e4unique = -340;
-		internal const int e4unrecValue = -490, e4struct = -970, e4connect = -1390;
+		internal const int e4typeSub = -460, e4unrecValue = -490, e4struct = -970, e4connect = -1390;
 
 		#endregion
 
