@@ -124,13 +124,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				}
 			}
 			// For an input with no "@", GetEmailDomain returns the whole string, so this second
-			// pass repeats the first search.
-			while(table_elems.seekNext(MonitoringDataUtils.GetEmailDomain(EmailAddress.ToLower())) == 0)
+			// pass repeats the first search. It starts with seek: the address search can leave the
+			// table on the domain's key, which seekNext would step over.
+			string domain = MonitoringDataUtils.GetEmailDomain(EmailAddress.ToLower());
+			if(table_elems.seek(domain) == 0)
 			{
-				if(FLT_ID.getInt() == FilterID && table_elems.deleted() == 0)
+				do
 				{
-					return true;
-				}
+					if(FLT_ID.getInt() == FilterID && table_elems.deleted() == 0)
+					{
+						return true;
+					}
+				} while(table_elems.seekNext(domain) == 0);
 			}
 			return false;
 		}
@@ -174,13 +179,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 						break;
 					}
 				}
-				while(table_elems.seekNext(MonitoringDataUtils.GetEmailDomain(EmailAddress.ToLower())) == 0)
+				string domain = MonitoringDataUtils.GetEmailDomain(EmailAddress.ToLower());
+				if(table_elems.seek(domain) == 0)
 				{
-					if(FLT_ID.getInt() == FilterID && table_elems.deleted() == 0)
+					do
 					{
-						FoundDomain = true;
-						break;
-					}
+						if(FLT_ID.getInt() == FilterID && table_elems.deleted() == 0)
+						{
+							FoundDomain = true;
+							break;
+						}
+					} while(table_elems.seekNext(domain) == 0);
 				}
 				table_elems.close();
 			}
