@@ -13,6 +13,7 @@ using Xceed.SmartUI.Controls.MenuBar;
 using Xceed.SmartUI.Controls.ToolBar;
 using Xceed.SmartUI.Controls.TabStrip;
 using Xceed.Editors;
+using ComboBoxItem = Xceed.SmartUI.Controls.ToolBar.ComboBoxItem;
 using QuariTo.PolicyPatrol.UI.Resources;
 using SHDocVw;
 using mshtml;

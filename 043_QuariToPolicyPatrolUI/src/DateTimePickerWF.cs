@@ -132,6 +132,15 @@ namespace QuariTo.PolicyPatrol.UI
         /// </summary>
         private bool g_loading = false;
 
+        public DateTimePickerWF()
+        {
+            InitializeComponent();
+
+            // An empty week shown by the hour until the owner sets its own.
+            this.g_week = new ScheduleWeek();
+            this.Interval = ScheduleInterval.FullHour;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
