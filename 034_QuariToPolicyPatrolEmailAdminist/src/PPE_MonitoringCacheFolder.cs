@@ -17,14 +17,10 @@ using System.Xml;
 using System.Xml.XPath;
 using System.DirectoryServices;
 using CDO;
-using Microsoft.Exchange.WebStorageSystem;
-using VSEOLib;
-using microsoft.exchange.mailstorecontrol;
 using ADODB;
 using MSXML;
 using MAPI;
 using MSExchange;
-using exchange_urilib;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 {
