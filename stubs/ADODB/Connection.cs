@@ -34,11 +34,6 @@ namespace ADODB
 	{
 		internal ArrayList g_errors = new ArrayList();
 
-		public int Count
-		{
-			get { return g_errors.Count; }
-		}
-
 		public IEnumerator GetEnumerator()
 		{
 			return g_errors.GetEnumerator();

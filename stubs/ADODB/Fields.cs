@@ -6,13 +6,11 @@ namespace ADODB
 {
 	public abstract class Field
 	{
-		public abstract string Name { get; }
 		public abstract object Value { get; set; }
 	}
 
 	public abstract class Fields
 	{
-		public abstract int Count { get; }
 		public abstract Field this[object Index] { get; }
 
 		public virtual void Append(string Name, DataTypeEnum Type, int DefinedSize, FieldAttributeEnum Attrib, object FieldValue)

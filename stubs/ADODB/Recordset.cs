@@ -171,7 +171,7 @@ namespace ADODB
 		{
 			if (g_table == null)
 				throw new InvalidOperationException("Operation is not allowed when the object is closed.");
-			DataColumn column = Index is string ? g_table.Columns[(string)Index] : g_table.Columns[Convert.ToInt32(Index)];
+			DataColumn column = g_table.Columns[Index.ToString()];
 			if (column == null)
 				throw new IndexOutOfRangeException("Item cannot be found in the collection corresponding to the requested name or ordinal.");
 			return column;
@@ -197,11 +197,6 @@ namespace ADODB
 				g_column = Column;
 			}
 
-			public override string Name
-			{
-				get { return g_column.ColumnName; }
-			}
-
 			public override object Value
 			{
 				get { return g_recordset.CurrentRow()[g_column]; }
@@ -221,11 +216,6 @@ namespace ADODB
 			public RecordsetFields(Recordset Owner)
 			{
 				g_recordset = Owner;
-			}
-
-			public override int Count
-			{
-				get { return g_recordset.g_table == null ? 0 : g_recordset.g_table.Columns.Count; }
 			}
 
 			public override Field this[object Index]

@@ -18,7 +18,6 @@ namespace CDO
 
 	public interface IBodyParts : IEnumerable
 	{
-		int Count { get; }
 	}
 
 	internal class BodyPart : IBodyPart

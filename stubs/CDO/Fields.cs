@@ -26,11 +26,6 @@ namespace CDO
 			return name.Substring(MailHeader.Length);
 		}
 
-		public override int Count
-		{
-			get { return g_owner.g_message.Headers.Count; }
-		}
-
 		public override ADODB.Field this[object Index]
 		{
 			get { return new MessageField(this, HeaderName(Index)); }
@@ -68,11 +63,6 @@ namespace CDO
 			{
 				g_fields = Fields;
 				g_header = Header;
-			}
-
-			public override string Name
-			{
-				get { return MailHeader + g_header; }
 			}
 
 			public override object Value
