@@ -24,5 +24,18 @@ namespace QuariTo.PolicyPatrol.UI
 			}
 			base.OnSelecting(e);
 		}
+
+		/// <summary>
+		/// MultiEditor moves every page out before it adds the pages of a new format. Mono's
+		/// TabControl then takes focus while empty and fails reading its stale selected page, so
+		/// an empty control takes focus without that step.
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			if (this.TabCount > 0)
+			{
+				base.OnEnter(e);
+			}
+		}
 	}
 }

@@ -128,6 +128,7 @@ namespace Xceed.SmartUI
 		private bool g_visible = true;
 		private Font g_font;
 		private string g_toolTipText = "";
+		private bool g_useMnemonic = true;
 		private SmartItemCollection g_items;
 		internal ArrayList g_owners = new ArrayList();
 
@@ -211,9 +212,18 @@ namespace Xceed.SmartUI
 			}
 		}
 
+		/// <summary>The item's own font, else the font of the item or control it stands in (ambient).</summary>
 		public Font Font
 		{
-			get { return g_font; }
+			get
+			{
+				if( g_font != null )
+					return g_font;
+				object parent = Parent;
+				if( parent is SmartItem )
+					return ( ( SmartItem )parent ).Font;
+				return parent is Control ? ( ( Control )parent ).Font : Control.DefaultFont;
+			}
 			set
 			{
 				g_font = value;
@@ -235,6 +245,43 @@ namespace Xceed.SmartUI
 		public object Parent
 		{
 			get { return g_owners.Count == 0 ? null : g_owners[ g_owners.Count - 1 ]; }
+		}
+
+		/// <summary>The item whose Items hold this item (null at the top level).</summary>
+		public SmartItem ParentItem
+		{
+			get { return Parent as SmartItem; }
+		}
+
+		/// <summary>The SmartUI control showing this item, through its parent items.</summary>
+		public Control ParentSmartControl
+		{
+			get
+			{
+				object owner = Parent;
+				while( owner is SmartItem )
+					owner = ( (SmartItem)owner ).Parent;
+				return owner as Control;
+			}
+		}
+
+		/// <summary>False shows '&amp;' in the text as it is.</summary>
+		public bool UseMnemonic
+		{
+			get { return g_useMnemonic; }
+			set
+			{
+				g_useMnemonic = value;
+				OnChanged();
+			}
+		}
+
+		/// <summary>Makes the item the selected one of its control (a tree node, a tab).</summary>
+		public void Select()
+		{
+			ISmartItemSelector selector = ParentSmartControl as ISmartItemSelector;
+			if( selector != null )
+				selector.SelectedItem = this;
 		}
 
 		/// <summary>Position of the item in its parent's Items.</summary>
