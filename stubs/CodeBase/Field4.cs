@@ -17,10 +17,6 @@ namespace CodeBase
 
 		#endregion
 
-		public Field4()
-		{
-		}
-
 		/// <summary>A field by name; e4fieldName in the session when the table has none such.</summary>
 		public Field4(Data4 data, string name)
 		{

@@ -114,11 +114,6 @@ namespace CodeBase
 			return rc != 0 ? rc : Go(g_recs.Count == 0 ? 0 : g_recs.Count - 1);
 		}
 
-		public int skip()
-		{
-			return skip(1);
-		}
-
 		public int skip(int n)
 		{
 			if (g_recs == null)
