@@ -444,7 +444,7 @@ namespace QuariTo.PolicyPatrol.Tools
 								// The test uses the temporary .dbf path with its extension swapped
 								// to .fpt, while the copy below uses tmpFilename. Both point to
 								// the same temporary memo file.
-								if(System.IO.File.Exists(filenamePath2.ToLower().Replace(".dbf", ".fpt")))
+								if(System.IO.File.Exists(filenamePath2.Replace(".dbf", ".fpt")))
 								{
 									//Backup original memo
 									string origFilename = CreatePathFilename(dataPath, name, "fpt");
@@ -456,7 +456,7 @@ namespace QuariTo.PolicyPatrol.Tools
 
 								{
 									//Replace table with new one
-									string tmpFilenameDBF = filenamePath2.ToLower();
+									string tmpFilenameDBF = filenamePath2;
 									string origFilenameDBF = CreatePathFilename(dataPath, name, "dbf");
 									System.IO.File.Copy(origFilenameDBF, CreatePathFilename(backupDir, name + ".dbf"), true);
 									System.IO.File.Copy(tmpFilenameDBF, origFilenameDBF, true);
@@ -662,6 +662,7 @@ namespace QuariTo.PolicyPatrol.Tools
 				case "int":
 					return 'N';
 
+				case "r4memo":
 				case "memo":
 					return 'M';
 
