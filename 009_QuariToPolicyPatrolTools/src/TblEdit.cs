@@ -623,7 +623,7 @@ namespace QuariTo.PolicyPatrol.Tools
 			Tag4 t4 = new Tag4();
 			t4.initFirst(db);
 
-			while(t4.isValid() == 0)
+			while(t4.isValid() != 0)
 			{
 				// The tag name comparison ignores case.
 				if(t4.alias().ToUpper().Equals(TagName.ToUpper()))

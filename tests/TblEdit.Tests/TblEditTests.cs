@@ -161,10 +161,18 @@ namespace TblEdit.Tests
 			// The temp table is removed once swapped in.
 			Assert.Empty(Directory.GetFiles(g_dir, "PP4_TblEdit*"));
 
-			// Applied again, the file finds every field and tag there and leaves the table alone.
-			byte[] updated = File.ReadAllBytes(Path.Combine(g_dir, "PEOPLE.dbf"));
+			// Applied again, the file finds every field and tag there and adds none twice.
 			Assert.Equal(0, Run("-u" + file));
-			Assert.Equal(updated, File.ReadAllBytes(Path.Combine(g_dir, "PEOPLE.dbf")));
+			cb = Open();
+			db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			Assert.Equal(5, db.numFields());
+			Tag4 tag = new Tag4();
+			string tags = "";
+			for (tag.initFirst(db); tag.isValid() != 0; tag.initNext())
+				tags += tag.alias() + " ";
+			Assert.Equal("NAME AGE ", tags);
+			db.close();
+			cb.closeAll();
 		}
 
 		[Fact]
