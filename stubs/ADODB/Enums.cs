@@ -27,6 +27,8 @@ namespace ADODB
 
 	public enum DataTypeEnum
 	{
+		adInteger = 3,
+		adDate = 7,
 		adBSTR = 8,
 		adVarWChar = 202
 	}

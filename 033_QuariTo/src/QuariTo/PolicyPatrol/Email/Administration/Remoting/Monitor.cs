@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 
-using PPE_RemoteObjects;
-
-using QuariTo.FoxPro;
+using QuariTo.PolicyPatrol.Utils;
 
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 
@@ -108,7 +106,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                 #region Create a folder monitor watcher
 
                 // Configure to watch for the PP4_MONITOR_FOLDERS.DBF file to be changed
-                watcher = new FileSystemWatcher(QuariTo.PolicyPatrol.Email.Administration.MiscUtils.StripTrailingBackspaceEx(QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("DataPath", "")), "PP4_MONITOR_FOLDERS.dbf");
+                watcher = new FileSystemWatcher(MiscUtils.StripTrailingBackspaceEx(MiscUtils.GetPPRegValue("DataPath", "")), "PP4_MONITOR_FOLDERS.dbf");
 
                 //Watch for changes in LastWrite times.
                 watcher.IncludeSubdirectories = false;
@@ -283,8 +281,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                 Folders = new PPE_MonitoringCacheFolders();
                 #region Cursor definition
                 // Define the cursors to process the data
-                dataOutFolders = new CodeBase.Data4(cb, QuariTo.PolicyPatrol.Email.Administration.MiscUtils.CreatePathFilename(QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("DataPath", ""), "PP4_FOLDERS.dbf"));
-                dataMonitoringFolders = new CodeBase.Data4(cb, QuariTo.PolicyPatrol.Email.Administration.MiscUtils.CreatePathFilename(QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("DataPath", ""), "PP4_MONITOR_FOLDERS.dbf"));
+                dataOutFolders = new CodeBase.Data4(cb, MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_FOLDERS.dbf"));
+                dataMonitoringFolders = new CodeBase.Data4(cb, MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_MONITOR_FOLDERS.dbf"));
 
                 CodeBase.Field4 fieldOut_FolderID = new CodeBase.Field4(dataOutFolders, "FOLDER_ID");
                 CodeBase.Field4 fieldOut_ParentID = new CodeBase.Field4(dataOutFolders, "PARENT_ID");
@@ -430,7 +428,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
                         // Only the exact value "1" enables folder actions, and a missing value
                         // defaults to "1".
-                        if (QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("EnableFolderActions", "1").Equals("1"))
+                        if (MiscUtils.GetPPRegValue("EnableFolderActions", "1").Equals("1"))
                         {
                             // Folder action monitoring starts after 40 to 49 seconds, which
                             // spreads the first runs of the folders loaded in one pass.
@@ -487,8 +485,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
             {
                 #region Cursor definition
                 // Define the cursors to process the data
-                dataOutFolders = new CodeBase.Data4(cb, QuariTo.PolicyPatrol.Email.Administration.MiscUtils.CreatePathFilename(QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("DataPath", ""), "PP4_FOLDERS.dbf"));
-                dataMonitoringFolders = new CodeBase.Data4(cb, QuariTo.PolicyPatrol.Email.Administration.MiscUtils.CreatePathFilename(QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("DataPath", ""), "PP4_MONITOR_FOLDERS.dbf"));
+                dataOutFolders = new CodeBase.Data4(cb, MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_FOLDERS.dbf"));
+                dataMonitoringFolders = new CodeBase.Data4(cb, MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_MONITOR_FOLDERS.dbf"));
 
                 CodeBase.Field4 fieldOut_FolderID = new CodeBase.Field4(dataOutFolders, "FOLDER_ID");
                 CodeBase.Field4 fieldOut_ParentID = new CodeBase.Field4(dataOutFolders, "PARENT_ID");
@@ -628,7 +626,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                                     action);
                             }
 
-                            if (QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("EnableFolderActions", "1").Equals("1"))
+                            if (MiscUtils.GetPPRegValue("EnableFolderActions", "1").Equals("1"))
                             {
                                 folderNew.StartFolderActionMonitoring(new TimeSpan(0, 0, 40 + (new Random()).Next(10)));
                             }
@@ -697,7 +695,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                                 if (ExisitingFolder.FolderAction == null)
                                 {
                                     ExisitingFolder.FolderAction = action;
-                                    if (QuariTo.PolicyPatrol.Email.Administration.MiscUtils.GetPPRegValue("EnableFolderActions", "1").Equals("1"))
+                                    if (MiscUtils.GetPPRegValue("EnableFolderActions", "1").Equals("1"))
                                     {
                                         ExisitingFolder.StartFolderActionMonitoring(new TimeSpan(0, 0, 40 + (new Random()).Next(10)));
                                     }

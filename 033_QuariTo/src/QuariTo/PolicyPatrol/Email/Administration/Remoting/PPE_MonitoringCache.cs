@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Remoting.Lifetime;
 using QuariTo.PolicyPatrol;
-using QuariTo.PolicyPatrol.Remoting;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 {
