@@ -51,4 +51,14 @@ mkdir -p "$hklm" "$hkcu"
 	value AutoConnect int 1
 	echo '</values>'
 } > "$hkcu/values.xml"
+# PP4_TblEdit (009) reads its data folder and the installed SMTP hooks and services under ...\4.0
+hk40=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/4.0
+mkdir -p "$hk40"
+{
+	echo '<values>'
+	value DataPath string "$data/db"
+	value SMTPVS1Installed string 1
+	value UpdaterInstalled string 1
+	echo '</values>'
+} > "$hk40/values.xml"
 echo "settings written: data in $data"
