@@ -758,10 +758,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         /// </summary>
         public System.Resources.ResourceManager Resources
         {
-            get { return new ComponentResourceManager(); }
+            get { return new LanguageResourceManager(); }
         }
 
-        private class ComponentResourceManager : System.Resources.ResourceManager
+        private class LanguageResourceManager : System.Resources.ResourceManager
         {
             public override string GetString(string name)
             {

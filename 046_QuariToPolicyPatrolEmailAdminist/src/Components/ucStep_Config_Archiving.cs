@@ -222,12 +222,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// Whichever connection check succeeded above, the instance lookup always goes
 					// through the master connection, because the target database may not exist
 					// yet.
-					if (!SQLUtils.SQLDatabaseInstanceExists(connectionString2, ((WinTextBoxArea)(this.txtDB.TextBoxArea)).Text))
+					if (!SQLUtils.SQLDatabaseInstanceExists(connectionString2, ((TextBoxArea)(this.txtDB.TextBoxArea)).Text))
 					{
 						// Finish
 						prg.Visible = false;
 						Application.DoEvents();
-						DialogResult ret = MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_CONFIG_WIZARD_STEP1_DATABASENOTFOUND_CREATECONFIRM", ((WinTextBoxArea)(this.txtDB.TextBoxArea)).Text, ((WinTextBoxArea)(this.txtServer.TextBoxArea)).Text), ResourceUtils.GetString("MSGBOX_CONFIRM_CAPTION"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+						DialogResult ret = MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_CONFIG_WIZARD_STEP1_DATABASENOTFOUND_CREATECONFIRM", ((TextBoxArea)(this.txtDB.TextBoxArea)).Text, ((TextBoxArea)(this.txtServer.TextBoxArea)).Text), ResourceUtils.GetString("MSGBOX_CONFIRM_CAPTION"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 						// Both No and Cancel keep the wizard on this step without creating
 						// anything.
 						if ((ret == DialogResult.No) || (ret == DialogResult.Cancel))
@@ -241,7 +241,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							prg.Visible = true;
 							prg.UpdateMessage(ResourceUtils.GetString("PP4_CONFIG_WIZARD_STEP1_CREATEDATABASE_PROGRESS"));
 							
-							if (!SQLUtils.CreateSQLDatabaseInstance(connectionString2, MiscUtils.StripBackslash(RegUtils.GetPPString("MailBackupPath")) + @"\ppe_dbcreate.sql", ((WinTextBoxArea)(this.txtDB.TextBoxArea)).Text, out lastError))
+							if (!SQLUtils.CreateSQLDatabaseInstance(connectionString2, MiscUtils.StripBackslash(RegUtils.GetPPString("MailBackupPath")) + @"\ppe_dbcreate.sql", ((TextBoxArea)(this.txtDB.TextBoxArea)).Text, out lastError))
 							{
 								// Finish
 								prg.CloseIt();
@@ -275,7 +275,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 					
 					// Save Parameters 
-					DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "$SYS_BACKUP_SERVER", ((WinTextBoxArea)(this.txtServer.TextBoxArea)).Text);
+					DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "$SYS_BACKUP_SERVER", ((TextBoxArea)(this.txtServer.TextBoxArea)).Text);
 					DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "$SYS_BACKUP_CONNECTION", connectionString);
 					DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "SYS_BACKUP_ENABLE", "1");
 					DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "SYS_BACKUP_USINGMSDE", "0");

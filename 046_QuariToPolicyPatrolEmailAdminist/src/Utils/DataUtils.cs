@@ -420,15 +420,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 
 		/// <summary>
 		/// Appends a copy of every live row matching the query. FieldValues holds pairs of field
-		/// name and new value that replace the copied values, e.g. "FLT_ID", "1000001".
+		/// name and new value that replace the copied values, e.g. "FLT_ID", "1000001". Returns
+		/// false when no row was copied.
 		/// </summary>
-		public static void DuplicateRecord(Code4 cb, string TableName, string Query, params object[] FieldValues)
+		public static bool DuplicateRecord(Code4 cb, string TableName, string Query, params object[] FieldValues)
 		{
 			Data4 table = new Data4(cb, TableName);
 			if (cb.errorCode != 0)
 			{
 				cb.errorCode = 0;
-				return;
+				return false;
 			}
 
 			Field4[] fields = new Field4[table.numFields()];
@@ -460,30 +461,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				table.appendStart();
 				table.blank();
 				foreach (Field4 field in fields)
-					AssignValue(field, row[field.name().ToUpper()].ToString());
+					field.assign(row[field.name().ToUpper()].ToString() + '\0');
 				table.append();
 			}
 			table.unlock();
 			table.close();
-		}
 
-		/// <summary>
-		/// Stores a text value in a field of any type.
-		/// </summary>
-		private static void AssignValue(Field4 Field, string Value)
-		{
-			switch (Field.type())
-			{
-				case 'I':
-					Field.assignInt(MiscUtils.ToInt32(TrimValue(Value)));
-					break;
-				case 'W':
-					Field.assignUnicode(TrimValue(Value));
-					break;
-				default:
-					Field.assign(Value + '\0');
-					break;
-			}
+			return rows.Count > 0;
 		}
 
 		#endregion

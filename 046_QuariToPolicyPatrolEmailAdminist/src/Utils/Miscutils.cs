@@ -179,6 +179,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			// VerifyFilename first turns a bare "c:" into "c:\", so ExtractFilename("c:") returns
 			// "" and not "c:".
 			PathFilename = VerifyFilename(PathFilename);
+			// Paths of this machine may be written with '/' (Mono); both separators count.
+			PathFilename = PathFilename.Replace('/', '\\');
 			if (PathFilename.IndexOf("\\")==-1)
 			{
 				return PathFilename;
@@ -197,6 +199,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		public static string ExtractFilename(string PathFilename, bool StripExtension)
 		{
 			PathFilename = VerifyFilename(PathFilename);
+			PathFilename = PathFilename.Replace('/', '\\');
 			string st;
 			if (PathFilename.IndexOf("\\")==-1)
 			{

@@ -83,8 +83,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				while( PP4_COMPONENTS.eof() == 0 )
 				{
 					// Linear scan over every row; the first row with the same GUID string wins, so
-					// duplicates after it are ignored.
-					if ( GUID.str().Equals( g_descriptor.GUID.ToString() ) )
+					// duplicates after it are ignored. The field's padding is trimmed off first.
+					if ( GUID.str().Trim().Equals( g_descriptor.GUID.ToString() ) )
 					{
 						g_componentid = CMP_ID.getInt();
 						break;

@@ -1423,10 +1423,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 
 			// Get all domains from user tables...
 			Data4 userTable = new Data4(this.Codebase, "PP4_USERS");
-			// If a table cannot be opened the method returns without adding anything;
-			// Codebase.errorCode is the only signal.
+			// If a table cannot be opened the method returns without adding anything. The error
+			// code is cleared, or every later open on this connection would be refused.
 			if (this.Codebase.errorCode != 0)
+			{
+				this.Codebase.errorCode = 0;
 				return;
+			}
 			Field4 userTypeField = new Field4(userTable, "TYPE");
 			Field4 userEmailField = new Field4(userTable, "EMAIL");
 			userTable.top();
@@ -1451,7 +1454,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			// Get all domains from user proxy tables...
 			Data4 userProxyTable = new Data4(this.Codebase, "PP4_USERS_PROXY");
 			if (this.Codebase.errorCode != 0)
+			{
+				this.Codebase.errorCode = 0;
 				return;
+			}
 			Field4 userProxyEmailField = new Field4(userProxyTable, "EMAIL");
 			userProxyTable.top();
 			while (userProxyTable.eof() == 0)
@@ -1470,7 +1476,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				// Update the filter list so we can add excluded "destination" filters to whitelist
 				Data4 filterTable = new Data4(this.Codebase, "PP4_FILTER_ELEMS");
 				if (this.Codebase.errorCode != 0)
+				{
+					this.Codebase.errorCode = 0;
 					return;
+				}
 				Field4 flt_Id			= new Field4(filterTable, "FLT_ID");
 				Field4 flt_Data			= new Field4(filterTable, "DATA");
 				Field4 flt_Data2		= new Field4(filterTable, "DATA2");
@@ -1701,8 +1710,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				// Create Import and Backup folder paths, if they don't exist...
 				string importfolder = MiscUtils.CreatePathFilename(RegUtils.GetPPStringEx(this, "DataPath"), "Import");
 				// The backup folder name carries the time to the second, so two imports within the
-				// same second share a folder.
-				string backupfolder = MiscUtils.CreatePathFilename(importfolder, DateTime.Now.ToString("BACKUP_yyyyMMddHHmmss"));
+				// same second share a folder. The prefix stays out of the format string, where its K
+				// would stand for the time zone.
+				string backupfolder = MiscUtils.CreatePathFilename(importfolder, "BACKUP_" + DateTime.Now.ToString("yyyyMMddHHmmss"));
 				if (Directory.Exists(importfolder) == false)
 					Directory.CreateDirectory(importfolder);
 				if (Directory.Exists(backupfolder) == false)

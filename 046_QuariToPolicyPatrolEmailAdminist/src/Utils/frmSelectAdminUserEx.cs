@@ -145,10 +145,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                 {
                     if (Convert.ToInt32(row.Cells["TYPE"].Value) == 1)
                     {                        
-                        // IMAGE doubles as the user kind here: 2 maps to Local and any other value
-                        // to Network. FillSecurityList stores 2 for a TYPE 0 record and 3 for a
-                        // TYPE 1 record, so a TYPE 0 record comes back as Local.
-                        L.Add(Convert.ToInt32(row.Tag), (Convert.ToInt32(row.Cells["IMAGE"].Value) == 2) ? PP_UserTypeEnum.Local : PP_UserTypeEnum.Network, row.Cells["USER"].Value.ToString(), row.Cells["EMAIL"].Value.ToString(), "", "");
+                        // IMAGE doubles as the user kind here: 2 maps to User and any other value
+                        // to Other. FillSecurityList stores 2 for a TYPE 0 record and 3 for a
+                        // TYPE 1 record, so a TYPE 0 record comes back as User.
+                        L.Add(Convert.ToInt32(row.Tag), (Convert.ToInt32(row.Cells["IMAGE"].Value) == 2) ? PP_UserTypeEnum.User : PP_UserTypeEnum.Other, row.Cells["USER"].Value.ToString(), row.Cells["EMAIL"].Value.ToString(), "", "");
                     }
                 }
 
