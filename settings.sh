@@ -8,6 +8,8 @@ root=$(cd "$(dirname "$0")" && pwd)
 data=${PP_DATA:-$root/data}
 bin=$root/build/bin
 mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,pending,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr}
+# XSL sheets ship beside the code that loads them (<part>/xslt/); the programs read them from XsltPath.
+cp "$root"/0*/xslt/*.xsl "$data/xslt/" 2>/dev/null || true
 
 hklm=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/5
 hkcu=$HOME/.mono/registry/CurrentUser/software/quarito/policy\ patrol/5/computers/$(hostname | tr 'A-Z' 'a-z')
