@@ -37,7 +37,7 @@ using QuariTo.PolicyPatrol.Email.Web.Utils;
 
                 // strMediaPath is passed as an empty string. On success, pStreamData holds the WAV
                 // data.
-                if (SpeechUtils.SpellSpeak(strMediaPath, strSpeakText, ref pStreamData, ref strError) == true)
+                if (SpeechUtils.SpellSpeak(strMediaPath, strSpeakText, out pStreamData, out strError) == true)
                 {
                     // The buffer is sized to the full stream length and written to the response in
                     // one piece.

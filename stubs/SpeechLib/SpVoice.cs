@@ -165,12 +165,15 @@ namespace SpeechLib
 			}
 		}
 
-		/// <summary>The samples of espeak-ng's WAV output: everything after the "data" chunk's length (streamed output carries no true length).</summary>
+		/// <summary>
+		/// The samples of espeak-ng's WAV output: everything after the "data" chunk's length (streamed
+		/// output carries no true length). Empty text gives no output and no samples.
+		/// </summary>
 		private static byte[] Pcm(string Wav)
 		{
 			int data = Wav.IndexOf("data");
 			if (data < 0)
-				throw new InvalidDataException(g_program + " gave no WAV data");
+				return new byte[0];
 			return System.Text.Encoding.GetEncoding(28591).GetBytes(Wav.Substring(data + 8));
 		}
 		#endregion

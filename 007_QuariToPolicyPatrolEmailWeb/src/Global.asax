@@ -1,0 +1,1 @@
+<%@ Application Inherits="QuariTo.PolicyPatrol.Email.Web.Global" %>

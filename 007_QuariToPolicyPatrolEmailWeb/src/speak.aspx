@@ -1,0 +1,1 @@
+<%@ Page language="c#" AutoEventWireup="false" Inherits="QuariTo.PolicyPatrol.Email.Web.speak" %>
