@@ -619,7 +619,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration
 			Xceed.Grid.Licenser.LicenseKey = "<XCEED_GRID_LICENSE_KEY>";
 			Xceed.SmartUI.Licenser.LicenseKey = "<XCEED_SMARTUI_LICENSE_KEY>";
 
-			PP_RunConfigEnum runConfig = PP_RunConfigEnum.NORMAL;
+			PP_RunConfigEnum runConfig = PP_RunConfigEnum.None;
 			// Only the first argument is read, without regard to case; unknown switches leave the
 			// normal run mode.
 			if (args.Length > 0)
@@ -627,10 +627,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration
 				switch (args[0].ToUpper())
 				{
 					case "/INITCONFIG":
-						runConfig = PP_RunConfigEnum.INITCONFIG;
+						runConfig = PP_RunConfigEnum.InitConfig;
 						break;
 					case "/UPGRADECONFIG":
-						runConfig = PP_RunConfigEnum.UPGRADECONFIG;
+						runConfig = PP_RunConfigEnum.UpgradeConfig;
 						break;
 				}
 			}
@@ -937,7 +937,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration
 							// UPDATE ALL USERS IN  COMPUTER
 							PP_AdminUser adminUser = new PP_AdminUser(computer.User.Username, computer.User.IsAdmin, computer.User.UserID, computer.User.EmailAddress);
 							computer.Disconnect();
-							computer.Connect(adminUser.Username, adminUser.IsAdmin, false, false, false, PP_RunConfigEnum.NORMAL);
+							computer.Connect(adminUser.Username, adminUser.IsAdmin, false, false, false, PP_RunConfigEnum.None);
 						}
 						frm.Dispose();
 					}
@@ -1130,7 +1130,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration
 						// UPDATE ALL USERS IN  COMPUTER
 						PP_AdminUser adminUser = new PP_AdminUser(computer.User.Username, computer.User.IsAdmin, computer.User.UserID, computer.User.EmailAddress);
 						computer.Disconnect();
-						computer.Connect(adminUser.Username, adminUser.IsAdmin, false, false, false, PP_RunConfigEnum.NORMAL);
+						computer.Connect(adminUser.Username, adminUser.IsAdmin, false, false, false, PP_RunConfigEnum.None);
 					}
 					ofd.Dispose();
 				}

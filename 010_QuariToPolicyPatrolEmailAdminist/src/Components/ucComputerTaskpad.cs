@@ -356,7 +356,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
                     f.Dispose();
-                    Computer.Connect(f.Username, f.IsAdmin, f.InternalLogin, false, false, PP_RunConfigEnum.CONNECT);
+                    Computer.Connect(f.Username, f.IsAdmin, f.InternalLogin, false, false, PP_RunConfigEnum.Connect);
 
                     // The pad and the main form's menu bar are refreshed only after a login
                     // confirmed with OK.
@@ -463,7 +463,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     PP_AdminUser user = new PP_AdminUser(Computer.User.Username, Computer.User.IsAdmin, Computer.User.UserID, Computer.User.EmailAddress);
                     Computer.Disconnect();
                     UpdateSecurity();
-                    Computer.Connect(user.Username, user.IsAdmin, false, false, false, PP_RunConfigEnum.CONNECT);
+                    Computer.Connect(user.Username, user.IsAdmin, false, false, false, PP_RunConfigEnum.Connect);
                     UpdateSecurity();
                 }
                 f.Dispose();
@@ -589,7 +589,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     // UpdateSecurity runs after each step, so the pad shows the disconnected
                     // layout if Connect throws.
                     UpdateSecurity();
-                    Computer.Connect(user.Username, user.IsAdmin, false, false, false, PP_RunConfigEnum.CONNECT);
+                    Computer.Connect(user.Username, user.IsAdmin, false, false, false, PP_RunConfigEnum.Connect);
                     UpdateSecurity();
                 }
                 dlg.Dispose();
