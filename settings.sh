@@ -41,8 +41,16 @@ mkdir -p "$hklm" "$hkcu"
 	value LocalMonitorPort int 8010
 	value ProcessorInstalled string 1
 	value UpdaterInstalled string 1
+	value EnableDebugLogging string 1
 	echo '</values>'
 } > "$hklm/values.xml"
+# PPE_Archiver (013) logs only while EnableDebugLogging is 1 and stores the mail backup files of ...\5\MailBackup ebpath
+mkdir -p "$hklm/mailbackup" "$data/mailbackup/pending"
+{
+	echo '<values>'
+	value ebpath string "$data/mailbackup/pending"
+	echo '</values>'
+} > "$hklm/mailbackup/values.xml"
 {
 	echo '<values>'
 	value Desc string "This computer"
