@@ -38,7 +38,7 @@ mkdir -p "$hklm" "$hkcu"
 	value GreylistPath string "$data/greylist"
 	value LicensePath string "$data/licenses"
 	value CRPath string "$data/cr"
-	value LocalMonitorPort int 8010
+	value LocalMonitorPort string 8010
 	value ProcessorInstalled string 1
 	value UpdaterInstalled string 1
 	value EnableDebugLogging string 1
