@@ -1,7 +1,8 @@
 // Managed bodies of the zip/compression component's coclasses, whose COM objects cannot be
-// created here: XceedCompressionClass compresses buffers with System.IO.Compression (deflate),
-// XceedZipClass zips and unzips files with DotNetZip. Password-protected data goes through
-// DotNetZip: a zip archive, or for a buffer a zip holding one encrypted entry.
+// created here: XceedCompressionClass compresses buffers with System.IO.Compression (deflate
+// inside gzip's header and checksum, so damaged data is found), XceedZipClass zips and unzips
+// files with DotNetZip. Password-protected data goes through DotNetZip: a zip archive, or for a
+// buffer a zip holding one encrypted entry.
 namespace LanriNix
 {
 	using System;
@@ -53,8 +54,8 @@ namespace LanriNix
 			MemoryStream output = new MemoryStream();
 			if (String.IsNullOrEmpty(EncryptionPassword))
 			{
-				using (DeflateStream deflate = new DeflateStream(output, CompressionMode.Compress, true))
-					deflate.Write(data, 0, data.Length);
+				using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress, true))
+					gzip.Write(data, 0, data.Length);
 			}
 			else
 			{
@@ -79,7 +80,7 @@ namespace LanriNix
 			MemoryStream output = new MemoryStream();
 			try
 			{
-				// A raw deflate stream never starts with a zip's local header "PK\x03\x04".
+				// A zip's local header "PK\x03\x04" tells a password-protected buffer from gzip.
 				if (data.Length > 4 && data[0] == 'P' && data[1] == 'K' && data[2] == 3 && data[3] == 4)
 				{
 					using (ZipFile zip = ZipFile.Read(new MemoryStream(data)))
@@ -87,8 +88,8 @@ namespace LanriNix
 				}
 				else
 				{
-					using (DeflateStream inflate = new DeflateStream(new MemoryStream(data), CompressionMode.Decompress))
-						inflate.CopyTo(output);
+					using (GZipStream gunzip = new GZipStream(new MemoryStream(data), CompressionMode.Decompress))
+						gunzip.CopyTo(output);
 				}
 			}
 			catch (BadPasswordException)
