@@ -320,8 +320,8 @@ namespace QuariTo.PolicyPatrol.Email.Update
 
 					if (i > 55)
 					{
-						// Thread.CurrentThread here is the calling thread, not the worker.
-						Thread.CurrentThread.Abort();
+						// The caller aborts the worker thread once this returns.
+						break;
 					}
 
 					Thread.Sleep(500);

@@ -63,6 +63,95 @@ namespace QuariTo.PolicyPatrol.Email.Update
             return false;
         }
 
+        private string m_datapath;
+
+        public UpdateComponentItem(CodeBase.Code4 cb, string DataPath, string Filename, out bool Success)
+        {
+            Success = false;
+            m_filename = Filename;
+            m_datapath = DataPath;
+
+            try
+            {
+                int nInterval = 0;
+                int nYear, nMonth, nDay, nHour, nMinute;
+
+                // A .NET module carries a BaseUpdateClass subclass. Any other DLL is a native module,
+                // reached through PP4_UpdateWrap.dll.
+                System.Reflection.Assembly module = null;
+                try
+                {
+                    module = System.Reflection.Assembly.LoadFrom(Filename);
+                }
+                catch (BadImageFormatException)
+                {
+                }
+
+                m_netcomponent = (module != null);
+                if (m_netcomponent)
+                {
+                    foreach (Type t in module.GetTypes())
+                    {
+                        if (t.IsSubclassOf(typeof(BaseUpdateClass)))
+                        {
+                            m_updateClass = (BaseUpdateClass)Activator.CreateInstance(t);
+                            break;
+                        }
+                    }
+
+                    if (m_updateClass == null)
+                    {
+                        LogUtils.LogToFile("!!!ERROR!!! component '" + m_filename + "' has no update class...");
+                        return;
+                    }
+
+                    m_updateClass.GetUpdateInterval(out nInterval);
+                    m_updateClass.GetEventInfo(out m_eventtype, out m_eventcode);
+                    m_updateClass.GetLastUpdated(out nYear, out nMonth, out nDay, out nHour, out nMinute);
+                }
+                else
+                {
+                    GetUpdateInterval(m_filename, out nInterval);
+                    GetEventInfo(m_filename, out m_eventtype, out m_eventcode);
+                    GetLastUpdated(m_filename, out nYear, out nMonth, out nDay, out nHour, out nMinute);
+                }
+
+                // A negative interval puts the module on the Policy Patrol schedule, which
+                // ShouldRunUpdate reads on each pass. Otherwise it runs every nInterval minutes after
+                // its own last update.
+                m_usingppschedule = (nInterval < 0);
+                if (!m_usingppschedule)
+                {
+                    m_timespan = new TimeSpan(0, nInterval, 0);
+                    m_lastupdated = new DateTime(nYear, nMonth, nDay, nHour, nMinute, 0);
+                    m_nextupdate = m_lastupdated.Add(m_timespan);
+                }
+
+                Success = true;
+            }
+            catch (Exception ex)
+            {
+                LogUtils.LogToFile("!!!ERROR!!! loading component '" + m_filename + "' failed. Error:" + ex.Message);
+            }
+        }
+
+        public bool ShouldRunUpdate(CodeBase.Code4 cb)
+        {
+            // The Policy Patrol schedule is the interval of the update settings (SYS_UPD_INTERVAL,
+            // in days when SYS_UPD_UNIT is 1, else in hours) after PPLastUpdated. With no
+            // PPLastUpdated the update is due at once.
+            if (m_usingppschedule)
+            {
+                int nInterval = MiscUtils.GetSystemParameterInt(cb, m_datapath, "SYS_UPD_INTERVAL", 1);
+                m_timespan = (MiscUtils.GetSystemParameterInt(cb, m_datapath, "SYS_UPD_UNIT", 1) == 1) ? new TimeSpan(nInterval, 0, 0, 0) : new TimeSpan(nInterval, 0, 0);
+                string lastupdated = MiscUtils.GetPPRegValue("PPLastUpdated", "");
+                m_lastupdated = (lastupdated.Length == 0) ? DateTime.MinValue : MiscUtils.StrDateToDate(lastupdated);
+                m_nextupdate = m_lastupdated.Add(m_timespan);
+            }
+
+            return (DateTime.Now.CompareTo(m_nextupdate) >= 0);
+        }
+
         public PP_UpdateReturnValue RunUpdate(bool useproxy, string proxyhost, int proxyport, string proxyuser, string proxypassword, bool proxypassiveftp, out bool ReloadComponents, out bool RunApplication, out string ApplicationFilename)
         {
             LogUtils.LogToFile("Running component update '" + m_filename + "'...");
@@ -141,12 +230,12 @@ namespace QuariTo.PolicyPatrol.Email.Update
                             }
 
                             int nReload = 0;
-                            m_updateClass.ReloadAfterUpdate(ref nReload);
+                            m_updateClass.ReloadAfterUpdate(out nReload);
                             ReloadComponents = (nReload == 0) ? false : true;
                             String szAppFilename = "";
                             // Only a return of exactly 1 counts here. Any other value leaves
                             // RunApplication false.
-                            if (1 == m_updateClass.RunApplicationAfterUpdate(ref szAppFilename))
+                            if (1 == m_updateClass.RunApplicationAfterUpdate(out szAppFilename))
                             {
                                 RunApplication = true;
                                 ApplicationFilename = szAppFilename;

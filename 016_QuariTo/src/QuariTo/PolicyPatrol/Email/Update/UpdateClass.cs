@@ -6,7 +6,6 @@ using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 
-using PP4_UpdateWrapNET;
 using QuariTo.PolicyPatrol.Email.Update;
 using CodeBase;
 using ADODB;
