@@ -1564,10 +1564,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private PP_ItemDataList g_itemdatalist;
         private bool g_propertiesmode;
 
-        private string g_overridetitle;
-        private string g_overridetitledesc;
-        private string g_overrideitemid;
-        private string g_overrideinfotext;
+        // Empty unless a page sets them; the property dialog reads their Length.
+        private string g_overridetitle = "";
+        private string g_overridetitledesc = "";
+        private string g_overrideitemid = "";
+        private string g_overrideinfotext = "";
 
         /// <summary>
         /// Stored as given; this class does not enforce or check it.

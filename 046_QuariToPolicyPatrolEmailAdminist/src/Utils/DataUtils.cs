@@ -192,6 +192,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			return maxval + 1;
 		}
 
+		/// <summary>
+		/// First of the user keys an import appends to PP4_USERS (which the import holds locked):
+		/// the highest USER_ID plus one. Count is the number of keys the caller will use.
+		/// </summary>
+		public static int GetNextUserPK(Code4 cb, Data4 Users, int Count)
+		{
+			return GetNextPKEx(Users, "USER_ID");
+		}
+
 		#endregion
 
 		#region Table values

@@ -1,0 +1,95 @@
+// The paged property dialog (frmProperties) that computers, components and folders open, and the
+// anti-spam action page whose SCL level it stores.
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+using QuariTo.PolicyPatrol.Email.Administration.Components;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Xceed.SmartUI.Controls.TreeView;
+using Xunit;
+
+namespace Admin.Tests
+{
+	[Collection("Admin")]
+	public class PropertiesTests : AdminTest
+	{
+		private readonly PP_Folder g_root;
+
+		public PropertiesTests(RegistryFixture fixture) : base(fixture)
+		{
+			Connect(@"DOMAIN\admin", true);
+			PP_Component component = new PP_Component(Computer, Assembly.GetExecutingAssembly(), new TestDescriptor());
+			int rootID;
+			component.RegisterComponent(out rootID);
+			Node node = new Node("Test items");
+			Computer.ComputerNode.Items.Add(node);
+			g_root = new PP_Folder(component, rootID, -1, "PARENT", "Test items", "", node);
+			component.ParentFolder = g_root;
+		}
+
+		private static object Private(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		private static void Invoke(object owner, string method)
+		{
+			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void SystemParameterPagesLoadAndSaveThroughThePropertiesDialog()
+		{
+			DataUtils.SetSystemParameter(Computer.Codebase, "SYS_UPD_UNIT", "1");
+			ucStepSysParams page = new ucStepSysParams();
+			bool isValid;
+			// as PP_Computer.SysParamProperties opens it
+			frmProperties form = new frmProperties(new Control[] { page, new ucStepModified() }, g_root, new System.Drawing.Size(500, 400), false, "", "caption", "title", "description", "", "SYSPARAMS", null, out isValid);
+			Assert.True(isValid);
+			Assert.Same(g_root, page.Folder);
+			Assert.Equal("SYSPARAMS", page.ItemDataList.GetItemValueStr("ADDITIONALINFO", ""));
+
+			// the user changes the value in the grid and clicks OK
+			Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Private(page, "gridItems");
+			foreach (Xceed.Grid.DataRow row in grid.DataRows)
+				if (row.Cells["NAME"].Value.ToString().Trim() == "SYS_UPD_UNIT")
+				{
+					row.Cells["VALUE"].Value = "2";
+					row.Cells["CHANGED_ROW"].Value = true;
+				}
+			Invoke(form, "btnOK_Click");
+			Assert.Equal(DialogResult.OK, form.DialogResult);
+			Assert.Equal("2", DataUtils.GetSystemParameter(Computer.Codebase, "SYS_UPD_UNIT", ""));
+			Assert.Equal(@"DOMAIN\admin", DataUtils.GetSystemParameter(Computer.Codebase, "$SYS_SYSPAR_LMUSER", ""));
+			form.Dispose();
+			Assert.True(Dialogs.Shown.Count == 0, string.Join("|", (string[])Dialogs.Shown.ToArray(typeof(string))));
+		}
+
+		[Fact]
+		public void TheSclLevelKeepsItsValueThroughTheActionPage()
+		{
+			PP_ItemDataList items = new PP_ItemDataList();
+			ucStep_ActionEx page = new ucStep_ActionEx();
+			page.Folder = g_root;
+			page.ItemDataList = items;
+			string t, d, i; System.Drawing.Image w, p; int si, sc; bool b, n;
+			page.Init(out t, out d, out i, out w, out p, out si, out sc, out b, out n);
+
+			// level 5 of the list that starts at -1
+			((RadioButton)Private(page, "radioIdentify")).Checked = true;
+			((CheckBox)Private(page, "chkSCL")).Checked = true;
+			((Xceed.Editors.WinComboBox)Private(page, "comboSCL")).SelectedIndex = 6;
+			page.ValidateData(false);
+			PP4_AntiSpamActionInformationEx action = (PP4_AntiSpamActionInformationEx)items.GetItemValue("ACTION", null);
+			Assert.Equal(5, action.SCLValue);
+
+			// shown again, the page selects the same level
+			ucStep_ActionEx again = new ucStep_ActionEx();
+			again.Folder = g_root;
+			again.ItemDataList = items;
+			again.Init(out t, out d, out i, out w, out p, out si, out sc, out b, out n);
+			Assert.Equal(6, ((Xceed.Editors.WinComboBox)Private(again, "comboSCL")).SelectedIndex);
+		}
+	}
+}
