@@ -1515,11 +1515,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 				}
 
+				if (System.Runtime.InteropServices.Marshal.IsComObject(EvUtil)) // the event utilities are COM objects only on a real IIS
+				{
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(EvUtil);
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(objEvMgr);
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(objSourceType);
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(objSource);
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(objBindMgr);
+				}
 
 				EvUtil = null;
 				objEvMgr = null;
