@@ -13,7 +13,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		/// <summary>
 		/// Reports CUST_TAG as the component this condition relies on, while CondMsgTagSpamOld
-		/// reports CUST_NONE for the same COND_MSGSPAM constants.
+		/// reports None for the same COND_MSGSPAM constants.
 		/// </summary>
 		public override Utils.PP_ConditionComponents ComponentsUsed{get{return Utils.PP_ConditionComponents.CUST_TAG;}}
 

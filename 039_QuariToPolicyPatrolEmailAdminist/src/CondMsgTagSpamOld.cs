@@ -3,7 +3,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	#region CondMsgTagSpamOld
 	/// <summary>
 	/// Uses the same constants and numbers as CondMsgTagSpam, but takes no Computer, leaves
-	/// ArchivingCondition unset, sets NeedData false and reports CUST_NONE.
+	/// ArchivingCondition unset, sets NeedData false and reports None.
 	/// </summary>
 	public class CondMsgTagSpamOld : BaseCondition
 	{
@@ -34,7 +34,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			set {base.RuleDialog=value; }
 		}
 
-		public override Utils.PP_ConditionComponents ComponentsUsed{get{return Utils.PP_ConditionComponents.CUST_NONE;}}
+		public override Utils.PP_ConditionComponents ComponentsUsed{get{return Utils.PP_ConditionComponents.None;}}
 	}
 	#endregion
 }

@@ -33,6 +33,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			set {base.RuleDialog=value; }
 		}
 
-		public override Utils.PP_ConditionComponents ComponentsUsed{get{return Utils.PP_ConditionComponents.CUST_NONE;}}
+		public override Utils.PP_ConditionComponents ComponentsUsed{get{return Utils.PP_ConditionComponents.None;}}
 	}
 }

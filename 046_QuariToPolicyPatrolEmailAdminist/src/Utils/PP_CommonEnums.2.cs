@@ -35,7 +35,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		Languages	= 0x10,
 		HtmlStationery = 0x20,
 		Folders		= 0x40,
-		Categories	= 0x80
+		Categories	= 0x80,
+		/// <summary>
+		/// The spam tag that the anti-spam filter puts on a message
+		/// </summary>
+		CUST_TAG	= 0x100
 	}
 	#endregion
 
