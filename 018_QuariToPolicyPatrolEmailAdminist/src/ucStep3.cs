@@ -11,7 +11,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// Last page of the category wizard, also shown as a property page; in wizard mode it validates
 	/// the name and appends the new category row to PP4_ASCATEGORIES.
 	/// </summary>
-	public class ucStep3 : QuariTo.PolicyPatrol.Email.Administration.Utils.BaseUCWizard
+	public class ucStep3 : QuariTo.PolicyPatrol.Email.Administration.Components.BaseUCWizard
 	{
 		private Xceed.Editors.WinPanel winPanel1;
 		private System.Windows.Forms.Panel panelSep1;

@@ -16,7 +16,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// Final wizard step for a language: edits name and description, validates them, and on Next
 	/// appends the language row plus one element row per charset. Step 2 of 2.
 	/// </summary>
-	public class ucStep2 : QuariTo.PolicyPatrol.Email.Administration.Utils.BaseUCWizard
+	public class ucStep2 : QuariTo.PolicyPatrol.Email.Administration.Components.BaseUCWizard
 	{
 		private System.Windows.Forms.PictureBox picCaption;
 		private Xceed.Editors.WinPanel winPanel1;
