@@ -481,6 +481,61 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 
 		#endregion
 
+		#region Message fields
+
+		/// <summary>
+		/// The message fields of PP4_FIELDS for the field menus of the editors, in five lists by
+		/// field type: directory (1), message (2), date (3), counter (4), rule and other (5, 6).
+		/// </summary>
+		public static void GetFieldLists(Code4 cb, out string[] Fields1, out string[] Fields2, out string[] Fields3, out string[] Fields4, out string[] Fields5)
+		{
+			ArrayList[] lists = new ArrayList[] { new ArrayList(), new ArrayList(), new ArrayList(), new ArrayList(), new ArrayList() };
+
+			Data4 fields = new Data4(cb, "PP4_FIELDS");
+			if (cb.errorCode != 0)
+				cb.errorCode = 0;
+			else
+			{
+				Field4 name = new Field4(fields, "NAME");
+				Field4 type = new Field4(fields, "TYPE");
+				for (fields.top(); fields.eof() == 0; fields.skip(1))
+					if (fields.deleted() == 0 && type.getInt() >= 1)
+						lists[Math.Min(type.getInt(), 5) - 1].Add(TrimValue(name.str()));
+				fields.close();
+			}
+
+			Fields1 = (string[])lists[0].ToArray(typeof(string));
+			Fields2 = (string[])lists[1].ToArray(typeof(string));
+			Fields3 = (string[])lists[2].ToArray(typeof(string));
+			Fields4 = (string[])lists[3].ToArray(typeof(string));
+			Fields5 = (string[])lists[4].ToArray(typeof(string));
+		}
+
+		/// <summary>
+		/// The message fields of PP4_FIELDS by category: one category per field type, named as
+		/// the fields dialog of the templates names the types.
+		/// </summary>
+		public static void GetFieldListsEx(Code4 cb, out QuariTo.PolicyPatrol.UI.PP4FieldNamesList FieldNames)
+		{
+			string[] categories = new string[] { "DIRECTORY", "MESSAGE", "DATE", "COUNTER", "RULE", "OTHER" };
+			FieldNames = new QuariTo.PolicyPatrol.UI.PP4FieldNamesList();
+
+			Data4 fields = new Data4(cb, "PP4_FIELDS");
+			if (cb.errorCode != 0)
+			{
+				cb.errorCode = 0;
+				return;
+			}
+			Field4 name = new Field4(fields, "NAME");
+			Field4 type = new Field4(fields, "TYPE");
+			for (fields.top(); fields.eof() == 0; fields.skip(1))
+				if (fields.deleted() == 0 && type.getInt() >= 1 && type.getInt() <= categories.Length)
+					FieldNames.AddCategoryItem(QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_TEMPLATES_FRMMESSAGEFIELDS_COMBOTYPES_" + categories[type.getInt() - 1]), TrimValue(name.str()));
+			fields.close();
+		}
+
+		#endregion
+
 		#region Users
 
 		/// <summary>
