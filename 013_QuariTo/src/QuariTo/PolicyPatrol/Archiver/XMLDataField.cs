@@ -312,7 +312,8 @@ namespace QuariTo.PolicyPatrol.Archiver
 
 				bufCompressed = (byte[]) bufCompressedOutput;
 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(Comp);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(Comp)) // the component's managed body holds no COM object
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(Comp);
 				Comp = null;
 
 				return true;
