@@ -59,7 +59,21 @@ namespace Web.Tests
 			}
 		}
 
-		protected static Code4 NewCode4()
+		protected void CreateTable(string name, string[] fields, params object[][] rows)
+		{
+			TestData.CreateTable(DataPath, name, fields, null, rows);
+		}
+
+		protected void WriteHeldMessage(string id, string sender, string recipient, string cc, string subject)
+		{
+			TestData.WriteHeldMessage(Quarantine, id, sender, recipient, cc, subject);
+		}
+	}
+
+	/// <summary>Tables and held messages as the product writes them.</summary>
+	public static class TestData
+	{
+		public static Code4 NewCode4()
 		{
 			Code4 cb = new Code4();
 			cb.errOff = 1;
@@ -67,7 +81,7 @@ namespace Web.Tests
 		}
 
 		/// <summary>Creates a table with the given fields ("NAME:type:length") and rows of values in field order.</summary>
-		protected void CreateTable(string name, string[] fields, Tag4info tags, params object[][] rows)
+		public static void CreateTable(string dataPath, string name, string[] fields, Tag4info tags, params object[][] rows)
 		{
 			Code4 cb = NewCode4();
 			Field4info info = new Field4info(ref cb);
@@ -78,9 +92,9 @@ namespace Web.Tests
 			}
 			Data4 data = new Data4();
 			if (tags != null)
-				data.create(ref cb, Path.Combine(DataPath, name), ref info, ref tags);
+				data.create(ref cb, Path.Combine(dataPath, name), ref info, ref tags);
 			else
-				data.create(ref cb, Path.Combine(DataPath, name), ref info);
+				data.create(ref cb, Path.Combine(dataPath, name), ref info);
 			foreach (object[] row in rows)
 			{
 				data.appendStart();
@@ -99,13 +113,13 @@ namespace Web.Tests
 		}
 
 		/// <summary>A held message: its .eml and the .pp XML of the processor, named id.</summary>
-		protected void WriteHeldMessage(string id, string sender, string recipient, string cc, string subject)
+		public static void WriteHeldMessage(string quarantine, string id, string sender, string recipient, string cc, string subject)
 		{
-			File.WriteAllText(Path.Combine(Quarantine, id + ".eml"),
+			File.WriteAllText(Path.Combine(quarantine, id + ".eml"),
 				"x-sender:" + sender + "\r\nx-receiver:" + recipient + "\r\nMessage-ID: <" + id + "@example.com>\r\n" +
 				"Date: Tue, 02 Jan 2024 03:04:05 +0000\r\nFrom: \"Alice\" <" + sender + ">\r\nTo: <" + recipient + ">\r\n" +
 				"Cc: <" + cc + ">\r\nSubject: " + subject + "\r\n\r\nHello.\r\n");
-			File.WriteAllText(Path.Combine(Quarantine, id + ".pp"),
+			File.WriteAllText(Path.Combine(quarantine, id + ".pp"),
 				"<MESSAGE hasAttachments=\"false\" dateSent=\"20240102030405\" date=\"20240102040506\" sizeKB=\"1\" isRead=\"false\"" +
 				" ip=\"203.0.113.5\" subject=\"\" subjectBase64=\"" + Convert.ToBase64String(Encoding.Unicode.GetBytes(subject)) + "\">" +
 				"<SENDER email=\"" + sender + "\"/><RECIPIENT email=\"" + recipient + "\"><RULES/></RECIPIENT></MESSAGE>");

@@ -36,7 +36,7 @@ namespace Web.Tests
 		[Fact]
 		public void GetSystemParameter_ReadsByNameWhateverTheCase_ElseTheDefault()
 		{
-			CreateTable("PP4_SYSPARAMS", new string[] { "NAME:C:50", "VALUE:C:250" }, null,
+			CreateTable("PP4_SYSPARAMS", new string[] { "NAME:C:50", "VALUE:C:250" },
 				new object[] { "SYS_CR_LINK", "http://127.0.0.1:8081/confirm.aspx" },
 				new object[] { "WEB_PAGESIZE", "40" });
 
@@ -51,7 +51,7 @@ namespace Web.Tests
 		{
 			// As the console's security dialog stores them: name padded to 100, "%ADMIN%" for an
 			// administrator, 120 characters, encrypted. Row id 0 is the seed row and is skipped.
-			CreateTable("PP4_ADMIN_USERS", new string[] { "AD_USR_ID:N:10", "DESCRIPTOR:C:254" }, null,
+			CreateTable("PP4_ADMIN_USERS", new string[] { "AD_USR_ID:N:10", "DESCRIPTOR:C:254" },
 				new object[] { 0, Security.EncryptString("DOMAIN\\seed".PadRight(100) + "%ADMIN%") },
 				new object[] { 1, Security.EncryptString(("DOMAIN\\Bob".PadRight(100) + "%ADMIN%").PadRight(120)) },
 				new object[] { 2, Security.EncryptString("DOMAIN\\carol".PadRight(120)) });
