@@ -21,9 +21,9 @@
 								<td><a href="{@viewLink}"><xsl:value-of select="SUBJECT"/></a></td>
 								<td><xsl:value-of select="@sizeKb"/></td>
 								<td>
-									<xsl:if test="/FOLDERS/@showDeliver='true'"><a href="{@deliverLink}">deliver</a><xsl:text> </xsl:text></xsl:if>
-									<xsl:if test="/FOLDERS/@showDeliverWhitelist='true'"><a href="{@deliverAndWhileListEmalLink}">deliver and whitelist</a><xsl:text> </xsl:text></xsl:if>
-									<xsl:if test="/FOLDERS/@showDelete='true'"><a href="{@deleteLink}">delete</a><xsl:text> </xsl:text></xsl:if>
+									<xsl:if test="/FOLDERS/@showDeliver='true'"><a href="{@deliverLink}">deliver</a><xsl:text>&#160;</xsl:text></xsl:if>
+									<xsl:if test="/FOLDERS/@showDeliverWhitelist='true'"><a href="{@deliverAndWhileListEmalLink}">deliver and whitelist</a><xsl:text>&#160;</xsl:text></xsl:if>
+									<xsl:if test="/FOLDERS/@showDelete='true'"><a href="{@deleteLink}">delete</a><xsl:text>&#160;</xsl:text></xsl:if>
 									<xsl:if test="/FOLDERS/@showDeleteBlacklist='true'"><a href="{@deleteAndBlacklistEmailLink}">delete and blacklist</a></xsl:if>
 								</td>
 							</tr>

@@ -27,14 +27,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 						msg.Bcc.Add(Bcc.Replace(';', ','));
 					msg.Subject = Subject;
 					msg.Body = Body;
-					msg.Attachments.Add(new Attachment(Filename));
+					Attachment attachment = new Attachment(Filename);
+					attachment.Name = MiscUtils.GetFilename(Filename);
+					msg.Attachments.Add(attachment);
 
 					SmtpClient client = new SmtpClient();
 					client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
 					client.PickupDirectoryLocation = MiscUtils.GetPPRegValue("PickupPath", "");
 					client.Send(msg);
+					LogUtils.LogToFile("Report sent via pickup (" + client.PickupDirectoryLocation + ")...");
 				}
-				LogUtils.LogToFile("Report sent via pickup (" + Filename + ")...");
 				return true;
 			}
 			catch (Exception ex)

@@ -675,7 +675,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 											// up to now. LAST_GEN is updated only when generation
 											// succeeds, so a failed run is retried on the next
 											// pass.
-											if(CRGenerate.GenerateReport(fld_rpt_name.str(), MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("ReportPath", "c:\\"), fld_rpt_file.str()), szReportConnection, (PP_ReportExportFormat)fld_options_format.getInt(), MiscUtils.ConvertDateStringToDate(fld_options_last_gen.str()), DateTime.Now, out outFile))
+											if(CRGenerate.GenerateReport(fld_rpt_name.str(), MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("ReportPath", "c:\\"), fld_rpt_file.str().Trim()), szReportConnection, (PP_ReportExportFormat)fld_options_format.getInt(), MiscUtils.ConvertDateStringToDate(fld_options_last_gen.str()), DateTime.Now, out outFile))
 											{
 												tbl_rpt_options.lockAll();
 												fld_options_last_gen.assign(DateTime.Now.ToString("yyyyMMddHHmmss"));
@@ -737,7 +737,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 												}
 
 												string outFile = "";
-												if(CRGenerate.GenerateReport(fld_rpt_name.str(), MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("ReportPath", "c:\\"), fld_rpt_file.str()), szReportConnection, PP_ReportExportFormat.PDF, dtTo, dtFrom, out outFile))
+												if(CRGenerate.GenerateReport(fld_rpt_name.str(), MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("ReportPath", "c:\\"), fld_rpt_file.str().Trim()), szReportConnection, PP_ReportExportFormat.PDF, dtTo, dtFrom, out outFile))
 												{
 													EmailUtils.EmailReport(outFile, MiscUtils.GetSystemParameter(cb, MiscUtils.GetPPRegValue("DataPath", ""), "SYS_EMAIL_FROM", ""), fld_rpt_ag_to.str(), "", "", "Policy Patrol Report:" + fld_rpt_name.str(), "This report was generated: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
 													try

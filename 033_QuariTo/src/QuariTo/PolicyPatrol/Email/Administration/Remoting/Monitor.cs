@@ -406,7 +406,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                             folderNew = parent.Children.Add(fieldMonitor_MonitorID.getInt(),
                                 fieldMonitor_Name.str(),
                                 fieldMonitor_Desc.str(),
-                                fieldMonitor_Path.str(),
+                                fieldMonitor_Path.str().Trim(),
                                 fieldMonitor_Deliv_Conf.getInt() == 1 ? fieldMonitor_Deliv_Message.str() : "",
                                 fieldMonitor_Move_Conf.getInt() == 1 ? fieldMonitor_Move_Message.str() : "",
                                 fieldMonitor_Del_Conf.getInt() == 1 ? fieldMonitor_Del_Message.str() : "",
@@ -418,7 +418,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                             folderNew = Folders.Add(fieldMonitor_MonitorID.getInt(),
                                 fieldMonitor_Name.str(),
                                 fieldMonitor_Desc.str(),
-                                fieldMonitor_Path.str(),
+                                fieldMonitor_Path.str().Trim(),
                                 fieldMonitor_Deliv_Conf.getInt() == 1 ? fieldMonitor_Deliv_Message.str() : "",
                                 fieldMonitor_Move_Conf.getInt() == 1 ? fieldMonitor_Move_Message.str() : "",
                                 fieldMonitor_Del_Conf.getInt() == 1 ? fieldMonitor_Del_Message.str() : "",
@@ -606,7 +606,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                                 folderNew = Folder.Children.Add(fieldMonitor_MonitorID.getInt(),
                                     fieldMonitor_Name.str(),
                                     fieldMonitor_Desc.str(),
-                                    fieldMonitor_Path.str(),
+                                    fieldMonitor_Path.str().Trim(),
                                         fieldMonitor_Deliv_Conf.getInt() == 1 ? fieldMonitor_Deliv_Message.str() : "",
                                         fieldMonitor_Move_Conf.getInt() == 1 ? fieldMonitor_Move_Message.str() : "",
                                         fieldMonitor_Del_Conf.getInt() == 1 ? fieldMonitor_Del_Message.str() : "",
@@ -618,7 +618,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                                 folderNew = FolderList.Add(fieldMonitor_MonitorID.getInt(),
                                     fieldMonitor_Name.str(),
                                     fieldMonitor_Desc.str(),
-                                    fieldMonitor_Path.str(),
+                                    fieldMonitor_Path.str().Trim(),
                                         fieldMonitor_Deliv_Conf.getInt() == 1 ? fieldMonitor_Deliv_Message.str() : "",
                                         fieldMonitor_Move_Conf.getInt() == 1 ? fieldMonitor_Move_Message.str() : "",
                                         fieldMonitor_Del_Conf.getInt() == 1 ? fieldMonitor_Del_Message.str() : "",
@@ -722,11 +722,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                             #endregion
 
                             // The table value has NUL characters stripped only for this
-                            // case-insensitive comparison. The value assigned below is the raw
-                            // field string.
-                            if (String.Compare(ExisitingFolder.Path, fieldMonitor_Path.str().Replace("\0", ""), true) != 0)
+                            // case-insensitive comparison. The value assigned below is the field
+                            // string without its blank padding, as for a new folder.
+                            if (String.Compare(ExisitingFolder.Path, fieldMonitor_Path.str().Replace("\0", "").Trim(), true) != 0)
                             {
-                                ExisitingFolder.Path = fieldMonitor_Path.str();
+                                ExisitingFolder.Path = fieldMonitor_Path.str().Trim();
                             }
                         }
                     }
