@@ -8,6 +8,49 @@ using Xceed.UI;
 
 namespace Xceed.Editors
 {
+	#region Drop-down popup
+
+	/// <summary>Shows a control below its owner in a popup that closes on a click elsewhere.</summary>
+	internal class DropDownPopup
+	{
+		private ToolStripDropDown g_popup;
+		private Control g_content;
+
+		public bool Visible
+		{
+			get { return g_popup != null && g_popup.Visible; }
+		}
+
+		public void Show( Control owner, Control content )
+		{
+			if( g_popup == null || g_content != content )
+			{
+				g_content = content;
+				g_popup = new ToolStripDropDown();
+				g_popup.Padding = Padding.Empty;
+				ToolStripControlHost host = new ToolStripControlHost( content );
+				host.Margin = Padding.Empty;
+				host.Padding = Padding.Empty;
+				host.AutoSize = false;
+				g_popup.Items.Add( host );
+			}
+			content.Visible = true;
+			ToolStripControlHost item = (ToolStripControlHost)g_popup.Items[ 0 ];
+			item.Size = new Size( Math.Max( owner is ButtonBase ? 0 : owner.Width, content.Width ), content.Height );
+			Control anchor = owner is ButtonBase && owner.Parent != null ? owner.Parent : owner;
+			g_popup.Show( anchor, new Point( 0, anchor.Height ) );
+			content.Focus();
+		}
+
+		public void Close()
+		{
+			if( g_popup != null )
+				g_popup.Close();
+		}
+	}
+
+	#endregion
+
 	#region WinButton
 
 	/// <summary>Push button; ButtonType, Margins and UIStyle are stored looks.</summary>
@@ -18,9 +61,39 @@ namespace Xceed.Editors
 		private Margins g_margins;
 		private EnhancedBorderStyle g_borderStyle = EnhancedBorderStyle.RaisedBorder;
 		private bool g_canSelect = true;
+		private Control g_dropDownControl;
+		private bool g_dropDownResizable = true;
+		private DropDownPopup g_popup = new DropDownPopup();
 
 		public WinButton()
 		{
+		}
+
+		/// <summary>Control dropped below the button when DroppedDown is set.</summary>
+		public Control DropDownControl
+		{
+			get { return g_dropDownControl; }
+			set { g_dropDownControl = value; }
+		}
+
+		public bool DropDownResizable
+		{
+			get { return g_dropDownResizable; }
+			set { g_dropDownResizable = value; }
+		}
+
+		public bool DroppedDown
+		{
+			get { return g_popup.Visible; }
+			set
+			{
+				if( value == g_popup.Visible || g_dropDownControl == null )
+					return;
+				if( value )
+					g_popup.Show( this, g_dropDownControl );
+				else
+					g_popup.Close();
+			}
 		}
 
 		public UIStyle UIStyle
@@ -350,7 +423,7 @@ namespace Xceed.Editors
 		#region Drop-down
 
 		private WinButton g_dropDownButton;
-		private ToolStripDropDown g_popup;
+		private DropDownPopup g_popup = new DropDownPopup();
 		private bool g_allowDropDown = true;
 
 		public WinButton DropDownButton
@@ -384,7 +457,7 @@ namespace Xceed.Editors
 
 		public bool DroppedDown
 		{
-			get { return g_popup != null && g_popup.Visible; }
+			get { return g_popup.Visible; }
 			set
 			{
 				if( value == DroppedDown )
@@ -398,20 +471,7 @@ namespace Xceed.Editors
 				if( content == null || !g_allowDropDown )
 					return;
 				OnDroppingDown();
-				if( g_popup == null )
-				{
-					g_popup = new ToolStripDropDown();
-					g_popup.Padding = Padding.Empty;
-					ToolStripControlHost host = new ToolStripControlHost( content );
-					host.Margin = Padding.Empty;
-					host.Padding = Padding.Empty;
-					host.AutoSize = false;
-					g_popup.Items.Add( host );
-				}
-				ToolStripControlHost item = (ToolStripControlHost)g_popup.Items[ 0 ];
-				item.Size = new Size( Math.Max( Width, content.Width ), content.Height );
-				g_popup.Show( this, new Point( 0, Height ) );
-				content.Focus();
+				g_popup.Show( this, content );
 			}
 		}
 

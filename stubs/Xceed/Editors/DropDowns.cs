@@ -133,6 +133,12 @@ namespace Xceed.Editors
 			get { return (ComboBoxItem)List[ index ]; }
 		}
 
+		public void AddRange( ComboBoxItem[] items )
+		{
+			foreach( ComboBoxItem item in items )
+				List.Add( item );
+		}
+
 		public int IndexOf( ComboBoxItem item )
 		{
 			return List.IndexOf( item );
@@ -180,6 +186,8 @@ namespace Xceed.Editors
 		private bool g_allowFreeText = true;
 		private bool g_dropDownResizable = true;
 		private Size g_dropDownSize;
+		private string g_displayFormat = "";
+		private DropDownAnchor g_dropDownAnchor = DropDownAnchor.TopLeft;
 
 		public event EventHandler SelectedIndexChanged;
 		public event EventHandler SelectedItemChanged;
@@ -224,6 +232,34 @@ namespace Xceed.Editors
 			}
 		}
 
+		/// <summary>How an item shows: "%Column%" parts are replaced by the item's values; empty shows the first value.</summary>
+		public string DisplayFormat
+		{
+			get { return g_displayFormat; }
+			set { g_displayFormat = value == null ? "" : value; }
+		}
+
+		public DropDownAnchor DropDownAnchor
+		{
+			get { return g_dropDownAnchor; }
+			set { g_dropDownAnchor = value; }
+		}
+
+		internal string GetItemText( ComboBoxItem item )
+		{
+			if( g_displayFormat.Length == 0 || item.Values == null )
+				return item.ToString();
+			string text = g_displayFormat;
+			for( int i = 0; i < g_columns.Count && i < item.Values.Length; i++ )
+				text = text.Replace( "%" + g_columns[ i ].Name + "%", item.Values[ i ] == null ? "" : item.Values[ i ].ToString() );
+			return text;
+		}
+
+		public int ItemHeight
+		{
+			get { return g_dropDownControl.ItemHeight; }
+		}
+
 		public bool DropDownResizable
 		{
 			get { return g_dropDownResizable; }
@@ -250,7 +286,7 @@ namespace Xceed.Editors
 				if( value == g_selectedIndex )
 					return;
 				g_selectedIndex = value;
-				Text = value < 0 ? "" : g_items[ value ].ToString();
+				Text = value < 0 ? "" : GetItemText( g_items[ value ] );
 				if( SelectedIndexChanged != null )
 					SelectedIndexChanged( this, EventArgs.Empty );
 				if( SelectedItemChanged != null )
@@ -278,7 +314,7 @@ namespace Xceed.Editors
 			g_dropDownControl.BeginUpdate();
 			g_dropDownControl.Items.Clear();
 			foreach( ComboBoxItem item in g_items )
-				g_dropDownControl.Items.Add( item );
+				g_dropDownControl.Items.Add( GetItemText( item ) );
 			g_dropDownControl.EndUpdate();
 			g_dropDownControl.SelectedIndex = g_selectedIndex;
 			int height = Math.Min( Math.Max( g_items.Count, 1 ), 12 ) * g_dropDownControl.ItemHeight + 4;
@@ -344,7 +380,10 @@ namespace Xceed.Editors
 		private object g_minValue;
 		private object g_maxValue;
 		private int g_decimals = -1;
+		private char[] g_decimalSeparatorInputChars = new char[ 0 ];
 		private NumericDropDownControl g_dropDownControl = new NumericDropDownControl();
+
+		public event EventHandler ValueChanged;
 
 		public WinNumericTextBox()
 		{
@@ -374,6 +413,13 @@ namespace Xceed.Editors
 		{
 			get { return g_maxValue; }
 			set { g_maxValue = value; }
+		}
+
+		/// <summary>Extra keys typed as the decimal separator.</summary>
+		public char[] DecimalSeparatorInputChars
+		{
+			get { return g_decimalSeparatorInputChars; }
+			set { g_decimalSeparatorInputChars = value; }
 		}
 
 		public int Decimals
@@ -423,6 +469,12 @@ namespace Xceed.Editors
 			bool integral = g_dataType == typeof( int ) || g_dataType == typeof( long ) || g_dataType == typeof( short ) || g_dataType == typeof( byte );
 			if( e.KeyChar == '-' || ( !integral && separator.IndexOf( e.KeyChar ) >= 0 ) )
 				return;
+			if( !integral && Array.IndexOf( g_decimalSeparatorInputChars, e.KeyChar ) >= 0 )
+			{
+				e.Handled = true;
+				TextBoxArea.SelectedText = separator;
+				return;
+			}
 			e.Handled = true;
 		}
 
@@ -430,6 +482,13 @@ namespace Xceed.Editors
 		{
 			if( Text.Length > 0 )
 				Value = Value;
+		}
+
+		protected override void OnTextChanged( EventArgs e )
+		{
+			base.OnTextChanged( e );
+			if( ValueChanged != null )
+				ValueChanged( this, EventArgs.Empty );
 		}
 	}
 
@@ -589,7 +648,7 @@ namespace Xceed.Editors
 	public class WinDatePicker : WinTextBoxBase
 	{
 		private WinCalendar g_dropDownControl = new WinCalendar();
-		private object g_value = DateTime.Today;
+		private DateTime g_value = DateTime.Today;
 
 		public event EventHandler ValueChanged;
 
@@ -610,12 +669,12 @@ namespace Xceed.Editors
 			get { return g_dropDownControl; }
 		}
 
-		public object Value
+		public DateTime Value
 		{
 			get { return g_value; }
 			set
 			{
-				g_value = value == DBNull.Value ? null : value;
+				g_value = value;
 				ShowValue();
 				if( ValueChanged != null )
 					ValueChanged( this, EventArgs.Empty );
@@ -624,13 +683,12 @@ namespace Xceed.Editors
 
 		private void ShowValue()
 		{
-			Text = g_value is DateTime ? ( (DateTime)g_value ).ToShortDateString() : "";
+			Text = g_value.ToShortDateString();
 		}
 
 		protected override void OnDroppingDown()
 		{
-			if( g_value is DateTime )
-				g_dropDownControl.SelectedDate = (DateTime)g_value;
+			g_dropDownControl.SelectedDate = g_value;
 		}
 
 		private void DropDownControl_DateSelected( object sender, DateRangeEventArgs e )

@@ -68,6 +68,8 @@ namespace Xceed.Grid
 		internal EventHandler g_doubleClick;
 		internal MouseEventHandler g_mouseDown;
 		internal MouseEventHandler g_mouseUp;
+		internal EventHandler g_mouseEnter;
+		internal EventHandler g_mouseLeave;
 		internal KeyEventHandler g_keyDown;
 		internal KeyEventHandler g_keyUp;
 		internal KeyPressEventHandler g_keyPress;
@@ -76,6 +78,8 @@ namespace Xceed.Grid
 		public event EventHandler DoubleClick { add { g_doubleClick += value; } remove { g_doubleClick -= value; } }
 		public event MouseEventHandler MouseDown { add { g_mouseDown += value; } remove { g_mouseDown -= value; } }
 		public event MouseEventHandler MouseUp { add { g_mouseUp += value; } remove { g_mouseUp -= value; } }
+		public event EventHandler MouseEnter { add { g_mouseEnter += value; } remove { g_mouseEnter -= value; } }
+		public event EventHandler MouseLeave { add { g_mouseLeave += value; } remove { g_mouseLeave -= value; } }
 		public event KeyEventHandler KeyDown { add { g_keyDown += value; } remove { g_keyDown -= value; } }
 		public event KeyEventHandler KeyUp { add { g_keyUp += value; } remove { g_keyUp -= value; } }
 		public event KeyPressEventHandler KeyPress { add { g_keyPress += value; } remove { g_keyPress -= value; } }
@@ -90,6 +94,8 @@ namespace Xceed.Grid
 			g_doubleClick = template.g_doubleClick;
 			g_mouseDown = template.g_mouseDown;
 			g_mouseUp = template.g_mouseUp;
+			g_mouseEnter = template.g_mouseEnter;
+			g_mouseLeave = template.g_mouseLeave;
 			g_keyDown = template.g_keyDown;
 			g_keyUp = template.g_keyUp;
 			g_keyPress = template.g_keyPress;
@@ -166,6 +172,13 @@ namespace Xceed.Grid
 			get { return g_displayRectangle; }
 		}
 
+		/// <summary>A point relative to the element (as its mouse events give) in screen coordinates.</summary>
+		public Point PointToScreen( Point point )
+		{
+			Point client = new Point( g_displayRectangle.X + point.X, g_displayRectangle.Y + point.Y );
+			return GridControl == null ? client : GridControl.PointToScreen( client );
+		}
+
 		public Rectangle RectangleToScreen( Rectangle rectangle )
 		{
 			return GridControl == null ? rectangle : GridControl.RectangleToScreen( rectangle );
@@ -208,16 +221,26 @@ namespace Xceed.Grid
 
 		protected virtual void OnMouseEnter( EventArgs e )
 		{
+			if( g_mouseEnter != null )
+				g_mouseEnter( this, e );
 		}
 
 		protected virtual void OnMouseLeave( EventArgs e )
 		{
+			if( g_mouseLeave != null )
+				g_mouseLeave( this, e );
 		}
 
 		internal void RaiseClick() { OnClick( EventArgs.Empty ); }
 		internal void RaiseDoubleClick() { OnDoubleClick( EventArgs.Empty ); }
-		internal void RaiseMouseDown( MouseEventArgs e ) { OnMouseDown( e ); }
-		internal void RaiseMouseUp( MouseEventArgs e ) { OnMouseUp( e ); }
+		/// <summary>Mouse events of an element carry coordinates relative to it.</summary>
+		private MouseEventArgs ToElement( MouseEventArgs e )
+		{
+			return new MouseEventArgs( e.Button, e.Clicks, e.X - g_displayRectangle.X, e.Y - g_displayRectangle.Y, e.Delta );
+		}
+
+		internal void RaiseMouseDown( MouseEventArgs e ) { OnMouseDown( ToElement( e ) ); }
+		internal void RaiseMouseUp( MouseEventArgs e ) { OnMouseUp( ToElement( e ) ); }
 		internal void RaiseMouseEnter() { OnMouseEnter( EventArgs.Empty ); }
 		internal void RaiseMouseLeave() { OnMouseLeave( EventArgs.Empty ); }
 
@@ -253,7 +276,12 @@ namespace Xceed.Grid
 		private string g_fieldName;
 		private Column g_column;
 		private object g_value;
-		private bool g_readOnly;
+		private object g_readOnly;
+		private bool g_visible = true;
+		private Image g_backgroundImage;
+		private ContentAlignment g_backgroundImageAlignment = ContentAlignment.MiddleCenter;
+		private object g_canBeCurrent;
+		private string g_nullText = "";
 		private CellEditorManager g_cellEditorManager;
 		private CellViewerManager g_cellViewerManager;
 		private ICellEditor g_cellEditor;
@@ -286,6 +314,11 @@ namespace Xceed.Grid
 			g_fieldName = template.g_fieldName;
 			g_column = template.g_column;
 			g_readOnly = template.g_readOnly;
+			g_canBeCurrent = template.g_canBeCurrent;
+			g_visible = template.g_visible;
+			g_backgroundImage = template.g_backgroundImage;
+			g_backgroundImageAlignment = template.g_backgroundImageAlignment;
+			g_nullText = template.g_nullText;
 			g_cellEditorManager = template.g_cellEditorManager;
 			g_cellViewerManager = template.g_cellViewerManager;
 			g_cellEditor = template.g_cellEditor;
@@ -311,9 +344,36 @@ namespace Xceed.Grid
 			return CreateInstance();
 		}
 
-		internal string FieldName
+		public string FieldName
 		{
 			get { return g_fieldName; }
+		}
+
+		/// <summary>A hidden cell draws nothing (its place stays empty).</summary>
+		public bool Visible
+		{
+			get { return g_visible; }
+			set
+			{
+				g_visible = value;
+				Invalidate();
+			}
+		}
+
+		public Image BackgroundImage
+		{
+			get { return g_backgroundImage; }
+			set
+			{
+				g_backgroundImage = value;
+				Invalidate();
+			}
+		}
+
+		public ContentAlignment BackgroundImageAlignment
+		{
+			get { return g_backgroundImageAlignment; }
+			set { g_backgroundImageAlignment = value; }
 		}
 
 		public override GridControl GridControl
@@ -361,10 +421,28 @@ namespace Xceed.Grid
 			}
 		}
 
+		/// <summary>Unless set on the cell, the column's, else the row's, else the grid's setting.</summary>
 		public bool ReadOnly
 		{
-			get { return g_readOnly; }
+			get
+			{
+				if( g_readOnly != null )
+					return (bool)g_readOnly;
+				Column column = ParentColumn;
+				if( column != null && column.g_readOnly != null )
+					return (bool)column.g_readOnly;
+				if( g_row != null )
+					return g_row.ReadOnly;
+				return false;
+			}
 			set { g_readOnly = value; }
+		}
+
+		/// <summary>Text shown while the value is null.</summary>
+		public string NullText
+		{
+			get { return g_nullText; }
+			set { g_nullText = value; }
 		}
 
 		/// <summary>The editor used, the cell's own else its column's.</summary>
@@ -429,9 +507,10 @@ namespace Xceed.Grid
 			get { return true; }
 		}
 
-		internal bool CanBeCurrent
+		public bool CanBeCurrent
 		{
-			get { return DefaultCanBeCurrent; }
+			get { return g_canBeCurrent != null ? (bool)g_canBeCurrent : DefaultCanBeCurrent; }
+			set { g_canBeCurrent = value; }
 		}
 
 		/// <summary>True while the cell's editor is open.</summary>
@@ -477,10 +556,13 @@ namespace Xceed.Grid
 		internal string GetDisplayText()
 		{
 			if( g_value == null || g_value == DBNull.Value )
-				return "";
+				return g_nullText.Length == 0 && ParentColumn != null ? ParentColumn.NullText : g_nullText;
 			CellViewerManager viewer = CellViewerManager;
 			if( viewer != null )
 				return viewer.GetText( g_value );
+			Column column = ParentColumn;
+			if( column != null && column.FormatSpecifier.Length > 0 && g_value is IFormattable )
+				return ( (IFormattable)g_value ).ToString( column.FormatSpecifier, System.Globalization.CultureInfo.CurrentCulture );
 			if( g_value is DateTime )
 				return ( (DateTime)g_value ).ToShortDateString();
 			return g_value.ToString();
@@ -497,7 +579,11 @@ namespace Xceed.Grid
 				return;
 			Rectangle rect = e.DisplayRectangle;
 			rect.Inflate( -2, 0 );
-			TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
+			TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix;
+			Column column = ParentColumn;
+			if( column == null || column.Trimming != StringTrimming.None )
+				flags |= TextFormatFlags.EndEllipsis;
+			flags |= column != null && column.WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine;
 			if( ParentColumn != null && ParentColumn.HorizontalAlignment == HorizontalAlignment.Center )
 				flags |= TextFormatFlags.HorizontalCenter;
 			else if( ParentColumn != null && ( ParentColumn.HorizontalAlignment == HorizontalAlignment.Right || ( manager is NumericViewer ) ) )
@@ -507,6 +593,25 @@ namespace Xceed.Grid
 
 		internal void Paint( GridPaintEventArgs e )
 		{
+			if( !g_visible )
+				return;
+			if( g_backgroundImage != null )
+			{
+				Rectangle rect = e.DisplayRectangle;
+				Size size = g_backgroundImage.Size;
+				int x = rect.Left + ( rect.Width - size.Width ) / 2;
+				int y = rect.Top + ( rect.Height - size.Height ) / 2;
+				string align = g_backgroundImageAlignment.ToString();
+				if( align.EndsWith( "Left" ) )
+					x = rect.Left;
+				else if( align.EndsWith( "Right" ) )
+					x = rect.Right - size.Width;
+				if( align.StartsWith( "Top" ) )
+					y = rect.Top;
+				else if( align.StartsWith( "Bottom" ) )
+					y = rect.Bottom - size.Height;
+				e.Graphics.DrawImage( g_backgroundImage, x, y, size.Width, size.Height );
+			}
 			PaintForeground( e );
 		}
 

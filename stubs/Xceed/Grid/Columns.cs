@@ -24,8 +24,16 @@ namespace Xceed.Grid
 		private int g_visibleIndex = -1;
 		private SortDirection g_sortDirection = SortDirection.None;
 		private bool g_canBeSorted = true;
-		private bool g_readOnly;
+		internal object g_readOnly;
 		private bool g_fixed;
+		private string g_formatSpecifier = "";
+		private int g_minWidth;
+		private int g_maxWidth = -1;
+		private Font g_font;
+		private bool g_canBeGrouped = true;
+		private StringTrimming g_trimming = StringTrimming.EllipsisCharacter;
+		private bool g_wordWrap;
+		private string g_nullText = "";
 		private HorizontalAlignment g_horizontalAlignment = HorizontalAlignment.Left;
 		private CellEditorManager g_cellEditorManager;
 		private CellViewerManager g_cellViewerManager;
@@ -94,7 +102,9 @@ namespace Xceed.Grid
 			get { return g_width; }
 			set
 			{
-				g_width = Math.Max( 0, value );
+				g_width = Math.Max( g_minWidth, value );
+				if( g_maxWidth >= 0 && g_width > g_maxWidth )
+					g_width = g_maxWidth;
 				LayoutChanged();
 			}
 		}
@@ -154,10 +164,88 @@ namespace Xceed.Grid
 			set { g_canBeSorted = value; }
 		}
 
+		/// <summary>Unless set on the column, the setting of its grid.</summary>
 		public bool ReadOnly
 		{
-			get { return g_readOnly; }
+			get { return g_readOnly != null ? (bool)g_readOnly : ( g_data != null && g_data.ReadOnly ); }
 			set { g_readOnly = value; }
+		}
+
+		/// <summary>Format of the values shown (e.g. "N0"); empty shows them as they are.</summary>
+		public string FormatSpecifier
+		{
+			get { return g_formatSpecifier; }
+			set
+			{
+				g_formatSpecifier = value == null ? "" : value;
+				Invalidate();
+			}
+		}
+
+		public int MinWidth
+		{
+			get { return g_minWidth; }
+			set
+			{
+				g_minWidth = value;
+				Width = g_width;
+			}
+		}
+
+		public int MaxWidth
+		{
+			get { return g_maxWidth; }
+			set
+			{
+				g_maxWidth = value;
+				Width = g_width;
+			}
+		}
+
+		public Font Font
+		{
+			get
+			{
+				if( g_font != null )
+					return g_font;
+				return GridControl != null ? GridControl.Font : Control.DefaultFont;
+			}
+			set { g_font = value; }
+		}
+
+		public StringTrimming Trimming
+		{
+			get { return g_trimming; }
+			set { g_trimming = value; }
+		}
+
+		public bool WordWrap
+		{
+			get { return g_wordWrap; }
+			set { g_wordWrap = value; }
+		}
+
+		/// <summary>Text shown in the column's cells while their value is null.</summary>
+		public string NullText
+		{
+			get { return g_nullText; }
+			set
+			{
+				g_nullText = value == null ? "" : value;
+				Invalidate();
+			}
+		}
+
+		public bool CanBeGrouped
+		{
+			get { return g_canBeGrouped; }
+			set { g_canBeGrouped = value; }
+		}
+
+		/// <summary>The grid or detail grid holding the column.</summary>
+		public GridData ParentGrid
+		{
+			get { return g_data; }
 		}
 
 		public bool Fixed
@@ -219,7 +307,7 @@ namespace Xceed.Grid
 			set { g_tag = value; }
 		}
 
-		public GridControl GridControl
+		internal GridControl GridControl
 		{
 			get { return g_data == null ? null : g_data.GridControl; }
 		}
@@ -281,7 +369,7 @@ namespace Xceed.Grid
 	#region GridData
 
 	/// <summary>What a grid or a detail grid holds: columns, template row, header/footer rows, data rows and sort order.</summary>
-	internal class GridData
+	public class GridData
 	{
 		internal GridControl g_grid;
 		internal Row g_parentRow;
@@ -291,10 +379,10 @@ namespace Xceed.Grid
 		private DataRow g_dataRowTemplate;
 		private ArrayList g_sorted;
 		internal object g_owner;
-		public bool ReadOnly;
-		public bool AllowCellNavigation = true;
+		internal bool ReadOnly;
+		internal bool AllowCellNavigation = true;
 
-		public GridData( GridControl grid, object owner )
+		internal GridData( GridControl grid, object owner )
 		{
 			g_grid = grid;
 			g_owner = owner;
@@ -308,12 +396,12 @@ namespace Xceed.Grid
 			get { return g_grid; }
 		}
 
-		public Row ParentRow
+		internal Row ParentRow
 		{
 			get { return g_parentRow; }
 		}
 
-		public ColumnList Columns
+		internal ColumnList Columns
 		{
 			get { return g_columns; }
 		}
@@ -323,12 +411,12 @@ namespace Xceed.Grid
 			get { return g_dataRows; }
 		}
 
-		public SortedColumnList SortedColumns
+		internal SortedColumnList SortedColumns
 		{
 			get { return g_sortedColumns; }
 		}
 
-		public DataRow DataRowTemplate
+		internal DataRow DataRowTemplate
 		{
 			get
 			{
@@ -340,7 +428,7 @@ namespace Xceed.Grid
 		}
 
 		/// <summary>A new data row from the template, with a cell for every column and the detail grids.</summary>
-		public DataRow NewDataRow()
+		internal DataRow NewDataRow()
 		{
 			DataRow row = (DataRow)DataRowTemplate.Clone();
 			row.g_data = this;
@@ -352,7 +440,7 @@ namespace Xceed.Grid
 			return row;
 		}
 
-		public void SortChanged()
+		internal void SortChanged()
 		{
 			g_sorted = null;
 			if( g_grid != null )
@@ -360,7 +448,7 @@ namespace Xceed.Grid
 		}
 
 		/// <summary>The data rows in the order of the sorted columns (stable: equal rows keep their order).</summary>
-		public ArrayList GetSortedRows()
+		internal ArrayList GetSortedRows()
 		{
 			if( g_sorted != null )
 				return g_sorted;
@@ -538,6 +626,15 @@ namespace Xceed.Grid.Collections
 		{
 			foreach( Column column in columns )
 				Add( column );
+		}
+
+		/// <summary>Adds a sort key in the given direction.</summary>
+		public int Add( Column column, bool ascending )
+		{
+			int index = Add( column );
+			column.SetSortDirection( ascending ? SortDirection.Ascending : SortDirection.Descending );
+			g_data.SortChanged();
+			return index;
 		}
 
 		public void Remove( Column column )
@@ -788,6 +885,11 @@ namespace Xceed.Grid.Collections
 		internal override bool IsUnique
 		{
 			get { return true; }
+		}
+
+		public new DataRow this[ int index ]
+		{
+			get { return List[ index ] as DataRow; }
 		}
 
 		internal void SetOnly( Row row )

@@ -168,7 +168,6 @@ namespace Xceed.Grid.Editors
 	public class ComboBoxEditor : CellEditorManager
 	{
 		private string g_valueMember;
-		private string g_displayFormat;
 
 		public ComboBoxEditor() : base( new WinComboBox() )
 		{
@@ -177,28 +176,14 @@ namespace Xceed.Grid.Editors
 		public ComboBoxEditor( object dataSource, string dataMember, string valueMember, string displayFormat ) : this()
 		{
 			g_valueMember = valueMember;
-			g_displayFormat = displayFormat;
+			TemplateControl.DisplayFormat = displayFormat;
 			DataTable table = dataSource is DataSet ? ( (DataSet)dataSource ).Tables[ dataMember ] : dataSource as DataTable;
 			if( table == null )
 				return;
 			foreach( DataColumn column in table.Columns )
 				TemplateControl.Columns.Add( new ColumnInfo( column.ColumnName, column.DataType, 100, -1, ColumnSortDirection.None, true ) );
 			foreach( System.Data.DataRow row in table.Rows )
-			{
-				Xceed.Editors.ComboBoxItem item = new Xceed.Editors.ComboBoxItem( row.ItemArray );
-				item.Tag = FormatItem( row );
-				TemplateControl.Items.Add( item );
-			}
-		}
-
-		private string FormatItem( System.Data.DataRow row )
-		{
-			if( g_displayFormat == null )
-				return row[ 0 ].ToString();
-			string text = g_displayFormat;
-			foreach( DataColumn column in row.Table.Columns )
-				text = text.Replace( "%" + column.ColumnName + "%", row[ column ].ToString() );
-			return text;
+				TemplateControl.Items.Add( new Xceed.Editors.ComboBoxItem( row.ItemArray ) );
 		}
 
 		public WinComboBox TemplateControl
@@ -206,23 +191,14 @@ namespace Xceed.Grid.Editors
 			get { return (WinComboBox)TemplateControlBase; }
 		}
 
-		/// <summary>The text shown for a stored value.</summary>
-		internal string GetDisplayText( object value )
-		{
-			foreach( Xceed.Editors.ComboBoxItem item in TemplateControl.Items )
-				if( Object.Equals( ItemValue( item ), value ) || ( value != null && ItemValue( item ) != null && ItemValue( item ).ToString() == value.ToString() ) )
-					return ItemText( item );
-			return value == null ? "" : value.ToString();
-		}
-
 		private object ItemValue( Xceed.Editors.ComboBoxItem item )
 		{
 			return g_valueMember == null ? item.ToString() : item[ g_valueMember ];
 		}
 
-		private static string ItemText( Xceed.Editors.ComboBoxItem item )
+		private string ItemText( Xceed.Editors.ComboBoxItem item )
 		{
-			return item.Tag is string ? (string)item.Tag : item.ToString();
+			return TemplateControl.GetItemText( item );
 		}
 
 		internal override Control CreateEditControl( Cell cell )
@@ -399,7 +375,7 @@ namespace Xceed.Grid.Viewers
 			if( g_template != null )
 				foreach( Xceed.Editors.ComboBoxItem item in g_template.Items )
 					if( item.Values != null && Array.IndexOf( item.Values, value ) >= 0 )
-						return item.Tag is string ? (string)item.Tag : item.ToString();
+						return g_template.GetItemText( item );
 			return base.GetText( value );
 		}
 	}

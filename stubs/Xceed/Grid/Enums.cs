@@ -15,7 +15,7 @@ namespace Xceed.Grid
 
 	public enum ScrollDirection
 	{
-		Top, Bottom, Up, Down, First
+		Top, Bottom, Up, Down, First, DownToEnd, End, Vertical
 	}
 
 	public enum AutoHeightMode

@@ -34,8 +34,10 @@ namespace Xceed.Grid
 		private bool g_hideSelection;
 		private bool g_showTreeLines = true;
 		private bool g_synchronizeDetailGrids = true;
+		private bool g_wordWrap = true;
 		private Color g_gridLineColor = SystemColors.ControlLight;
 		private Color g_gridLineBackColor = Color.Transparent;
+		private DashStyle g_gridLineStyle = DashStyle.Solid;
 		private Xceed.UI.UIStyle g_uiStyle = Xceed.UI.UIStyle.System;
 		private BorderStyle g_borderStyle = BorderStyle.Fixed3D;
 
@@ -200,6 +202,12 @@ namespace Xceed.Grid
 			set { g_showTreeLines = value; }
 		}
 
+		public bool WordWrap
+		{
+			get { return g_wordWrap; }
+			set { g_wordWrap = value; }
+		}
+
 		public bool SynchronizeDetailGrids
 		{
 			get { return g_synchronizeDetailGrids; }
@@ -220,6 +228,16 @@ namespace Xceed.Grid
 		{
 			get { return g_gridLineBackColor; }
 			set { g_gridLineBackColor = value; }
+		}
+
+		public DashStyle GridLineStyle
+		{
+			get { return g_gridLineStyle; }
+			set
+			{
+				g_gridLineStyle = value;
+				Invalidate();
+			}
 		}
 
 		public Xceed.UI.UIStyle UIStyle
@@ -415,7 +433,7 @@ namespace Xceed.Grid
 			{
 				if( !row.Visible )
 					continue;
-				DetailGrid detail = row.DetailGrids.Count > 0 ? row.DetailGrids[ 0 ] : null;
+				DetailGrid detail = row.DetailGrids.Count > 0 && row.ShowPlusMinus != ShowPlusMinus.Never ? row.DetailGrids[ 0 ] : null;
 				list.Add( new DisplayRow( row, indent, detail ) );
 				if( detail == null || detail.Collapsed )
 					continue;
@@ -686,6 +704,11 @@ namespace Xceed.Grid
 			Invalidate();
 		}
 
+		internal void BringIntoView( Row row )
+		{
+			EnsureVisible( row );
+		}
+
 		private void EnsureVisible( Row row )
 		{
 			int index = IndexOfScrollRow( row );
@@ -704,9 +727,12 @@ namespace Xceed.Grid
 			{
 				case ScrollDirection.Top:
 				case ScrollDirection.First:
+				case ScrollDirection.Vertical:
 					SetFirstRow( 0 );
 					break;
 				case ScrollDirection.Bottom:
+				case ScrollDirection.DownToEnd:
+				case ScrollDirection.End:
 					SetFirstRow( LastFirstRow );
 					break;
 				case ScrollDirection.Up:
@@ -902,19 +928,51 @@ namespace Xceed.Grid
 					bool wasCurrent = g_currentRow == row;
 					if( e.Button == MouseButtons.Left || !g_selectedRows.Contains( row ) )
 						SelectByUser( row, e.Button == MouseButtons.Left ? Control.ModifierKeys : Keys.None );
-					CurrentRow = row;
+					if( row.CanBeCurrent )
+						CurrentRow = row;
 					if( e.Button == MouseButtons.Left && cell != null && ( wasCurrent || g_singleClickEdit ) && Control.ModifierKeys == Keys.None )
 						BeginCellEdit( cell );
 				}
-				else if( row is CellRow && cell != null && e.Button == MouseButtons.Left )
+				else if( row is CellRow && cell != null && e.Button == MouseButtons.Left && row.CanBeCurrent )
 				{
 					CurrentRow = row;
 					BeginCellEdit( cell );
 				}
 			}
+			// A cell under the mouse gets the event (in its own coordinates) instead of the grid.
 			if( cell != null )
 				cell.RaiseMouseDown( e );
-			base.OnMouseDown( e );
+			else
+				base.OnMouseDown( e );
+		}
+
+		private Cell g_hoverCell;
+
+		/// <summary>Raises MouseLeave / MouseEnter on the cells the mouse moves out of and into.</summary>
+		protected override void OnMouseMove( MouseEventArgs e )
+		{
+			base.OnMouseMove( e );
+			Cell cell;
+			Rectangle bounds;
+			HitTest( e.Location, out cell, out bounds );
+			SetHoverCell( cell );
+		}
+
+		protected override void OnMouseLeave( EventArgs e )
+		{
+			base.OnMouseLeave( e );
+			SetHoverCell( null );
+		}
+
+		private void SetHoverCell( Cell cell )
+		{
+			if( cell == g_hoverCell )
+				return;
+			if( g_hoverCell != null )
+				g_hoverCell.RaiseMouseLeave();
+			g_hoverCell = cell;
+			if( cell != null )
+				cell.RaiseMouseEnter();
 		}
 
 		protected override void OnMouseUp( MouseEventArgs e )
@@ -924,7 +982,8 @@ namespace Xceed.Grid
 			HitTest( e.Location, out cell, out bounds );
 			if( cell != null )
 				cell.RaiseMouseUp( e );
-			base.OnMouseUp( e );
+			else
+				base.OnMouseUp( e );
 		}
 
 		protected override void OnMouseClick( MouseEventArgs e )
@@ -960,17 +1019,18 @@ namespace Xceed.Grid
 				Sorted( this, EventArgs.Empty );
 		}
 
+		/// <summary>With cell navigation, the first cell of the current row that can take the focus; it gets the key events.</summary>
 		private Cell CurrentCell
 		{
 			get
 			{
 				CellRow row = g_currentRow as CellRow;
-				if( row == null || row.g_data == null )
+				if( row == null || row.g_data == null || !g_data.AllowCellNavigation || !row.AllowCellNavigation )
 					return null;
 				foreach( Column column in row.g_data.Columns.GetVisibleColumns() )
 				{
 					Cell cell = row.Cells[ column ];
-					if( cell.CanBeCurrent && !IsReadOnly( cell ) )
+					if( cell.CanBeCurrent )
 						return cell;
 				}
 				return null;
@@ -997,7 +1057,8 @@ namespace Xceed.Grid
 			Cell current = CurrentCell;
 			if( current != null )
 				current.RaiseKeyDown( e );
-			base.OnKeyDown( e );
+			else
+				base.OnKeyDown( e );
 			if( e.Handled )
 				return;
 			int index = IndexOfScrollRow( g_currentRow );
@@ -1047,7 +1108,8 @@ namespace Xceed.Grid
 			Cell current = CurrentCell;
 			if( current != null )
 				current.RaiseKeyUp( e );
-			base.OnKeyUp( e );
+			else
+				base.OnKeyUp( e );
 		}
 
 		protected override void OnKeyPress( KeyPressEventArgs e )
@@ -1055,7 +1117,8 @@ namespace Xceed.Grid
 			Cell current = CurrentCell;
 			if( current != null )
 				current.RaiseKeyPress( e );
-			base.OnKeyPress( e );
+			else
+				base.OnKeyPress( e );
 		}
 
 		#endregion
@@ -1064,10 +1127,7 @@ namespace Xceed.Grid
 
 		private bool IsReadOnly( Cell cell )
 		{
-			CellRow row = cell.ParentRow;
-			if( cell.ReadOnly || ( cell.ParentColumn != null && cell.ParentColumn.ReadOnly ) || row == null || row.g_data == null )
-				return true;
-			if( row.g_data.ReadOnly || ( row.g_data != g_data && g_data.ReadOnly && row.g_data.g_owner == this ) )
+			if( cell.ParentRow == null || cell.ParentRow.g_data == null || cell.ReadOnly )
 				return true;
 			return !cell.CanBeCurrent || cell is ColumnManagerCell;
 		}

@@ -20,6 +20,9 @@ namespace Xceed.Grid
 		private bool g_visible = true;
 		internal GridData g_data;
 		internal IList g_list;
+		private object g_readOnly;
+		private bool g_canBeCurrent = true;
+		private AutoHeightMode g_autoHeightMode = AutoHeightMode.Compatible;
 
 		public Row()
 		{
@@ -30,6 +33,8 @@ namespace Xceed.Grid
 			CopyFrom( template );
 			g_height = template.g_height;
 			g_visible = template.g_visible;
+			g_readOnly = template.g_readOnly;
+			g_canBeCurrent = template.g_canBeCurrent;
 		}
 
 		protected virtual Row CreateInstance()
@@ -79,6 +84,43 @@ namespace Xceed.Grid
 			}
 		}
 
+		/// <summary>Unless set on the row, the setting of its grid.</summary>
+		public bool ReadOnly
+		{
+			get
+			{
+				if( g_readOnly != null )
+					return (bool)g_readOnly;
+				return g_data != null && g_data.ReadOnly;
+			}
+			set { g_readOnly = value; }
+		}
+
+		public bool IsSelected
+		{
+			get { return GridControl != null && GridControl.SelectedRows.Contains( this ); }
+		}
+
+		/// <summary>False keeps the row from becoming the current row.</summary>
+		public bool CanBeCurrent
+		{
+			get { return g_canBeCurrent; }
+			set { g_canBeCurrent = value; }
+		}
+
+		public AutoHeightMode AutoHeightMode
+		{
+			get { return g_autoHeightMode; }
+			set { g_autoHeightMode = value; }
+		}
+
+		/// <summary>Scrolls the grid so the row shows.</summary>
+		public void BringIntoView()
+		{
+			if( GridControl != null )
+				GridControl.BringIntoView( this );
+		}
+
 		/// <summary>Takes the row out of the grid.</summary>
 		public void Remove()
 		{
@@ -110,6 +152,7 @@ namespace Xceed.Grid
 	{
 		private CellList g_cells;
 		private bool g_isBeingEdited;
+		private bool g_allowCellNavigation = true;
 
 		private EventHandler g_editBegun;
 		private EventHandler g_editEnded;
@@ -153,6 +196,13 @@ namespace Xceed.Grid
 		public bool IsBeingEdited
 		{
 			get { return g_isBeingEdited; }
+		}
+
+		/// <summary>False keeps the focus off the row's cells (the row is edited as a whole).</summary>
+		public bool AllowCellNavigation
+		{
+			get { return g_allowCellNavigation; }
+			set { g_allowCellNavigation = value; }
 		}
 
 		public void BeginEdit()
@@ -263,6 +313,9 @@ namespace Xceed.Grid
 	public class DataRow : ValueRow
 	{
 		private DetailGridList g_detailGrids;
+		private bool g_showTreeLine = true;
+		private bool g_indented;
+		private ShowPlusMinus g_showPlusMinus = ShowPlusMinus.IfExpandable;
 
 		public DataRow()
 		{
@@ -276,6 +329,33 @@ namespace Xceed.Grid
 		protected DataRow( DataRow template ) : base( template )
 		{
 			g_detailGrids = new DetailGridList();
+			g_showTreeLine = template.g_showTreeLine;
+			g_indented = template.g_indented;
+			g_showPlusMinus = template.g_showPlusMinus;
+		}
+
+		public bool ShowTreeLine
+		{
+			get { return g_showTreeLine; }
+			set { g_showTreeLine = value; }
+		}
+
+		public bool Indented
+		{
+			get { return g_indented; }
+			set { g_indented = value; }
+		}
+
+		/// <summary>Never hides the expand box of the row's detail grids.</summary>
+		public ShowPlusMinus ShowPlusMinus
+		{
+			get { return g_showPlusMinus; }
+			set
+			{
+				g_showPlusMinus = value;
+				if( GridControl != null )
+					GridControl.LayoutChanged();
+			}
 		}
 
 		protected override Row CreateInstance()
@@ -293,10 +373,6 @@ namespace Xceed.Grid
 			get { return g_detailGrids; }
 		}
 
-		public bool Selected
-		{
-			get { return GridControl != null && GridControl.SelectedRows.Contains( this ); }
-		}
 
 		/// <summary>Position among its grid's data rows.</summary>
 		public int Index
@@ -518,15 +594,34 @@ namespace Xceed.Grid
 		}
 	}
 
-	/// <summary>Margin drawn beside the rows of a group.</summary>
+	/// <summary>Margin drawn beside the rows of a group or detail grid.</summary>
 	public class SideMargin
 	{
 		private bool g_visible = true;
+		private int g_width = 14;
 
 		public bool Visible
 		{
 			get { return g_visible; }
 			set { g_visible = value; }
+		}
+
+		public int Width
+		{
+			get { return g_width; }
+			set { g_width = value; }
+		}
+	}
+
+	/// <summary>Margin drawn above the rows of a detail grid.</summary>
+	public class TopMargin
+	{
+		private int g_height;
+
+		public int Height
+		{
+			get { return g_height; }
+			set { g_height = value; }
 		}
 	}
 
@@ -563,6 +658,9 @@ namespace Xceed.Grid
 	{
 		internal GridData g_data;
 		private ColumnSplitter g_fixedColumnSplitter = new ColumnSplitter();
+		private SideMargin g_sideMargin = new SideMargin();
+		private TopMargin g_topMargin = new TopMargin();
+		private bool g_showTreeLines = true;
 
 		public DetailGrid()
 		{
@@ -637,6 +735,22 @@ namespace Xceed.Grid
 		public ColumnSplitter FixedColumnSplitter
 		{
 			get { return g_fixedColumnSplitter; }
+		}
+
+		public SideMargin SideMargin
+		{
+			get { return g_sideMargin; }
+		}
+
+		public TopMargin TopMargin
+		{
+			get { return g_topMargin; }
+		}
+
+		public bool ShowTreeLines
+		{
+			get { return g_showTreeLines; }
+			set { g_showTreeLines = value; }
 		}
 	}
 

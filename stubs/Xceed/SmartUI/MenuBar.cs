@@ -36,27 +36,12 @@ namespace Xceed.SmartUI.Controls.MenuBar
 	/// <summary>Menu item holding sub-items; OpenDropDown shows them as a context menu.</summary>
 	public class PopupMenuItem : MenuItem
 	{
-		private bool g_fitHeightToLayout = true;
-		private bool g_fitWidthToLayout = true;
-
 		public PopupMenuItem()
 		{
 		}
 
 		public PopupMenuItem( string text ) : base( text )
 		{
-		}
-
-		public bool FitHeightToLayout
-		{
-			get { return g_fitHeightToLayout; }
-			set { g_fitHeightToLayout = value; }
-		}
-
-		public bool FitWidthToLayout
-		{
-			get { return g_fitWidthToLayout; }
-			set { g_fitWidthToLayout = value; }
 		}
 
 		/// <summary>Opens the sub-items at the place of the menu bar holding this item (or at the mouse).</summary>
@@ -134,7 +119,7 @@ namespace Xceed.SmartUI.Controls.MenuBar
 
 		public static void Update( ToolStripItem view, SmartItem item, ISmartItemControl control )
 		{
-			view.Text = item.Text;
+			view.Text = item.UseMnemonic ? item.Text : item.Text.Replace( "&", "&&" );
 			view.Image = item.DisplayImage( control is ToolStrip ? ( (ToolStrip)control ).ImageList : null );
 			view.Enabled = item.Enabled;
 			view.Visible = item.Visible;

@@ -129,6 +129,9 @@ namespace Xceed.SmartUI
 		private Font g_font;
 		private string g_toolTipText = "";
 		private bool g_useMnemonic = true;
+		private bool g_fitHeightToLayout = true;
+		private bool g_fitWidthToLayout = true;
+		private Cursor g_cursor;
 		private SmartItemCollection g_items;
 		internal ArrayList g_owners = new ArrayList();
 
@@ -265,6 +268,30 @@ namespace Xceed.SmartUI
 			}
 		}
 
+		public bool FitHeightToLayout
+		{
+			get { return g_fitHeightToLayout; }
+			set { g_fitHeightToLayout = value; }
+		}
+
+		public bool FitWidthToLayout
+		{
+			get { return g_fitWidthToLayout; }
+			set { g_fitWidthToLayout = value; }
+		}
+
+		public Cursor Cursor
+		{
+			get { return g_cursor; }
+			set { g_cursor = value; }
+		}
+
+		/// <summary>Where the item shows in its control (empty while it is not shown).</summary>
+		public virtual Rectangle Bounds
+		{
+			get { return Rectangle.Empty; }
+		}
+
 		/// <summary>False shows '&amp;' in the text as it is.</summary>
 		public bool UseMnemonic
 		{
@@ -273,6 +300,21 @@ namespace Xceed.SmartUI
 			{
 				g_useMnemonic = value;
 				OnChanged();
+			}
+		}
+
+		/// <summary>True while the item is the selected one of its control; setting true selects it.</summary>
+		public bool Selected
+		{
+			get
+			{
+				ISmartItemSelector selector = ParentSmartControl as ISmartItemSelector;
+				return selector != null && selector.SelectedItem == this;
+			}
+			set
+			{
+				if( value )
+					Select();
 			}
 		}
 

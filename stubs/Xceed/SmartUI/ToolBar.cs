@@ -31,6 +31,14 @@ namespace Xceed.SmartUI.Controls.ToolBar
 		{
 			ImageIndex = imageIndex;
 		}
+
+		internal ToolStripItem g_view;
+
+		/// <summary>Where the tool shows in its toolbar.</summary>
+		public override Rectangle Bounds
+		{
+			get { return g_view == null ? Rectangle.Empty : g_view.Bounds; }
+		}
 	}
 
 	public class SeparatorTool : Tool
@@ -42,6 +50,14 @@ namespace Xceed.SmartUI.Controls.ToolBar
 	{
 		private int g_width = -1;
 		private int g_textWidth = -1;
+
+		public LabelTool()
+		{
+		}
+
+		public LabelTool( string text ) : base( text )
+		{
+		}
 
 		public int Width
 		{
@@ -78,6 +94,10 @@ namespace Xceed.SmartUI.Controls.ToolBar
 		}
 
 		public CheckTool( int imageIndex ) : base( imageIndex )
+		{
+		}
+
+		public CheckTool( string text ) : base( text )
 		{
 		}
 
@@ -170,19 +190,11 @@ namespace Xceed.SmartUI.Controls.ToolBar
 	/// <summary>Button with a drop-down arrow opening its Items as a menu.</summary>
 	public class MixedTool : Tool
 	{
-		private bool g_useMnemonic = true;
-		internal ToolStripSplitButton g_view;
-
-		public bool UseMnemonic
-		{
-			get { return g_useMnemonic; }
-			set { g_useMnemonic = value; }
-		}
-
 		public void OpenDropDown()
 		{
-			if( g_view != null )
-				g_view.ShowDropDown();
+			ToolStripSplitButton view = g_view as ToolStripSplitButton;
+			if( view != null )
+				view.ShowDropDown();
 		}
 	}
 
@@ -224,6 +236,16 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			set { g_uiStyle = value; }
 		}
 
+		public void SuspendUpdate()
+		{
+			SuspendLayout();
+		}
+
+		public void ResumeUpdate()
+		{
+			ResumeLayout();
+		}
+
 		#region Views
 
 		private ToolStripItem CreateView( SmartItem item )
@@ -248,7 +270,6 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				split.ButtonClick += new EventHandler( View_Click );
 				split.DropDownOpening += new EventHandler( Split_DropDownOpening );
 				split.DropDownItems.Add( new ToolStripSeparator() );
-				( (MixedTool)item ).g_view = split;
 				view = split;
 			}
 			else
@@ -257,6 +278,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				view.Click += new EventHandler( View_Click );
 			}
 			view.Tag = item;
+			if( item is Tool )
+				( (Tool)item ).g_view = view;
 			UpdateView( view, item );
 			return view;
 		}
@@ -283,7 +306,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				combo.Tag = item;
 				return;
 			}
-			view.Text = item.Text;
+			view.Text = item.UseMnemonic ? item.Text : item.Text.Replace( "&", "&&" );
 			view.Image = item.DisplayImage( ImageList );
 			view.DisplayStyle = view.Image != null && item.Text.Length > 0 && !( item is LabelTool ) ? ToolStripItemDisplayStyle.ImageAndText
 				: view.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;

@@ -14,6 +14,18 @@ namespace Xceed.SmartUI.Controls.TreeView
 	{
 		internal TreeNode g_view = new TreeNode();
 
+		private int g_overImageIndex = -1;
+
+		public event EventHandler ExpandedChanged;
+		public event EventHandler DoubleClick;
+
+		/// <summary>Image shown while the mouse is over the node (stored; the tree shows ImageIndex).</summary>
+		public int OverImageIndex
+		{
+			get { return g_overImageIndex; }
+			set { g_overImageIndex = value; }
+		}
+
 		public Node()
 		{
 			g_view.Tag = this;
@@ -37,21 +49,40 @@ namespace Xceed.SmartUI.Controls.TreeView
 			}
 		}
 
-		public bool Selected
+		public override Rectangle Bounds
 		{
-			get { return g_view.TreeView != null && g_view.TreeView.SelectedNode == g_view; }
-			set
-			{
-				if( value && g_view.TreeView != null )
-					g_view.TreeView.SelectedNode = g_view;
-			}
+			get { return g_view.TreeView == null ? Rectangle.Empty : g_view.Bounds; }
+		}
+
+		/// <summary>The tree view showing the node.</summary>
+		public new SmartTreeView ParentSmartControl
+		{
+			get { return g_view.TreeView as SmartTreeView; }
+		}
+
+		internal void RaiseExpandedChanged()
+		{
+			if( ExpandedChanged != null )
+				ExpandedChanged( this, EventArgs.Empty );
+		}
+
+		internal void RaiseDoubleClick()
+		{
+			if( DoubleClick != null )
+				DoubleClick( this, EventArgs.Empty );
 		}
 
 		internal override void Refresh()
 		{
-			g_view.Text = Text;
-			g_view.ImageIndex = ImageIndex < 0 ? 0 : ImageIndex;
-			g_view.SelectedImageIndex = g_view.ImageIndex;
+			g_view.Text = UseMnemonic ? Text.Replace( "&&", "\u0001" ).Replace( "&", "" ).Replace( "\u0001", "&" ) : Text;
+			SmartTreeView tree = g_view.TreeView as SmartTreeView;
+			if( Image != null && tree != null )
+				g_view.ImageKey = g_view.SelectedImageKey = tree.ImageKeyFor( Image );
+			else
+			{
+				g_view.ImageIndex = ImageIndex < 0 ? 0 : ImageIndex;
+				g_view.SelectedImageIndex = g_view.ImageIndex;
+			}
 			g_view.ForeColor = Enabled ? Color.Empty : SystemColors.GrayText;
 			g_view.NodeFont = Font;
 			g_view.ToolTipText = ToolTipText;
@@ -62,6 +93,17 @@ namespace Xceed.SmartUI.Controls.TreeView
 			Node child = (Node)item;
 			child.g_view.Remove();
 			g_view.Nodes.Insert( index, child.g_view );
+			child.RefreshTree();
+		}
+
+		/// <summary>Shows the node's (and its children's) images once the node is in a tree.</summary>
+		internal void RefreshTree()
+		{
+			if( g_view.TreeView == null )
+				return;
+			Refresh();
+			foreach( Node child in Items )
+				child.RefreshTree();
 		}
 
 		internal override void ChildRemoved( SmartItem item )
@@ -115,6 +157,27 @@ namespace Xceed.SmartUI.Controls.TreeView
 			set { SelectedNode = value == null ? null : ( (Node)value ).g_view; }
 		}
 
+		/// <summary>The node at a point of the tree's client area, or null.</summary>
+		public SmartItem GetItemAtPoint( Point point )
+		{
+			TreeNode node = GetNodeAt( point );
+			return node == null ? null : node.Tag as SmartItem;
+		}
+
+		/// <summary>Key of a node's own image in the tree's image list (added on first use).</summary>
+		internal string ImageKeyFor( Image image )
+		{
+			if( ImageList == null )
+			{
+				ImageList = new System.Windows.Forms.ImageList();
+				ImageList.ColorDepth = ColorDepth.Depth32Bit;
+			}
+			string key = "image" + image.GetHashCode();
+			if( !ImageList.Images.ContainsKey( key ) )
+				ImageList.Images.Add( key, image );
+			return key;
+		}
+
 		public void SuspendUpdate()
 		{
 			BeginUpdate();
@@ -139,9 +202,25 @@ namespace Xceed.SmartUI.Controls.TreeView
 				( (SmartItem)e.Node.Tag ).RaiseClick( this );
 		}
 
+		protected override void OnAfterExpand( TreeViewEventArgs e )
+		{
+			base.OnAfterExpand( e );
+			if( e.Node.Tag is Node )
+				( (Node)e.Node.Tag ).RaiseExpandedChanged();
+		}
+
+		protected override void OnAfterCollapse( TreeViewEventArgs e )
+		{
+			base.OnAfterCollapse( e );
+			if( e.Node.Tag is Node )
+				( (Node)e.Node.Tag ).RaiseExpandedChanged();
+		}
+
 		protected override void OnNodeMouseDoubleClick( TreeNodeMouseClickEventArgs e )
 		{
 			base.OnNodeMouseDoubleClick( e );
+			if( e.Node.Tag is Node )
+				( (Node)e.Node.Tag ).RaiseDoubleClick();
 			if( ItemDoubleClick != null && e.Node.Tag is SmartItem )
 				ItemDoubleClick( this, new SmartItemEventArgs( (SmartItem)e.Node.Tag ) );
 		}
@@ -157,6 +236,7 @@ namespace Xceed.SmartUI.Controls.TreeView
 			Node node = (Node)item;
 			node.g_view.Remove();
 			Nodes.Insert( index, node.g_view );
+			node.RefreshTree();
 		}
 
 		void ISmartItemOwner.ItemRemoved( SmartItem item )
@@ -181,9 +261,25 @@ namespace Xceed.SmartUI.Controls.TreeView
 
 namespace Xceed.SmartUI.Controls.OptionList
 {
-	/// <summary>Option with a check box.</summary>
-	public class CheckBoxNode : Xceed.SmartUI.Controls.TreeView.Node
+	/// <summary>Option list entry holding other options (a category).</summary>
+	public class Node : Xceed.SmartUI.Controls.TreeView.Node
 	{
+		public Node()
+		{
+		}
+
+		public Node( string text ) : base( text )
+		{
+		}
+	}
+
+	/// <summary>Option with a check box.</summary>
+	public class CheckBoxNode : Node
+	{
+		private bool g_checked;
+
+		public event EventHandler CheckedChanged;
+
 		public CheckBoxNode()
 		{
 		}
@@ -194,8 +290,23 @@ namespace Xceed.SmartUI.Controls.OptionList
 
 		public bool Checked
 		{
-			get { return g_view.Checked; }
-			set { g_view.Checked = value; }
+			get { return g_checked; }
+			set
+			{
+				if( g_view.Checked != value )
+					g_view.Checked = value;
+				if( g_checked == value )
+					return;
+				g_checked = value;
+				if( CheckedChanged != null )
+					CheckedChanged( this, EventArgs.Empty );
+			}
+		}
+
+		internal override void Refresh()
+		{
+			base.Refresh();
+			g_view.Checked = g_checked;
 		}
 	}
 
@@ -206,7 +317,6 @@ namespace Xceed.SmartUI.Controls.OptionList
 		{
 			CheckBoxes = true;
 			ShowLines = false;
-			ShowRootLines = false;
 		}
 
 		public SmartOptionList( IContainer container ) : this()
@@ -214,12 +324,15 @@ namespace Xceed.SmartUI.Controls.OptionList
 			container.Add( this );
 		}
 
-		/// <summary>Ticking a check box counts as a click on its option.</summary>
+		/// <summary>Ticking a check box sets the option's Checked (a category's box keeps no state).</summary>
 		protected override void OnAfterCheck( TreeViewEventArgs e )
 		{
 			base.OnAfterCheck( e );
-			if( e.Action != TreeViewAction.Unknown && e.Node.Tag is SmartItem )
-				( (SmartItem)e.Node.Tag ).RaiseClick( this );
+			CheckBoxNode option = e.Node.Tag as CheckBoxNode;
+			if( option != null )
+				option.Checked = e.Node.Checked;
+			else if( e.Node.Checked && e.Action != TreeViewAction.Unknown )
+				e.Node.Checked = false;
 		}
 	}
 }
@@ -240,6 +353,11 @@ namespace Xceed.SmartUI.Controls.TabStrip
 		{
 			g_view.Tag = this;
 			g_view.Text = text;
+		}
+
+		public Tab( string text, int imageIndex ) : this( text )
+		{
+			ImageIndex = imageIndex;
 		}
 
 		internal override void Refresh()
