@@ -3,7 +3,6 @@
 // and events, service requests), the report jobs and report auto-generation of its job monitor, and
 // its log housekeeping.
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -52,6 +51,21 @@ namespace RemoteManager.Tests
 			}
 		}
 
+		/// <summary>Runs Test on the service's monitoring cache, reached over remoting.</summary>
+		private void WithCache(Action<PPE_BaseMonitoringCache> Test)
+		{
+			IChannel channel;
+			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
+			try
+			{
+				Test(cache);
+			}
+			finally
+			{
+				ServiceFixture.Close(channel);
+			}
+		}
+
 		private MimeMessage[] PickupMessages(string Pattern)
 		{
 			return Directory.GetFiles(g_service.Pickup, Pattern).Select(f => MimeMessage.Load(f)).ToArray();
@@ -71,9 +85,7 @@ namespace RemoteManager.Tests
 		[Fact]
 		public void CacheCountsListsAndFindsQuarantinedMessages()
 		{
-			IChannel channel;
-			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
-			try
+			WithCache(cache =>
 			{
 				Assert.False(cache.IsInitalizing());
 				Assert.Equal(1, cache.GetMessageCount("Grace@example.org", ServiceFixture.SpamID));
@@ -87,19 +99,13 @@ namespace RemoteManager.Tests
 				Assert.Equal(1, found.Count);
 				Assert.Equal("m4", found.GetAt(0).GetDefaultMessage().PPID);
 				Assert.Equal(0, cache.FindMessagesFreeText("no such words", 10).Count);
-			}
-			finally
-			{
-				ServiceFixture.Close(channel);
-			}
+			});
 		}
 
 		[Fact]
 		public void FolderTreeHoldsMonitoredFoldersThatStillExistUnderTheirParents()
 		{
-			IChannel channel;
-			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
-			try
+			WithCache(cache =>
 			{
 				PPE_MonitoringCacheFolders folders = cache.ReadMonitoringFolderList();
 				Assert.Equal(1, folders.Count);
@@ -109,19 +115,13 @@ namespace RemoteManager.Tests
 				// The path comes from the table without its blank padding.
 				Assert.Equal(g_service.Suspect, suspect.Path);
 				Assert.Null(cache.GetFolder(ServiceFixture.GoneID));
-			}
-			finally
-			{
-				ServiceFixture.Close(channel);
-			}
+			});
 		}
 
 		[Fact]
 		public void DeliverHandsMessageToPickup()
 		{
-			IChannel channel;
-			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
-			try
+			WithCache(cache =>
 			{
 				PPE_MonitoringCacheFolder folder = cache.GetFolder(ServiceFixture.SpamID);
 				Assert.True(folder.Deliver(folder.Messages.GetByFilename("m1.eml"), "127.0.0.1", "admin", false));
@@ -129,19 +129,13 @@ namespace RemoteManager.Tests
 				Assert.True(File.Exists(Path.Combine(g_service.Pickup, "_PPXML_m1.eml")));
 				Assert.False(File.Exists(Path.Combine(g_service.Spam, "m1.eml")));
 				Assert.Equal(0, cache.GetMessageCount("bob@example.org", ServiceFixture.SpamID));
-			}
-			finally
-			{
-				ServiceFixture.Close(channel);
-			}
+			});
 		}
 
 		[Fact]
 		public void DeleteHandsMessageOverMarkedForDeletion()
 		{
-			IChannel channel;
-			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
-			try
+			WithCache(cache =>
 			{
 				PPE_MonitoringCacheFolder folder = cache.GetFolder(ServiceFixture.SpamID);
 				Assert.True(folder.Delete(folder.Messages.GetByFilename("m2.eml"), "127.0.0.1", "admin", false));
@@ -149,19 +143,13 @@ namespace RemoteManager.Tests
 				Assert.True(File.Exists(Path.Combine(g_service.Pickup, "_PPXML_PPDEL_m2.eml")));
 				Assert.False(File.Exists(Path.Combine(g_service.Spam, "m2.eml")));
 				Assert.Equal(0, cache.GetMessageCount("dave@example.org", ServiceFixture.SpamID));
-			}
-			finally
-			{
-				ServiceFixture.Close(channel);
-			}
+			});
 		}
 
 		[Fact]
 		public void MoveHandsMessageOverForTheOtherFolder()
 		{
-			IChannel channel;
-			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
-			try
+			WithCache(cache =>
 			{
 				PPE_MonitoringCacheFolder folder = cache.GetFolder(ServiceFixture.SpamID);
 				Assert.True(folder.Move(folder.Messages.GetByFilename("m3.eml"), "127.0.0.1", "admin", ServiceFixture.SuspectID, false));
@@ -171,19 +159,13 @@ namespace RemoteManager.Tests
 				doc.Load(Path.Combine(g_service.Pending, "_PPXML__PPMOV8_m3.pp"));
 				Assert.Equal("Suspect", doc.DocumentElement.GetAttribute("moveToFolderName"));
 				Assert.Equal(0, cache.GetMessageCount("heidi@example.org", ServiceFixture.SpamID));
-			}
-			finally
-			{
-				ServiceFixture.Close(channel);
-			}
+			});
 		}
 
 		[Fact]
 		public void HistoryAndEventsAreQueried()
 		{
-			IChannel channel;
-			PPE_BaseMonitoringCache cache = g_service.Cache(out channel);
-			try
+			WithCache(cache =>
 			{
 				Assert.Equal(2, cache.GetHistoryMessageCount());
 				PPE_MonitoringCacheHistoryMessages march5 = cache.FindHistoryMessages(10, true, new DateTime(2024, 3, 5), new DateTime(2024, 3, 6), "", "", "", "");
@@ -196,11 +178,7 @@ namespace RemoteManager.Tests
 				// Events come newest first.
 				Assert.Equal(2, cache.GetEventCount());
 				Assert.Equal(new DateTime(2024, 3, 6, 9, 0, 0), cache.GetEvents(10).GetAt(0).Date);
-			}
-			finally
-			{
-				ServiceFixture.Close(channel);
-			}
+			});
 		}
 		#endregion
 
