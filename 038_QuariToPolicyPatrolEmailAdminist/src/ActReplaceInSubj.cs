@@ -21,8 +21,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// RuleType is cast from a raw number rather than named flags, so it must be kept in
 			// step with PP_RuleTypeExEnum by hand.
 			RuleType		= (QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum)62;
-			LicenseType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LT_BASIC | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LT_PREMIUM | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LT_COMPLETE;
-			MessageSplit	= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.PP_EM_SPLITALL;
+			LicenseType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Disclaimers | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Zip | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndArchiving | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
+			MessageSplit	= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.Required;
             Category		= QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant		= "ACT_REPL";
 			// Constant and ConstantNum identify this action and should stay unique among actions.

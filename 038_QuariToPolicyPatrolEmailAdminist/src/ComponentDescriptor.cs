@@ -14,7 +14,6 @@ using Xceed.SmartUI.Controls.ButtonLabel;
 using Xceed.SmartUI.Controls.TaskPane;
 using Xceed.SmartUI.Layout;
 using Xceed.SmartUI.Xtra;
-using QuariTo.PolicyPatrol.Email.Administration.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
@@ -39,17 +38,37 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         //--------------------------------------------------------------------------------
         /// <summary>
+        /// Created by PP_Computer.LoadComponents for the computer it loads the component on
+        /// </summary>
+        public ComponentDescriptor(PP_Computer Computer)
+        {
+            g_computer = Computer;
+            g_name = "Rules";
+            g_filename = "PPE_RULEPARENT.DLL";
+            g_version = "5.0.0.0";
+            g_copyright = "QuariTo, Inc. 2002 - 2006";
+            g_type = "Rule";
+            g_desc = "Holds the rule components of the Policy Patrol Email Server Version 5.0";
+            g_guid = new Guid("{6A0E2C1B-3F47-4B8D-9E55-7C21D84A0F63}");
+            g_createfolder = true;
+            g_licenseisvalid = Computer.HasValidLicense;
+            g_wizardsize = new Size(340, 360);
+            g_propertysize = new Size(340, 360);
+        }
+
+        //--------------------------------------------------------------------------------
+        /// <summary>
         /// Determines if the Component should only show in the correct LicenseShowType
         /// </summary>
         public override bool ShowComponentIcon()
         {
             // The icon is shown only for these five licence editions; every other LicenseType
             // hides this component.
-            if ((g_computer.LicenseType == PP_LicenseTypeEnum.PP_LICENSET_BATWIN)
-                    || (g_computer.LicenseType == PP_LicenseTypeEnum.PP_LICENSET_DISCLAIMER)
-                    || (g_computer.LicenseType == PP_LicenseTypeEnum.PP_LICENSET_COOL)
-                    || (g_computer.LicenseType == PP_LicenseTypeEnum.PP_LICENSET_COMPRESSION)
-                    || (g_computer.LicenseType == PP_LicenseTypeEnum.PP_LICENSET_ENTERPRISE))
+            if ((g_computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndArchiving)
+                    || (g_computer.LicenseType == PP_LicenseTypeEnum.Disclaimers)
+                    || (g_computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam)
+                    || (g_computer.LicenseType == PP_LicenseTypeEnum.Zip)
+                    || (g_computer.LicenseType == PP_LicenseTypeEnum.Enterprise))
                 return true;
             else
                 return false;
@@ -484,7 +503,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                         // When the licence does not allow the rule, an error naming the rule is
                         // shown and comp stays null, so only this rule is skipped and the import
                         // continues with the next one.
-                        if (Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_ENTERPRISE)
+                        if (Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.Enterprise)
                             MessageBox.Show(((SmartItem)Folder.FolderNode).ParentSmartControl.FindForm(), ResourceUtils.GetString("PP4_RULEPARENT_TASKPAD_IMPORT_ERR_RULEISENTERPRISE",
                                 MiscUtils.XmlGetAttributeStrValue(n.Attributes, "name")),
                                 ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
@@ -494,10 +513,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                             comp = Folder.Component.Computer.FindComponent("PPE_RULES.DLL");
                         break;
                     case 3: //Disclaimer
-                        if (Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_ENTERPRISE
-                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_BATWIN
-                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_DISCLAIMER
-                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_COOL)
+                        if (Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.Enterprise
+                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.DisclaimersAndArchiving
+                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.Disclaimers
+                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.DisclaimersAndAntiSpam)
                             MessageBox.Show(((SmartItem)Folder.FolderNode).ParentSmartControl.FindForm(), ResourceUtils.GetString("PP4_RULEPARENT_TASKPAD_IMPORT_ERR_RULEISDISCLAIMER",
                                 MiscUtils.XmlGetAttributeStrValue(n.Attributes, "name")),
                                 ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
@@ -507,8 +526,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                             comp = Folder.Component.Computer.FindComponent("PPE_DISCLAIMERS.DLL");
                         break;
                     case 4: // Compression
-                        if (Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_ENTERPRISE
-                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.PP_LICENSET_COMPRESSION)
+                        if (Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.Enterprise
+                                && Folder.Component.Computer.LicenseType != PP_LicenseTypeEnum.Zip)
                             MessageBox.Show(((SmartItem)Folder.FolderNode).ParentSmartControl.FindForm(), ResourceUtils.GetString("PP4_RULEPARENT_TASKPAD_IMPORT_ERR_RULEISCOMPRESSION",
                                 MiscUtils.XmlGetAttributeStrValue(n.Attributes, "name")),
                                 ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
@@ -724,7 +743,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                     fc_cond.assignInt(System.Convert.ToInt32(c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_cond.name() + "']").InnerText));
                                     fc_data.assignUnicode(c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText);
 
-                                    if ((co.ComponentsUsed & ComponentsUsedEnum.USE_FILTERS) != 0)
+                                    if ((co.ComponentsUsed & PP_ConditionComponents.Filters) != 0)
                                     {
                                         string data2 = "";
                                         // The raw COND_DATA text is read again from the XML rather
@@ -735,7 +754,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                         co.RuleDialog.TranslateData(Folder, filtertranslate, c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText, out data2);
                                         fc_data.assignUnicode(data2);
                                     }
-                                    if ((co.ComponentsUsed & ComponentsUsedEnum.USE_TEMPLATES) != 0)
+                                    if ((co.ComponentsUsed & PP_ConditionComponents.Templates) != 0)
                                     {
                                         string data2 = "";
                                         co.RuleDialog.TranslateData(Folder, templatetranslate, c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText, out data2);
@@ -767,7 +786,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                     fa_act.assignInt(System.Convert.ToInt32(n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_act.name() + "']").InnerText));
                                     fa_ddata.assignUnicode(n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText);
 
-                                    if ((a.ComponentsUsed & ComponentsUsedEnum.USE_FILTERS) != 0)
+                                    if ((a.ComponentsUsed & PP_ConditionComponents.Filters) != 0)
                                     {
                                         string act2 = "";
                                         // As with conditions, the template branch re-reads the
@@ -776,7 +795,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                         a.RuleDialog.TranslateData(Folder, filtertranslate, n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText, out act2);
                                         fa_ddata.assignUnicode(act2);
                                     }
-                                    if ((a.ComponentsUsed & ComponentsUsedEnum.USE_TEMPLATES) != 0)
+                                    if ((a.ComponentsUsed & PP_ConditionComponents.Templates) != 0)
                                     {
                                         string act2 = "";
                                         a.RuleDialog.TranslateData(Folder, templatetranslate, n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText, out act2);

@@ -13,8 +13,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public CondBodyInFilter( QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Computer Computer)
 		{			
-			this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULES_INBOUND|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULES_OUTBOUND|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULES_INTERNAL;
-			base.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LICENSETYPE_GATEWAY|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LICENSETYPE_CORE|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LICENSETYPE_AGENT;
+			this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.DisclaimerRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.CompressionRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+			base.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Disclaimers | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Zip | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndArchiving | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 			base.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_BODY");
 			base.CondConstant = "COND_BODYFLT";
 			base.ExceptConstant = "EX_BODYFLT";
@@ -56,7 +56,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				return PP_ConditionComponents.PP_CONDITION_REDEMPTION_BODY;
+				return PP_ConditionComponents.Filters;
 			}
 		}
 	}

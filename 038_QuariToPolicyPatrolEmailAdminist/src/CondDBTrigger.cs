@@ -13,8 +13,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		public CondDBTrigger( QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Computer Computer)
 		{			
-			this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULES_INBOUND|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULES_OUTBOUND;
-			base.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LICENSETYPE_GATEWAY|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LICENSETYPE_CORE|QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LICENSETYPE_AGENT;
+			this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.DisclaimerRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.CompressionRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+			base.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Disclaimers | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Zip | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndArchiving | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 			base.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			base.CondConstant = "COND_DBTRIG";
 			base.ExceptConstant = "EX_DBTRIG";
@@ -54,7 +54,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				return PP_ConditionComponents.PP_CONDITION_NONE;
+				return PP_ConditionComponents.None;
 			}
 		}
 	}

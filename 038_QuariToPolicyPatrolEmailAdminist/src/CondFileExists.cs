@@ -12,8 +12,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public CondFileExists(QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Computer Computer)
 		{		
 			// The condition is offered for server, inbound and outbound rules.
-			RuleType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULETYPE_SERVER | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULETYPE_IN | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PP_RULETYPE_OUT;
-			LicenseType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LT_BASIC | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LT_PREMIUM | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_LT_COMPLETE;
+			RuleType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.DisclaimerRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.CompressionRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+			LicenseType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Disclaimers | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Zip | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndArchiving | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 			Category		= QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_FILE");
 			CondConstant	= "COND_FILEEXIST";
 			ExceptConstant  = "EX_FILEEXIST";

@@ -2,7 +2,6 @@ using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 
-using QuariTo.PolicyPatrol.Email.Administration.Utils.ADOWrapper;
 
 
 
@@ -16,8 +15,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     {
         public CondMsgReport(PP_Computer Computer) : base()
         {
-            RuleType = PP_RuleTypeExEnum.MsgReport_Rule;
-            LicenseType = PP_LicenseTypeEnum.rltMessageReport;
+            RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+            LicenseType = PP_LicenseTypeEnum.Enterprise | PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 
             this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
             this.CondConstant = "COND_MSGREPORT";

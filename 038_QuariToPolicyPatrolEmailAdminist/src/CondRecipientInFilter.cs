@@ -10,8 +10,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public CondRecipientInFilter(PP_Computer Computer)
 		{
-			this.RuleType = PP_RuleTypeExEnum.Filters;
-			LicenseType = PP_LicenseTypeEnum.LocalForwardControl;
+			this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise | PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 
 			Category =  QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_HEADERS");
 			CondConstant = "COND_RCPTFLT";
@@ -52,7 +52,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				return PP_ConditionComponents.RecipientFilter;
+				return PP_ConditionComponents.Filters;
 			}
 		}
 	

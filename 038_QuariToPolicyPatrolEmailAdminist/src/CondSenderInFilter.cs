@@ -17,8 +17,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         public CondSenderInFilter(PP_Computer Computer)
             : base()
         {
-            this.RuleType = PP_RuleTypeExEnum.RULE_SENDERFLT;
-            this.LicenseType = PP_LicenseTypeEnum.LICENSE_ADVANCED;
+            this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = PP_LicenseTypeEnum.Enterprise | PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
             this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_HEADERS");
             this.CondConstant = "COND_SENDERFLT";
             this.ExceptConstant = "EX_SENDERFLT";
@@ -56,7 +56,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             get
             {
-                return (PP_ConditionComponents.CompList1);
+                return (PP_ConditionComponents.Filters);
             }
         }
     }

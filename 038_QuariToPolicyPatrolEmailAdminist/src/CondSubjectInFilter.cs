@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Controls;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
@@ -13,8 +12,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		public CondSubjectInFilter(PP_Computer Computer) : base()
 		{
-            this.RuleType = PP_RuleTypeExEnum.SubjectWordphrase;
-            this.LicenseType = PP_LicenseTypeEnum.Complete;
+            this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = PP_LicenseTypeEnum.Enterprise | PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 
             this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_SUBJECT");
             this.CondConstant = "COND_SUBJFLT";
@@ -55,7 +54,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             get                
             {
                 // Only a filter component is used by this condition.
-                return (PP_ConditionComponents.Filter);
+                return (PP_ConditionComponents.Filters);
             }
         }
 	}

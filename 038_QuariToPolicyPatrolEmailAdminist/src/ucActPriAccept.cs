@@ -159,8 +159,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
             base.Primary = true;
             base.Default = true;
-            this.RuleType = PP_RuleTypeExEnum.INCOMING_MAIL | PP_RuleTypeExEnum.SAVING | PP_RuleTypeExEnum.OUTGOING_MAIL;
-            this.LicenseType = PP_LicenseTypeEnum.PRO_VERSION | PP_LicenseTypeEnum.LIVE_VERSION;
+            this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = PP_LicenseTypeEnum.Enterprise | PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
             base.Category = "";
             base.Constant = "PRI_ACCEPT";
             base.ConstantNum = 1;

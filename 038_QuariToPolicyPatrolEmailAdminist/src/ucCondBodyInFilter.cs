@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections;
 
-using PPE_DataLayer = QuariTo.PolicyPatrol.Email.Administration.Utils.PPE_DataLayer;
 using PP_Folder = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Folder;
 using PP_FolderItem = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_FolderItem;
 using PP_FolderRights = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_FolderRights;
@@ -13,7 +12,6 @@ using PP_Component = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Componen
 using PP_LicenseTypeEnum = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum;
 using PP_SelectedItems = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_SelectedItems;
 using frmException = QuariTo.PolicyPatrol.Email.Administration.Utils.frmException;
-using frmInputID = QuariTo.PolicyPatrol.Email.Administration.Utils.frmInputID;
 using frmDataError = QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError;
 using frmMoveToFolder = QuariTo.PolicyPatrol.Email.Administration.Utils.frmMoveToFolder;
 using MiscUtils = QuariTo.PolicyPatrol.Email.Administration.Utils.MiscUtils;
@@ -1243,7 +1241,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.treeviewItems.Items.Add(FilterDefFolder);
 				
 			// global folder
-			if (componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise || componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Professional || componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.MCaaS)	
+			if (componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise || componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam || componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam)	
 			{
 				Xceed.SmartUI.Controls.TreeView.Node GlobalFolder = new Xceed.SmartUI.Controls.TreeView.Node();
 				GlobalFolder.Text = ResourceUtils.GetString("PP4_RULES_CONDITIONS_FRMBODYWORDPHRASE_PREDEFINED_FOLDERNAME");

@@ -10,7 +10,6 @@ using System.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
-using QuariTo.PolicyPatrol.Email.Administration.Utils.ADOWrapper;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

@@ -236,9 +236,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			treeviewItems.Items.Add(rootNode);	
 			
 			// check licensing
-			if (componentFolder.Component.Computer.LicenseType==Utils.PP_LicenseTypeEnum.Complete
-				|| componentFolder.Component.Computer.LicenseType==Utils.PP_LicenseTypeEnum.SME
-				|| componentFolder.Component.Computer.LicenseType==Utils.PP_LicenseTypeEnum.Lite
+			if (componentFolder.Component.Computer.LicenseType==Utils.PP_LicenseTypeEnum.Enterprise
+				|| componentFolder.Component.Computer.LicenseType==Utils.PP_LicenseTypeEnum.AntiSpam
+				|| componentFolder.Component.Computer.LicenseType==Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam
 				)
 			{
 				Xceed.SmartUI.Controls.TreeView.Node childNode=new Xceed.SmartUI.Controls.TreeView.Node();

@@ -1059,9 +1059,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			treeviewItems.Items.Add(folderNode);
 
 			// Create Predefined Filters Folder
-			if (componentFolder.Component.Computer.LicenseType == Utils.PP_LicenseTypeEnum.Elite ||
-				componentFolder.Component.Computer.LicenseType == Utils.PP_LicenseTypeEnum.Professional ||
-				componentFolder.Component.Computer.LicenseType == Utils.PP_LicenseTypeEnum.Archiving_Server)
+			if (componentFolder.Component.Computer.LicenseType == Utils.PP_LicenseTypeEnum.Enterprise ||
+				componentFolder.Component.Computer.LicenseType == Utils.PP_LicenseTypeEnum.AntiSpam ||
+				componentFolder.Component.Computer.LicenseType == Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam)
 			{
 				Xceed.SmartUI.Controls.TreeView.Node	predefFolderNode	= new Xceed.SmartUI.Controls.TreeView.Node();
 				predefFolderNode.Text										= Resources.ResourceUtils.GetString("PP4_RULES_CONDITIONS_FRMSENDERINFILTER_PREDEFINED_FOLDERNAME");

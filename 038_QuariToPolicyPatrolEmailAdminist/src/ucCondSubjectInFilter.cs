@@ -405,9 +405,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.treeviewItems.Items.Add(predefinedFilter);
 
 			// Add PREDEFINED FOLDER tree item
-			if (componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.LT_SCANNER ||
-				componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.LT_FULL ||
-				componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.LT_SCANNER_COLLECTOR)
+			if (componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam ||
+				componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise ||
+				componentFolder.Component.Computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam)
 			{
 				Xceed.SmartUI.Controls.TreeView.Node predefinedFolder = new Xceed.SmartUI.Controls.TreeView.Node();
 				predefinedFolder.Text = ResourceUtils.GetString("PP4_RULES_CONDITIONS_FRMBODYWORDPHRASE_PREDEFINED_FOLDERNAME");

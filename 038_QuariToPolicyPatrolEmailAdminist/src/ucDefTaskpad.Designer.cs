@@ -11,7 +11,6 @@ using System.ComponentModel;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using System.Reflection;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using TreeNode=Xceed.Grid.TreeNode;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
