@@ -1295,9 +1295,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				LogUtils.LogToFile("Report sent via pickup (" + szTmpFile + ")...");
 
 				adStream.Close();
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(adStream);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(adStream)) // a COM object only where CDO is the Windows library
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(adStream);
 				adStream = null;
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(msg);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(msg)) // a COM object only where CDO is the Windows library
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(msg);
 				msg = null;
 				return true;
 			}
