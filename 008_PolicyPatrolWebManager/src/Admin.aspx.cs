@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Collections;
-using PolicyPatrolWebManager.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 
 namespace PolicyPatrolWebManager

@@ -5,7 +5,6 @@ namespace PolicyPatrolWebManager
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 
-	using PPE_MoreActions;
 	using System.Collections;
     using System.Resources;
     using System.Web.Configuration;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
-using PolicyPatrolWebUtils;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;

@@ -11,7 +11,6 @@ using QuariTo.PolicyPatrol.Email.Web.Utils;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Text.RegularExpressions;
-using PolicyPatrolWebManager.LocalUtils;
 
 namespace PolicyPatrolWebManager
 {

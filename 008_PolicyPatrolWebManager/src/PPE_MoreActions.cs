@@ -10,7 +10,6 @@ using System.Xml;
 using System.Net;
 using System.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
-using QuariTo.PolicyPatrol.Email.Filtering;
 
 namespace PolicyPatrolWebManager
 {

@@ -8,10 +8,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using PolicyPatrolWebUtils;
-using PolicyPatrolWebManager.UserCntl;
-using PPE_Config = PolicyPatrolWebUtils.PolicyPatrolConfiguration;
-using PPE_MoreActions = PolicyPatrolWebManager.MoreActions;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 
 #pragma warning disable 612, 618
@@ -1134,7 +1130,7 @@ namespace PolicyPatrolWebManager
 
 				// A single message goes through the same confirmation path as a multi-message
 				// selection.
-				adtParam = new MoreActions.ActionEventArgs(msgIDs, selectedaction);
+				adtParam = new PPE_MoreActions.ActionEventArgs(msgIDs, selectedaction);
 				ShowConfirmation(adtParam);
 				return true;
 			}

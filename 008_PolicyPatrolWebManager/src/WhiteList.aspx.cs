@@ -8,7 +8,6 @@ namespace PolicyPatrolWebManager
 	using System.Collections;
 	using System.Resources;
 	using PP4_RedoLib;
-	using PPE_WebUtils;
 
 	/// <summary>
 	/// Summary description for WhiteList.
