@@ -121,7 +121,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		private static bool FindSystemParameter(Data4 table, Field4 name, string ParamName)
 		{
 			for (table.top(); table.eof() == 0; table.skip(1))
-				if (table.deleted() == 0 && TrimValue(name.str()).ToUpper().Equals(ParamName.ToUpper()))
+				if (table.deleted() == 0 && TrimValue(name.str()).ToUpper().Equals(TrimValue(ParamName).ToUpper()))
 					return true;
 
 			return false;
