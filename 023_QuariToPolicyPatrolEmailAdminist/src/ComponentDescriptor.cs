@@ -8,7 +8,6 @@ using System.Xml;
 using CodeBase;
 
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Controls;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 
@@ -34,16 +33,32 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     private Size    g_wizardsize      = new Size(-1, -1);
     private Size    g_propertysize    = new Size(-1, -1);
 
+    /// <summary>
+    /// Created by PP_Computer.LoadComponents for the computer it loads the component on
+    /// </summary>
+    public ComponentDescriptor(PP_Computer Computer)
+    {
+      g_computer       = Computer;
+      g_name           = "Filters";
+      g_filename       = "PPE_FILTERS.DLL";
+      g_version        = "5.0.0.0";
+      g_copyright      = "QuariTo, Inc. 2002 - 2006";
+      g_type           = "Filter";
+      g_desc           = "Word, attachment and e-mail filters of the Policy Patrol Email Server Version 5.0";
+      g_guid           = new Guid("{101E6C30-7F08-4758-A007-58214DF51D62}");
+      g_createfolder   = true;
+      g_licenseisvalid = Computer.HasValidLicense;
+    }
+
     public override bool ShowComponentIcon()
     {
-      // The icon is shown only for these license types. g_computer is never assigned in this
-      // class, so it has to be set before this method is called.
-      if (g_computer.LicenseType == PP_LicenseTypeEnum.InboundServer || 
-        g_computer.LicenseType     == PP_LicenseTypeEnum.OutboundServer ||
-        g_computer.LicenseType     == PP_LicenseTypeEnum.TrialServer ||
-        g_computer.LicenseType     == PP_LicenseTypeEnum.OEMServer||
-        g_computer.LicenseType     == PP_LicenseTypeEnum.DuoServer ||
-        g_computer.LicenseType     == PP_LicenseTypeEnum.BasicCPR)
+      // The icon is shown only for these license types.
+      if (g_computer.LicenseType == PP_LicenseTypeEnum.AntiSpam || 
+        g_computer.LicenseType     == PP_LicenseTypeEnum.Disclaimers ||
+        g_computer.LicenseType     == PP_LicenseTypeEnum.Enterprise ||
+        g_computer.LicenseType     == PP_LicenseTypeEnum.Zip||
+        g_computer.LicenseType     == PP_LicenseTypeEnum.DisclaimersAndAntiSpam ||
+        g_computer.LicenseType     == PP_LicenseTypeEnum.DisclaimersAndArchiving)
       {
         return true;
       }

@@ -830,7 +830,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// Forms authentication is used only over SSL. Otherwise NTLM is used when
 					// chosen, and Basic is the fallback.
 					if(objEx.UseSSL && objEx.UseFormAuth)
-						objAuthType = PP_WebDavAuthType.Forms;
+						objAuthType = PP_WebDavAuthType.Form;
 					else if(objEx.UseNTLM)
 						objAuthType = PP_WebDavAuthType.NTLM;
 					else

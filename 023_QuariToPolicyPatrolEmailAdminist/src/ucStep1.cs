@@ -120,9 +120,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     // These license types offer no file filter, so the file option and its
                     // description panel are hidden. Every other license type shows all three
                     // options.
-                    case PP_LicenseTypeEnum.Gateway:
-                    case PP_LicenseTypeEnum.Gateway_Enterprise_6:
-                    case PP_LicenseTypeEnum.Gateway_Enterprise_10:
+                    case PP_LicenseTypeEnum.AntiSpam:
+                    case PP_LicenseTypeEnum.DisclaimersAndAntiSpam:
                         {
                             this.radioFile.Visible          = false;
                             this.panelAttachDesc.Visible    = false;

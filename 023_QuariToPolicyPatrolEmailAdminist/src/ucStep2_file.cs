@@ -484,7 +484,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									fld_score.assignInt( 0 );
 
 									// Calculate & save has_wldcrd flag
-									bool b_has_wildcard = StringUtils.StringHasWildcard( originalRow.Cells["FILE"].Value.ToString() );
+									bool b_has_wildcard = MiscUtils.StringHasWildcard( originalRow.Cells["FILE"].Value.ToString() );
 									// HAS_WLDCRD and DATA_REGEX are always written together. A
 									// name without wildcards gets an empty pattern, so a record
 									// that lost its wildcard keeps no stale pattern.
@@ -492,7 +492,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									if( b_has_wildcard )
 									{
 										// Calculate & save regex field
-										string s_regex = StringUtils.CreateAttachEmailRegexMask( originalRow.Cells["FILE"].Value.ToString() );
+										string s_regex = MiscUtils.CreateAttachEmailRegexMask( originalRow.Cells["FILE"].Value.ToString() );
 										fld_data_regex.assignUnicode( s_regex );
 									}
 									else
@@ -522,12 +522,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 										fld_score.assignInt( 0 );
 
 										// Calculate & save has_wldcrd flag
-										bool b_has_wildcard = StringUtils.StringHasWildcard( originalRow.Cells["FILE"].Value.ToString() );
+										bool b_has_wildcard = MiscUtils.StringHasWildcard( originalRow.Cells["FILE"].Value.ToString() );
 										fld_has_wldcrd.assignInt( ( b_has_wildcard ) ? ( 1 ) : ( 0 ) );
 										if( b_has_wildcard )
 										{
 											// Calculate & save regex field
-											string s_regex = StringUtils.CreateAttachEmailRegexMask(originalRow.Cells["FILE"].Value.ToString());
+											string s_regex = MiscUtils.CreateAttachEmailRegexMask(originalRow.Cells["FILE"].Value.ToString());
 											fld_data_regex.assignUnicode( s_regex );
 										}
 										else
