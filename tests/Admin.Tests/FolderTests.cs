@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Reflection;
+using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
@@ -136,6 +137,26 @@ namespace Admin.Tests
 			Computer.User = new PP_AdminUser(@"DOMAIN\clerk", false, clerk, "");
 			Assert.False(reports.GetFolderRights().Edit);
 			Assert.Empty(Dialogs.Shown);
+		}
+		[Fact]
+		public void FolderPropertiesRenameTheFolderThroughItsPages()
+		{
+			PP_Folder reports;
+			g_root.CreateSubFolderEx("Reports", "", out reports);
+			bool isValid;
+			// the pages PP_Folder.FolderProperties opens
+			ucStepFolder page = new ucStepFolder();
+			frmProperties form = new frmProperties(new System.Windows.Forms.Control[] { page, new ucStepSecurity(), new ucStepModified() }, reports, new System.Drawing.Size(500, 400), false, reports.FolderID.ToString(), "caption", "title", "description", "", "CANEDIT", null, out isValid);
+			Assert.True(isValid);
+
+			Xceed.Editors.WinTextBox name = (Xceed.Editors.WinTextBox)page.GetType().GetField("txtName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			Assert.Equal("Reports", name.Text.Trim());
+			name.Text = "Quarterly";
+			form.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+			form.Dispose();
+			Assert.Equal("Quarterly", FolderRow(reports.FolderID)["NAME"]);
+			Assert.True(Dialogs.Shown.Count == 0, string.Join("|", (string[])Dialogs.Shown.ToArray(typeof(string))));
 		}
 	}
 }
