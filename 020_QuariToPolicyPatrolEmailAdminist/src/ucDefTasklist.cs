@@ -11,7 +11,6 @@ using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
-using QuariTo.PolicyPatrol.Email.Administration.Forms;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

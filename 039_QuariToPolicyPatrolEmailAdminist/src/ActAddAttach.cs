@@ -505,8 +505,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// REQUIRED
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.ACT_Add_Attachment;
-			LicenseType = PP_LicenseTypeEnum.PP_Pro_Exchange;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant = "ACT_ADDATT";
 			ConstantNum = 21;

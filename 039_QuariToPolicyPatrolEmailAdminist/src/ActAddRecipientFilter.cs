@@ -1,7 +1,5 @@
-using QuariTo.PolicyPatrol.Email.Administration.Data;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.UIForms;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
@@ -15,9 +13,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			Primary = false;
 			Default = false;
-			RuleType	= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Internal;
-			LicenseType   = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Mail_Antispam;
-            MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.FALSE;
+			RuleType	= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+			LicenseType   = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise;
+            MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.No;
 			Category = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_FILTERS");
 			// The Constant and ConstantNum pair identifies this action type in stored rules;
 			// changing either would break the link to rules that already exist.
@@ -56,7 +54,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				// Declares that this action's data refers to filters, so that filter IDs are
 				// collected and translated through GetComponentIDList and TranslateData.
-				return(QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ConditionComponents.filter);
+				return(QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ConditionComponents.Filters);
 			}
 		}
 	}

@@ -14,9 +14,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			base.Primary = false;
 			base.Default = false;
             
-            this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.RULETYPE_NONE;
-            this.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.LICENSETYPE_WORKFLOWCOMPLIANCE;
-            this.MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.NO_MESSAGE_SPLIT;
+            this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise;
+            this.MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.No;
 
             base.Category = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_FILTERS");
             // Constant and ConstantNum identify this action. Stored rules refer to them, so
@@ -57,7 +57,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 // Declares that the rule data refers to filter components. This is what makes the
                 // filter IDs from GetComponentIDList and TranslateData apply to filters.
-                return QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ConditionComponents.COMPONENT_FILTER; // filter component
+                return QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ConditionComponents.Filters; // filter component
             }
         }
         #endregion

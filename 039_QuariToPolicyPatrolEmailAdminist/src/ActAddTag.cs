@@ -17,9 +17,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.ActTag;
-			LicenseType = PP_LicenseTypeEnum.Unused02;
-			MessageSplit = PP_MessageSplitEnum.EntireMessageHeaderAndBodyOnly;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
+			MessageSplit = PP_MessageSplitEnum.No;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant = "ACT_TAG";
 			ConstantNum = 11;
@@ -54,7 +54,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			get
 			{
 				// Reports the message body as the only part this action uses.
-				return PP_ConditionComponents.BODY;
+				return PP_ConditionComponents.Templates;
 			}
 		}
 #endregion

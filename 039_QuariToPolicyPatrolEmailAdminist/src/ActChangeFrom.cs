@@ -16,13 +16,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
             this.Primary = false;
             this.Default = false;
-			RuleType = PP_RuleTypeExEnum.Action;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
             // Marks this action as available only under the Enterprise licence type.
             LicenseType = PP_LicenseTypeEnum.Enterprise;
-            MessageSplit = PP_MessageSplitEnum.Global;
+            MessageSplit = PP_MessageSplitEnum.No;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant = "ACT_CHGFROM";
-			ConstantNum = (int) PP_RuleActionEnum.ChangeFrom;
+			ConstantNum = 24;
 			Name = ResourceUtils.GetString("PP4_RULES_ACTIONS_CHANGEFROM_NAME");
 			Desc = ResourceUtils.GetString("PP4_RULES_ACTIONS_CHANGEFROM_DESC");
 			UnselectedDataDesc = ResourceUtils.GetString("PP4_RULES_ACTIONS_CHANGEFROM_UNSELECTED_DESC");

@@ -13,9 +13,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             this.Primary = false;
             this.Default = false;
-            this.RuleType = PP_RuleTypeExEnum.Option_Action_ChangeRcptDomain;
-            this.LicenseType = PP_LicenseTypeEnum.ANTISPAM_LICENSE;
-            this.MessageSplit = PP_MessageSplitEnum.Select_PPA_Content_Indicator;
+            this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = PP_LicenseTypeEnum.Enterprise;
+            this.MessageSplit = PP_MessageSplitEnum.No;
 
             this.Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
             this.Constant = "ACT_CHGRCPDOM";

@@ -16,13 +16,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.SMTP_INBOUND | PP_RuleTypeExEnum.SMTP_OUTBOUND;
-			LicenseType = PP_LicenseTypeEnum.POLICY_ENFORCEMENT;
-			MessageSplit = PP_MessageSplitEnum.NO;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
+			MessageSplit = PP_MessageSplitEnum.No;
 
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant = "ACT_CHGRPLY";
-			ConstantNum = (int) ActionsEnum.ACT_CHGRPLY;
+			ConstantNum = 25;
 			Name = ResourceUtils.GetString("PP4_RULES_ACTIONS_CHANGEREPLYTO_NAME");
 			Desc = ResourceUtils.GetString("PP4_RULES_ACTIONS_CHANGEREPLYTO_DESC");
 			UnselectedDataDesc = ResourceUtils.GetString("PP4_RULES_ACTIONS_CHANGEREPLYTO_UNSELECTED_DESC");
@@ -64,7 +64,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			get
 			{
 				// This action reads no condition components.
-				return (PP_ConditionComponents.NONE);
+				return (PP_ConditionComponents.None);
 			}
 		}
 		#endregion

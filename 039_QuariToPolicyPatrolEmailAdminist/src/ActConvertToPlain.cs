@@ -15,9 +15,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public ActConvertToPlain(PP_Computer Computer) {
 			this.Primary = false;
 			this.Default = false;
-			this.RuleType = PP_RuleTypeExEnum.IN_OUT;
-			this.LicenseType = PP_LicenseTypeEnum.PP4_RULES;
-			this.MessageSplit = PP_MessageSplitEnum.MESSAGE_CONTENTS;
+			this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType = PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit = PP_MessageSplitEnum.No;
 			this.Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			this.Constant = "ACT_PLAIN";
 			this.ConstantNum = 15;

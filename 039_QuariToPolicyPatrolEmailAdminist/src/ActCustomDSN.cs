@@ -16,10 +16,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             Primary = false;
             Default = false;
-            RuleType = PP_RuleTypeExEnum.IN_OUT;
-            LicenseType = PP_LicenseTypeEnum.PP4_RULES;
+            RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+            LicenseType = PP_LicenseTypeEnum.Enterprise;
             // Unlike the plain-text action this works on the whole message, not only its contents.
-            MessageSplit = PP_MessageSplitEnum.MESSAGE_ALL;
+            MessageSplit = PP_MessageSplitEnum.No;
             Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
             Constant = "ACT_DSN";
             ConstantNum = 26;
@@ -50,7 +50,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 // Reports XMLData as the component type; the dialog's GetComponentIDList returns
                 // the template IDs held in the data.
-                return PP_ConditionComponents.XMLData;
+                return PP_ConditionComponents.Templates;
             }
         }
         #endregion

@@ -523,9 +523,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			this.Primary		= false;
 			this.Default		= false;
-			this.RuleType		= (PP_RuleTypeExEnum)PP_RuleTypeEx.Domain | (PP_RuleTypeExEnum)PP_RuleTypeEx.IncomingMail | (PP_RuleTypeExEnum)PP_RuleTypeEx.OutgoingMail;
-			this.LicenseType	= (PP_LicenseTypeEnum)PP_LicenseType.Professional;
-			this.MessageSplit	= (PP_MessageSplitEnum)PP_MessageSplit.SplitWithoutDenied;
+			this.RuleType		= PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType	= PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit	= PP_MessageSplitEnum.No;
 			this.Category		= ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_DUPLICATION"); 
 			this.Constant		= "ACT_LOGMSG";
 			this.ConstantNum	= 51;
@@ -573,7 +573,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get 
 			{
-				return PP_ConditionComponents.none;
+				return PP_ConditionComponents.None;
 			}
 		}
 		#endregion

@@ -13,9 +13,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// identify it and must stay unique among actions.
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.Notify;
-			LicenseType = PP_LicenseTypeEnum.PolicyPatrolMail;
-			MessageSplit = PP_MessageSplitEnum.Single;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
+			MessageSplit = PP_MessageSplitEnum.No;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_NOTIFICATIONS");
 			Constant = "ACT_NTNOT";
 			ConstantNum = 31;

@@ -13,8 +13,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			Primary = true;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.Primary;
-			LicenseType = PP_LicenseTypeEnum.Email;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
 			Category = "";
 			Constant = "PRI_MOVE";
 			// ConstantNum pairs with Constant and must differ from the other actions, for example
@@ -49,7 +49,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			get
 			{
 				// Only the folder component is used by this action.
-				return (PP_ConditionComponents.Folder);
+				return (PP_ConditionComponents.Folders);
 			}
 		}
 	}

@@ -13,8 +13,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			Primary = true;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.Primary;
-			LicenseType = PP_LicenseTypeEnum.Email;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
 			Category = "";
 			Constant = "PRI_REDIR";
 			// ConstantNum pairs with Constant and must differ from the move action's 2.

@@ -14,9 +14,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             Primary = false;
             Default = false;
-            RuleType = PP_RuleTypeExEnum.Action;
-            LicenseType = PP_LicenseTypeEnum.Pro;
-            MessageSplit = PP_MessageSplitEnum.NoSplit;
+            RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+            LicenseType = PP_LicenseTypeEnum.Enterprise;
+            MessageSplit = PP_MessageSplitEnum.No;
             Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_DUPLICATION");
             Constant = "ACT_PRINT";
             // The constant and its number identify the action in stored rules, so changing either

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
-using QuariTo.PolicyPatrol.Email.Administration.Xml;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.Rules;
-using QuariTo.PolicyPatrol.Email.Administration.Rules.Forms;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
@@ -18,9 +15,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			this.Primary			= false;
 			this.Default			= false;
-			this.RuleType			= PP_RuleTypeExEnum.actDeleteMessageAttachments;
-			this.LicenseType		= PP_LicenseTypeEnum.PP4E;
-			this.MessageSplit		= PP_MessageSplitEnum.MESSAGE_ORIG;
+			this.RuleType			= PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType		= PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit		= PP_MessageSplitEnum.No;
 			this.Category			= ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE"); 
 			this.Constant			= "ACT_DELATT";
 			// The constant and number identify this action type, so changing either changes which
@@ -55,7 +52,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			// Declares that this action references filters, which is the kind of ID handled by
 			// GetComponentIDList and TranslateData.
-			get{return PP_ConditionComponents.Filter; }
+			get{return PP_ConditionComponents.Filters; }
 		}
 		#endregion
 	}

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Mail.Controls;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
@@ -177,9 +176,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.Primary = false;
 			this.Default = false;
 			// Sum of flags: the action applies to standard, Exchange and Domino rules.
-			this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PPM_STANDARDRULE + QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PPM_EXCHANGERULE + QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.PPM_DOMINORULE;
-			this.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PPM_LICENSE_ACTIONS_MODIFY;
-			this.MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.PPM_ACTION_AFTER_CONDITION;
+			this.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.No;
 
 			this.Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			// Identifiers for this action; the delivery-receipt action uses ACT_DELIV and 18.

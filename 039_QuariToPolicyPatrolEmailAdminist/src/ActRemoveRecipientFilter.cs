@@ -25,9 +25,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// the rule.
 			base.Primary = false;
 			base.Default = false;
-			base.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.RULE_TYPE_DELETE_MSG;
-			base.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.PP_ATC;
-			base.MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.PP_SPLIT_MESSAGE;
+			base.RuleType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
+			base.LicenseType = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise;
+			base.MessageSplit = QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.Required;
 
 			base.Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_FILTERS");
 			// Constant and ConstantNum pair this action with its stored rule type, so changing
@@ -73,7 +73,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			// Marks the stored IDs as filter IDs, which is the kind GetComponentIDList and
 			// TranslateData deal in.
-			get{ return PP_ConditionComponents.PP_COMPONENT_FILTER; }
+			get{ return PP_ConditionComponents.Filters; }
 		}
 	}
 }

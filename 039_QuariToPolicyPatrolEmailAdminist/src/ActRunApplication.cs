@@ -12,9 +12,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			base.Default=false;
 
 			//Other Settings
-			this.RuleType=PP_RuleTypeExEnum.Other;
-			this.LicenseType=PP_LicenseTypeEnum.Other;
-			this.MessageSplit=PP_MessageSplitEnum.NeverCommands;
+			this.RuleType=PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType=PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit=PP_MessageSplitEnum.No;
 
 			//Identification
 			base.Category=ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_OTHER");

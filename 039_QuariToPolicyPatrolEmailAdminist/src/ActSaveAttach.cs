@@ -10,8 +10,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 		public ActSaveAttach(PP_Computer Computer) {
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.Both;
-			LicenseType = PP_LicenseTypeEnum.Messages;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_DUPLICATION");
 			Constant = "ACT_SAVEATT";
 			// ConstantNum and Constant identify this action; keep them unique among actions.
@@ -42,7 +42,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 
 		public override PP_ConditionComponents ComponentsUsed {
 			get {
-				return PP_ConditionComponents.NONE;
+				return PP_ConditionComponents.None;
 			}
 		}
 	}

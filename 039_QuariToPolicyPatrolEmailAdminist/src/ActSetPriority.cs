@@ -10,10 +10,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 		public ActSetPriority(PP_Computer Computer) {
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.Both;
-			LicenseType = PP_LicenseTypeEnum.Messages;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
 			// Unlike the attachment-saving action, this one sets a message split.
-			MessageSplit = PP_MessageSplitEnum.SpamBody;
+			MessageSplit = PP_MessageSplitEnum.No;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant = "ACT_PRIO";	
 			ConstantNum = 23;
@@ -43,7 +43,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 
 		public override PP_ConditionComponents ComponentsUsed {
 			get {
-				return PP_ConditionComponents.NONE;
+				return PP_ConditionComponents.None;
 			}
 		}
 	}

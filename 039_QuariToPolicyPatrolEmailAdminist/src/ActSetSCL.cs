@@ -17,9 +17,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			Primary = false;
 			Default = false;
 
-			RuleType = PP_RuleTypeExEnum.Send;
-			LicenseType = PP_LicenseTypeEnum.ActionSet;
-			MessageSplit = PP_MessageSplitEnum.SendingOnly;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
+			MessageSplit = PP_MessageSplitEnum.No;
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			// The constant and its number identify this action to the rest of the rules system, so
 			// they must stay unchanged.

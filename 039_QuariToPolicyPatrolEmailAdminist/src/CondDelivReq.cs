@@ -13,8 +13,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public CondDelivReq( PP_Computer Computer )
 		{
-			RuleType = PP_RuleTypeExEnum.CONTENT;
-			LicenseType = PP_LicenseTypeEnum.PRO;	
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;	
 
 			Category		= ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			CondConstant	= "COND_MSGDELIVREQ";
@@ -52,7 +52,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				return PP_ConditionComponents.NotUsed;
+				return PP_ConditionComponents.None;
 			}
 		}
 	}

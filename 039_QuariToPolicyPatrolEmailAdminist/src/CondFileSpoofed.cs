@@ -41,8 +41,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         public CondFileSpoofed(PP_Computer Computer)
         {
-            RuleType = PP_RuleTypeExEnum.RULETYPE_SPOOFED;
-            LicenseType = PP_LicenseTypeEnum.FileAttachmentManager;
+            RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+            LicenseType = PP_LicenseTypeEnum.Enterprise;
             Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_FILE");
             // The condition and exception forms use separate constants and numbers, 52 and 152,
             // where the exception number is the condition number plus 100.

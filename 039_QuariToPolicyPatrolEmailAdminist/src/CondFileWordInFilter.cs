@@ -16,8 +16,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public CondFileWordInFilter( PP_Computer Computer )
 		{
-			RuleType = PP_RuleTypeExEnum.CONTENT;
-			LicenseType = PP_LicenseTypeEnum.PRO;	
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;	
 
 			Category		= ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_FILE");
 			CondConstant	= "COND_FILEWRD";
@@ -55,7 +55,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				return PP_ConditionComponents.WordsList;
+				return PP_ConditionComponents.Filters;
 			}
 		}
 	}

@@ -19,8 +19,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     /// </summary>
     public CondMsgDate(PP_Computer Computer)
     {
-      RuleType = PP_RuleTypeExEnum.Incoming; 
-      LicenseType = PP_LicenseTypeEnum.UpToOut;
+      RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule; 
+      LicenseType = PP_LicenseTypeEnum.Enterprise;
  
       this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
       // The condition and exception forms are told apart by these constants; the exception number

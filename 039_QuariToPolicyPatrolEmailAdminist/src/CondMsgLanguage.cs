@@ -10,8 +10,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         /// <param name="Computer">The computer.</param>
         public CondMsgLanguage(PP_Computer Computer)
         {
-            this.RuleType = PP_RuleTypeExEnum.ConditionsEmail;
-            this.LicenseType = PP_LicenseTypeEnum.Email;
+            this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = PP_LicenseTypeEnum.Enterprise;
             this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
             this.CondConstant = "COND_MSGLANG";
             this.ExceptConstant = "EX_MSGLANG";
@@ -57,7 +57,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             get
             {
-                return PP_ConditionComponents.Library;
+                return PP_ConditionComponents.Languages;
             }
         }
     }

@@ -8,8 +8,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		#region Construction
 
 		public CondMsgSCL (PP_Computer Computer) {
-			this.RuleType = PP_RuleTypeExEnum.OUTBOUNDAPPROVAL;
-			this.LicenseType = PP_LicenseTypeEnum.POLICYENFORCER;
+			this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType = PP_LicenseTypeEnum.Enterprise;
 			this.Category = ResourceUtils.GetString ("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			this.CondConstant = "COND_MSGSCL";
 			this.ExceptConstant = "EX_MSGSCL";
@@ -47,7 +47,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override PP_ConditionComponents ComponentsUsed 
 		{
 			// NONE: this condition reads no message components.
-			get {return PP_ConditionComponents.NONE;}
+			get {return PP_ConditionComponents.None;}
 		}
 
 		#endregion Public Properties Overrides

@@ -17,8 +17,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		public CondMsgSize( PP_Computer Computer)
 		{
-            this.RuleType = PP_RuleTypeExEnum.Mail;
-            this.LicenseType = PP_LicenseTypeEnum.PP4;
+            this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+            this.LicenseType = PP_LicenseTypeEnum.Enterprise;
 			this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			this.CondConstant = "COND_MSGSIZE";
 			this.ExceptConstant = "EX_MSGSIZE";
@@ -55,7 +55,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				return PP_ConditionComponents.cc_NoComponents;
+				return PP_ConditionComponents.None;
 			}
 		}
 	}

@@ -20,11 +20,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public CondMsgTagSpam(Utils.PP_Computer Computer):base()
 		{
 			// Always call the base class constr or else ...
-			RuleType = Utils.PP_RuleTypeExEnum.PP_TYPE_RULE;
-			LicenseType = Utils.PP_LicenseTypeEnum.PP_LICENSE_INCOMING;
+			RuleType = Utils.PP_RuleTypeExEnum.ContentRule | Utils.PP_RuleTypeExEnum.FileRule | Utils.PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = Utils.PP_LicenseTypeEnum.Enterprise;
 			// True for every computer license except the two archive types, so an archive or
 			// archive-outgoing computer gets false here.
-			ArchivingCondition = Computer.LicenseType != Utils.PP_LicenseTypeEnum.PP_LICENSE_ARCHIVE && Computer.LicenseType != Utils.PP_LicenseTypeEnum.PP_LICENSE_ARCHIVE_OUTGOING;
+			ArchivingCondition = Computer.LicenseType != Utils.PP_LicenseTypeEnum.Archiving && Computer.LicenseType != Utils.PP_LicenseTypeEnum.DisclaimersAndArchiving;
 			Category = Resources.ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			CondConstant = "COND_MSGSPAM";
 			ExceptConstant = "EX_MSGSPAM";
@@ -54,9 +54,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	// ***********************************************************************
 
 	/// <summary>
-	/// Summary description for ucCondMsgTagSpamOld.
+	/// Summary description for ucCondMsgTagSpam.
 	/// </summary>
-	public partial class ucCondMsgTagSpamOld : ucBaseRuleDialog
+	public partial class ucCondMsgTagSpam : ucBaseRuleDialog
 	{
 		private System.Windows.Forms.PictureBox picCategory;
 		private System.Windows.Forms.PictureBox picCaption;
@@ -67,7 +67,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		BaseCondition Condition=null;
 
 		// ****************************************************************
-		public ucCondMsgTagSpamOld(BaseCondition condition)
+		public ucCondMsgTagSpam(BaseCondition condition)
 		{
 			// This call is required by the Windows.Forms Designer.
 			try

@@ -12,8 +12,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public CondMsgTagSpamOld():base()
 		{
 			// Always call the base class constr or else ...
-			RuleType = Utils.PP_RuleTypeExEnum.PP_TYPE_RULE;
-			LicenseType = Utils.PP_LicenseTypeEnum.PP_LICENSE_INCOMING;
+			RuleType = Utils.PP_RuleTypeExEnum.ContentRule | Utils.PP_RuleTypeExEnum.FileRule | Utils.PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = Utils.PP_LicenseTypeEnum.Enterprise;
 			Category = Resources.ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			CondConstant = "COND_MSGSPAM";
 			ExceptConstant = "EX_MSGSPAM";

@@ -9,8 +9,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public CondReadReq(Utils.PP_Computer Computer):base()
 		{
 			// Always call the base class constr or else ...
-			RuleType = Utils.PP_RuleTypeExEnum.PP_TYPE_RULE;
-			LicenseType = Utils.PP_LicenseTypeEnum.PP_LICENSE_INCOMING;
+			RuleType = Utils.PP_RuleTypeExEnum.ContentRule | Utils.PP_RuleTypeExEnum.FileRule | Utils.PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = Utils.PP_LicenseTypeEnum.Enterprise;
 			Category = Resources.ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			CondConstant = "COND_MSGREADREQ";
 			ExceptConstant = "EX_MSGREADREQ";

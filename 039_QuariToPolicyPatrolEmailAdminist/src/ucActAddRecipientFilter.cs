@@ -13,16 +13,8 @@ using Xceed.SmartUI.Controls.ButtonList;
 using Xceed.SmartUI.Controls.SplitButton;
 using Xceed.SmartUI.Controls.TabControl;
 using Xceed.SmartUI.Controls.ExplorerBar;
-using QuariTo.PolicyPatrol.Email.Administration.Data;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.UIForms;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents.Grid;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents.Grid.Cells;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents.Grid.Columns;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents.Grid.Columns.Data;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents.Grid.Columns.Editors;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

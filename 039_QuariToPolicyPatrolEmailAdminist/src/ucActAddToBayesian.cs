@@ -294,9 +294,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			/// Default
 			this.Primary = false;
 			this.Default = false;
-			this.RuleType = PP_RuleTypeExEnum.BOTH;
-			this.LicenseType = PP_LicenseTypeEnum.BUSINESS;
-			this.MessageSplit = PP_MessageSplitEnum.BODY;
+			this.RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			this.LicenseType = PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit = PP_MessageSplitEnum.No;
 
 			this.Category = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString( "PP4_RULES_ACTIONS_CATEGORY_FILTERS" );
 			this.Constant = "ACT_BAYESIAN";

@@ -8,7 +8,6 @@ using System.Reflection;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents;
 using Xceed.Editors;
 using Xceed.Grid;
 
@@ -18,7 +17,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// PolicyPatrol rule action panel class
 	/// </summary>
 
-	public class ucActChangeReplyTo : QuariTo.PolicyPatrol.Email.Administration.Utils.ucBaseRuleDialog
+	public class ucActChangeReplyTo : QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseRuleDialog
 	{
 		private System.Windows.Forms.PictureBox picCategory;
 		private System.Windows.Forms.Panel panelOptionsTop;

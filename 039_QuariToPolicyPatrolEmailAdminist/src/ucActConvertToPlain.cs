@@ -7,7 +7,6 @@ using System.Reflection;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.UIComponents;
 using Xceed.Editors;
 using Xceed.Grid;
 
@@ -18,7 +17,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// PolicyPatrol rule action panel class
 	/// </summary>
 
-	public class ucActConvertToPlain : QuariTo.PolicyPatrol.Email.Administration.Utils.ucBaseRuleDialog
+	public class ucActConvertToPlain : QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseRuleDialog
 	{
 		private System.Windows.Forms.PictureBox picCaption;
 		private System.Windows.Forms.PictureBox picCategory;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Rules;
 using Xceed.Editors;
 using Xceed.SmartUI;
 using Xceed.Grid;

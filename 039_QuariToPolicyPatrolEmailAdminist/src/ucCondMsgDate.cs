@@ -9,8 +9,6 @@ using Xceed.Editors;
 
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Objects;
-using QuariTo.PolicyPatrol.Email.Administration.Dialogs;
 
 
 

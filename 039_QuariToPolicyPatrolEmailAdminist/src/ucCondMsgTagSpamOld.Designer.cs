@@ -3,11 +3,11 @@ using System;
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
 
-	public partial class ucCondMsgTagSpamOld
+	public partial class ucCondMsgTagSpam
 	{
 		private void InitializeComponent()
 		{
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ucCondMsgTagSpamOld));
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ucCondMsgTagSpam));
 			this.picCategory = new System.Windows.Forms.PictureBox();
 			this.picCaption = new System.Windows.Forms.PictureBox();
 			this.SuspendLayout();
@@ -32,13 +32,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.picCaption.TabStop = false;
 			this.picCaption.Visible = false;
 			// 
-			// ucCondMsgTagSpamOld
+			// ucCondMsgTagSpam
 			// 
 			this.BackColor = System.Drawing.SystemColors.Window;
 			this.Controls.Add(this.picCategory);
 			this.Controls.Add(this.picCaption);
 			this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.Name = "ucCondMsgTagSpamOld";
+			this.Name = "ucCondMsgTagSpam";
 			this.Size = new System.Drawing.Size(604, 296);
 			this.ResumeLayout(false);
 

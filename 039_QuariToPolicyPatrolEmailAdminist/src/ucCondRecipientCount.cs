@@ -6,7 +6,6 @@ using System.Resources;
 using System.Reflection;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Controls;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
@@ -516,8 +515,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		public CondRecipientCount(PP_Computer Computer)
 		{
-			RuleType = PP_RuleTypeExEnum.Filter;
-			LicenseType = PP_LicenseTypeEnum.Advanced;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Enterprise;
 			Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_HEADERS");
 
 			CondConstant = "COND_RCPTCNT";

@@ -462,9 +462,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       Primary = false;
       Default = false;
       
-      RuleType = PP_RuleTypeExEnum.SenderFilter;
-      LicenseType = PP_LicenseTypeEnum.Filter;
-      MessageSplit = PP_MessageSplitEnum.NoOperation; //1
+      RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.GeneralRule;
+      LicenseType = PP_LicenseTypeEnum.Enterprise;
+      MessageSplit = PP_MessageSplitEnum.No; //1
 
       Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_FILTERS");
       // Constant and ConstantNum identify this action type in stored rules.
@@ -492,6 +492,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         base.RuleDialog = value;
       }
     }
-    public override PP_ConditionComponents ComponentsUsed { get { return PP_ConditionComponents.Filter; } }
+    public override PP_ConditionComponents ComponentsUsed { get { return PP_ConditionComponents.Filters; } }
   } //Class
 } //Namespace

@@ -143,16 +143,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					// TYPE is written before the empty-selection check, so any value stored
 					// earlier by this step stays in place when no radio button is checked.
-					base.ItemDataList.UpdateItem("TYPE", Utils.PP_RuleTypeExEnum.ruleTypeContent);
+					base.ItemDataList.UpdateItem("TYPE", Utils.PP_RuleTypeExEnum.ContentRule);
 				}
 				else if(radioFile.Checked == true)
 				{
-					base.ItemDataList.UpdateItem("TYPE", Utils.PP_RuleTypeExEnum.ruleTypeAttach);
+					base.ItemDataList.UpdateItem("TYPE", Utils.PP_RuleTypeExEnum.FileRule);
 				}
 				else if(radioGeneral.Checked == true)
 				{
 					// The general choice is stored as the header rule type.
-					base.ItemDataList.UpdateItem("TYPE", Utils.PP_RuleTypeExEnum.ruleTypeHeader);
+					base.ItemDataList.UpdateItem("TYPE", Utils.PP_RuleTypeExEnum.GeneralRule);
 				}
 
 				//

@@ -7,7 +7,6 @@ using System.Data;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Unmanaged;
 using QuariTo.PolicyPatrol.UI;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
@@ -158,7 +157,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 //
                 // Rule Description
                 //
-                UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 
                 //
                 // Focus
@@ -545,13 +544,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 RULE_ID.assignInt(rulePK);
 
                 //Type
-                switch ((PP_RuleTypeExEnum)ItemDataList.GetItemValue("TYPE", PP_RuleTypeExEnum.Mixed))
+                switch ((PP_RuleTypeExEnum)ItemDataList.GetItemValue("TYPE", PP_RuleTypeExEnum.GeneralRule))
                 {
-                    case PP_RuleTypeExEnum.Inspection: TYPE.assignInt(1); break;
-                    case PP_RuleTypeExEnum.Reporting: TYPE.assignInt(2); break;
-                    case PP_RuleTypeExEnum.Finalization: TYPE.assignInt(3); break;
-                    case PP_RuleTypeExEnum.Admin: TYPE.assignInt(4); break;
-                    case PP_RuleTypeExEnum.Mixed: TYPE.assignInt(0); break;
+                    case PP_RuleTypeExEnum.ContentRule: TYPE.assignInt(1); break;
+                    case PP_RuleTypeExEnum.FileRule: TYPE.assignInt(2); break;
+                    case PP_RuleTypeExEnum.DisclaimerRule: TYPE.assignInt(3); break;
+                    case PP_RuleTypeExEnum.CompressionRule: TYPE.assignInt(4); break;
+                    case PP_RuleTypeExEnum.GeneralRule: TYPE.assignInt(0); break;
                 }
 
                 // Name
