@@ -487,6 +487,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		#endregion
 
 		#region constructor / destructor
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Templates";
+			g_filename = "PPE_TEMPLATES.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "Template";
+			g_desc = "E-mail, tag and disclaimer templates and the message fields of the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{A67A62E6-C14F-42BF-9379-F1C44811C338}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(768, 548);
+			g_propertysize = new Size(768, 600);
+		}
+
 		public override bool HasParentComponent(out string ComponentName)
 		{
 			// This component always reports PPE_OPTIONS.DLL as its parent.

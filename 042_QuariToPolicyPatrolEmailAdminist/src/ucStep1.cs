@@ -105,26 +105,26 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			try
 			{
-				// The licence decides which kinds are offered: PP2 hides disclaimers, PP3 hides
-				// tags, PPR hides both, and any other type shows all three. The radio button and
+				// The licence decides which kinds are offered: AntiSpam hides disclaimers, Disclaimers hides
+				// tags, Archiving hides both, and any other type shows all three. The radio button and
 				// its description panel are hidden together so the docked rows close up without a
 				// gap.
 				PP_LicenseTypeEnum type = this.Folder.Component.Computer.LicenseType;
 				switch(type)
 				{
-					case PP_LicenseTypeEnum.PP2:
+					case PP_LicenseTypeEnum.AntiSpam:
 					{
 						this.radioDisclaimer.Visible = false;
 						this.panelDisclaimers.Visible = false;
 						break;
 					}
-					case PP_LicenseTypeEnum.PP3:
+					case PP_LicenseTypeEnum.Disclaimers:
 					{
                         this.radioTag.Visible = false;
                         this.panelTagDesc.Visible = false;
                         break;
                     }
-                    case PP_LicenseTypeEnum.PPR:
+                    case PP_LicenseTypeEnum.Archiving:
                     {
                         this.radioDisclaimer.Visible = false;
                         this.panelDisclaimers.Visible = false;

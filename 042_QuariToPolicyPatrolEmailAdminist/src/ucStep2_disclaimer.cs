@@ -431,7 +431,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.BackColor = System.Drawing.SystemColors.Window;
 			this.multiEditor.CanBrowseForFile = true;
 			this.multiEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.HtmlOnly;
+			this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.PP4EditorFormatHtml;
 			this.multiEditor.EditorFormatVisible = false;
 			this.multiEditor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.multiEditor.HtmlRtfFormatVisible = true;
@@ -440,8 +440,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.Name = "multiEditor";
 			this.multiEditor.PlainText = "";
 			this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Times New Roman;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n\0";
-			this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.Html;
-			this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.Html;
+			this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.PP4EditorHtml;
+			this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.PP4HtmlEditorsHtmlEdit;
 			this.multiEditor.Size = new System.Drawing.Size(576, 420);
 			this.multiEditor.TabIndex = 20;
 			this.multiEditor.WordWrap = true;

@@ -11,7 +11,6 @@ using Xceed.Grid.Viewers;
 
 using Xceed.SmartUI;
 
-using QuariTo.PolicyPatrol.EditorCtrl;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.UI;
@@ -230,7 +229,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (multiEditor.HtmlText.Length == 0 || multiEditor.HtmlText.Equals("\r\n<P>&nbsp;</P>"))
 				{
 					// ask for html
-					if (multiEditor.EditorFormat == PP4EditorFormat.HTML || multiEditor.EditorFormat == PP4EditorFormat.HTML_RTF)
+					if (multiEditor.EditorFormat == PP4EditorFormat.PP4EditorFormatHtml || multiEditor.EditorFormat == PP4EditorFormat.PP4EditorFormatHtmlPlain)
 					{
 						if (ShowMessages && MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_TEMPLATES_WIZARD_STEP2_EMAIL_VALIDATION_EMPTYHTML"), ResourceUtils.GetString("MSGBOX_CONFIRM_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 							return false;
@@ -239,7 +238,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (multiEditor.PlainText.Length == 0)
 				{
 					// ask for plain
-					if (multiEditor.EditorFormat == PP4EditorFormat.HTML_RTF || multiEditor.EditorFormat == PP4EditorFormat.PLAIN)
+					if (multiEditor.EditorFormat == PP4EditorFormat.PP4EditorFormatHtmlPlain || multiEditor.EditorFormat == PP4EditorFormat.PP4EditorFormatPlain)
 					{
 						if (ShowMessages && MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_TEMPLATES_WIZARD_STEP2_EMAIL_VALIDATION_EMPTYPLAIN"), ResourceUtils.GetString("MSGBOX_CONFIRM_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 							return false;
@@ -290,7 +289,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				string sName = "";
 				string sDescription = "";
-				PP4EditorFormat eFormat = PP4EditorFormat.HTML_RTF;
+				PP4EditorFormat eFormat = PP4EditorFormat.PP4EditorFormatHtmlPlain;
 				string sSubject = "";
 				string sHTML = "";
 				string sPlain = "";
@@ -352,13 +351,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					switch (field_FORMAT.getInt())
 					{
 						case 1:
-							eFormat = PP4EditorFormat.HTML;
+							eFormat = PP4EditorFormat.PP4EditorFormatHtml;
 							break;
 						case 2:
-							eFormat = PP4EditorFormat.PLAIN;
+							eFormat = PP4EditorFormat.PP4EditorFormatPlain;
 							break;
 						case 3:
-							eFormat = PP4EditorFormat.HTML_RTF;
+							eFormat = PP4EditorFormat.PP4EditorFormatHtmlPlain;
 							break;
 					}
 
@@ -445,13 +444,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// here leaves the FORMAT field unchanged.
 					switch ((PP4EditorFormat)this.ItemDataList.GetItemValue("FORMAT"))
 					{
-						case PP4EditorFormat.HTML:
+						case PP4EditorFormat.PP4EditorFormatHtml:
 							field_FORMAT.assignInt(1);
 							break;
-						case PP4EditorFormat.PLAIN:
+						case PP4EditorFormat.PP4EditorFormatPlain:
 							field_FORMAT.assignInt(2);
 							break;
-						case PP4EditorFormat.HTML_RTF:
+						case PP4EditorFormat.PP4EditorFormatHtmlPlain:
 							field_FORMAT.assignInt(3);
 							break;
 					}
@@ -846,7 +845,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.BackColor = System.Drawing.SystemColors.Window;
 			this.multiEditor.CanBrowseForFile = true;
 			this.multiEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.HTML_RTF;
+			this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.PP4EditorFormatHtmlPlain;
 			this.multiEditor.EditorFormatVisible = true;
 			this.multiEditor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.multiEditor.HtmlRtfFormatVisible = false;
@@ -855,8 +854,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.Name = "multiEditor";
 			this.multiEditor.PlainText = "";
 			this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Courier New;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n\0";
-			this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.PlainText;
-			this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.HTML;
+			this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.PP4EditorRtf;
+			this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.PP4HtmlEditorsHtmlEdit;
 			this.multiEditor.Size = new System.Drawing.Size(576, 292);
 			this.multiEditor.TabIndex = 20;
 			this.multiEditor.WordWrap = true;

@@ -175,7 +175,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 if (multiEditor.HtmlText.Length.Equals(0) || multiEditor.HtmlText.Equals("\r\n<P>&nbsp;</P>")) {
                     // The HTML body matters only for the HTML and Combination formats, and the
                     // plain body only for Combination and Text.
-                    if (multiEditor.EditorFormat.Equals(PP4EditorFormat.HTML) || multiEditor.EditorFormat.Equals(PP4EditorFormat.Combination)) {
+                    if (multiEditor.EditorFormat.Equals(PP4EditorFormat.PP4EditorFormatHtml) || multiEditor.EditorFormat.Equals(PP4EditorFormat.PP4EditorFormatHtmlPlain)) {
                         if (ShowMessages)
                             if (MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_TEMPLATES_WIZARD_STEP2_EMAIL_VALIDATION_EMPTYHTML"), ResourceUtils.GetString("MSGBOX_CONFIRM_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                                 return false;
@@ -183,7 +183,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 }
 
                 if (multiEditor.PlainText.Length.Equals(0)) {
-                    if (multiEditor.EditorFormat.Equals(PP4EditorFormat.Combination) || multiEditor.EditorFormat.Equals(PP4EditorFormat.Text)) {
+                    if (multiEditor.EditorFormat.Equals(PP4EditorFormat.PP4EditorFormatHtmlPlain) || multiEditor.EditorFormat.Equals(PP4EditorFormat.PP4EditorFormatPlain)) {
                         if (ShowMessages)
                             if (MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_TEMPLATES_WIZARD_STEP2_EMAIL_VALIDATION_EMPTYPLAIN"), ResourceUtils.GetString("MSGBOX_CONFIRM_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                                 return false;
@@ -231,7 +231,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                 string sName = "";
                 string sDesc = "";
-                PP4EditorFormat sFormat = PP4EditorFormat.Combination;
+                PP4EditorFormat sFormat = PP4EditorFormat.PP4EditorFormatHtmlPlain;
                 string sSubject = "";
                 string sHtml = "";
                 string sPlain = "";
@@ -285,13 +285,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     // format at its Combination default.
                     switch (fFormat.getInt()) {
                         case 1:
-                            sFormat = PP4EditorFormat.HTML;
+                            sFormat = PP4EditorFormat.PP4EditorFormatHtml;
                             break;
                         case 2:
-                            sFormat = PP4EditorFormat.Text;
+                            sFormat = PP4EditorFormat.PP4EditorFormatPlain;
                             break;
                         case 3:
-                            sFormat = PP4EditorFormat.Combination;
+                            sFormat = PP4EditorFormat.PP4EditorFormatHtmlPlain;
                             break;
                     }
 
@@ -388,13 +388,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     // Combination, matching the switch in LoadPropertyData. A FORMAT value outside
                     // these three leaves the FORMAT column unchanged.
                     switch ((PP4EditorFormat)this.ItemDataList.GetItemValue("FORMAT", null)) {
-                        case PP4EditorFormat.HTML:
+                        case PP4EditorFormat.PP4EditorFormatHtml:
                             fFormat.assignInt(1);
                             break;
-                        case PP4EditorFormat.Text:
+                        case PP4EditorFormat.PP4EditorFormatPlain:
                             fFormat.assignInt(2);
                             break;
-                        case PP4EditorFormat.Combination:
+                        case PP4EditorFormat.PP4EditorFormatHtmlPlain:
                             fFormat.assignInt(3);
                             break;
                     }
@@ -499,7 +499,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             this.multiEditor.BackColor = System.Drawing.SystemColors.Window;
             this.multiEditor.CanBrowseForFile = true;
             this.multiEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.Combination;
+            this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.PP4EditorFormatHtmlPlain;
             this.multiEditor.EditorFormatVisible = true;
             this.multiEditor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte )(0)));
             this.multiEditor.HtmlRtfFormatVisible = false;
@@ -509,8 +509,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             this.multiEditor.PlainText = "";
             this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Courier "+
                 "New;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n\x0";
-            this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.Plain;
-            this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.HTML;
+            this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.PP4EditorRtf;
+            this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.PP4HtmlEditorsHtmlEdit;
             this.multiEditor.Size = new System.Drawing.Size(576, 340);
             this.multiEditor.TabIndex = 20;
             this.multiEditor.WordWrap = true;

@@ -266,13 +266,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						// to the enum throws and the row is not appended.
 						switch (((PP4EditorFormat)base.ItemDataList.GetItemValue("FORMAT", null)))
 						{
-							case PP4EditorFormat.HTML:
+							case PP4EditorFormat.PP4EditorFormatHtml:
 								dataFORMAT.assignInt(1);	// HTML
 								break;
-							case PP4EditorFormat.PLAIN:
+							case PP4EditorFormat.PP4EditorFormatPlain:
 								dataFORMAT.assignInt(2);	// PLAIN
 								break;
-							case PP4EditorFormat.RTF:
+							case PP4EditorFormat.PP4EditorFormatHtmlPlain:
 								dataFORMAT.assignInt(3);	// RTF
 								break;
 
