@@ -1,0 +1,106 @@
+// New filters made with the wizard the folder's "new filter" opens: welcome step, the kind of filter,
+// its entries, and its name; what the last step writes to PP4_FILTERS and PP4_FILTER_ELEMS.
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Console.Tests;
+using QuariTo.PolicyPatrol.Email.Administration.Components;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Xceed.Grid;
+using Xunit;
+
+namespace Filters.Tests
+{
+	[Collection("Console")]
+	public class WizardTests : FiltersTest
+	{
+		private frmWizard g_wizard;
+
+		public WizardTests(RegistryFixture fixture) : base(fixture)
+		{
+		}
+
+		/// <summary>The wizard as PP_Folder.NewItemWizard opens it, from the descriptor's first step.</summary>
+		private BaseUCWizard Start()
+		{
+			g_wizard = new frmWizard("New filter", "", Component.ComponentDescriptor.GetFirstWizardStep(), Folder, new System.Drawing.Size(500, 400), "", true);
+			g_wizard.Show();
+			return Step;
+		}
+
+		private BaseUCWizard Step
+		{
+			get { return (BaseUCWizard)((Panel)ConsoleTest.Field(g_wizard, "panelUCClient")).Controls[0]; }
+		}
+
+		private BaseUCWizard Next()
+		{
+			ConsoleTest.Click(g_wizard, "btnNext_Click");
+			return g_wizard.DialogResult == DialogResult.OK ? null : Step;
+		}
+
+		/// <summary>Types an entry into the grid's insertion row, as a user does.</summary>
+		private static void Type(object page, params object[] cells)
+		{
+			InsertionRow row = (InsertionRow)ConsoleTest.Field(page, "insertionRow1");
+			row.BeginEdit();
+			for (int i = 0; i < cells.Length; i += 2)
+				row.Cells[(string)cells[i]].Value = cells[i + 1];
+			row.EndEdit();
+		}
+
+		public override void Dispose()
+		{
+			if (g_wizard != null)
+				g_wizard.Dispose();
+			base.Dispose();
+		}
+
+		[Fact]
+		public void AWordFilterKeepsScoreThresholdWholeWordCaseAndRegularExpressions()
+		{
+			Assert.IsType<ucStep0>(Start());
+			BaseUCWizard step = Next();
+			Assert.IsType<ucStep1>(step);
+			((RadioButton)ConsoleTest.Field(step, "radioWord")).Checked = true;
+			step = Next();
+			Assert.IsType<ucStep2_word>(step);
+
+			((Xceed.Editors.WinCheckBox)ConsoleTest.Field(step, "chkWordScore")).Checked = true;
+			((Control)ConsoleTest.Field(step, "txtThreshold")).Text = "15";
+			((RadioButton)ConsoleTest.Field(step, "radioPartWord")).Checked = true;
+			Type(step, "WORD", "Viagra", "CASE", true, "SCORE", 10);
+			Type(step, "WORD", "free*money", "SCORE", 5, "MULTI", true);
+			Type(step, "WORD", @"\d{4}-\d{4}", "REGEX", true, "SCORE", 20);
+			step = Next();
+			Assert.IsType<ucStep3>(step);
+			((Control)ConsoleTest.Field(step, "txtFilterName")).Text = "Spam phrases";
+			((Control)ConsoleTest.Field(step, "txtFilterDesc")).Text = "Scored spam words";
+			Assert.Null(Next());
+			Assert.Equal("", Dialogs.All);
+
+			Hashtable filter = (Hashtable)Rows("PP4_FILTERS", "FOLDER_ID=" + Folder.FolderID, "FLT_ID", "NAME", "DESC", "TYPE", "WHOLE_WORD", "USE_SCORE", "THRESHOLD", "C_USER")[0];
+			Assert.Equal("Spam phrases", filter["NAME"]);
+			Assert.Equal("Scored spam words", filter["DESC"]);
+			Assert.Equal("1", filter["TYPE"].ToString().Trim());
+			Assert.Equal("0", filter["WHOLE_WORD"].ToString().Trim());
+			Assert.Equal("1", filter["USE_SCORE"].ToString().Trim());
+			Assert.Equal("15", filter["THRESHOLD"].ToString().Trim());
+			Assert.Equal(@"DOMAIN\admin", filter["C_USER"]);
+			string id = filter["FLT_ID"].ToString().Trim();
+			ArrayList elems = Rows("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA", "SCORE", "CASE_SENS", "MULTI_CNT", "IS_REGEX", "HAS_WLDCRD", "DATA_REGEX");
+			Assert.Equal(3, elems.Count);
+			foreach (Hashtable e in elems)
+			{
+				string fields = e["SCORE"].ToString().Trim() + " " + e["CASE_SENS"] + e["MULTI_CNT"] + e["IS_REGEX"] + e["HAS_WLDCRD"] + " " + e["DATA_REGEX"];
+				switch ((string)e["DATA"])
+				{
+					case "Viagra": Assert.Equal("10 1000 ", fields); break;
+					case "free*money": Assert.Equal("5 0101 " + MiscUtils.CreateRegexMask("free*money"), fields); break;
+					case @"\d{4}-\d{4}": Assert.Equal(@"20 0010 \d{4}-\d{4}", fields); break;
+					default: Assert.True(false, (string)e["DATA"]); break;
+				}
+			}
+		}
+	}
+}
