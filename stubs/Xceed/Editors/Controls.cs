@@ -339,6 +339,7 @@ namespace Xceed.Editors
 		private TextBoxArea g_textBoxArea;
 		private EnhancedBorderStyle g_borderStyle = EnhancedBorderStyle.Inset;
 		private Margins g_textPadding;
+		private bool g_canSelect = true;
 
 		public WinTextBoxBase()
 		{
@@ -388,6 +389,18 @@ namespace Xceed.Editors
 				DockPadding.Top = value.Top;
 				DockPadding.Right = value.Right;
 				DockPadding.Bottom = value.Bottom;
+			}
+		}
+
+		/// <summary>False keeps the box and its text area from taking the focus.</summary>
+		public new bool CanSelect
+		{
+			get { return g_canSelect && base.CanSelect; }
+			set
+			{
+				g_canSelect = value;
+				g_textBoxArea.TabStop = value;
+				SetStyle( ControlStyles.Selectable, value );
 			}
 		}
 
