@@ -84,7 +84,7 @@ namespace Filters.Tests
 			ArrayList values = new ArrayList();
 			foreach (Hashtable row in Rows(table, where, field))
 				values.Add(row[field]);
-			values.Sort();
+			values.Sort(StringComparer.Ordinal);
 			return string.Join("|", (string[])values.ToArray(typeof(string)));
 		}
 	}

@@ -102,5 +102,63 @@ namespace Filters.Tests
 				}
 			}
 		}
+
+		/// <summary>Runs the wizard to the entries step of the given kind (radio button of ucStep1).</summary>
+		private BaseUCWizard EntriesStep(string radio)
+		{
+			Start();
+			BaseUCWizard step = Next();
+			((RadioButton)ConsoleTest.Field(step, radio)).Checked = true;
+			return Next();
+		}
+
+		/// <summary>Names the filter on the last step and finishes; the new filter's FLT_ID.</summary>
+		private string Finish(BaseUCWizard step, string name)
+		{
+			Assert.IsType<ucStep3>(step);
+			((Control)ConsoleTest.Field(step, "txtFilterName")).Text = name;
+			Assert.Null(Next());
+			return Values("PP4_FILTERS", "NAME='" + name + "'", "FLT_ID").Trim();
+		}
+
+		[Fact]
+		public void AnEmailFilterStoresAddressesLowerCasedAndDomainsWithWildcardsAsMasks()
+		{
+			BaseUCWizard step = EntriesStep("radioEmail");
+			Assert.IsType<ucStep2_email>(step);
+			Type(step, "EMAIL", "Boss@Example.COM");
+			Type(step, "EMAIL", "*@spam.example");
+			Type(step, "EMAIL", "");
+			string id = Finish(Next(), "Partners");
+
+			Assert.Equal("3", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE").Trim());
+			ArrayList elems = Rows("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA", "DATA2", "HAS_WLDCRD", "DATA_REGEX");
+			Assert.Equal(2, elems.Count);
+			foreach (Hashtable e in elems)
+			{
+				Assert.Equal(e["DATA"], e["DATA2"]);
+				if ((string)e["DATA"] == "boss@example.com")
+					Assert.Equal("0", e["HAS_WLDCRD"] + (string)e["DATA_REGEX"]);
+				else
+					Assert.Equal("1" + @"[\w\W]*@spam\.example$", e["HAS_WLDCRD"] + (string)e["DATA_REGEX"]);
+			}
+			Assert.Equal("", Dialogs.All);
+		}
+
+		[Fact]
+		public void AnAttachmentFilterStoresNamesWithWildcardsAsMasks()
+		{
+			BaseUCWizard step = EntriesStep("radioFile");
+			Assert.IsType<ucStep2_file>(step);
+			Type(step, "FILE", "*.EXE");
+			Type(step, "FILE", "invoice?.pdf");
+			Type(step, "FILE", "readme.txt");
+			string id = Finish(Next(), "Executables");
+
+			Assert.Equal("2", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE").Trim());
+			Assert.Equal("*.exe|invoice?.pdf|readme.txt", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA2"));
+			Assert.Equal(@"|[\w\W]*\.EXE$|invoice.\.pdf$", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA_REGEX"));
+			Assert.Equal("", Dialogs.All);
+		}
 	}
 }
