@@ -876,7 +876,7 @@ namespace PolicyPatrolWebManager
 						Response.Redirect("MessageDetail.aspx?PPID=" + ppid,true);
 						return true;
 					default:
-						ErrorMessage = re.GetString("MessageStore.InvalidAction");
+						ErrorMessage = re.GetString("InvalidAction");
 						Response.Redirect("Error.aspx",true);
 						return true;
 				}

@@ -919,6 +919,7 @@ namespace PolicyPatrolWebManager
 					{
 						//Delete
 						string address = string.Empty;
+						deleted = false;
 						
 						cacheFolder = MonitoringFolderList.GetByID(id.FolderID , true);
 						if(cacheFolder!=null)
@@ -981,6 +982,7 @@ namespace PolicyPatrolWebManager
 					{
 						//Deliver
 						string address = string.Empty;
+						delivered = false;
 						cacheFolder = MonitoringFolderList.GetByID(id.FolderID , true);
 						if(cacheFolder!=null)
 						{
@@ -1052,6 +1054,7 @@ namespace PolicyPatrolWebManager
 						if(IsPolicyPatrolAdmin || HasRight_Deliver(id.FolderID))
 						{
 							//Deliver and Add to whitelist
+							delivered = false;
 							cacheFolder = MonitoringFolderList.GetByID(id.FolderID , true);
 							if(cacheFolder!=null)
 							{
@@ -1173,6 +1176,7 @@ namespace PolicyPatrolWebManager
 						if(IsPolicyPatrolAdmin || HasRight_Delete(id.FolderID))
 						{
 							//Delete and Add to blacklist
+							deleted = false;
 							cacheFolder = MonitoringFolderList.GetByID(id.FolderID , true);
 							if(cacheFolder!=null)
 							{

@@ -33,8 +33,7 @@ namespace PolicyPatrolWebManager
 			lblPageTitle.InnerText = ru.GetString("PageTitle_Whitelist");
 
 			lblWListHeader.InnerText = ru.GetString("lbl_WListHeader");
-			// The footer text comes from the blacklist resource key.
-			lblWListFooter.InnerText = ru.GetString("lbl_BListFooter");
+			lblWListFooter.InnerText = ru.GetString("lbl_WListFooter");
 
 			// set button values
 			btnReset.Text = ru.GetString("Btn_Reset");
