@@ -15,7 +15,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private PP_Computer g_computer;
 		private string g_name = "PPE_AttachMaps";
-		private string g_filename = "PPE_ATTACHREQMAP.DLL";
+		private string g_filename = "PPE_ATTACHMAPS.DLL";
 		private string g_version = "5.1.33.29899";
 		private string g_copyright = "Copyright © 2003-2018 Contoso Labs, Inc. ";
 		private string g_type = "MAP FOR PPE_ATTACH";
@@ -28,6 +28,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private ucBaseTasklist g_tasklist = null;
 		private Size g_wizardsize;
 		private Size g_propertysize;
+
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on. The
+		/// types are kept in the component's own folder, where its taskpad lists them.
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(420, 440);
+			g_propertysize = new Size(420, 440);
+		}
 
 
 		public override Guid GUID

@@ -13,7 +13,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// Describes the languages component to the host: identity, icons, taskpad, wizard and property
 	/// pages, and its database tables.
 	/// </summary>
-	public class ComponentDescriptor : QuariTo.PolicyPatrol.Email.Administration.Utils.BaseComponentDescriptor 
+	public class ComponentDescriptor : QuariTo.PolicyPatrol.Email.Administration.Components.BaseComponentDescriptor 
 	{
 		private PP_Computer g_computer;
 		private string g_name;
@@ -29,6 +29,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private ucBaseTaskpad g_taskpad;
 		private Size g_wizardsize;
 		private Size g_propertysize;
+
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Languages";
+			g_filename = "PPE_LANGUAGES.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "Language";
+			g_desc = "Character sets that identify the language of a message in the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{5B7E3A19-2C64-4F0D-8A91-E46D0C2F7B58}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(600, 420);
+			g_propertysize = new Size(600, 420);
+		}
 
 
 		public override bool ShowComponentIcon()

@@ -35,6 +35,28 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private Size				g_propertysize;
 		#endregion
 
+		#region Constructor
+
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer		= Computer;
+			g_name			= "Schedules";
+			g_filename		= "PPE_SCHEDULES.DLL";
+			g_version		= "5.0.0.0";
+			g_copyright		= "QuariTo, Inc. 2002 - 2006";
+			g_type			= "Schedule";
+			g_desc			= "Weekly and date schedules that rules run by in the Policy Patrol Email Server Version 5.0";
+			g_guid			= new Guid("{9D2C4E71-0B5A-4C3F-B8E6-1F7A52D9C034}");
+			g_createfolder	= true;
+			g_licenseisvalid= Computer.HasValidLicense;
+			g_wizardsize	= new Size(680, 480);
+			g_propertysize	= new Size(680, 480);
+		}
+		#endregion
+
 		#region public properties
 
 		public override Guid GUID

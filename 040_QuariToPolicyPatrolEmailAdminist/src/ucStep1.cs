@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using QuariTo.PolicyPatrol.Email.Administration.DatabaseObjects;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
@@ -660,7 +659,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             this.dateTimePickerWF.Enabled = false;
             this.dateTimePickerWF.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.dateTimePickerWF.GridBackgroundColor = System.Drawing.SystemColors.Window;
-            this.dateTimePickerWF.Interval = QuariTo.PolicyPatrol.UI.DateTimePickerWF.ScheduleInterval.Hourly;
+            this.dateTimePickerWF.Interval = QuariTo.PolicyPatrol.UI.DateTimePickerWF.ScheduleInterval.FullHour;
             this.dateTimePickerWF.Location = new System.Drawing.Point(16, 0);
             this.dateTimePickerWF.Name = "dateTimePickerWF";
             this.dateTimePickerWF.SelectedColor1 = System.Drawing.Color.LightSkyBlue;
