@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using QuariTo.PolicyPatrol.Email.Administration.Errors;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
@@ -14,11 +13,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.Primary = false;
 			this.Default = false;
 
-			this.RuleType = PP_RuleTypeExEnum.Filter;
+			this.RuleType = PP_RuleTypeExEnum.DisclaimerRule;
 
-			this.LicenseType = PP_LicenseTypeEnum.GroupLicensed;
+			this.LicenseType = PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam | PP_LicenseTypeEnum.Enterprise;
 
-			this.MessageSplit = PP_MessageSplitEnum.KnownProcessed;
+			this.MessageSplit = PP_MessageSplitEnum.RecommendedWhenNotGlobal;
 			
 			this.Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			this.Constant = "ACT_DISC";
@@ -32,7 +31,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.NeedData = true;
 		}
 
-		public override QuariTo.PolicyPatrol.Email.Administration.Utils.ucBaseRuleDialog RuleDialog
+		public override QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseRuleDialog RuleDialog
 		{
 			get
 			{
@@ -54,10 +53,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get 
 			{ 
-				// Flags are OR-ed, so the action reports using both the sender and the rule
-				// recipient.
-				return PP_ConditionComponents.Sender |
-					   PP_ConditionComponents.RuleRecipient; 
+				// The disclaimer's template (D item) is exported and imported with the rule.
+				return PP_ConditionComponents.Templates; 
 			}
 		}
 	}

@@ -15,9 +15,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			Primary = false;
 			Default = false;
 
-			RuleType = PP_RuleTypeExEnum.Action;
-			LicenseType = PP_LicenseTypeEnum.Corporate;
-			MessageSplit = PP_MessageSplitEnum.MessageSplitMulticast;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam | PP_LicenseTypeEnum.Enterprise;
+			MessageSplit = PP_MessageSplitEnum.RecommendedWhenNotGlobal;
 
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_DUPLICATION");
 			Constant = "ACT_BCC";
@@ -52,8 +52,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         public override PP_ConditionComponents ComponentsUsed
         {
-            // Reports Datastore, unlike the two conditions, which report Internal.
-            get { return PP_ConditionComponents.Datastore; }
+            // The filter (F item) is exported and imported with the rule.
+            get { return PP_ConditionComponents.Filters; }
         }
     }
 }

@@ -29,16 +29,26 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         Size                                            g_wizardsize      = new Size(340, 360);
         Size                                            g_propertysize    = new Size(340, 360);
 
+        /// <summary>
+        /// Created by PP_Computer.LoadComponents for the computer it loads the component on; the
+        /// component gets its folder, below which the disclaimer rules are kept.
+        /// </summary>
+        public ComponentDescriptor(PP_Computer Computer)
+        {
+            g_computer = Computer;
+            g_createfolder = true;
+        }
+
         //****************************************************
         // Methods
         //****************************************************
         public override bool      ShowComponentIcon( ) 
         {
-            // The icon is only shown for the PPS and PPEMS licence types, trial or full.
-            return ((g_computer.LicenseType == PP_LicenseTypeEnum.LicType_PPS       ) || 
-                    (g_computer.LicenseType == PP_LicenseTypeEnum.LicType_PPS_Trial ) || 
-                    (g_computer.LicenseType == PP_LicenseTypeEnum.LicType_PPEMS     ) || 
-                    (g_computer.LicenseType == PP_LicenseTypeEnum.LicType_PPEMS_Trial));
+            // The icon is only shown for the licence types that carry disclaimers.
+            return ((g_computer.LicenseType == PP_LicenseTypeEnum.Disclaimers            ) || 
+                    (g_computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndArchiving) || 
+                    (g_computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam ) || 
+                    (g_computer.LicenseType == PP_LicenseTypeEnum.Enterprise             ));
         }
 
         //****************************************************
@@ -462,7 +472,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                                         if (Condition != null) 
                                         {
-                                            if ((Condition.ComponentsUsed & ComponentsUsedEnum.used_Filter) != 0) 
+                                            if ((Condition.ComponentsUsed & PP_ConditionComponents.Filters) != 0) 
                                             {
                                                 // Filters and templates a condition refers to are
                                                 // exported into the same document, so an imported
@@ -470,7 +480,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                                 Folder.Component.Computer.FindComponent("PPE_FILTERS.DLL").ComponentDescriptor.ExportItem(Folder, Condition.RuleDialog.GetComponentIDList(Folder, fldCondition.str()), xmlDoc);
                                             }
 
-                                            if ((Condition.ComponentsUsed & ComponentsUsedEnum.used_Template) != 0) 
+                                            if ((Condition.ComponentsUsed & PP_ConditionComponents.Templates) != 0) 
                                             {
                                                 Folder.Component.Computer.FindComponent("PPE_TEMPLATES.DLL").ComponentDescriptor.ExportItem(Folder, Condition.RuleDialog.GetComponentIDList(Folder, fldCondition.str()), xmlDoc);
                                             }	
@@ -566,7 +576,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                                         if (Action != null) 
                                         {
-                                            if ((Action.ComponentsUsed & ComponentsUsedEnum.used_Filter) != 0) 
+                                            if ((Action.ComponentsUsed & PP_ConditionComponents.Filters) != 0) 
                                             {
                                                 // Referenced filters and templates are exported
                                                 // alongside the action, and their own exporters
@@ -574,7 +584,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                                 Folder.Component.Computer.FindComponent("PPE_FILTERS.DLL").ComponentDescriptor.ExportItem(Folder, Action.RuleDialog.GetComponentIDList(Folder, fldAction.str()), xmlDoc);
                                             }
 
-                                            if ((Action.ComponentsUsed & ComponentsUsedEnum.used_Template) != 0) 
+                                            if ((Action.ComponentsUsed & PP_ConditionComponents.Templates) != 0) 
                                             {
                                                 Folder.Component.Computer.FindComponent("PPE_TEMPLATES.DLL").ComponentDescriptor.ExportItem(Folder, Action.RuleDialog.GetComponentIDList(Folder, fldAction.str()), xmlDoc);
                                             }

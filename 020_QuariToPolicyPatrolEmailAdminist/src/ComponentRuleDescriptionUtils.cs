@@ -88,7 +88,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								cond.CondHasData = ruleOptDialog.Data.Length > 0;
 								// Redraws the description so the link shows the new data
 								// description.
-								parentStep.UpdateRuleDescription(PP_RuleDescriptionType.html,false);
+								parentStep.UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule,false);
 							}
 						}
 
@@ -100,7 +100,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								cond.ExceptData = ruleOptDialog.Data;
 								cond.ExceptDataDesc = ruleOptDialog.Description;
 								cond.ExceptHasData = ruleOptDialog.Data.Length > 0;
-								parentStep.UpdateRuleDescription(PP_RuleDescriptionType.html,false);
+								parentStep.UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule,false);
 							}
 						}
 					}
@@ -120,7 +120,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								act.ActionData = ruleOptDialog.Data;
 								act.ActionDataDesc = ruleOptDialog.Description;
 								act.HasData = ruleOptDialog.Data.Length > 0;
-								parentStep.UpdateRuleDescription(PP_RuleDescriptionType.html,false);
+								parentStep.UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule,false);
 							}
 							// Actions stop at the first match.
 							break;

@@ -11,8 +11,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     {
 		public CondEncrypted(PP_Computer Computer) : base()
 		{
-			RuleType = PP_RuleTypeExEnum.Condition;
-			LicenseType = PP_LicenseTypeEnum.Corporate;
+			RuleType = PP_RuleTypeExEnum.ContentRule | PP_RuleTypeExEnum.FileRule | PP_RuleTypeExEnum.DisclaimerRule | PP_RuleTypeExEnum.CompressionRule | PP_RuleTypeExEnum.GeneralRule;
+			LicenseType = PP_LicenseTypeEnum.Disclaimers | PP_LicenseTypeEnum.DisclaimersAndArchiving | PP_LicenseTypeEnum.DisclaimersAndAntiSpam | PP_LicenseTypeEnum.Enterprise;
 
 			Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_GENERAL");
 			CondConstant = "COND_MSGENCRYPT";
@@ -49,7 +49,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         public override PP_ConditionComponents ComponentsUsed
         {
-            get { return PP_ConditionComponents.Internal; }
+            get { return PP_ConditionComponents.None; }
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.GUI.Controls;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components

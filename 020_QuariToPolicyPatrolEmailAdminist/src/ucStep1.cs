@@ -158,7 +158,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				
 				//set rule type
-				this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Footer);
+				this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.DisclaimerRule);
 				
 				//fill controls with appropriate values
 				if (this.ItemDataList.GetItemValueBool("ALL_USERS", true)==true)
@@ -169,7 +169,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					radioSelUsers.Checked=true;
 				}
 
-				UpdateRuleDescription(PP_RuleDescriptionType.No_User_Selected, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 			}
 			catch (Exception exp)
 			{
@@ -323,19 +323,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					switch (RulesTableFieldType.getInt())
 					{
 						case 0:
-							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Virus_Scanner);
+							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule);
 							break;
 						case 1:
-							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Policy_Rule);
+							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule);
 							break;
 						case 2:
-							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Attachment_Rule);
+							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule);
 							break;
 						case 3:
-							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Footer);
+							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.DisclaimerRule);
 							break;
 						case 4:
-							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.Advertisement);
+							this.ItemDataList.UpdateItem("TYPE", QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.CompressionRule);
 							break;
 					}
 					this.ItemDataList.UpdateItem("RULE_ENABLE", (RulesTableFieldEnable.getInt()==1 ? true : false));
@@ -378,7 +378,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// If no action matches the stored ID, PRI_ACTION is left unset.
 					if (PrimaryAction!=null) 
 					{
-						PrimaryAction.UpdateActionData((QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ComponentFolder)this.Folder, RulesTableFieldActData.str());
+						PrimaryAction.UpdateActionData((PP_Folder)this.Folder, RulesTableFieldActData.str());
 						this.ItemDataList.UpdateItem("PRI_ACTION", PrimaryAction);
 					}
 				}
@@ -561,7 +561,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								{
 									// The same condition object receives both its condition data
 									// and its exception data, chosen by the IS_EXCEPT flag.
-									Condition.UpdateConditionData((PP_ComponentFolder)this.Folder,CondExcTableFieldIsExcept.getInt()==1, CondExcTableFieldCondData.str());
+									Condition.UpdateConditionData((PP_Folder)this.Folder,CondExcTableFieldIsExcept.getInt()==1, CondExcTableFieldCondData.str());
 								}
 							}
 						} while(CondExcTableCond.seekNext(Convert.ToInt32(ItemIdentifier))==0);
@@ -610,7 +610,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 										Action.OrderID=ActTableFieldOrderId.getInt();
 									else
 										Action.OrderID=Action.ConstantNum;
-									Action.UpdateActionData((PP_ComponentFolder)this.Folder,ActTableFieldActData.str());
+									Action.UpdateActionData((PP_Folder)this.Folder,ActTableFieldActData.str());
 								}
 							}
 						} while(ActiTable.seekNext(Convert.ToInt32(ItemIdentifier))==0);
@@ -647,7 +647,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				ProgressFormEx SavingForm=new ProgressFormEx(this.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
 
 				//update rule description field
-				UpdateRuleDescription(PP_RuleDescriptionType.No_User_Selected, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 
 				//open codebase table
 				CodeBase.Data4 RulesTable=new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_RULES");
@@ -1003,7 +1003,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					this.ItemDataList.UpdateItem("EXCLUDE_USERS", RuleExceptDialog.SelectedUsers);
 				
 					//reset rule description in this case ...
-					UpdateRuleDescription(PP_RuleDescriptionType.No_User_Selected, false);
+					UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 				}
 				RuleExceptDialog.Dispose();
 			}
@@ -1035,7 +1035,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					FillUserList();
 
 					//reset rule description in this case ...
-					UpdateRuleDescription(PP_RuleDescriptionType.No_User_Selected, false);
+					UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 				}
 				RuleSelectUsers.Dispose();
 			}
@@ -1062,7 +1062,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// if no user selected remove rule-description
 				if (gridItems.DataRows.Count==0)
-					UpdateRuleDescription(PP_RuleDescriptionType.No_User_Selected, true);
+					UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, true);
 			}
 			catch (Exception exp)
 			{
@@ -1096,7 +1096,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Remove is enabled only in selected-users mode and only when a row is selected.
 				btnRemoveUser.Enabled=((radioSelUsers.Checked==true) && (gridItems.SelectedRows.Count>0));
 
-				UpdateRuleDescription(PP_RuleDescriptionType.No_User_Selected, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 			}
 			catch (Exception exp)
 			{

@@ -358,7 +358,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				//-----------------------------------------------------------------------------------------------
                 // Update Rule Description
-                UpdateRuleDescription(PP_RuleDescriptionType.RW_APPLYTORECIPIENTS, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
                 //-----------------------------------------------------------------------------------------------
 			}
 			//-----------------------------------------------------------------------------------------------
@@ -499,7 +499,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					//-----------------------------------------------------------------------------------------------
 					// Update Rule Description
-                    UpdateRuleDescription(PP_RuleDescriptionType.RW_APPLYTORECIPIENTS, false);
+                    UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 					//-----------------------------------------------------------------------------------------------
 				}
 				//-----------------------------------------------------------------------------------------------
@@ -527,7 +527,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				//-----------------------------------------------------------------------------------------------
 				// Update Rule Description
-                UpdateRuleDescription(PP_RuleDescriptionType.RW_APPLYTORECIPIENTS, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 				//-----------------------------------------------------------------------------------------------
 			}
 			//-----------------------------------------------------------------------------------------------
@@ -542,7 +542,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				//-----------------------------------------------------------------------------------------------
 				// Update Rule Description
-                UpdateRuleDescription(PP_RuleDescriptionType.RW_APPLYTORECIPIENTS, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 				//-----------------------------------------------------------------------------------------------
 			}
 			//-----------------------------------------------------------------------------------------------

@@ -119,7 +119,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     this.radioConditionAnd.Checked = true;
                 }
 
-                UpdateRuleDescription(PP_RuleDescriptionType.ConditionList, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
             }
             catch (Exception ex)
             {
@@ -214,9 +214,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 {
                     // A condition is listed only if it shares at least one licence bit with the
                     // computer's licence and at least one bit with the rule type stored under
-                    // "TYPE" (Footers when absent). Example: a condition marked for two rule types
+                    // "TYPE" (DisclaimerRule when absent). Example: a condition marked for two rule types
                     // still appears when the current rule matches either one.
-                    if ((((this.Folder.Component.Computer.LicenseType & condition.LicenseType) != PP_LicenseTypeEnum.None)) && ((int)((PP_RuleTypeExEnum)this.ItemDataList.GetItemValue("TYPE", PP_RuleTypeExEnum.Footers)) & (int)condition.RuleType) != 0)
+                    if ((((this.Folder.Component.Computer.LicenseType & condition.LicenseType) != PP_LicenseTypeEnum.Unknown)) && ((int)((PP_RuleTypeExEnum)this.ItemDataList.GetItemValue("TYPE", PP_RuleTypeExEnum.DisclaimerRule)) & (int)condition.RuleType) != 0)
                     {
                         // Categories are looked up by their text, so conditions with the same
                         // Category string share one node, created on first use.
@@ -354,7 +354,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                         }
                         // The description is refreshed before the data dialog opens, so the list
                         // already shows the newly ticked condition when the dialog appears.
-                        UpdateRuleDescription(PP_RuleDescriptionType.ConditionList, false);
+                        UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
                         // Conditions that need data open the description dialog straight away, so
                         // the value is asked for at the moment the box is ticked.
                         if (check && condition.NeedData)
@@ -377,7 +377,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // description is refreshed once at the end of Init instead.
                 if (!this.Loading)
                 {
-                    UpdateRuleDescription(PP_RuleDescriptionType.ConditionList, false);
+                    UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
                 }
             }
             catch (Exception ex)

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Exceptions;
 using QuariTo.PolicyPatrol.UI;
 using Xceed.SmartUI.Controls.OptionList;
 
@@ -278,7 +277,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				//
 				// Show Description
-				UpdateRuleDescription(PP_RuleDescriptionType.None, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 			}
 			catch (Exception ex)
 			{
@@ -401,7 +400,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// A condition is listed only if its license bits overlap the computer's
 					// license type and its rule-type bits overlap the rule TYPE, which defaults to
 					// Disclaimer when unset.
-					if ((Folder.Component.Computer.LicenseType & condition.LicenseType) != 0 && ((int)(PP_RuleTypeExEnum)ItemDataList.GetItemValue("TYPE", PP_RuleTypeExEnum.Disclaimer) & (int)condition.RuleType) != 0)
+					if ((Folder.Component.Computer.LicenseType & condition.LicenseType) != 0 && ((int)(PP_RuleTypeExEnum)ItemDataList.GetItemValue("TYPE", PP_RuleTypeExEnum.DisclaimerRule) & (int)condition.RuleType) != 0)
 					{
 						//
 						// Add category node if doesn't exists
@@ -569,7 +568,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						}
 						// The description is refreshed before any dialog so it already shows the
 						// new selection.
-						UpdateRuleDescription(PP_RuleDescriptionType.None, false);
+						UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 
 						//
 						// Call Config Dialogue if neccesary
@@ -600,7 +599,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// description; Init does that once at the end.
 				if (!Loading)
 				{
-					UpdateRuleDescription(PP_RuleDescriptionType.None, false);
+					UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 				}
 			}
 			catch (Exception ex)

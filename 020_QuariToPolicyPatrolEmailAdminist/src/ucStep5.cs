@@ -95,7 +95,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     (FindForm() as frmWizard).DescriptionControl.RangeClick+=new RangeClickEventHandler(ComponentRuleDescriptionUtils.Description_RangeClick);
                 }
                 InitActionList();
-                UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
             }
             catch (Exception ex)
             {
@@ -203,10 +203,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 {
                     // An action is listed only when its LicenseType shares a bit with the
                     // computer's licence and its RuleType shares a bit with the rule's TYPE, which
-                    // is Write when TYPE is not stored. For example, licence bits 0b011 and action
+                    // is DisclaimerRule when TYPE is not stored. For example, licence bits 0b011 and action
                     // bits 0b100 give 0, so the action is hidden.
                     if((Folder.Component.Computer.LicenseType & action.LicenseType) != 0 &&
-                        ((PP_RuleTypeExEnum)ItemDataList.GetItemValue("TYPE",PP_RuleTypeExEnum.Write) & action.RuleType) != 0)
+                        ((PP_RuleTypeExEnum)ItemDataList.GetItemValue("TYPE",PP_RuleTypeExEnum.DisclaimerRule) & action.RuleType) != 0)
                     {
                         if(action.Primary)
                         {
@@ -269,7 +269,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
             try
             {
-                UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
             }
             catch (Exception ex)
             {
@@ -319,7 +319,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                 RuleCondition.HasData = false;
                                 break;
                             }
-                        UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+                        UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
                         // The data dialog opens only after the description is redrawn, and only
                         // when the box was ticked and the action needs data; unticking never opens
                         // it.
@@ -341,7 +341,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             // The order dialog works on the Folder directly, so the description is redrawn only
             // when the user confirms with OK. The dialog is disposed in either case.
             if(RuleSecActionOrder.ShowDialog(this)==DialogResult.OK)
-                UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
             RuleSecActionOrder.Dispose();
         }
 

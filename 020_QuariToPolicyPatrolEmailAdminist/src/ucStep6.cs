@@ -107,7 +107,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					radioNoSchedule.Checked = true;
 				}
 
-				UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 			}
 			catch (Exception ex)
 			{
@@ -206,7 +206,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// rebuilds it once at its end.
 					if (!this.Loading)
 					{
-						UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+						UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 					}
 				}
 			}
@@ -227,7 +227,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 					if (!this.Loading)
 					{
-						UpdateRuleDescription(PP_RuleDescriptionType.Full, false);
+						UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 					}
 				}
 			}
@@ -250,7 +250,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				txtSchedule.Tag= dlg.SelectedItem.ID;
 				txtSchedule.TextBoxArea.Text = dlg.SelectedItem.Name;
 			
-				UpdateRuleDescription(PP_RuleDescriptionType.Full, true);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, true);
 			}
 		}
 

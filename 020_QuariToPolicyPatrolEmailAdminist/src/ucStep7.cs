@@ -128,7 +128,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// The value read here is discarded.
 				this.ItemDataList.GetItemValueBool("SPLIT_MSG", true);
 
-				UpdateRuleDescription(PP_RuleDescriptionType.Simple, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.PolicyRule, false);
 								
 				txtRuleName.Focus();
 
