@@ -80,7 +80,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override void Init(out string Title, out string TitleDesc, out string InformationText, out System.Drawing.Image WizardImage, out System.Drawing.Image PropertiesImage, out int StepIndex, out int StepCount, out bool EnableBack, out bool EnableNext)
 		{
 			StepIndex = 0;
-			StepCount = 2;
+			StepCount = 3;
 			Title = "";
 			TitleDesc = "";
 			InformationText = "";

@@ -431,7 +431,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.BackColor = System.Drawing.SystemColors.Window;
 			this.multiEditor.CanBrowseForFile = true;
 			this.multiEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.PP4EditorFormatHtml;
+			this.multiEditor.EditorFormat = QuariTo.PolicyPatrol.UI.PP4EditorFormat.PP4EditorFormatHtmlRtf;
 			this.multiEditor.EditorFormatVisible = false;
 			this.multiEditor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.multiEditor.HtmlRtfFormatVisible = true;
