@@ -715,9 +715,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if (tblRules.seek(Convert.ToInt32((this.gridItems.SelectedRows[0] as GridElement).Tag)) == 0)
 					{
 						tblRules.lockAll();
-						// wasIncluded true writes 1 and false writes 0, so ENABLE receives its old
-						// value, while the icon is flipped to the opposite state.
-						fldEnable.assignInt(wasIncluded == false ? 0 : 1);
+						fldEnable.assignInt(wasIncluded == false ? 1 : 0);
 						tblRules.unlock();
 
 						if ((wasIncluded==true) & (wasEnabled==true))
