@@ -279,6 +279,10 @@ namespace Xceed.Grid
 					return;
 				if( g_editedCell != null && g_editedCell.ParentRow != value )
 					EndCellEdit( true );
+				// Leaving a row that is being edited ends its edit (an insertion row then adds its data row).
+				CellRow previous = g_currentRow as CellRow;
+				if( previous != null && previous.IsBeingEdited && previous.g_data != null )
+					previous.EndEdit();
 				g_currentRow = value;
 				EnsureVisible( value );
 				Invalidate();
@@ -1249,7 +1253,10 @@ namespace Xceed.Grid
 			{
 				e.Handled = true;
 				e.SuppressKeyPress = true;
-				EndCellEdit( true );
+				CellRow row = g_editedCell.ParentRow;
+				// Enter in the insertion row also ends the row's edit, which adds the new data row.
+				if( EndCellEdit( true ) && row is InsertionRow )
+					row.EndEdit();
 			}
 			else if( e.KeyCode == Keys.Escape )
 			{

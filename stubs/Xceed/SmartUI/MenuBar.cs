@@ -194,6 +194,7 @@ namespace Xceed.SmartUI.Controls.MenuBar
 		public SmartMenuBar()
 		{
 			g_items = new SmartItemCollection( this );
+			AutoSize = false;
 		}
 
 		public SmartMenuBar( IContainer container ) : this()
