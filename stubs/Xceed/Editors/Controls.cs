@@ -225,12 +225,20 @@ namespace Xceed.Editors
 
 	#region TextBoxArea
 
-	/// <summary>The editing part of the Xceed text boxes: a TextBox with select-on-focus and a simple digit mask ('9' = digit).</summary>
+	/// <summary>
+	/// The editing part of the Xceed text boxes: a TextBox with select-on-focus and an input mask
+	/// ('0' '9' '#' digit, 'L' '?' letter, 'A' 'a' letter or digit, '&amp;' 'C' any character, '&gt;' / '&lt;'
+	/// upper / lower case what follows, '\' takes the next character literally; anything else is shown as is).
+	/// </summary>
 	public class TextBoxArea : TextBox
 	{
 		private bool g_selectOnFocus;
 		private bool g_hideCaret;
 		private string g_mask = "";
+		// One entry per shown position: the placeholder character, or '\0' for a literal; and the case to force.
+		private char[] g_slots = new char[ 0 ];
+		private char[] g_literals = new char[ 0 ];
+		private char[] g_case = new char[ 0 ];
 
 		public bool SelectOnFocus
 		{
@@ -244,7 +252,6 @@ namespace Xceed.Editors
 			set { g_hideCaret = value; }
 		}
 
-		/// <summary>Literal characters of the mask are shown; '9', '0' and '#' stand for one digit each.</summary>
 		public string Mask
 		{
 			get { return g_mask; }
@@ -252,21 +259,44 @@ namespace Xceed.Editors
 			{
 				string raw = RawText;
 				g_mask = value == null ? "" : value;
+				System.Collections.ArrayList slots = new System.Collections.ArrayList();
+				System.Collections.ArrayList literals = new System.Collections.ArrayList();
+				System.Collections.ArrayList cases = new System.Collections.ArrayList();
+				char shift = '|';
+				for( int i = 0; i < g_mask.Length; i++ )
+				{
+					char c = g_mask[ i ];
+					if( c == '>' || c == '<' || c == '|' )
+					{
+						shift = c;
+						continue;
+					}
+					bool placeholder = "09#L?Aa&C".IndexOf( c ) >= 0;
+					if( c == '\\' && i + 1 < g_mask.Length )
+						c = g_mask[ ++i ];
+					slots.Add( placeholder ? c : '\0' );
+					literals.Add( placeholder ? ' ' : c );
+					cases.Add( shift );
+				}
+				g_slots = (char[])slots.ToArray( typeof( char ) );
+				g_literals = (char[])literals.ToArray( typeof( char ) );
+				g_case = (char[])cases.ToArray( typeof( char ) );
+				MaxLength = g_slots.Length == 0 ? 32767 : g_slots.Length;
 				RawText = raw;
 			}
 		}
 
-		/// <summary>The text without the mask's literal characters.</summary>
+		/// <summary>The characters typed into the mask's places, without its literals.</summary>
 		public string RawText
 		{
 			get
 			{
-				if( g_mask.Length == 0 )
+				if( g_slots.Length == 0 )
 					return Text;
 				System.Text.StringBuilder raw = new System.Text.StringBuilder();
 				string text = Text;
-				for( int i = 0; i < text.Length && i < g_mask.Length; i++ )
-					if( IsMaskDigit( g_mask[ i ] ) && text[ i ] != ' ' )
+				for( int i = 0; i < text.Length && i < g_slots.Length; i++ )
+					if( g_slots[ i ] != '\0' && text[ i ] != ' ' )
 						raw.Append( text[ i ] );
 				return raw.ToString();
 			}
@@ -274,46 +304,64 @@ namespace Xceed.Editors
 			{
 				if( value == null )
 					value = "";
-				if( g_mask.Length == 0 )
+				if( g_slots.Length == 0 )
 				{
 					Text = value;
 					return;
 				}
-				System.Text.StringBuilder text = new System.Text.StringBuilder();
+				char[] text = (char[])g_literals.Clone();
 				int next = 0;
-				foreach( char c in g_mask )
-				{
-					if( IsMaskDigit( c ) )
-						text.Append( next < value.Length ? value[ next++ ] : ' ' );
-					else
-						text.Append( c );
-				}
-				Text = text.ToString();
+				for( int i = 0; i < g_slots.Length && next < value.Length; i++ )
+					if( g_slots[ i ] != '\0' )
+					{
+						while( next < value.Length && !Accepts( i, value[ next ] ) )
+							next++;
+						if( next < value.Length )
+							text[ i ] = Shifted( i, value[ next++ ] );
+					}
+				Text = new string( text );
 			}
 		}
 
-		private static bool IsMaskDigit( char c )
+		private bool Accepts( int slot, char c )
 		{
-			return c == '9' || c == '0' || c == '#';
+			switch( g_slots[ slot ] )
+			{
+				case '0':
+				case '9':
+				case '#':
+					return Char.IsDigit( c );
+				case 'L':
+				case '?':
+					return Char.IsLetter( c );
+				case 'A':
+				case 'a':
+					return Char.IsLetterOrDigit( c );
+				default:
+					return !Char.IsControl( c );
+			}
+		}
+
+		private char Shifted( int slot, char c )
+		{
+			return g_case[ slot ] == '>' ? Char.ToUpper( c ) : g_case[ slot ] == '<' ? Char.ToLower( c ) : c;
 		}
 
 		protected override void OnKeyPress( KeyPressEventArgs e )
 		{
 			base.OnKeyPress( e );
-			if( e.Handled || g_mask.Length == 0 || Char.IsControl( e.KeyChar ) )
+			if( e.Handled || g_slots.Length == 0 || Char.IsControl( e.KeyChar ) )
 				return;
 
-			// Typing into a masked area overwrites the next digit place, skipping the literals.
+			// Typing into a masked area overwrites the next place that takes the character, skipping the literals.
 			e.Handled = true;
-			if( !Char.IsDigit( e.KeyChar ) )
-				return;
 			int pos = SelectionStart;
-			while( pos < g_mask.Length && !IsMaskDigit( g_mask[ pos ] ) )
+			while( pos < g_slots.Length && g_slots[ pos ] == '\0' )
 				pos++;
-			if( pos >= g_mask.Length )
+			if( pos >= g_slots.Length || !Accepts( pos, e.KeyChar ) )
 				return;
-			string text = Text.PadRight( g_mask.Length );
-			Text = text.Substring( 0, pos ) + e.KeyChar + text.Substring( pos + 1 );
+			string text = Text.PadRight( g_slots.Length );
+			Text = text.Substring( 0, pos ) + Shifted( pos, e.KeyChar ) + text.Substring( pos + 1 );
 			SelectionStart = pos + 1;
 		}
 
