@@ -15,9 +15,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			this.Primary = false;
 			this.Default = false;
-			this.RuleType = PP_RuleTypeExEnum.Message;
-			this.LicenseType = PP_LicenseTypeEnum.ProdPlusAddOns;
-			this.MessageSplit = PP_MessageSplitEnum.NoDisclaimerNoAttachments;
+			this.RuleType = PP_RuleTypeExEnum.CompressionRule;
+			this.LicenseType = PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.Enterprise;
+			this.MessageSplit = PP_MessageSplitEnum.RecommendedWhenNotGlobal;
 			this.Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			// Constant and ConstantNum identify this action, so other actions must not reuse them.
 			this.Constant = "ACT_ZIP";

@@ -5,7 +5,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
 	/// <summary>
 	/// Rule action that unpacks compressed attachments; it modifies the message, so it is not a
-	/// primary or default action and needs the modify licence level.
+	/// primary or default action and needs a licence that carries compression.
 	/// </summary>
 	public class ActDecompress : BaseAction
 	{
@@ -14,9 +14,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			Primary = false;
 			Default = false;
-			RuleType = PP_RuleTypeExEnum.ACT_RULE_UNZIP;
-			LicenseType = PP_LicenseTypeEnum.modify;
-			MessageSplit = PP_MessageSplitEnum.MMessages;
+			RuleType = PP_RuleTypeExEnum.CompressionRule;
+			LicenseType = PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.Enterprise;
+			MessageSplit = PP_MessageSplitEnum.RecommendedWhenNotGlobal;
 
 			Category = ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");
 			Constant = "ACT_UNZIP";
@@ -60,7 +60,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			get
 			{
 				// No message components are consulted by this action.
-				return PP_ConditionComponents.NONE;
+				return PP_ConditionComponents.None;
 			}
 		}
 

@@ -1,9 +1,6 @@
 using System.Text;
 
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Components.Connectors;
-using QuariTo.PolicyPatrol.Email.Administration.Components.Components;
-using QuariTo.PolicyPatrol.Email.Administration.Components.Constants;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 
@@ -13,8 +10,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     {
         public CondFileCount(PP_Computer Computer)
         {
-            this.RuleType = PP_RuleTypeExEnum.RULE_TYPE_FILECNT;
-            this.LicenseType = PP_LicenseTypeEnum.LICENSE_TYPE_COMPRESSION;
+            this.RuleType = PP_RuleTypeExEnum.CompressionRule;
+            this.LicenseType = PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.Enterprise;
 
             this.Category = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_FILE");
             this.CondConstant = "COND_FILECNT";
@@ -56,7 +53,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         /// </summary>
         public override PP_ConditionComponents ComponentsUsed
         {
-            get { return PP_ConditionComponents.NONE; }
+            get { return PP_ConditionComponents.None; }
         }
     }
 }

@@ -18,13 +18,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public CondFileInFilter(PP_Computer Computer) : base()
 		{
-            RuleType = PP_RuleTypeExEnum.SYS_FILEFLT;
-            LicenseType = PP_LicenseTypeEnum.File;
+            RuleType = PP_RuleTypeExEnum.CompressionRule;
+            LicenseType = PP_LicenseTypeEnum.Zip | PP_LicenseTypeEnum.Enterprise;
             Category  = ResourceUtils.GetString("PP4_RULES_CONDITIONS_CATEGORY_FILE");
 			CondConstant = "COND_FILEFLT";
 			ExceptConstant="EX_FILEFLT";
-            CondConstantNum = (int)PP_ConditionsOldEnum.COND_FILEFLT;
-            ExceptConstantNum = (int)PP_ConditionsOldEnum.EX_FILEFLT;
+            CondConstantNum = 53;
+            ExceptConstantNum = 153;
 
             Name = ResourceUtils.GetString("PP4_RULES_CONDITIONS_FILEINFILTER_NAME");
             Desc = ResourceUtils.GetString("PP4_RULES_CONDITIONS_FILEINFILTER_DESC");
@@ -59,7 +59,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             get
             {
-                return PP_ConditionComponents.FileFilters;
+                return PP_ConditionComponents.Filters;
             }
         }
 

@@ -8,7 +8,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using System.Resources;
 	using QuariTo.PolicyPatrol.Email.Administration.Utils;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
-	using QuariTo.PolicyPatrol.Email.Administration.Rules.Actions;
 
 	public class ucActCompress : ucBaseRuleDialog
 	{
@@ -49,7 +48,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		#region constructor
 
-		public ucActCompress(QuariTo.PolicyPatrol.Email.Administration.Rules.Actions.BaseAction Action)
+		public ucActCompress(BaseAction Action)
 		{
 			try
 			{
