@@ -182,6 +182,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					case 1: ItemDataList.UpdateItem("TYPE", PP_RuleTypeExEnum.ContentRule); break;
 					case 2: ItemDataList.UpdateItem("TYPE", PP_RuleTypeExEnum.FileRule); break;
+					case 3: ItemDataList.UpdateItem("TYPE", PP_RuleTypeExEnum.DisclaimerRule); break;
+					case 4: ItemDataList.UpdateItem("TYPE", PP_RuleTypeExEnum.CompressionRule); break;
 					default: ItemDataList.UpdateItem("TYPE", PP_RuleTypeExEnum.GeneralRule); break;
 				}
 				ItemDataList.UpdateItem("RULE_ENABLE", new Field4(rules, "ENABLE").getInt() == 1);
