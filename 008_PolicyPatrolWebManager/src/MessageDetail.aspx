@@ -6,7 +6,7 @@
 	<link rel="stylesheet" href="PolicyPatrol.css" />
 	<script type="text/javascript" src="PolicyPatrol.js"></script>
 </head>
-<body onload="ShowBody(Field('hidPlainText').value.length > 0 ? 'text' : 'html')">
+<body onload="ShowBody('text')">
 <form id="Form1" method="post" runat="server">
 	<div class="content">
 	<asp:Image id="imgDisplayLogo" runat="server" ImageUrl="logo.svg" AlternateText="Policy Patrol" />

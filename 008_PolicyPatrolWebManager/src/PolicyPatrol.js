@@ -143,12 +143,13 @@ function SetCookieValue(id, name)
 	}
 }
 
-// Message detail: the plain text, the HTML (in a sandboxed frame, without scripts) or the headers.
+// Message detail: the plain text (the HTML when there is none), the HTML (in a sandboxed frame,
+// without scripts) or the headers.
 function ShowBody(kind)
 {
 	var body = document.getElementById("txtMessageBody");
 	var html = Field("hidHtml").value;
-	if (kind == "html" && html.length > 0)
+	if ((kind == "html" || (kind == "text" && Field("hidPlainText").value.length == 0)) && html.length > 0)
 	{
 		body.innerHTML = "";
 		var frame = document.createElement("iframe");

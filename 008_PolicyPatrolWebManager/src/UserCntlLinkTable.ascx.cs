@@ -143,9 +143,7 @@ namespace PolicyPatrolWebManager
 		/// </summary>
 		public void UpdateLinks(bool isForAdmin)
 		{	
-			// The unboxing cast throws if "IsPolicyPatrolAdmin" is missing from the session, even
-			// though the result is not used below.
-			bool bIsAdmin = (bool)Session["IsPolicyPatrolAdmin"];
+			bool bIsAdmin = Session["IsPolicyPatrolAdmin"] != null && (bool)Session["IsPolicyPatrolAdmin"];
 			if(!isForAdmin)
 			{
 				tblLinkTable.Rows[0].Cells[0].Visible = true;

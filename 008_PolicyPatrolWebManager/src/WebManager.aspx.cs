@@ -999,10 +999,11 @@ namespace PolicyPatrolWebManager
 			}
 			#endregion
 
-			// A folder with no message ID only preselects that folder.
+			// A folder with no message ID preselects that folder and lists it.
 			if (folderID > 0 && ppid.Length == 0)
 			{
 				SelectedFolder = folderID;
+				DisplayQuarantinedItems();
 				return true;
 			}
 			else if (ppid.Length > 0)
