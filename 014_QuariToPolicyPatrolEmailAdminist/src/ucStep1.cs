@@ -516,7 +516,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     CodeBase.Field4 fld23 = new CodeBase.Field4(data2, "MAP");
 
                     // Write maps to DB
-                    Utils.DataUtils.DeleteFromTable(data2, "ATT_TYP_ID", this.ItemDataList.GetItemValueInt("PKID", 0));
+                    Utils.DataUtils.DeleteFromTable(data2, "TAG_PK", this.ItemDataList.GetItemValueInt("PKID", 0));
                     foreach (Xceed.Grid.DataRow row in gridMaps.DataRows)
                     {
                         // Calculate fields
