@@ -30,8 +30,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     private Image   g_componentimage  = null;
     private ucBaseTaskpad g_taskpad    = null;
     private ucBaseTasklist g_tasklist  = null;
-    private Size    g_wizardsize      = new Size(-1, -1);
-    private Size    g_propertysize    = new Size(-1, -1);
+    private Size    g_wizardsize      = new Size(768, 548);
+    private Size    g_propertysize    = new Size(768, 600);
 
     /// <summary>
     /// Created by PP_Computer.LoadComponents for the computer it loads the component on

@@ -9,6 +9,7 @@ using CodeBase;
 using Console.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Xceed.Grid;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
@@ -50,8 +51,80 @@ namespace Filters.Tests
 			Root.CreateSubFolderEx("Spam words", "Words of spam mail", out Folder);
 		}
 
+		/// <summary>Calls an event handler with the event's arguments, as its control raises it.</summary>
+		protected static void Click(object owner, string handler, EventArgs args)
+		{
+			owner.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, new object[] { owner, args });
+		}
+
+		#region Wizard
+		protected frmWizard Wizard;
+
+		/// <summary>The wizard as PP_Folder.NewItemWizard opens it, from the descriptor's first step.</summary>
+		protected BaseUCWizard StartWizard(PP_Folder folder)
+		{
+			if (Wizard != null)
+				Wizard.Dispose();
+			Wizard = new frmWizard("New filter", "", Component.ComponentDescriptor.GetFirstWizardStep(), folder, Component.ComponentDescriptor.MinimumWizardSize, "", true);
+			Wizard.Show();
+			return Step;
+		}
+
+		protected BaseUCWizard Step
+		{
+			get { return (BaseUCWizard)((Panel)Field(Wizard, "panelUCClient")).Controls[0]; }
+		}
+
+		/// <summary>Next, as the wizard's button; null once the wizard is done.</summary>
+		protected BaseUCWizard Next()
+		{
+			Click(Wizard, "btnNext_Click");
+			return Wizard.DialogResult == DialogResult.OK ? null : Step;
+		}
+
+		/// <summary>Through the welcome step and the choice of kind (radio button of ucStep1) to the entries step.</summary>
+		protected BaseUCWizard EntriesStep(PP_Folder folder, string radio)
+		{
+			StartWizard(folder);
+			BaseUCWizard step = Next();
+			((RadioButton)Field(step, radio)).Checked = true;
+			return Next();
+		}
+
+		/// <summary>Names the filter on the last step and finishes; the new filter's FLT_ID.</summary>
+		protected int Finish(BaseUCWizard step, string name)
+		{
+			Assert.IsType<ucStep3>(step);
+			PP_Folder folder = step.Folder;
+			((Control)Field(step, "txtFilterName")).Text = name;
+			Assert.Null(Next());
+			return Convert.ToInt32(Values("PP4_FILTERS", "NAME='" + name + "'.AND.FOLDER_ID=" + folder.FolderID, "FLT_ID"));
+		}
+
+		/// <summary>A word filter with these words, made with the wizard.</summary>
+		protected int NewWordFilter(PP_Folder folder, string name, params string[] words)
+		{
+			BaseUCWizard step = EntriesStep(folder, "radioWord");
+			foreach (string word in words)
+				TypeEntry(step, "WORD", word);
+			return Finish(Next(), name);
+		}
+
+		/// <summary>Types an entry into a page's insertion row, as a user does.</summary>
+		protected static void TypeEntry(object page, params object[] cells)
+		{
+			InsertionRow row = (InsertionRow)Field(page, "insertionRow1");
+			row.BeginEdit();
+			for (int i = 0; i < cells.Length; i += 2)
+				row.Cells[(string)cells[i]].Value = cells[i + 1];
+			row.EndEdit();
+		}
+		#endregion
+
 		public override void Dispose()
 		{
+			if (Wizard != null)
+				Wizard.Dispose();
 			if (Computer.IsConnected)
 				Computer.Disconnect();
 			TreeForm.Dispose();
@@ -68,6 +141,8 @@ namespace Filters.Tests
 			relation.querySet(where);
 			for (int rc = relation.top(); rc == 0; rc = relation.skip(1))
 			{
+				if (data.deleted() != 0)
+					continue;
 				Hashtable row = new Hashtable();
 				foreach (string field in fields)
 					row[field] = new Field4(data, field).str().TrimEnd(' ', '\0');

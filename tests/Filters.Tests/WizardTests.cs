@@ -14,68 +14,30 @@ namespace Filters.Tests
 	[Collection("Console")]
 	public class WizardTests : FiltersTest
 	{
-		private frmWizard g_wizard;
-
 		public WizardTests(RegistryFixture fixture) : base(fixture)
 		{
-		}
-
-		/// <summary>The wizard as PP_Folder.NewItemWizard opens it, from the descriptor's first step.</summary>
-		private BaseUCWizard Start()
-		{
-			g_wizard = new frmWizard("New filter", "", Component.ComponentDescriptor.GetFirstWizardStep(), Folder, new System.Drawing.Size(500, 400), "", true);
-			g_wizard.Show();
-			return Step;
-		}
-
-		private BaseUCWizard Step
-		{
-			get { return (BaseUCWizard)((Panel)ConsoleTest.Field(g_wizard, "panelUCClient")).Controls[0]; }
-		}
-
-		private BaseUCWizard Next()
-		{
-			ConsoleTest.Click(g_wizard, "btnNext_Click");
-			return g_wizard.DialogResult == DialogResult.OK ? null : Step;
-		}
-
-		/// <summary>Types an entry into the grid's insertion row, as a user does.</summary>
-		private static void Type(object page, params object[] cells)
-		{
-			InsertionRow row = (InsertionRow)ConsoleTest.Field(page, "insertionRow1");
-			row.BeginEdit();
-			for (int i = 0; i < cells.Length; i += 2)
-				row.Cells[(string)cells[i]].Value = cells[i + 1];
-			row.EndEdit();
-		}
-
-		public override void Dispose()
-		{
-			if (g_wizard != null)
-				g_wizard.Dispose();
-			base.Dispose();
 		}
 
 		[Fact]
 		public void AWordFilterKeepsScoreThresholdWholeWordCaseAndRegularExpressions()
 		{
-			Assert.IsType<ucStep0>(Start());
+			Assert.IsType<ucStep0>(StartWizard(Folder));
 			BaseUCWizard step = Next();
 			Assert.IsType<ucStep1>(step);
-			((RadioButton)ConsoleTest.Field(step, "radioWord")).Checked = true;
+			((RadioButton)Field(step, "radioWord")).Checked = true;
 			step = Next();
 			Assert.IsType<ucStep2_word>(step);
 
-			((Xceed.Editors.WinCheckBox)ConsoleTest.Field(step, "chkWordScore")).Checked = true;
-			((Control)ConsoleTest.Field(step, "txtThreshold")).Text = "15";
-			((RadioButton)ConsoleTest.Field(step, "radioPartWord")).Checked = true;
-			Type(step, "WORD", "Viagra", "CASE", true, "SCORE", 10);
-			Type(step, "WORD", "free*money", "SCORE", 5, "MULTI", true);
-			Type(step, "WORD", @"\d{4}-\d{4}", "REGEX", true, "SCORE", 20);
+			((Xceed.Editors.WinCheckBox)Field(step, "chkWordScore")).Checked = true;
+			((Control)Field(step, "txtThreshold")).Text = "15";
+			((RadioButton)Field(step, "radioPartWord")).Checked = true;
+			TypeEntry(step, "WORD", "Viagra", "CASE", true, "SCORE", 10);
+			TypeEntry(step, "WORD", "free*money", "SCORE", 5, "MULTI", true);
+			TypeEntry(step, "WORD", @"\d{4}-\d{4}", "REGEX", true, "SCORE", 20);
 			step = Next();
 			Assert.IsType<ucStep3>(step);
-			((Control)ConsoleTest.Field(step, "txtFilterName")).Text = "Spam phrases";
-			((Control)ConsoleTest.Field(step, "txtFilterDesc")).Text = "Scored spam words";
+			((Control)Field(step, "txtFilterName")).Text = "Spam phrases";
+			((Control)Field(step, "txtFilterDesc")).Text = "Scored spam words";
 			Assert.Null(Next());
 			Assert.Equal("", Dialogs.All);
 
@@ -103,33 +65,15 @@ namespace Filters.Tests
 			}
 		}
 
-		/// <summary>Runs the wizard to the entries step of the given kind (radio button of ucStep1).</summary>
-		private BaseUCWizard EntriesStep(string radio)
-		{
-			Start();
-			BaseUCWizard step = Next();
-			((RadioButton)ConsoleTest.Field(step, radio)).Checked = true;
-			return Next();
-		}
-
-		/// <summary>Names the filter on the last step and finishes; the new filter's FLT_ID.</summary>
-		private string Finish(BaseUCWizard step, string name)
-		{
-			Assert.IsType<ucStep3>(step);
-			((Control)ConsoleTest.Field(step, "txtFilterName")).Text = name;
-			Assert.Null(Next());
-			return Values("PP4_FILTERS", "NAME='" + name + "'", "FLT_ID").Trim();
-		}
-
 		[Fact]
 		public void AnEmailFilterStoresAddressesLowerCasedAndDomainsWithWildcardsAsMasks()
 		{
-			BaseUCWizard step = EntriesStep("radioEmail");
+			BaseUCWizard step = EntriesStep(Folder, "radioEmail");
 			Assert.IsType<ucStep2_email>(step);
-			Type(step, "EMAIL", "Boss@Example.COM");
-			Type(step, "EMAIL", "*@spam.example");
-			Type(step, "EMAIL", "");
-			string id = Finish(Next(), "Partners");
+			TypeEntry(step, "EMAIL", "Boss@Example.COM");
+			TypeEntry(step, "EMAIL", "*@spam.example");
+			TypeEntry(step, "EMAIL", "");
+			string id = Finish(Next(), "Partners").ToString();
 
 			Assert.Equal("3", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE").Trim());
 			ArrayList elems = Rows("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA", "DATA2", "HAS_WLDCRD", "DATA_REGEX");
@@ -148,12 +92,12 @@ namespace Filters.Tests
 		[Fact]
 		public void AnAttachmentFilterStoresNamesWithWildcardsAsMasks()
 		{
-			BaseUCWizard step = EntriesStep("radioFile");
+			BaseUCWizard step = EntriesStep(Folder, "radioFile");
 			Assert.IsType<ucStep2_file>(step);
-			Type(step, "FILE", "*.EXE");
-			Type(step, "FILE", "invoice?.pdf");
-			Type(step, "FILE", "readme.txt");
-			string id = Finish(Next(), "Executables");
+			TypeEntry(step, "FILE", "*.EXE");
+			TypeEntry(step, "FILE", "invoice?.pdf");
+			TypeEntry(step, "FILE", "readme.txt");
+			string id = Finish(Next(), "Executables").ToString();
 
 			Assert.Equal("2", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE").Trim());
 			Assert.Equal("*.exe|invoice?.pdf|readme.txt", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA2"));
