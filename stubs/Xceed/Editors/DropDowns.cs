@@ -508,11 +508,6 @@ namespace Xceed.Editors
 			g_oldDate = oldDate;
 			g_newDate = newDate;
 		}
-
-		public DateTime NewDate
-		{
-			get { return g_newDate; }
-		}
 	}
 
 	/// <summary>Header part of a WinCalendar: its buttons are kept for the designer's settings, the month calendar draws its own.</summary>

@@ -69,7 +69,7 @@ namespace Xceed.Editors
 			g_image = imageType;
 		}
 
-		public ButtonImageType ImageType
+		internal ButtonImageType ImageType
 		{
 			get { return g_image; }
 		}

@@ -391,7 +391,7 @@ namespace Xceed.Grid
 			get { return g_row; }
 		}
 
-		public Column ParentColumn
+		internal Column ParentColumn
 		{
 			get
 			{

@@ -107,13 +107,11 @@ namespace Xceed.Grid
 	{
 		private Graphics g_graphics;
 		private Rectangle g_displayRectangle;
-		private Rectangle g_clipRectangle;
 
-		public GridPaintEventArgs( Graphics graphics, Rectangle displayRectangle, Rectangle clipRectangle )
+		public GridPaintEventArgs( Graphics graphics, Rectangle displayRectangle )
 		{
 			g_graphics = graphics;
 			g_displayRectangle = displayRectangle;
-			g_clipRectangle = clipRectangle;
 		}
 
 		public Graphics Graphics
@@ -124,11 +122,6 @@ namespace Xceed.Grid
 		public Rectangle DisplayRectangle
 		{
 			get { return g_displayRectangle; }
-		}
-
-		public Rectangle ClipRectangle
-		{
-			get { return g_clipRectangle; }
 		}
 	}
 

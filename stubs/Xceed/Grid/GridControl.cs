@@ -21,7 +21,6 @@ namespace Xceed.Grid
 		private RowList g_fixedHeaderRows;
 		private RowList g_headerRows;
 		private RowList g_footerRows;
-		private RowList g_fixedFooterRows;
 		private SelectedRowList g_selectedRows;
 		private GroupList g_groupTemplates;
 		private GroupList g_detailGridTemplates;
@@ -68,7 +67,6 @@ namespace Xceed.Grid
 			g_fixedHeaderRows = new RowList( g_data );
 			g_headerRows = new RowList( g_data );
 			g_footerRows = new RowList( g_data );
-			g_fixedFooterRows = new RowList( g_data );
 			g_selectedRows = new SelectedRowList( this );
 			g_groupTemplates = new GroupList( this );
 			g_detailGridTemplates = new GroupList( this );
@@ -115,11 +113,6 @@ namespace Xceed.Grid
 		public RowList FooterRows
 		{
 			get { return g_footerRows; }
-		}
-
-		public RowList FixedFooterRows
-		{
-			get { return g_fixedFooterRows; }
 		}
 
 		public SelectedRowList SelectedRows
@@ -600,18 +593,6 @@ namespace Xceed.Grid
 			}
 		}
 
-		private int FixedFooterHeight
-		{
-			get
-			{
-				int height = 0;
-				foreach( Row row in g_fixedFooterRows )
-					if( row.Visible )
-						height += row.Height;
-				return height;
-			}
-		}
-
 		private int ColumnsWidth
 		{
 			get
@@ -629,7 +610,7 @@ namespace Xceed.Grid
 			{
 				int top = FixedHeaderHeight;
 				int width = ClientSize.Width - ( g_vScroll.Visible ? g_vScroll.Width : 0 );
-				int bottom = ClientSize.Height - ( g_hScroll.Visible ? g_hScroll.Height : 0 ) - FixedFooterHeight;
+				int bottom = ClientSize.Height - ( g_hScroll.Visible ? g_hScroll.Height : 0 );
 				return new Rectangle( 0, top, Math.Max( 0, width ), Math.Max( 0, bottom - top ) );
 			}
 		}
@@ -800,13 +781,6 @@ namespace Xceed.Grid
 				shown.Add( new object[] { display, new Rectangle( left, y, width, display.Row.Height ) } );
 				y += display.Row.Height;
 			}
-			y = area.Bottom;
-			foreach( Row row in g_fixedFooterRows )
-				if( row.Visible )
-				{
-					shown.Add( new object[] { new DisplayRow( row, BaseIndent, null ), new Rectangle( left, y, width, row.Height ) } );
-					y += row.Height;
-				}
 			return shown;
 		}
 
@@ -924,7 +898,7 @@ namespace Xceed.Grid
 				}
 				else if( row is ColumnManagerRow )
 				{
-					if( e.Button == MouseButtons.Left && cell != null && ( (ColumnManagerRow)row ).AllowSort )
+					if( e.Button == MouseButtons.Left && cell != null )
 						SortBy( cell.ParentColumn, ( (ColumnManagerRow)row ).g_data );
 				}
 				else if( row is DataRow )

@@ -233,14 +233,6 @@ namespace Xceed.Grid
 				g_editEnded( this, EventArgs.Empty );
 		}
 
-		public void CancelEdit()
-		{
-			GridControl grid = GridControl;
-			if( grid != null && grid.EditedCell != null && grid.EditedCell.ParentRow == this )
-				grid.EndCellEdit( false );
-			g_isBeingEdited = false;
-		}
-
 		internal virtual void OnEditEnding()
 		{
 		}
@@ -275,7 +267,7 @@ namespace Xceed.Grid
 				GraphicsState state = graphics.Save();
 				graphics.SetClip( rect );
 				grid.PaintingSelected = highlight;
-				cell.Paint( new GridPaintEventArgs( graphics, rect, rect ) );
+				cell.Paint( new GridPaintEventArgs( graphics, rect ) );
 				grid.PaintingSelected = false;
 				graphics.Restore( state );
 				if( !( this is ColumnManagerRow ) && grid.GridLineColor.A > 0 )
@@ -437,7 +429,6 @@ namespace Xceed.Grid
 	public class ColumnManagerRow : CellRow
 	{
 		private bool g_allowColumnReorder = true;
-		private bool g_allowSort = true;
 
 		public ColumnManagerRow()
 		{
@@ -446,7 +437,6 @@ namespace Xceed.Grid
 		protected ColumnManagerRow( ColumnManagerRow template ) : base( template )
 		{
 			g_allowColumnReorder = template.g_allowColumnReorder;
-			g_allowSort = template.g_allowSort;
 		}
 
 		protected override Row CreateInstance()
@@ -463,12 +453,6 @@ namespace Xceed.Grid
 		{
 			get { return g_allowColumnReorder; }
 			set { g_allowColumnReorder = value; }
-		}
-
-		public bool AllowSort
-		{
-			get { return g_allowSort; }
-			set { g_allowSort = value; }
 		}
 	}
 
