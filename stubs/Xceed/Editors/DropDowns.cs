@@ -118,12 +118,12 @@ namespace Xceed.Editors
 			g_owner = owner;
 		}
 
-		/// <summary>Adds an item; a plain value becomes a one-column ComboBoxItem.</summary>
+		/// <summary>Adds an item; an array holds the values of the columns, any other plain value becomes a one-column ComboBoxItem.</summary>
 		public ComboBoxItem Add( object value )
 		{
 			ComboBoxItem item = value as ComboBoxItem;
 			if( item == null )
-				item = new ComboBoxItem( new object[] { value } );
+				item = new ComboBoxItem( value as object[] ?? new object[] { value } );
 			List.Add( item );
 			return item;
 		}
