@@ -10,6 +10,8 @@ bin=$root/build/bin
 mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,pending,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr}
 # XSL sheets ship beside the code that loads them (<part>/xslt/); the programs read them from XsltPath.
 cp "$root"/0*/xslt/*.xsl "$data/xslt/" 2>/dev/null || true
+# The stationery sheets (041/stationery/) go to StationeryPath.
+cp "$root"/041_*/stationery/*.xsl "$data/stationery/" 2>/dev/null || true
 
 hklm=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/5
 hkcu=$HOME/.mono/registry/CurrentUser/software/quarito/policy\ patrol/5/computers/$(hostname | tr 'A-Z' 'a-z')

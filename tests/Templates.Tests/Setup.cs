@@ -33,6 +33,9 @@ namespace Templates.Tests
 		{
 			Directory.CreateDirectory(Root);
 			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
+			// the console's language, read once per process
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\QuariTo\Policy Patrol\5"))
+				key.SetValue("Lang", "en");
 		}
 
 		public void Dispose()
