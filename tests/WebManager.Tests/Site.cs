@@ -88,18 +88,21 @@ namespace WebManager.Tests
 			}
 		}
 
+		/// <summary>
+		/// Ends the children with SIGTERM, on which lighttpd also ends the ASP.NET host it started.
+		/// </summary>
 		public void Dispose()
 		{
 			foreach (Process p in g_processes)
 			{
 				if (!p.HasExited)
 				{
-					p.Kill();
+					Process.Start("kill", "-TERM " + p.Id).WaitForExit();
+					if (!p.WaitForExit(10000))
+						p.Kill();
 					p.WaitForExit();
 				}
 			}
-			// lighttpd's ASP.NET host is its child: it ends when its socket's server is gone.
-			Thread.Sleep(500);
 			try
 			{
 				Directory.Delete(Root, true);
@@ -110,10 +113,14 @@ namespace WebManager.Tests
 		}
 
 		#region Processes
-		/// <summary>A child process; SITE names the site folder for lighttpd.conf.</summary>
+		/// <summary>
+		/// A child process, its output in a log file of the data folder (so that no process it
+		/// starts holds the test runner's output); SITE names the site folder for lighttpd.conf.
+		/// </summary>
 		private Process Start(string program, string arguments, string dir)
 		{
-			ProcessStartInfo info = new ProcessStartInfo(program, arguments);
+			string log = Path.Combine(Root, "logs", Path.GetFileName(program) + ".out");
+			ProcessStartInfo info = new ProcessStartInfo("/bin/sh", "-c \"exec " + program + " " + arguments + " > '" + log + "' 2>&1\"");
 			info.WorkingDirectory = dir;
 			info.UseShellExecute = false;
 			info.EnvironmentVariables["SITE"] = Site;
