@@ -118,6 +118,7 @@ namespace Xceed.SmartUI.Controls.TreeView
 	{
 		private SmartItemCollection g_items;
 		private Xceed.SmartUI.UIStyle.UIStyle g_uiStyle = Xceed.SmartUI.UIStyle.UIStyle.System;
+		private SmartItem g_selectedItem;
 
 		public event EventHandler SelectedItemChanged;
 		public event SmartItemClickEventHandler ItemClick;
@@ -151,10 +152,23 @@ namespace Xceed.SmartUI.Controls.TreeView
 			set { g_uiStyle = value; }
 		}
 
+		/// <summary>
+		/// The selected node; it stays what it was when the tree's window is gone (a closed dialog
+		/// is read after ShowDialog), where the Windows Forms tree gives back an earlier one.
+		/// </summary>
 		public SmartItem SelectedItem
 		{
-			get { return SelectedNode == null ? null : (SmartItem)SelectedNode.Tag; }
-			set { SelectedNode = value == null ? null : ( (Node)value ).g_view; }
+			get
+			{
+				if( !IsHandleCreated )
+					return g_selectedItem;
+				return SelectedNode == null ? null : (SmartItem)SelectedNode.Tag;
+			}
+			set
+			{
+				g_selectedItem = value;
+				SelectedNode = value == null ? null : ( (Node)value ).g_view;
+			}
 		}
 
 		/// <summary>The node at a point of the tree's client area, or null.</summary>
@@ -191,6 +205,7 @@ namespace Xceed.SmartUI.Controls.TreeView
 		protected override void OnAfterSelect( TreeViewEventArgs e )
 		{
 			base.OnAfterSelect( e );
+			g_selectedItem = e.Node == null ? null : e.Node.Tag as SmartItem;
 			if( SelectedItemChanged != null )
 				SelectedItemChanged( this, EventArgs.Empty );
 		}
