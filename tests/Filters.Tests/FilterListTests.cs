@@ -82,7 +82,7 @@ namespace Filters.Tests
 		[Fact]
 		public void TheFolderListsItsFilters()
 		{
-			NewWordFilter(Root, "Elsewhere", "other");
+			NewWordFilter(RootFolder, "Elsewhere", "other");
 			g_list.UpdateInformation();
 			Assert.Equal("Lottery (Word)", Listed);
 		}
@@ -151,7 +151,7 @@ namespace Filters.Tests
 		public void AFilterMovesToAnotherFolderUnlessTheNameIsTakenThere()
 		{
 			PP_Folder archive;
-			Root.CreateSubFolderEx("Archive", "", out archive);
+			RootFolder.CreateSubFolderEx("Archive", "", out archive);
 			NewWordFilter(archive, "Casino", "poker");
 			NewWordFilter(Folder, "Casino", "roulette");
 			g_list.UpdateInformation();

@@ -20,7 +20,7 @@ namespace Filters.Tests
 		protected readonly Form TreeForm = new Form();
 		protected readonly PP_Computer Computer;
 		protected readonly PP_Component Component;
-		protected readonly PP_Folder Root;
+		protected readonly PP_Folder RootFolder;
 		protected readonly PP_Folder Folder;
 
 		protected FiltersTest(RegistryFixture fixture) : base(fixture)
@@ -46,9 +46,9 @@ namespace Filters.Tests
 			Node node = new Node(descriptor.Name);
 			node.Tag = Component;
 			computerNode.Items.Add(node);
-			Root = new PP_Folder(Component, rootID, -1, "PARENT", descriptor.Name, descriptor.Description, node);
-			Component.ParentFolder = Root;
-			Root.CreateSubFolderEx("Spam words", "Words of spam mail", out Folder);
+			RootFolder = new PP_Folder(Component, rootID, -1, "PARENT", descriptor.Name, descriptor.Description, node);
+			Component.ParentFolder = RootFolder;
+			RootFolder.CreateSubFolderEx("Spam words", "Words of spam mail", out Folder);
 		}
 
 		/// <summary>Calls an event handler with the event's arguments, as its control raises it.</summary>
