@@ -171,7 +171,7 @@ namespace Templates.Tests
 
 	/// <summary>
 	/// Works the modal dialogs the code opens: a form whose type has a handler gets it (once it is
-	/// shown), a message box is answered (Yes, or OK) and its text kept, and any other dialog is
+	/// shown), a message box is answered (Yes unless told otherwise) and its text kept, and any other dialog is
 	/// cancelled and kept, so a test can check what was shown and never hangs.
 	/// </summary>
 	public class Driver : IDisposable
@@ -179,8 +179,8 @@ namespace Templates.Tests
 		public readonly ArrayList Shown = new ArrayList();
 		public DialogResult Answer = DialogResult.Yes;
 		private readonly Hashtable g_handlers = new Hashtable();
+		private readonly ArrayList g_working = new ArrayList();
 		private readonly System.Windows.Forms.Timer g_timer = new System.Windows.Forms.Timer();
-		private bool g_busy;
 
 		public Driver()
 		{
@@ -189,34 +189,33 @@ namespace Templates.Tests
 			{
 				foreach (Form form in new ArrayList(Application.OpenForms))
 				{
-					if (!form.Modal || !form.Visible)
+					if (!form.Modal || !form.Visible || g_working.Contains(form))
 						continue;
 					string type = form.GetType().Name;
 					Action<Form> handler = (Action<Form>)g_handlers[type];
 					if (handler != null)
 					{
-						// One handler at a time; message boxes it raises are answered by the
-						// ticks of their own message loop.
-						if (g_busy)
-							continue;
-						g_busy = true;
+						// Run from the dialog's message loop, outside this tick, so that the
+						// message boxes it raises are answered by later ticks.
 						g_handlers.Remove(type);
-						try
+						g_working.Add(form);
+						form.BeginInvoke((MethodInvoker)delegate
 						{
-							handler(form);
-						}
-						catch (Exception e)
-						{
-							Shown.Add(type + " handler failed: " + e);
-							form.DialogResult = DialogResult.Cancel;
-						}
-						g_busy = false;
+							try
+							{
+								handler(form);
+							}
+							catch (Exception e)
+							{
+								Shown.Add(type + " handler failed: " + e);
+								form.DialogResult = DialogResult.Cancel;
+							}
+							g_working.Remove(form);
+						});
 						continue;
 					}
 					Shown.Add(type + ": " + form.Text + ": " + Texts(form));
 					form.DialogResult = type == "MessageBoxForm" ? Answer : DialogResult.Cancel;
-					if (type == "MessageBoxForm" && Answer == DialogResult.Yes && !HasButton(form, "Yes"))
-						form.DialogResult = DialogResult.OK;
 					form.Close();
 				}
 			};
@@ -232,14 +231,6 @@ namespace Templates.Tests
 		public bool Pending(string formType)
 		{
 			return g_handlers.ContainsKey(formType);
-		}
-
-		private static bool HasButton(Control control, string text)
-		{
-			foreach (Control c in control.Controls)
-				if ((c is Button && c.Text.Replace("&", "") == text) || HasButton(c, text))
-					return true;
-			return false;
 		}
 
 		private static string Texts(Control control)

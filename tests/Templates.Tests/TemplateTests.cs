@@ -264,12 +264,48 @@ namespace Templates.Tests
 		}
 
 		[Fact]
-		public void RenameDuplicateAndDeleteWorkOnTheTable()
+		public void ChallengeResponseTemplateIsEditedWithItsSender()
+		{
+			// as the anti-spam component opens it: the challenge-response page of template 1000001
+			Dialogs.On("frmProperties", delegate(Form form)
+			{
+				ucStep2_email_cr page = (ucStep2_email_cr)Field<Control>(form, "panelData").Controls[0];
+				Field<resTagEditor>(page, "tagEditor").TagText = "Please confirm your message";
+				MultiEditor editor = Field<MultiEditor>(page, "multiEditor");
+				// seeded as HTML only; the user picks HTML and plain text
+				Assert.Equal(PP4EditorFormat.PP4EditorFormatHtml, editor.EditorFormat);
+				editor.EditorFormat = PP4EditorFormat.PP4EditorFormatHtmlPlain;
+				editor.SelectedEditor = PP4Editors.PP4EditorHtml;
+				editor.HtmlText = "<P>Click the link to deliver your message.</P>";
+				editor.SelectedEditor = PP4Editors.PP4EditorRtf;
+				editor.PlainText = "Click the link to deliver your message.";
+				Xceed.Editors.WinTextBox from = Field<Xceed.Editors.WinTextBox>(page, "txtFrom");
+				// a sender without an address is refused
+				from.TextBoxArea.Text = "Quarantine";
+				Click(form, "btnOK_Click");
+				Assert.Equal(DialogResult.None, form.DialogResult);
+				from.TextBoxArea.Text = "quarantine@example.com";
+				Click(form, "btnOK_Click");
+			});
+			Control[] pages = new Control[] { g_descriptor.GetItemPropertyPage("EMAIL_CR"), new ucStepModified() };
+			Assert.True(g_root.ItemProperties(g_tasklist.FindForm(), pages, "1000001", "Challenge-response", "", "", "", "CR", false), String.Join("\n", (string[])Dialogs.Shown.ToArray(typeof(string))));
+
+			Hashtable row = (Hashtable)Assert.Single(Rows("PP4_TEMPLATES", "TMPL_ID", "SUBJECT", "HTML", "PLAIN", "FORMAT"));
+			Assert.Equal("Please confirm your message", row["SUBJECT"]);
+			Assert.Contains("Click the link to deliver your message.", (string)row["HTML"]);
+			Assert.Equal("Click the link to deliver your message.", row["PLAIN"]);
+			Assert.Equal("3", row["FORMAT"].ToString().Trim());
+			Assert.Equal("quarantine@example.com", DataUtils.GetSystemParameter(Computer.Codebase, "SYS_CR_FROM", ""));
+			Assert.Contains(ResourceUtils.GetString("PP4_TEMPLATES_WIZARD_STEP2_EMAIL_VALIDATION_NOFROM"), (string)Assert.Single(Dialogs.Shown));
+		}
+
+		[Fact]
+		public void RenameInTheGridRenamesTheTemplate()
 		{
 			NewEmail("Welcome", PP4EditorFormat.PP4EditorFormatHtml, "Welcome", "<P>Hello</P>", null);
+			NewEmail("Goodbye", PP4EditorFormat.PP4EditorFormatHtml, "Goodbye", "<P>Bye</P>", null);
 			GridControl grid = Field<GridControl>(g_tasklist, "gridItems");
 
-			// rename in the grid
 			Select("Welcome");
 			Click(g_tasklist, "contextMenuItemRename_Click");
 			DataCell cell = (DataCell)GridRow("Welcome").Cells["NAME"];
@@ -278,29 +314,60 @@ namespace Templates.Tests
 			foreach (Control c in grid.Controls)
 				if (c is TextBox)
 					edit = (TextBox)c;
+
+			// the name of another template of the folder is refused, and the editor stays open
+			edit.Text = "GOODBYE";
+			cell.LeaveEdit(true);
+			Assert.True(cell.IsBeingEdited);
+			Assert.NotNull(Template("Welcome"));
+			Assert.Contains("GOODBYE", (string)Assert.Single(Dialogs.Shown));
+
 			edit.Text = "Welcome new users";
 			cell.LeaveEdit(true);
+			Assert.False(cell.IsBeingEdited);
 			Assert.NotNull(Template("Welcome new users"));
 			Assert.Null(Template("Welcome"));
+		}
 
-			// duplicate: the copy gets a new key and the same content
-			Select("Welcome new users");
+		[Fact]
+		public void DuplicateCopiesTheTemplateUnderAFreeName()
+		{
+			NewEmail("Welcome", PP4EditorFormat.PP4EditorFormatHtml, "Welcome", "<P>Hello</P>", null);
+			string copyName = ResourceUtils.GetString("ALLFORMS_DUPLICATE_NAME", "Welcome");
+
+			Select("Welcome");
 			Click(g_tasklist, "contextMenuItemDuplicate_Click");
-			string copyName = ResourceUtils.GetString("ALLFORMS_DUPLICATE_NAME", "Welcome new users");
-			Hashtable original = Template("Welcome new users"), copy = Template(copyName);
+			Hashtable original = Template("Welcome"), copy = Template(copyName);
 			Assert.NotNull(copy);
 			Assert.NotEqual(original["TMPL_ID"], copy["TMPL_ID"]);
 			Assert.Equal(original["HTML"], copy["HTML"]);
+			Assert.Equal(original["SUBJECT"], copy["SUBJECT"]);
 			Assert.Equal("1", copy["FORMAT"].ToString().Trim());
 			Assert.NotNull(GridRow(copyName));
 
-			// delete, confirmed
-			Select(copyName);
+			// a second copy takes the next numbered name
+			Select("Welcome");
+			Click(g_tasklist, "contextMenuItemDuplicate_Click");
+			Assert.NotNull(Template(ResourceUtils.GetString("ALLFORMS_DUPLICATE_ALT_NAME", "Welcome", "1")));
+			Assert.Equal(3, Field<GridControl>(g_tasklist, "gridItems").DataRows.Count);
+		}
+
+		[Fact]
+		public void DeleteRemovesTheTemplateOnceConfirmed()
+		{
+			NewEmail("Welcome", PP4EditorFormat.PP4EditorFormatHtml, "Welcome", "<P>Hello</P>", null);
+
+			Select("Welcome");
+			Dialogs.Answer = DialogResult.No;
 			Click(g_tasklist, "btnDel_Click");
-			Assert.Null(Template(copyName));
-			Assert.Null(GridRow(copyName));
-			Assert.Single(Dialogs.Shown);
-			Assert.Contains(copyName, (string)Dialogs.Shown[0]);
+			Assert.NotNull(Template("Welcome"));
+
+			Dialogs.Answer = DialogResult.Yes;
+			Click(g_tasklist, "btnDel_Click");
+			Assert.Null(Template("Welcome"));
+			Assert.Null(GridRow("Welcome"));
+			Assert.Equal(2, Dialogs.Shown.Count);
+			Assert.Contains("Welcome", (string)Dialogs.Shown[1]);
 		}
 
 		[Fact]
