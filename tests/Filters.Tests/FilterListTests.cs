@@ -103,15 +103,15 @@ namespace Filters.Tests
 				Click(page, "gridItems_KeyDown", new KeyEventArgs(Keys.Delete));
 				TypeEntry(page, "WORD", "prize", "SCORE", 7);
 				((Control)Field(page, "txtThreshold")).Text = "30";
-				Click(form, "btnOK_Click");
+				PressOK(form);
 				return true;
 			});
 			Select("Lottery");
 			Click(g_list, "btnProperties_Click");
 
 			Assert.Equal("jackpot|prize", Values("PP4_FILTER_ELEMS", "FLT_ID=" + g_filterID, "DATA"));
-			Assert.Equal("7", Values("PP4_FILTER_ELEMS", "FLT_ID=" + g_filterID + ".AND.DATA='prize'", "SCORE").Trim());
-			Assert.Equal("30", Values("PP4_FILTERS", "FLT_ID=" + g_filterID, "THRESHOLD").Trim());
+			Assert.Equal("7", Values("PP4_FILTER_ELEMS", "FLT_ID=" + g_filterID + ".AND.DATA='prize'", "SCORE"));
+			Assert.Equal("30", Values("PP4_FILTERS", "FLT_ID=" + g_filterID, "THRESHOLD"));
 			Assert.Equal(@"DOMAIN\admin", Values("PP4_FILTERS", "FLT_ID=" + g_filterID, "LM_USER"));
 		}
 
@@ -169,7 +169,7 @@ namespace Filters.Tests
 
 			Select("Lottery");
 			Click(g_list, "contextMenuItemMove_Click");
-			Assert.Equal(archive.FolderID.ToString(), Values("PP4_FILTERS", "FLT_ID=" + g_filterID, "FOLDER_ID").Trim());
+			Assert.Equal(archive.FolderID.ToString(), Values("PP4_FILTERS", "FLT_ID=" + g_filterID, "FOLDER_ID"));
 			Assert.Equal("Casino (Word)", Listed);
 
 			Select("Casino");

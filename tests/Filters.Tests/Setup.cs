@@ -57,6 +57,15 @@ namespace Filters.Tests
 			owner.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(owner, new object[] { owner, args });
 		}
 
+		/// <summary>
+		/// The OK button of a dialog that a dialog handler fills: pressed once the handler has returned,
+		/// so the questions that saving asks are answered too.
+		/// </summary>
+		protected static void PressOK(Form form)
+		{
+			form.BeginInvoke((MethodInvoker)delegate { Click(form, "btnOK_Click"); });
+		}
+
 		#region Wizard
 		protected frmWizard Wizard;
 
@@ -145,7 +154,7 @@ namespace Filters.Tests
 					continue;
 				Hashtable row = new Hashtable();
 				foreach (string field in fields)
-					row[field] = new Field4(data, field).str().TrimEnd(' ', '\0');
+					row[field] = new Field4(data, field).str().Trim(' ', '\0');
 				rows.Add(row);
 			}
 			relation.free();

@@ -44,17 +44,17 @@ namespace Filters.Tests
 			Hashtable filter = (Hashtable)Rows("PP4_FILTERS", "FOLDER_ID=" + Folder.FolderID, "FLT_ID", "NAME", "DESC", "TYPE", "WHOLE_WORD", "USE_SCORE", "THRESHOLD", "C_USER")[0];
 			Assert.Equal("Spam phrases", filter["NAME"]);
 			Assert.Equal("Scored spam words", filter["DESC"]);
-			Assert.Equal("1", filter["TYPE"].ToString().Trim());
-			Assert.Equal("0", filter["WHOLE_WORD"].ToString().Trim());
-			Assert.Equal("1", filter["USE_SCORE"].ToString().Trim());
-			Assert.Equal("15", filter["THRESHOLD"].ToString().Trim());
+			Assert.Equal("1", filter["TYPE"]);
+			Assert.Equal("0", filter["WHOLE_WORD"]);
+			Assert.Equal("1", filter["USE_SCORE"]);
+			Assert.Equal("15", filter["THRESHOLD"]);
 			Assert.Equal(@"DOMAIN\admin", filter["C_USER"]);
-			string id = filter["FLT_ID"].ToString().Trim();
+			object id = filter["FLT_ID"];
 			ArrayList elems = Rows("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA", "SCORE", "CASE_SENS", "MULTI_CNT", "IS_REGEX", "HAS_WLDCRD", "DATA_REGEX");
 			Assert.Equal(3, elems.Count);
 			foreach (Hashtable e in elems)
 			{
-				string fields = e["SCORE"].ToString().Trim() + " " + e["CASE_SENS"] + e["MULTI_CNT"] + e["IS_REGEX"] + e["HAS_WLDCRD"] + " " + e["DATA_REGEX"];
+				string fields = e["SCORE"] + " " + e["CASE_SENS"] + e["MULTI_CNT"] + e["IS_REGEX"] + e["HAS_WLDCRD"] + " " + e["DATA_REGEX"];
 				switch ((string)e["DATA"])
 				{
 					case "Viagra": Assert.Equal("10 1000 ", fields); break;
@@ -75,7 +75,7 @@ namespace Filters.Tests
 			TypeEntry(step, "EMAIL", "");
 			string id = Finish(Next(), "Partners").ToString();
 
-			Assert.Equal("3", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE").Trim());
+			Assert.Equal("3", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE"));
 			ArrayList elems = Rows("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA", "DATA2", "HAS_WLDCRD", "DATA_REGEX");
 			Assert.Equal(2, elems.Count);
 			foreach (Hashtable e in elems)
@@ -99,7 +99,7 @@ namespace Filters.Tests
 			TypeEntry(step, "FILE", "readme.txt");
 			string id = Finish(Next(), "Executables").ToString();
 
-			Assert.Equal("2", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE").Trim());
+			Assert.Equal("2", Values("PP4_FILTERS", "FLT_ID=" + id, "TYPE"));
 			Assert.Equal("*.exe|invoice?.pdf|readme.txt", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA2"));
 			Assert.Equal(@"|[\w\W]*\.EXE$|invoice.\.pdf$", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA_REGEX"));
 			Assert.Equal("", Dialogs.All);
