@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using Console.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using Xceed.Grid;
 using Xunit;
 
@@ -117,6 +118,36 @@ namespace Filters.Tests
 			step = EntriesStep(Folder, "radioEmail");
 			Click(step, "toolImport_Click");
 			Assert.Equal("*@spam.example|sales@example.com", Listed(step, "EMAIL"));
+		}
+
+		[Fact]
+		public void AFilterExportedToAnItemFileComesBackUnderAFreeNameAndKey()
+		{
+			int id = NewWordFilter(Folder, "Lottery", "jackpot", "winner");
+			string file = Path.Combine(Root, "filter.ppx");
+			BaseComponentDescriptor descriptor = Component.ComponentDescriptor;
+			Assert.True(descriptor.ExportItem(Folder, new int[] { id }, file, "secret"));
+
+			bool invalidPassword;
+			Assert.False(descriptor.ImportItem(Folder, file, "wrong", out invalidPassword));
+			Assert.True(invalidPassword);
+			Assert.True(descriptor.ImportItem(Folder, file, "secret", out invalidPassword));
+			Assert.True(descriptor.ImportItem(Folder, file, "secret", out invalidPassword));
+
+			// both land in the import folder, the second renamed; each under a key of its own
+			PP_Folder imports = Component.GetImportFolder();
+			ArrayList imported = Rows("PP4_FILTERS", "FOLDER_ID=" + imports.FolderID, "FLT_ID", "NAME", "TYPE");
+			Assert.Equal(2, imported.Count);
+			ArrayList names = new ArrayList();
+			foreach (Hashtable filter in imported)
+			{
+				names.Add(filter["NAME"]);
+				Assert.NotEqual(id.ToString(), filter["FLT_ID"]);
+				Assert.Equal("1", filter["TYPE"]);
+				Assert.Equal("jackpot|winner", Values("PP4_FILTER_ELEMS", "FLT_ID=" + filter["FLT_ID"], "DATA"));
+			}
+			names.Sort(StringComparer.Ordinal);
+			Assert.Equal(new object[] { "Lottery", "Lottery(1)" }, names.ToArray());
 		}
 	}
 }
