@@ -368,6 +368,13 @@ namespace Disclaimers.Tests
 						try
 						{
 							answer(form);
+							// a dialog its answer left open (its input refused) is cancelled
+							if (form.Visible)
+							{
+								Shown.Add("left open: " + form.GetType().Name);
+								form.DialogResult = DialogResult.Cancel;
+								form.Close();
+							}
 						}
 						catch (Exception e)
 						{
