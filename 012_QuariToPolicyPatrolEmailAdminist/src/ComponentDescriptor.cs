@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
@@ -27,6 +28,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private bool g_createfolder;
 		private bool g_licenseisvalid;
+
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Anti-Spam";
+			g_filename = "PPE_ANTISPAM.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "AntiSpam";
+			g_desc = "Anti-spam checks of the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{FE0AFB39-932E-42A9-82FC-3592F9B953A2}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(620, 440);
+			g_propertysize = new Size(620, 440);
+		}
 
 		#region Properties
 
@@ -87,16 +107,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				PP_ChildFolder[] folders = new PP_ChildFolder[8];
 
-				folders[0] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_DNSBL_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_DNSBL_DESC"), "DNSBL");
-				folders[1] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SURBL_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SURBL_DESC"), "SURBL");
-				folders[2] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_IP_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_IP_DESC"), "IP");
-				folders[3] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_RECIPVER_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_RECIPVER_DESC"), "RECIP");
-				folders[4] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BAYESIAN_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BAYESIAN_DESC"), "BAYESIAN");
-				folders[5] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BWLIST_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BWLIST_DESC"), "BWLIST");
-				folders[6] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SPAMCHAR_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SPAMCHAR_DESC"), "SPAM");
+				folders[0] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_DNSBL_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_DNSBL_DESC"), "DNSBL");
+				folders[1] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SURBL_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SURBL_DESC"), "SURBL");
+				folders[2] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_IP_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_IP_DESC"), "IP");
+				folders[3] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_RECIPVER_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_RECIPVER_DESC"), "RECIP");
+				folders[4] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BAYESIAN_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BAYESIAN_DESC"), "BAYESIAN");
+				folders[5] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BWLIST_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BWLIST_DESC"), "BWLIST");
+				folders[6] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SPAMCHAR_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SPAMCHAR_DESC"), "SPAM");
 				// The CR folder is always created, but FolderVisibility hides it unless the
 				// CRInstalled registry value is "1".
-				folders[7] = new PP_ChildFolder(Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_CHALLENGERESPONSE_NAME"), Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_CHALLENGERESPONSE_DESC"), "CR");
+				folders[7] = new PP_ChildFolder(ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_CHALLENGERESPONSE_NAME"), ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_CHALLENGERESPONSE_DESC"), "CR");
 
 				return folders;
 
@@ -170,21 +190,21 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			switch ( Type )
 			{
 				case "DNSBL":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_DNSBL_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_DNSBL_NAME");
 				case "SURBL":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SURBL_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SURBL_NAME");
 				case "IP":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_IP_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_IP_NAME");
 				case "BAYESIAN":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BAYESIAN_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BAYESIAN_NAME");
 				case "SPAM":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SPAMCHAR_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_SPAMCHAR_NAME");
 				case "RECIP":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_RECIPVER_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_RECIPVER_NAME");
 				case "BWLIST":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BWLIST_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_BWLIST_NAME");
 				case "CR":
-					return Resources.ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_CHALLENGERESPONSE_NAME");
+					return ResourceUtils.GetString("PP4_ANTISPAM_COMPONENT_FOLDER_CHALLENGERESPONSE_NAME");
 			}
 
 			return "";
@@ -409,13 +429,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// The two SPF pages each edit one seeded action, soft fail as 1000041 and fail
 					// as 1000042. Only the soft-fail page gets extra information text.
 					ctrls = new Control[] {
-											  new ucStep_Category(Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLESPFSOFTFAIL"), 
-																  Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLEDESCSPFSOFTFAIL"), 
+											  new ucStep_Category(ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLESPFSOFTFAIL"), 
+																  ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLEDESCSPFSOFTFAIL"), 
 																  "1000041", 
 																  this.ChildFolderIcon("SPF_ICO"),
-																  Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_SOFTSPFINFORMATION")),
-											  new ucStep_Category(Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLESPFFAIL"), 
-																  Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLEDESCSPFFAIL"), 
+																  ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_SOFTSPFINFORMATION")),
+											  new ucStep_Category(ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLESPFFAIL"), 
+																  ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SPF_STEP_TITLEDESCSPFFAIL"), 
 																  "1000042", 
 																  this.ChildFolderIcon("SPF_ICO"), ""),
 											  new ucStepModified()
@@ -425,8 +445,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// Each sender-callout type edits one seeded action, 1000060 for the MX case
 					// and 1000061 for the SMTP case.
 					ctrls = new Control[] {
-											  new ucStep_Category(Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLENOMXRECORD"), 
-																  Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLEDESCNOMXRECORD"), 
+											  new ucStep_Category(ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLENOMXRECORD"), 
+																  ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLEDESCNOMXRECORD"), 
 																  "1000060", 
 																  this.ChildFolderIcon("SPF_ICO"), ""),
 											  new ucStepModified()
@@ -434,8 +454,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					break;
 				case "SENDERCALLOUT_SMTP":
 					ctrls = new Control[] {
-											  new ucStep_Category(Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLENOCONN"), 
-																  Resources.ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLEDESCNOCONN"), 
+											  new ucStep_Category(ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLENOCONN"), 
+																  ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_SENDERCALLOUT_STEP_TITLEDESCNOCONN"), 
 																  "1000061", 
 																  this.ChildFolderIcon("SPF_ICO"), ""),
 											  new ucStepModified()

@@ -2109,9 +2109,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					System.Windows.Forms.Control[] ctrlList=Folder.Component.ComponentDescriptor.GetItemPropertyPages("SENDERCALLOUT_SMTP");
 					if (ctrlList != null)
 					{
-						// Both sender-check dialogs open the same fixed item id as the MX page,
-						// and they differ only in the property page set.
-						if (Folder.ItemProperties(FindForm(), ctrlList, "1000060", QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_ANTISPAM_SENDERCALLOUT_VERIFYSMTP_PROPERTIES_CAPTION"),QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_ANTISPAM_SENDERCALLOUT_VERIFYSMTP_PROPERTIES_LBLTITLE"), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_ANTISPAM_SENDERCALLOUT_VERIFYSMTP_PROPERTIES_LBLTITLEDESC"), "", @"SENDERCALLOUT_SMTP", false))
+						if (Folder.ItemProperties(FindForm(), ctrlList, "1000061", QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_ANTISPAM_SENDERCALLOUT_VERIFYSMTP_PROPERTIES_CAPTION"),QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_ANTISPAM_SENDERCALLOUT_VERIFYSMTP_PROPERTIES_LBLTITLE"), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_ANTISPAM_SENDERCALLOUT_VERIFYSMTP_PROPERTIES_LBLTITLEDESC"), "", @"SENDERCALLOUT_SMTP", false))
 						{
 							UpdateInformation();			
 						}

@@ -13,9 +13,7 @@ using Xceed.SmartUI.Controls;
 
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Logic;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;//ResourceUtils
-using QuariTo.PolicyPatrol.Email.Administration.Data;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

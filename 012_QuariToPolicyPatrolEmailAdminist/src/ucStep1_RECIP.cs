@@ -136,7 +136,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         // A stored TYPE of 4 still checks radioFilter before this hides it, so a non-professional
         // licence can keep a hidden selection that ValidateData will save and GetNextStep will
         // follow.
-        if (base.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Professional)
+        if (base.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise)
         {
           radioFilter.Visible = true;
           lblFilter.Visible = true;

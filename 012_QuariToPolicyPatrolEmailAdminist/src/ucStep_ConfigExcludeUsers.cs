@@ -708,11 +708,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			foreach ( DataRow row in gridItems.DataRows)
 			{
-				// The current rows are passed to the dialog with an Unknown type and empty path,
+				// The current rows are passed to the dialog with the Other type and empty path,
 				// since the dialog is only given names, e-mails and IDs of the users already
 				// listed.
 				selUsers.Add(Convert.ToInt32(row.Tag),
-					PP_UserTypeEnum.Unknown,
+					PP_UserTypeEnum.Other,
 					row.Cells["NAME"].Value.ToString(),
 					row.Cells["EMAIL"].Value.ToString(),
 					"",

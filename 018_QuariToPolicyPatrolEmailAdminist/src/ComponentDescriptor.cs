@@ -23,6 +23,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private Size																	g_propertysize;
 		#endregion
 
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Computer Computer)
+		{
+			this.g_computer = Computer;
+			this.g_name = "Spam Categories";
+			this.g_filename = "PPE_CATEGORIES.DLL";
+			this.g_version = "5.0.0.0";
+			this.g_copyright = "QuariTo, Inc. 2002 - 2006";
+			this.g_type = "Category";
+			this.g_desc = "Spam categories and their actions of the Policy Patrol Email Server Version 5.0";
+			this.g_guid = new Guid("{E53A1D25-4550-4F86-BDB0-A67EC449FDA1}");
+			this.g_createfolder = true;
+			this.g_licenseisvalid = Computer.HasValidLicense;
+			this.g_wizardsize = new Size(480, 400);
+			this.g_propertysize = new Size(480, 400);
+		}
+
 		#region Implementation of BaseComponentDescriptor
 		public override Guid GUID
 		{
