@@ -360,7 +360,6 @@ namespace Disclaimers.Tests
 						continue;
 					g_handled.Add(form);
 					Shown.Add(form.GetType().Name + ": " + form.Text);
-					if (Environment.GetEnvironmentVariable("PP_TRACE") != null) Console.Error.WriteLine("MODAL " + form.GetType().Name + ": " + form.Text + " " + Texts(form));
 					ModalAnswer answer = g_answers.Count > 0 ? (ModalAnswer)g_answers.Dequeue() : delegate(Form f) { f.DialogResult = DialogResult.Cancel; f.Close(); };
 					// Answered after this tick, so an answer may open a dialog of its own.
 					form.BeginInvoke(new MethodInvoker(delegate
@@ -380,7 +379,6 @@ namespace Disclaimers.Tests
 						{
 							// a failed answer is recorded and its dialog closed, so no test hangs
 							Shown.Add("answer failed: " + e);
-							if (Environment.GetEnvironmentVariable("PP_TRACE") != null) Console.Error.WriteLine("FAILED " + e);
 							form.Close();
 						}
 					}));
@@ -398,15 +396,6 @@ namespace Disclaimers.Tests
 		public void Answer(DialogResult result)
 		{
 			Answer(delegate(Form f) { f.DialogResult = result; f.Close(); });
-		}
-
-		private static string Texts(Control control)
-		{
-			FieldInfo text = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			string s = text != null ? (string)text.GetValue(control) + " " : "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
-			return s;
 		}
 
 		public void Dispose()
