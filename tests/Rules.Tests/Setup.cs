@@ -101,6 +101,7 @@ namespace Rules.Tests
 			Assert.True(component.RegisterComponent(out folderID));
 			Node node = new Node(descriptor.Name);
 			node.Tag = component;
+			Tree.ItemsImageList.Images.Add(descriptor.ComponentIcon);
 			string parentName;
 			if (descriptor.HasParentComponent(out parentName))
 				component.ParentComponent = Computer.FindComponent(parentName);
@@ -115,6 +116,7 @@ namespace Rules.Tests
 				if (Convert.ToInt32(row["PARENT_ID"]) != folderID)
 					continue;
 				Node child = new Node((string)row["NAME"]);
+				Tree.ItemsImageList.Images.Add(descriptor.ChildFolderIcon((string)row["TYPE"]));
 				child.Tag = new PP_Folder(component, Convert.ToInt32(row["FOLDER_ID"]), folderID, (string)row["TYPE"], (string)row["NAME"], (string)row["DESC"], child);
 				node.Items.Add(child);
 			}
