@@ -64,8 +64,8 @@ namespace CodeBase
 		#region Reading
 
 		/// <summary>
-		/// The field's contents as text: C and N as stored (blank padded), W up to its first null,
-		/// M the memo entry, I and B their number.
+		/// The field's contents as text: C and N as stored (blank padded) up to a null stored in
+		/// them, W up to its first null, M the memo entry, I and B their number.
 		/// </summary>
 		public string str()
 		{
@@ -78,7 +78,10 @@ namespace CodeBase
 			object v = Expression.FieldValue(g_data.Table, f, g_data.Record);
 			if (f.Type == 'N' || f.Type == 'F')
 				return Encoding.ASCII.GetString(g_data.Record, f.Offset, f.Len);
-			return v is double ? ((double)v).ToString(CultureInfo.InvariantCulture) : (string)v;
+			if (v is double)
+				return ((double)v).ToString(CultureInfo.InvariantCulture);
+			int end = ((string)v).IndexOf('\0');
+			return end < 0 ? (string)v : ((string)v).Substring(0, end);
 		}
 
 		public int getInt()
@@ -155,13 +158,16 @@ namespace CodeBase
 			}
 		}
 
-		/// <summary>Stores a text; a null character ends it, as for the native string.</summary>
+		/// <summary>
+		/// Stores a text; a C field keeps the characters as given, null included (str reads up to
+		/// it), in the other types a null character ends the text.
+		/// </summary>
 		public void assign(string value)
 		{
 			if (Def == null)
 				return;
 			int end = value.IndexOf('\0');
-			PutText(end < 0 ? value : value.Substring(0, end));
+			PutText(end < 0 || Def.Type == 'C' ? value : value.Substring(0, end));
 		}
 
 		public void assignUnicode(string value)
