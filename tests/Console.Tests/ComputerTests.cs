@@ -168,14 +168,7 @@ namespace Console.Tests
 
 			// this user is not on the list now: the login through the taskpad is refused
 			Click(g_pad, "btnDisconnect_Click");
-			Dialogs.Handlers.Add(delegate(Form form)
-			{
-				if (!(form is frmLogin))
-					return false;
-				Click(form, "btnOK_Click");
-				return true;
-			});
-			Click(g_pad, "btnConnect_Click");
+			Connect(g_pad);
 			Assert.False(g_local.IsConnected);
 			Assert.Contains(Dialogs.Shown, s => s.Contains("not found in allowed user list"));
 		}

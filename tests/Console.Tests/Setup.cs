@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
@@ -101,6 +102,22 @@ namespace Console.Tests
 			}
 		}
 
+		/// <summary>
+		/// Creates a table of the data folder as the component that owns it would: fields as
+		/// "NAME TYPE LEN", the first one the key of tag TAG_PK.
+		/// </summary>
+		protected static Data4 CreateTable(Code4 cb, string table, params string[] fields)
+		{
+			Field4info info = new Field4info(ref cb);
+			foreach (string field in fields)
+				info.add(field.Split(' ')[0], field.Split(' ')[1][0], Convert.ToInt32(field.Split(' ')[2]), 0, 1);
+			Tag4info tags = new Tag4info(cb);
+			tags.add("TAG_PK", fields[0].Split(' ')[0], "", 0, 0);
+			Data4 data = new Data4();
+			data.create(ref cb, table, ref info, ref tags);
+			return data;
+		}
+
 		/// <summary>The console's main window in the given run mode, shown.</summary>
 		protected void StartConsole(PP_RunConfigEnum runConfig)
 		{
@@ -128,6 +145,42 @@ namespace Console.Tests
 			Tree.SelectedItem = node;
 			Application.DoEvents();
 			return View;
+		}
+
+		/// <summary>Adds an installation through the start taskpad and its add dialog.</summary>
+		protected PP_Computer AddInstallation(string name, int remotePort, bool isLocal)
+		{
+			Func<Form, bool> fill = delegate(Form form)
+			{
+				frmAddComputerEx add = form as frmAddComputerEx;
+				if (add == null)
+					return false;
+				add.ComputerName = name;
+				add.ComputerIP = "127.0.0.1";
+				add.RemotePort = remotePort;
+				add.IsLocal = isLocal;
+				Click(add, "btnOK_Click");
+				return true;
+			};
+			Dialogs.Handlers.Add(fill);
+			Click(Select((Node)Tree.Items[0]), "btnAdd_Click");
+			Dialogs.Handlers.Remove(fill);
+			return ComputerNode(name) == null ? null : (PP_Computer)ComputerNode(name).Tag;
+		}
+
+		/// <summary>Connects through the taskpad's login dialog as the current Windows user.</summary>
+		protected void Connect(Control pad)
+		{
+			Func<Form, bool> login = delegate(Form form)
+			{
+				if (!(form is frmLogin))
+					return false;
+				Click(form, "btnOK_Click");
+				return true;
+			};
+			Dialogs.Handlers.Add(login);
+			Click(pad, "btnConnect_Click");
+			Dialogs.Handlers.Remove(login);
 		}
 
 		protected Control View

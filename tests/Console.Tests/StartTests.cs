@@ -61,21 +61,25 @@ namespace Console.Tests
 		}
 
 		[Fact]
+		public void TheInitialConfigurationSwitchReachesTheWizardOnlyWithALicensedComponent()
+		{
+			Dialogs.Handlers.Add(delegate(Form form)
+			{
+				if (!(form is frmMain))
+					return false;
+				form.BeginInvoke(new MethodInvoker(((Form)form).Close));
+				return true;
+			});
+			typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { "/initconfig" } });
+			// the first connection asks for a licence; refused, no component loads, and the wizard has no folder to start in
+			Assert.StartsWith("frmEvalLicense", Dialogs.Shown[0]);
+			Assert.StartsWith("frmException", Dialogs.Shown[1]);
+		}
+		[Fact]
 		public void InstallationsAreAddedToggledConnectedDisconnectedAndRemoved()
 		{
 			StartConsole(PP_RunConfigEnum.None);
-			Dialogs.Handlers.Add(delegate(Form form)
-			{
-				frmAddComputerEx add = form as frmAddComputerEx;
-				if (add == null)
-					return false;
-				add.ComputerName = "mail2";
-				add.ComputerIP = "127.0.0.1";
-				add.RemotePort = 8011;
-				Click(add, "btnOK_Click");
-				return true;
-			});
-			Click(Select(Tree.Items[0] as Node), "btnAdd_Click");
+			PP_Computer added = AddInstallation("mail2", 8011, false);
 
 			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Computers + "\\mail2"))
 			{
@@ -86,7 +90,6 @@ namespace Console.Tests
 				Assert.Equal(1, key.GetValue("AutoConnect"));
 			}
 			Node node = ComputerNode("mail2");
-			PP_Computer added = (PP_Computer)node.Tag;
 			Assert.Equal(8011, added.RemotePort);
 			Assert.False(added.IsLocal);
 
@@ -111,14 +114,7 @@ namespace Console.Tests
 			Click(pad, "btnDisconnect_Click");
 			Assert.False(local.IsConnected);
 			Assert.False(((Xceed.SmartUI.SmartItem)Field(MainForm, "menuItemSecurity")).Visible);
-			Dialogs.Handlers.Add(delegate(Form form)
-			{
-				if (!(form is frmLogin))
-					return false;
-				Click(form, "btnOK_Click");
-				return true;
-			});
-			Click(pad, "btnConnect_Click");
+			Connect(pad);
 			Assert.True(local.IsConnected);
 			Assert.Equal(WindowsIdentity.GetCurrent().Name, local.User.Username);
 			Assert.True(((Xceed.SmartUI.SmartItem)Field(MainForm, "menuItemSecurity")).Visible);
