@@ -29,6 +29,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private System.Drawing.Size g_wizardsize;
 		private System.Drawing.Size g_propertysize;
 
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(QuariTo.PolicyPatrol.Email.Administration.Utils.PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Monitoring Folders";
+			g_filename = "PPE_FOLDERS.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "Monitor";
+			g_desc = "Monitoring (quarantine) folders of the Policy Patrol Email Server Version 5.0";
+			g_guid = new System.Guid("{0161CF7A-A75C-4D33-B601-C08250D725B9}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new System.Drawing.Size(768, 548);
+			g_propertysize = new System.Drawing.Size(768, 600);
+		}
+
 		public override System.Guid GUID
 		{
 			get

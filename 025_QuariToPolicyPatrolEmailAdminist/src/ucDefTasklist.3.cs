@@ -456,7 +456,7 @@ using Xceed.SmartUI;
         // We after use dialogresult.ok to prevent the x sign to open the attachment!!!
         if (frmSelectOpenAttachment.ShowDialog(this.FindForm()) == DialogResult.OK)
         {
-          if (frmSelectOpenAttachment.Action == PP_OpenAttachmentEnum.poaOpen)
+          if (frmSelectOpenAttachment.Action == PP_OpenAttachmentEnum.Open)
           {
             // just open
             string sTempFilePath;

@@ -41,8 +41,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					frmDeliverOptions frmActions = new frmDeliverOptions();
 					// Anti-spam options appear for both anti-spam licenses and Advanced Rule
 					// Technology; rule options appear only for Advanced Rule Technology.
-					frmActions.ShowAntiSpamOptions = ((this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Anti_Spam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Anti_Spam_Lite) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Advanced_Rule_Technology)) ;
-					frmActions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Advanced_Rule_Technology);
+					frmActions.ShowAntiSpamOptions = ((this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.AntiSpam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.DisclaimersAndAntiSpam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.Enterprise)) ;
+					frmActions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.Enterprise);
 					if (frmActions.ShowDialog(this.FindForm())!=DialogResult.OK) return;
 
 					//show progress bar
@@ -170,8 +170,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						//display frmDeliverOptions
 						frmDeliverOptions frmActions = new frmDeliverOptions();
-						frmActions.ShowAntiSpamOptions = ((this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Anti_Spam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Anti_Spam_Lite) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Advanced_Rule_Technology)) ;
-						frmActions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Advanced_Rule_Technology);
+						frmActions.ShowAntiSpamOptions = ((this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.AntiSpam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.DisclaimersAndAntiSpam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.Enterprise)) ;
+						frmActions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.Enterprise);
 						if (frmActions.ShowDialog(this.FindForm())!=DialogResult.OK) return;
 
 						//show progress bar
@@ -281,7 +281,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					bool blacklistIP      = false;
 
 					//check if advanced options should be displayed
-					if ((this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Anti_Spam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Anti_Spam_Lite) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.PP_Advanced_Rule_Technology))
+					if ((this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.AntiSpam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.DisclaimersAndAntiSpam) || (this.Folder.Component.Computer.LicenseType==PP_LicenseTypeEnum.Enterprise))
 					{
 						frmDeleteOptions frmActions = new frmDeleteOptions();
 						if (frmActions.ShowDialog(this.FindForm())!=DialogResult.OK) return;

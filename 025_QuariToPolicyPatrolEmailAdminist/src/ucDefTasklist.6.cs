@@ -1,11 +1,6 @@
 using CodeBase;
 
 using QuariTo.PolicyPatrol.Email;
-using QuariTo.PolicyPatrol.Email.Administration.Common;
-using QuariTo.PolicyPatrol.Email.Administration.Controls;
-using QuariTo.PolicyPatrol.Email.Administration.Dialogs;
-using QuariTo.PolicyPatrol.Email.Administration.FolderExtended;
-using QuariTo.PolicyPatrol.Email.Administration.FolderExtended.Dialogs;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 
 using System;
@@ -24,7 +19,7 @@ using Xceed.SmartUI.Controls.SimpleEdit;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
-	public class ucDefTasklist : ucBaseTasklist
+	public partial class ucDefTasklist : ucBaseTasklist
 	{
 		#region private methods
 

@@ -19,7 +19,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 	using QuariTo.PolicyPatrol.Email.Administration.Resources; 
 	using QuariTo.PolicyPatrol.Email.Administration.Utils; 
-	using QuariTo.PolicyPatrol.Email.Administration.Forms;
 	
 	using PP4_RedoLib;
 

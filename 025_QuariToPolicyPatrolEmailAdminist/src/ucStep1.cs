@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 // PolicyPatrol Enterprise Framework
-using QuariTo.PolicyPatrol.Email.Administration.Data;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;

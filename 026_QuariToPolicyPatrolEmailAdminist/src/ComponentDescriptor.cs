@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.RemoteObjects;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
@@ -30,6 +29,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		Size g_wizardsize;
 		Size g_propertysize;
+
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Folder Search";
+			g_filename = "PPE_FOLDERSEARCH.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "FolderSearch";
+			g_desc = "Search of the monitoring (quarantine) folders of the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{E2F2CCE6-F424-4304-8B62-92E1E2C60E6B}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(768, 548);
+			g_propertysize = new Size(768, 600);
+		}
 		
 		/// <summary>
 		/// Gets the component GUID

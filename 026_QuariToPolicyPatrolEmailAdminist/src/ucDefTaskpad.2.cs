@@ -14,7 +14,6 @@ using Xceed.SmartUI.Controls.TextBox;
 using Xceed.SmartUI.Controls.SwitchButton;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using System.Xml;
-using BaseObjects;
 using System.Drawing.Imaging;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components

@@ -12,20 +12,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using QuariTo.PolicyPatrol.Email.Administration.Utils;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
-	public class ucDefTaskpad : QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseTaskpad
+	public partial class ucDefTaskpad : QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseTaskpad
 	{
-		private Xceed.Grid.GridControl gridItems;
-		private Xceed.SmartUI.Controls.TabStrip.Tab tabSimple;
-		private Xceed.SmartUI.Controls.TabStrip.Tab tabAdvanced;
-		private Xceed.Editors.WinButton btnNextPage;
-		private Xceed.Editors.WinButton btnPrevPage;
-		private Xceed.Editors.WinButton btnFirstPage;
-		private Xceed.Editors.WinButton btnLastPage;
-		private Xceed.Editors.WinButton btnSearch;
-		private System.Windows.Forms.Panel panelSearchEx3;
-		private Xceed.Editors.WinPanel panelPageSelectEx;
-		private System.Windows.Forms.Label lblPage;
-
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -320,7 +308,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					return;
 
 				frmDeliverOptions frm = new frmDeliverOptions();
-				frm.ShowAntiSpamOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Protect || this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Unlimited || this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam);
+				frm.ShowAntiSpamOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam || this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise || this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam);
 				frm.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam);
 				if(frm.ShowDialog(this.FindForm()) != DialogResult.OK)
 					return;

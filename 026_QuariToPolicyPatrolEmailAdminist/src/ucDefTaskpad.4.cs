@@ -38,9 +38,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 if (dlgDeliverToOther.ShowDialog(this.FindForm()) != DialogResult.OK) return;
 
                 frmDeliverOptions dlgDeliverOptions = new frmDeliverOptions();
-                dlgDeliverOptions.ShowAntiSpamOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM) || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM_AND_CONTENT_CONTROL_STANDARD)
-                    || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM_AND_CONTENT_CONTROL_PROFESSIONAL);
-                dlgDeliverOptions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM_AND_CONTENT_CONTROL_PROFESSIONAL);
+                dlgDeliverOptions.ShowAntiSpamOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam) || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam)
+                    || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise);
+                dlgDeliverOptions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise);
                 if(dlgDeliverOptions.ShowDialog(this.FindForm()) != DialogResult.OK) return;
 
 				ProgressFormEx dlgProgress = null;
@@ -170,8 +170,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             // Delete options, including email and IP blacklisting, are offered only for anti-spam
             // license types. Other licenses delete without blacklisting and with no options
             // dialog.
-            if ((this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM) || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM_AND_CONTENT_CONTROL_STANDARD)
-                || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.ANTISPAM_AND_CONTENT_CONTROL_PROFESSIONAL))
+            if ((this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam) || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.DisclaimersAndAntiSpam)
+                || (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise))
             {
                 frmDeleteOptions dlgDeleteOptions = new frmDeleteOptions();
                 if (dlgDeleteOptions.ShowDialog(this.FindForm()) != DialogResult.OK) return;

@@ -10,28 +10,11 @@ using Xceed.Editors;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 
-using Login;
-
-using QuariTo.Base.Common;
-using QuariTo.Base.Options;
-using QuariTo.Base.Exceptions;
-using QuariTo.Base.Database;
-
-using QuariTo.FrameworkBase.Server;
-using QuariTo.FrameworkBase.Database;
-using QuariTo.FrameworkBase.Resources;
-using QuariTo.FrameworkBase.Structures;
-using QuariTo.FrameworkBase.Exceptions;
-using QuariTo.Base.Security;
-
-using QuariTo.PolicyPatrol.Utils;
-using QuariTo.PolicyPatrol.Utils.Enumerations;
-
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
 	#region Class ucDefTaskpad
 
-	public partial class ucDefTaskpad : QuariTo.PolicyPatrol.Utils.Controls.ucBaseTaskpad
+	public partial class ucDefTaskpad : QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseTaskpad
 	{
 		#region Designer generated code
 		

@@ -7,7 +7,6 @@ using Xceed.Grid;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
-using QuariTo.PolicyPatrol.Email.Administration.RemoteInterface;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
