@@ -28,6 +28,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private Size g_wizardsize;
 		private Size g_propertysize;
 
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Auto Reply";
+			g_filename = "PPE_AUTOREPLY.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "AutoReply";
+			g_desc = "Automatic replies to the mail a filter picks in the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{3C8E5F27-6A1D-4B90-9E42-D07B1A6C3E85}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(600, 420);
+			g_propertysize = new Size(600, 420);
+		}
+
 		public override Guid GUID
 		{
 			get { return g_guid; }

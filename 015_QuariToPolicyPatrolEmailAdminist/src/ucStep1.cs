@@ -92,7 +92,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			StepIndex = 1;
 			StepCount = 4;
 			Title = Resources.ResourceUtils.GetString("PP4_AUTOREPLY_WIZARD_STEP1_TITLE");
-            TitleDesc = Resources.ResourceUtils.GetString("PP4_AUTOREPLY_WIZARD_STEP1_TITLEESC");
+            TitleDesc = Resources.ResourceUtils.GetString("PP4_AUTOREPLY_WIZARD_STEP1_TITLEDESC");
 			InformationText = "";
 
             WizardImage = this.picCaption.Image;

@@ -12,15 +12,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using Xceed.SmartUI.Controls;
 	using Xceed.Grid;
 	
-	using QuariTo.PolicyPatrol.MetaBase;
-	using QuariTo.PolicyPatrol.Email.Administration.Tasks;
-	using QuariTo.PolicyPatrol.Email.Administration.Objects;
-	using QuariTo.PolicyPatrol.Email.Administration.Managers;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
 	using QuariTo.PolicyPatrol.Email.Administration.Utils;
-	using QuariTo.PolicyPatrol.Email.Administration.Utils.PS.Administration;
-	using QuariTo.PolicyPatrol.Email.Administration.Core;
-	using QuariTo.PolicyPatrol.Email.Administration.Core.AddIns;
 	using Xceed.Editors;
 	using Xceed.UI;
 	#endregion

@@ -7,7 +7,6 @@ using Xceed.Editors;
 using Xceed.UI;
 using System.Security.Cryptography;
 using System.Reflection;
-using QuariTo.PolicyPatrol.Email.Administration.Wizard;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
