@@ -18,8 +18,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
         #region "Private Fields"
         /// <summary>
-        /// The fields below have no initializers here, so each property returns its default value
-        /// unless something else sets it.
+        /// Set by the constructor for the computer the component is loaded on.
         /// </summary>
         private PP_Computer g_computer;
         private string g_name;
@@ -35,6 +34,26 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private ucBaseTaskpad g_taskpad;
         private Size g_wizardsize;
         private Size g_propertysize;
+        #endregion
+        #region "Constructor"
+        /// <summary>
+        /// Created by PP_Computer.LoadComponents for the computer it loads the component on
+        /// </summary>
+        public ComponentDescriptor(PP_Computer Computer)
+        {
+            g_computer = Computer;
+            g_name = "Web Manager";
+            g_filename = "PPE_WEBOPTIONS.DLL";
+            g_version = "5.0.0.0";
+            g_copyright = "QuariTo, Inc. 2002 - 2006";
+            g_type = "WebOptions";
+            g_desc = "Options of the quarantine web manager in the Policy Patrol Email Server Version 5.0";
+            g_guid = new Guid("{8E4B1D62-57C3-4A0F-B9D8-2F6E03A7C491}");
+            g_createfolder = true;
+            g_licenseisvalid = Computer.HasValidLicense;
+            g_wizardsize = new Size(600, 420);
+            g_propertysize = new Size(600, 420);
+        }
         #endregion
         #region "Overriden Properties"
         public  override Guid GUID 

@@ -9,7 +9,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using System.Windows.Forms;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
 	using QuariTo.PolicyPatrol.Email.Administration.Utils;
-	using QuariTo.PolicyPatrol.Structures;
 
 	using Xceed.SmartUI.Controls.MenuBar;
 	using Xceed.SmartUI.Controls.ToolBar;
