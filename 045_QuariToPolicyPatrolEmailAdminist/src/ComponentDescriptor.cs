@@ -13,9 +13,21 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	/// </summary>
 	public class ComponentDescriptor:BaseComponentDescriptor
 	{
-		public ComponentDescriptor()
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
 		{
-
+			g_computer = Computer;
+			g_name = "Users";
+			g_filename = "PPE_USERS.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "User";
+			g_desc = "Licensed users of the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{3C9D51E2-8A47-4F6B-B0E3-5D27A914C6F8}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
 		}
 
 		#region Variable Definitions

@@ -1172,15 +1172,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						rowItem.Cells["MBX_SERVER"].Value = fldMBXServer.str();
 						rowItem.Cells["JUNKENABLE"].Value = (fldJunkEnable.getInt() == 1);
 						// A user shows as configured or not configured only when it is of type
-						// email_all and has an account name, mailbox server and address. Every
+						// User and has an account name, mailbox server and address. Every
 						// other record shows the not-applicable text.
 						if (fldJunkEnable.getInt() == 1 && fldAccName.str().Length > 0 && 
 							fldMBXServer.str().Length > 0 && fldAddress.str().Length > 0 &&
-							fldType.getInt() == (int)PP_UserTypeEnum.email_all) {
+							fldType.getInt() == (int)PP_UserTypeEnum.User) {
 							rowItem.Cells["JUNKCONFIG"].Value = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_USERS_TASKPAD_DESC_JUNKCONFIG");
 						} else if (fldJunkEnable.getInt() != 1 && fldAccName.str().Length > 0 && 
 							fldMBXServer.str().Length > 0 && fldAddress.str().Length > 0 &&
-							fldType.getInt() == (int)PP_UserTypeEnum.email_all) {
+							fldType.getInt() == (int)PP_UserTypeEnum.User) {
 							rowItem.Cells["JUNKCONFIG"].Value = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_USERS_TASKPAD_DESC_JUNKNOTCONFIG");
 						} else {
 							rowItem.Cells["JUNKCONFIG"].Value = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_USERS_TASKPAD_DESC_JUNKNA");
@@ -1294,15 +1294,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 
 		/// <summary>
-		/// Counts rows that take a license: type email_all or email_admin, with a non-empty address
-		/// that contains no "*". Wildcard entries are never counted.
+		/// Counts rows that take a license: type User, with a non-empty address that contains no
+		/// "*". Wildcard entries are never counted.
 		/// </summary>
 		private int GetLicensedUsersCount()
 		{
 			int ctr = 0;
 			foreach (Grid.DataRow row in gridItems.DataRows) {
-				if ((PP_UserTypeEnum)row.Cells["TYPE"].Tag == PP_UserTypeEnum.email_all || 
-					(PP_UserTypeEnum)row.Cells["TYPE"].Tag == PP_UserTypeEnum.email_admin)
+				if ((PP_UserTypeEnum)row.Cells["TYPE"].Tag == PP_UserTypeEnum.User)
 				{
 					//Check to see that the item is an email user
 					if (row.Cells["EMAIL"].Value.ToString().Length > 0 && row.Cells["EMAIL"].Value.ToString().IndexOf("*") == -1) {

@@ -4,7 +4,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
     using System.Windows.Forms;
     using System.Resources;
     using System.ComponentModel;
-    using QuariTo.PolicyPatrol.Email.Administration.Folder;
     using QuariTo.PolicyPatrol.Email.Administration.Resources;
     /// <summary>
     /// Summary description for ucImportStep1.
@@ -165,7 +164,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
             return true;
         }
 
-        public override Folder.BaseUCWizard GetNextStep() {
+        public override BaseUCWizard GetNextStep() {
             try {
                 // return next wizard step
                 if (this.radioAD.Checked)

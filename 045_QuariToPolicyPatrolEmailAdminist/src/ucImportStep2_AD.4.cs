@@ -17,9 +17,7 @@ using Xceed.Editors;
 
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Utils;
 
-using PPE_RemoteObjects;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

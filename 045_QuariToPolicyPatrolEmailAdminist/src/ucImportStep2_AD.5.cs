@@ -6,11 +6,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using System.Windows.Forms;
 	using System.DirectoryServices;
 
-	using QuariTo.PolicyPatrol.Email.Administration.Dialogs;
-	using QuariTo.PolicyPatrol.Email.Administration.Toolbars;
-	using QuariTo.PolicyPatrol.Email.Administration.Components.Users;
-	using QuariTo.PolicyPatrol.Core;
-	using SELRABEX.PolicyPatrol.Utils;
 	using Xceed.Grid;
 	using Xceed.UI;
 	using Xceed.Editors;
@@ -18,9 +13,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using Xceed.SmartUI.Controls.TreeView;
 	using Xceed.Grid.Editors;
 	using Xceed.Grid.Viewers;
-	using PPExchange = SELRABEX.PolicyPatrol.ExchangeUtils;
-	using SELRABEX.PolicyPatrol.ExchangeUtils.Classes;
-	using QuariTo.PolicyPatrol.Email.UI.Resources;
 
 
 	/// <summary>

@@ -9,10 +9,7 @@ using Xceed.Grid;
 
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.CoreObjects;
-using QuariTo.PolicyPatrol.Email.Administration.Net;
 
-using Common;
 
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components

@@ -365,7 +365,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									break;
 								}
 
-								QuariTo.PolicyPatrol.Email.Administration.Utils.LogUtils.LogToFile(PP_LogTypeEnum.WARNING, "Junk folder: Failed to enable. Error:"+strError);
+								QuariTo.PolicyPatrol.Email.Administration.Utils.LogUtils.LogToFile(PP_LogTypeEnum.Warning, "Junk folder: Failed to enable. Error:"+strError);
 								//Failed to connect
 								// Ask to retry anything else
 								outform.Hide();

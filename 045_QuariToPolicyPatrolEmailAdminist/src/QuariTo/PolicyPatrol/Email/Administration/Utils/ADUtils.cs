@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.DirectoryServices;
-using QuariTo.PolicyPatrol.Resources;
-using QuariTo.PolicyPatrol.RemoteObjects;
-using QuariTo.PolicyPatrol.Utils;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Utils {
     public class ADUtils {
