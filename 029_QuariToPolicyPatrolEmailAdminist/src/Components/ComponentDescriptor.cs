@@ -26,6 +26,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private System.Drawing.Size	g_propertysize;
 
 		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(Utils.PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Kaspersky Anti-Virus";
+			g_filename = "PPE_KASPERSKY.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "Kaspersky";
+			g_desc = "Kaspersky anti-virus scanning of mail in the Policy Patrol Email Server Version 5.0";
+			g_guid = new System.Guid("{D5A3C08E-1B7F-4E62-A94D-6C2E8F17B350}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new System.Drawing.Size(600, 420);
+			g_propertysize = new System.Drawing.Size(600, 420);
+		}
+
+		/// <summary>
 		/// GUID
 		/// </summary>
 		public override System.Guid GUID

@@ -15,7 +15,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
   using QuariTo.PolicyPatrol.Email.Administration.Utils;
   using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
-  public class ucDefTaskpad : QuariTo.PolicyPatrol.Email.Administration.Engine.ucBaseTaskpad
+  public class ucDefTaskpad : QuariTo.PolicyPatrol.Email.Administration.Components.ucBaseTaskpad
   {
     private System.Windows.Forms.Panel panelTop;
     internal System.Windows.Forms.Label lblCaption;
@@ -378,7 +378,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       {
         // The handler receives this control as the sender, followed by the status text and
         // progress.
-        object[] args = {this, new PP_StatusBarUpdateEventArgs(text, progress)};
+        object[] args = {this, new PP_StatusBarUpdateExEventArgs(text, "", progress)};
         this.StatusBarEvent.DynamicInvoke(args);
       }
       catch (Exception e)
@@ -1335,8 +1335,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       // dropDownButton1
       // 
       this.dropDownButton1.BackColor = System.Drawing.SystemColors.Control;
-      this.dropDownButton1.ButtonType = (Xceed.Editors.ButtonType)(((Xceed.Editors.ButtonBackgroundImageType.Combo | Xceed.Editors.ButtonBackgroundImageType.Control) 
-        | Xceed.Editors.ButtonImageType.DownArrow));
+      this.dropDownButton1.ButtonType = new Xceed.Editors.ButtonType(Xceed.Editors.ButtonBackgroundImageType.Combo, Xceed.Editors.ButtonImageType.DownArrow);
       this.dropDownButton1.CanSelect = false;
       this.dropDownButton1.CausesValidation = false;
       this.dropDownButton1.Dock = System.Windows.Forms.DockStyle.Right;
