@@ -1,6 +1,7 @@
 // Stand-in for ActiveDs (Active Directory Service Interfaces): ADSystemInfo, which names the
-// domain this machine belongs to and its account there. The domain is the machine's DNS
-// domain; a machine in no domain fails as ADSystemInfo does there.
+// domain this machine belongs to and its account there. The domain is the logon's domain
+// (USERDNSDOMAIN) or the machine's DNS domain; a machine in no domain fails as ADSystemInfo
+// does there.
 namespace ActiveDs
 {
 	using System;
@@ -26,14 +27,17 @@ namespace ActiveDs
 		}
 
 		/// <summary>
-		/// The DNS domain of this machine: the system's domain name, else what follows the host
+		/// The DNS domain of this machine: the domain of the logon (USERDNSDOMAIN, as Windows sets
+		/// it for a domain account), else the system's domain name, else what follows the host
 		/// name in its fully qualified name.
 		/// </summary>
 		public virtual string DomainDNSName
 		{
 			get
 			{
-				string domain = IPGlobalProperties.GetIPGlobalProperties().DomainName;
+				string domain = Environment.GetEnvironmentVariable("USERDNSDOMAIN");
+				if (String.IsNullOrEmpty(domain))
+					domain = IPGlobalProperties.GetIPGlobalProperties().DomainName;
 				if (String.IsNullOrEmpty(domain) || domain == "(none)")
 				{
 					string host = Dns.GetHostEntry(Dns.GetHostName()).HostName;
