@@ -131,6 +131,43 @@ namespace Disclaimers.Tests
 			Assert.Contains("Legal footer", (string)rule["RULE_DESC"]);
 		}
 
+		[Fact]
+		public void WizardStepsHoldBackIncompleteInput()
+		{
+			CreateDisclaimer("External footer");
+			ArrayList shown = NewRule(g_tasklist,
+				new WizardInput("ucStep0", null),
+				new WizardInput("ucStep1", null),
+				// no direction ticked
+				new WizardInput("ucStep2", delegate(BaseUCWizard s)
+				{
+					((RadioButton)Field(s, "radioOnly")).Checked = true;
+					foreach (string c in new[] { "chkIntSent", "chkIntRec", "chkExtSent", "chkExtRec" })
+						((CheckBox)Field(s, c)).Checked = false;
+					Modals.Answer(DialogResult.OK);
+				}),
+				new WizardInput("ucStep2", delegate(BaseUCWizard s) { ((CheckBox)Field(s, "chkIntSent")).Checked = true; }),
+				// conditions asked for, none ticked
+				new WizardInput("ucStep3", delegate(BaseUCWizard s) { ((RadioButton)Field(s, "radioConditions")).Checked = true; Modals.Answer(DialogResult.OK); }),
+				new WizardInput("ucStep3", delegate(BaseUCWizard s) { ((RadioButton)Field(s, "radioNoConditions")).Checked = true; }),
+				new WizardInput("ucStep4", null),
+				// the disclaimer ticked, its settings dialog cancelled
+				new WizardInput("ucStep5", delegate(BaseUCWizard s) { Tick(s, "optionlistActions", Computer.FindAction("ACT_DISC").Name); }),
+				new WizardInput("ucStep6", null),
+				// a name taken in the folder, then the disclaimer without settings in an enabled rule
+				new WizardInput("ucStep7", delegate(BaseUCWizard s) { ((Control)Field(s, "txtRuleName")).Text = "external FOOTER"; Modals.Answer(DialogResult.OK); }),
+				new WizardInput("ucStep7", delegate(BaseUCWizard s) { ((Control)Field(s, "txtRuleName")).Text = "Internal footer"; Modals.Answer(DialogResult.OK); }),
+				// saved once disabled and confirmed
+				new WizardInput("ucStep7", delegate(BaseUCWizard s) { ((CheckBox)Field(s, "chkEnable")).Checked = false; Modals.Answer(DialogResult.Yes); }));
+
+			Assert.Equal(new ArrayList { "ucStep0", "ucStep1", "ucStep2", "ucStep2", "ucStep3", "ucStep3", "ucStep4", "ucStep5", "ucStep6", "ucStep7", "ucStep7", "ucStep7" }, shown);
+			Assert.Equal(new ArrayList { "External footer", "Internal footer" }, GridNames(g_tasklist));
+			Hashtable rule = Rule("Internal footer");
+			Assert.Equal("0", rule["ENABLE"]);
+			Assert.Equal(new[] { "1", "0", "0", "0" }, new[] { rule["INT_SENT"], rule["INT_REC"], rule["EXT_SENT"], rule["EXT_REC"] });
+			Assert.Equal(new ArrayList { "10=" }, Parts("PP4_RULE_ACTIONS", rule));
+		}
+
 		/// <summary>The page of this name in a property dialog.</summary>
 		private static Control Page(Form form, string name)
 		{
