@@ -361,7 +361,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
 			this.BackColor = System.Drawing.SystemColors.Window;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(358, 235);
+			this.ClientSize = new System.Drawing.Size(358, 265);
 			this.ControlBox = false;
 			this.Controls.Add(this.panelClient);
 			this.Controls.Add(this.panelCaption);
