@@ -37,6 +37,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private System.Drawing.Size g_propertysize;
 
 		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Events";
+			g_filename = "PPE_EVENTS.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "Events";
+			g_desc = "Events of the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{6B1E4F27-93C5-4D0A-8E72-1F5A3C9D4B60}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new System.Drawing.Size(600, 420);
+			g_propertysize = new System.Drawing.Size(600, 420);
+		}
+
+		/// <summary>
 		/// return the component GUID
 		/// </summary>
 		public override Guid GUID

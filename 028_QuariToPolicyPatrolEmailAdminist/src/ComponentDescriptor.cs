@@ -30,6 +30,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private Size g_wizardsize;
         private Size g_propertysize;
 
+        /// <summary>
+        /// Created by PP_Computer.LoadComponents for the computer it loads the component on
+        /// </summary>
+        public ComponentDescriptor(PP_Computer Computer)
+        {
+            g_computer = Computer;
+            g_name = "Message History";
+            g_filename = "PPE_HISTORY.DLL";
+            g_version = "5.0.0.0";
+            g_copyright = "QuariTo, Inc. 2002 - 2006";
+            g_type = "History";
+            g_desc = "Message history of the Policy Patrol Email Server Version 5.0";
+            g_guid = new Guid("{3E8D71A4-5C26-4F9B-B0D3-7A41E96C2F18}");
+            g_createfolder = true;
+            g_licenseisvalid = Computer.HasValidLicense;
+            g_wizardsize = new Size(600, 420);
+            g_propertysize = new Size(600, 420);
+        }
+
         public override Guid GUID
         {
             get 

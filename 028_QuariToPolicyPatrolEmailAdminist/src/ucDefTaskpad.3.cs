@@ -5,7 +5,6 @@ using System.Xml;
 using System.Data;
 using System.Text;
 using CodeBase;
-using QuariTo.PolicyPatrol.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
@@ -59,10 +58,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						// The record number form opens the history table on demand, reads the XML
 						// memo and closes the table again. The table is never held open between
 						// selections.
-						CodeBase.Data4 dtaItem = new CodeBase.Data4(QuariTo.PolicyPatrol.Email.Administration.Utils.Folder.Component.Computer.Codebase, "PP4_MSGHISTORY");
+						CodeBase.Data4 dtaItem = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_MSGHISTORY");
 						if (Folder.Component.Computer.Codebase.errorCode != 0)
 						{
-							QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(QuariTo.PolicyPatrol.Email.Administration.Utils.Folder.Component.Computer.Codebase);
+							QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(this.Folder.Component.Computer.Codebase);
 							frm.ShowDialog();
 							frm.Dispose();
 							// Loading must be reset by hand here because this early return skips
@@ -300,12 +299,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				// All entries require edit rights. Details needs exactly one selected row, while
 				// the others need at least one.
-				this.contextMenuItemWhitelistParent.Visible = this.gridItems.SelectedRows.Count > 0 && QuariTo.PolicyPatrol.Email.Administration.Utils.Rights.Edit;
-				this.contextMenuItemBlacklistParent.Visible = this.gridItems.SelectedRows.Count > 0 && QuariTo.PolicyPatrol.Email.Administration.Utils.Rights.Edit;
-				this.contextMenuItemSep1.Visible = this.gridItems.SelectedRows.Count > 0 && QuariTo.PolicyPatrol.Email.Administration.Utils.Rights.Edit;
-				this.contextMenuItemDetails.Visible = this.gridItems.SelectedRows.Count == 1 && QuariTo.PolicyPatrol.Email.Administration.Utils.Rights.Edit;
-				this.contextMenuItemExport.Visible = this.gridItems.SelectedRows.Count > 0 && QuariTo.PolicyPatrol.Email.Administration.Utils.Rights.Edit;
-				this.contextMenuItemSep2.Visible = this.gridItems.SelectedRows.Count > 0 && QuariTo.PolicyPatrol.Email.Administration.Utils.Rights.Edit;
+				this.contextMenuItemWhitelistParent.Visible = this.gridItems.SelectedRows.Count > 0 && this.Rights.Edit;
+				this.contextMenuItemBlacklistParent.Visible = this.gridItems.SelectedRows.Count > 0 && this.Rights.Edit;
+				this.contextMenuItemSep1.Visible = this.gridItems.SelectedRows.Count > 0 && this.Rights.Edit;
+				this.contextMenuItemDetails.Visible = this.gridItems.SelectedRows.Count == 1 && this.Rights.Edit;
+				this.contextMenuItemExport.Visible = this.gridItems.SelectedRows.Count > 0 && this.Rights.Edit;
+				this.contextMenuItemSep2.Visible = this.gridItems.SelectedRows.Count > 0 && this.Rights.Edit;
 
 				// The menu bar is reparented here and shrunk to zero size at the click point. Its
 				// hidden top-level item's dropdown then opens as a popup menu at that spot.
@@ -395,10 +394,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 					else if (tmpDetailGrid.ParentDataRow.Tag is int)
 					{
-						CodeBase.Data4 dtaItem = new CodeBase.Data4(QuariTo.PolicyPatrol.Email.Administration.Utils.Folder.Component.Computer.Codebase, "PP4_MSGHISTORY");
-						if (QuariTo.PolicyPatrol.Email.Administration.Utils.Folder.Component.Computer.Codebase.errorCode != 0)
+						CodeBase.Data4 dtaItem = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_MSGHISTORY");
+						if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 						{
-							QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(QuariTo.PolicyPatrol.Email.Administration.Utils.Folder.Component.Computer.Codebase);
+							QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(this.Folder.Component.Computer.Codebase);
 							frm.ShowDialog();
 							frm.Dispose();
 							// This early return skips nothing else, because the detail grid does
@@ -448,7 +447,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 												// priActData is the monitor folder id, which is
 												// looked up in PP4_MONITOR_FOLDERS to get its name.
 												folderid = Convert.ToInt32(QuariTo.PolicyPatrol.Email.Administration.Utils.MiscUtils.GetMVString(ndeRules.Attributes["priActData"].Value, 0));
-												foldername = QuariTo.PolicyPatrol.Email.Administration.Utils.DataUtils.GetTableValue(QuariTo.PolicyPatrol.Email.Administration.Utils.Folder.Component.Computer.Codebase, "PP4_MONITOR_FOLDERS", "MONITOR_ID=" + folderid, "NAME");
+												foldername = QuariTo.PolicyPatrol.Email.Administration.Utils.DataUtils.GetTableValue(this.Folder.Component.Computer.Codebase, "PP4_MONITOR_FOLDERS", "MONITOR_ID=" + folderid, "NAME");
 												childRow.Cells["ACTION"].Value = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_HISTORY_TASKLIST_MOVEDTOFOLDER", foldername);
 												childRow.Cells["IMAGE"].Value = 6;
 												break;

@@ -5,13 +5,8 @@ using Xceed.Grid.Editors;
 using Xceed.SmartUI.Data;
 using Xceed.Grid.Collections;
 using Xceed.SmartUI.Controls.TabPager;
-using QuariTo.PolicyPatrol.Email.Administration.Forms;
-using QuariTo.PolicyPatrol.Email.Administration.Types;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.ADO;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.DB.Access;
-using QuariTo.PolicyPatrol.Email.Administration.Settings;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

@@ -3,21 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using QuariTo.PolicyPatrol.Email.Utils;
-using QuariTo.PolicyPatrol.Email.RemoteObjects.Filter;
-using QuariTo.PolicyPatrol.Email.RemoteObjects.Folders;
 using QuariTo.PolicyPatrol.Email.Administration;
-using QuariTo.PolicyPatrol.Email.RemoteObjects.DatabaseMessages;
-using QuariTo.PolicyPatrol.Email.Resources;
-using QuariTo.PolicyPatrol.Email.History.HistoryDataExchange;
-using QuariTo.PolicyPatrol.Email.RemoteObjects.Search;
-using QuariTo.PolicyPatrol.Email.RemoteObjects;
-using wclEditor.Classes;
-using QuariTo.PolicyPatrol.Email.History.Components;
-using QuariTo.PolicyPatrol.Email.History.Utils;
-using QuariTo.PolicyPatrol.Email.Caching;
-using QuariTo.PolicyPatrol.Email.RemoteObjects.FilterFolders;
-using QuariTo.PolicyPatrol.Email.History.FolderContents.AutoFilters;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

@@ -234,6 +234,7 @@ namespace Xceed.Editors
 	{
 		private bool g_selectOnFocus;
 		private bool g_hideCaret;
+		private bool g_canSelect = true;
 		private string g_mask = "";
 		// One entry per shown position: the placeholder character, or '\0' for a literal; and the case to force.
 		private char[] g_slots = new char[ 0 ];
@@ -250,6 +251,17 @@ namespace Xceed.Editors
 		{
 			get { return g_hideCaret; }
 			set { g_hideCaret = value; }
+		}
+
+		/// <summary>False keeps the text area from taking the focus (a read-only combo's text).</summary>
+		public new bool CanSelect
+		{
+			get { return g_canSelect && base.CanSelect; }
+			set
+			{
+				g_canSelect = value;
+				SetStyle( ControlStyles.Selectable, value );
+			}
 		}
 
 		public string Mask
