@@ -303,6 +303,8 @@ namespace CodeBase
 
 		public int eof()
 		{
+			if (g_table == null)
+				return Table.e4struct;
 			return g_eof ? 1 : 0;
 		}
 
