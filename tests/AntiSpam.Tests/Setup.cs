@@ -193,10 +193,11 @@ namespace AntiSpam.Tests
 			return listed;
 		}
 
-		/// <summary>Selects the grid row with this name (none for null) and clicks a button.</summary>
+		/// <summary>Selects the grid row with this name (if any) and clicks a button.</summary>
 		protected void Click(Control view, string button, string name)
 		{
-			Select(view, name);
+			if (name != null)
+				Select(view, name);
 			Invoke(view, button);
 			Modals.Check();
 		}
@@ -411,7 +412,8 @@ namespace AntiSpam.Tests
 								g_error = ex is TargetInvocationException ? ex.InnerException : ex;
 						}
 						g_busy.Remove(form);
-						if (form.Modal && form.Visible)
+						// a dialog the handler left open (no answer given) is cancelled
+						if (form.Modal && form.Visible && form.DialogResult == DialogResult.None)
 						{
 							form.DialogResult = DialogResult.Cancel;
 							form.Close();
