@@ -38,6 +38,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private Size g_wizardsize;
 		private Size g_propertysize;
 
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "POP3 Accounts";
+			g_filename = "PPE_POP3.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "POP3";
+			g_desc = "POP3 mailboxes whose mail the POP3 downloader hands to the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{6B1F3A94-2C7E-4D58-A0B9-8E4C17D25F63}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(680, 480);
+			g_propertysize = new Size(680, 480);
+		}
+
 		public override bool ShowComponentIcon()
 		{
 			return true;

@@ -14,7 +14,6 @@ using Xceed.Editors;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
-using QuariTo.PolicyPatrol.Email.Administration.Components.Base;
 
 #endregion
 
