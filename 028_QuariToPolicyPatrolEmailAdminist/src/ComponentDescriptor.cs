@@ -255,7 +255,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // The record count comes from the MsgHistorySize setting and falls back to 2000; a
                 // non-numeric value makes Convert throw, and zero or a negative value leaves the
                 // table with no records.
-                int HistorySize = Convert.ToInt32(RegUtils.GetPPString("MsgHistorySize", "2000"));
+                int HistorySize = Convert.ToInt32(RegUtils.GetLocalMachineCustomString(@"Software\QuariTo\Policy Patrol\5", "MsgHistorySize", "2000"));
 
                 // All records are appended under a single lock rather than locking once per
                 // append; the lock is released once the loop ends.

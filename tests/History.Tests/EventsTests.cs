@@ -1,0 +1,67 @@
+// 022 events: the server's events written to the PP4_MSGEVENTS ring, listed newest first with their
+// type and text, and the sender or IP of an event added to the blacklist.
+extern alias events;
+using System;
+using System.Collections;
+using System.Text.RegularExpressions;
+using QuariTo.PolicyPatrol.Email.Administration.Resources;
+using Xceed.Grid;
+using Xunit;
+using Ev = events::QuariTo.PolicyPatrol.Email.Administration.Components;
+
+namespace History.Tests
+{
+	[Collection("History")]
+	public class EventsTests : HistoryTest
+	{
+		public EventsTests(RegistryFixture fixture) : base(fixture)
+		{
+			ShowTaskpad(new Ev.ComponentDescriptor(Computer));
+		}
+
+		private ArrayList Grid()
+		{
+			ArrayList rows = new ArrayList();
+			foreach (DataRow row in ((GridControl)Private(Taskpad, "gridEvents")).DataRows)
+				rows.Add(row);
+			return rows;
+		}
+
+		/// <summary>A cell's text without the padding of the table's text fields it was built from.</summary>
+		private static string Text(DataRow row, string cell)
+		{
+			return Regex.Replace(row.Cells[cell].Value.ToString(), " {2,}", "");
+		}
+
+		[Fact]
+		public void ServerEventsAreListedNewestFirstWithTheirTypeAndText()
+		{
+			DateTime day = new DateTime(2026, 3, 2, 10, 0, 0);
+			Write("PP4_MSGEVENTS", 2, day, "EVENTCODE", 6, "EVENTDA1", "dnsbl.example.org", "EVENTDA2", "203.0.113.9");
+			Write("PP4_MSGEVENTS", 3, day.AddHours(2), "EVENTCODE", 14, "EVENTTYPE", 1, "EVENTDA1", "mail from a@example.com", "EVENTDA2", "EICAR-Test");
+			Write("PP4_MSGEVENTS", 4, day.AddHours(1), "EVENTCODE", 7, "EVENTDA1", "Office range", "EVENTDA2", "198.51.100.7");
+			Taskpad.UpdateInformation();
+
+			ArrayList rows = Grid();
+			Assert.Equal(3, rows.Count);
+			DataRow virus = (DataRow)rows[0], range = (DataRow)rows[1], dnsbl = (DataRow)rows[2];
+			Assert.Equal(day.AddHours(2), virus.Cells["DATE"].Value);
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_EVENT_TYPE_KAV"), virus.Cells["TYPE"].Value);
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_KASPERSKY_VIRUSFOUND", "EICAR-Test", "mail from a@example.com"), Text(virus, "TEXT"));
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_EVENT_TYPE_IPRANGE"), range.Cells["TYPE"].Value);
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_IPRANGE", "Office range", "198.51.100.7"), Text(range, "TEXT"));
+			Assert.Equal("198.51.100.7", Text(range, "IP"));
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_EVENT_TYPE_DNSBL"), dnsbl.Cells["TYPE"].Value);
+			Assert.Equal("203.0.113.9", Text(dnsbl, "IP"));
+		}
+
+		[Fact]
+		public void BlankRingRecordsAreNotEvents()
+		{
+			// the 2000 blank records the component creates have no date: nothing to list
+			Assert.Equal(2000, Rows("PP4_MSGEVENTS", "SORT_ID").Count);
+			Assert.Empty(Grid());
+			Assert.Empty(Modals.Shown);
+		}
+	}
+}

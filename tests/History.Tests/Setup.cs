@@ -1,0 +1,307 @@
+// Shared set-up of the events and history tests: a registry (Mono keeps it in files) and data folder
+// of their own, a connected PP_Computer in a tree, the component registered and shown as the console
+// does after a valid licence, and a driver that answers the modal dialogs the code opens.
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CodeBase;
+using Microsoft.Win32;
+using QuariTo.PolicyPatrol.Email.Administration.Components;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Xceed.SmartUI.Controls.TreeView;
+using Xunit;
+
+namespace History.Tests
+{
+	[CollectionDefinition("History")]
+	public class HistoryCollection : ICollectionFixture<RegistryFixture>
+	{
+	}
+
+	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
+	public class RegistryFixture : IDisposable
+	{
+		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-history-" + Guid.NewGuid().ToString("N"));
+
+		public RegistryFixture()
+		{
+			Directory.CreateDirectory(Root);
+			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(Root, true);
+		}
+	}
+
+	/// <summary>
+	/// A fresh data folder per test, a computer connected to it as an administrator, and the
+	/// component registered with its folder and taskpad.
+	/// </summary>
+	public abstract class HistoryTest : IDisposable
+	{
+		protected readonly PP_Computer Computer;
+		protected readonly Form MainForm;
+		protected readonly Modals Modals = new Modals();
+		protected PP_Folder Folder;
+		protected ucBaseTaskpad Taskpad;
+
+		protected HistoryTest(RegistryFixture fixture)
+		{
+			string root = Path.Combine(fixture.Root, Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(root, "db"));
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\QuariTo\Policy Patrol\5"))
+			{
+				key.SetValue("DataPath", Path.Combine(root, "db"));
+				key.SetValue("ProgramPath", root);
+				key.SetValue("ComponentPath", root);
+				key.SetValue("LogPath", Path.Combine(root, "logs"));
+				key.SetValue("TempPath", Path.Combine(root, "temp"));
+				key.SetValue("XsltPath", Xslt());
+			}
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\QuariTo\Policy Patrol\5\Wizards"))
+			{
+				foreach (string name in key.GetValueNames())
+					key.DeleteValue(name);
+			}
+
+			MainForm = new Form();
+			SmartTreeView tree = new SmartTreeView();
+			tree.ItemsImageList = new ImageList();
+			MainForm.Controls.Add(tree);
+			MainForm.Show();
+			Node node = new Node("This computer");
+			tree.Items.Add(node);
+			Computer = new PP_Computer(node, "This computer", "", "127.0.0.1", 23165, 8010, true, false);
+			node.Tag = Computer;
+			Assert.True(Computer.Connect(@"DOMAIN\admin", true, false, true, true, PP_RunConfigEnum.Connect));
+		}
+
+		/// <summary>
+		/// What PP_Computer.LoadComponents does with a descriptor whose licence is valid: the
+		/// component joins the computer, is registered (row, root folder, rights, tables) and gets
+		/// its node and folder; then the console shows its taskpad for that folder.
+		/// </summary>
+		protected PP_Folder Register(BaseComponentDescriptor descriptor)
+		{
+			// the licence check stays in force: no licence on this machine
+			Assert.False(descriptor.LicenseIsValid);
+
+			PP_Component component = new PP_Component(Computer, descriptor.GetType().Assembly, descriptor);
+			Computer.Components.Add(component);
+			int folderID;
+			Assert.True(component.RegisterComponent(out folderID), string.Join("\n", (string[])Modals.Shown.ToArray(typeof(string))));
+			Assert.NotEqual(0, folderID);
+			Node node = new Node(descriptor.Name);
+			node.Tag = component;
+			Computer.ComputerNode.Items.Add(node);
+			component.ParentFolder = new PP_Folder(component, folderID, -1, "PARENT", descriptor.Name, descriptor.Description, node);
+			return component.ParentFolder;
+		}
+
+		/// <summary>The component's taskpad as the console's tree shows it for its folder.</summary>
+		protected void ShowTaskpad(BaseComponentDescriptor descriptor)
+		{
+			Folder = Register(descriptor);
+			Taskpad = descriptor.GetDefaultTaskpad(null, Folder.Component);
+			Taskpad.Folder = Folder;
+			Taskpad.UpdateSecurity();
+			Taskpad.Dock = DockStyle.Fill;
+			MainForm.Controls.Add(Taskpad);
+			Taskpad.UpdateInformation();
+		}
+
+		public virtual void Dispose()
+		{
+			if (Taskpad != null)
+				Folder.Component.ComponentDescriptor.DisposeEx();
+			if (Computer.IsConnected)
+				Computer.Disconnect();
+			Modals.Dispose();
+			MainForm.Dispose();
+		}
+
+		/// <summary>Rows of a table as "FIELD=value" lookups (padding cut), deleted rows left out.</summary>
+		protected ArrayList Rows(string table, params string[] fields)
+		{
+			ArrayList rows = new ArrayList();
+			Data4 data = new Data4(Computer.Codebase, table);
+			Assert.Equal(0, Computer.Codebase.errorCode);
+			Field4[] f = new Field4[fields.Length];
+			for (int i = 0; i < fields.Length; i++)
+				f[i] = new Field4(data, fields[i]);
+			for (data.top(); data.eof() == 0; data.skip(1))
+			{
+				if (data.deleted() != 0)
+					continue;
+				Hashtable row = new Hashtable();
+				for (int i = 0; i < fields.Length; i++)
+					row[fields[i]] = f[i].str().TrimEnd(' ', '\0').Trim();
+				rows.Add(row);
+			}
+			data.close();
+			return rows;
+		}
+
+		/// <summary>
+		/// Writes one record of a ring table (PP4_MSGEVENTS, PP4_MSGHISTORY) as the server does:
+		/// the date in DATE and its parts, then the given fields; returns the record number.
+		/// </summary>
+		protected int Write(string table, int recNo, DateTime date, params object[] fieldValues)
+		{
+			Data4 data = new Data4(Computer.Codebase, table);
+			Assert.Equal(0, Computer.Codebase.errorCode);
+			Assert.Equal(0, data.go(recNo));
+			new Field4(data, "DATE").assignDouble(date.ToOADate());
+			new Field4(data, "DATEYEAR").assignInt(date.Year);
+			new Field4(data, "DATEMONTH").assignInt(date.Month);
+			new Field4(data, "DATEDAY").assignInt(date.Day);
+			new Field4(data, "DATEHOUR").assignInt(date.Hour);
+			new Field4(data, "DATEMIN").assignInt(date.Minute);
+			new Field4(data, "DATESEC").assignInt(date.Second);
+			for (int i = 0; i < fieldValues.Length; i += 2)
+			{
+				Field4 field = new Field4(data, (string)fieldValues[i]);
+				if (fieldValues[i + 1] is int)
+					field.assignInt((int)fieldValues[i + 1]);
+				else
+					field.assign((string)fieldValues[i + 1]);
+			}
+			data.close();
+			return recNo;
+		}
+
+		/// <summary>The XSL sheets folder of 028 in this work tree, as settings.sh copies it to XsltPath.</summary>
+		public static string Xslt()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(dir, "028_QuariToPolicyPatrolEmailAdminist")))
+				dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+			return Path.Combine(dir, "028_QuariToPolicyPatrolEmailAdminist", "xslt");
+		}
+
+		public static object Private(object owner, string name)
+		{
+			for (Type t = owner.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+				if (field != null)
+					return field.GetValue(owner);
+			}
+			throw new ArgumentException(name);
+		}
+
+		public static void Invoke(object owner, string method, params object[] args)
+		{
+			if (args.Length == 0)
+				args = new object[] { owner, EventArgs.Empty };
+			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+		}
+
+	}
+
+	/// <summary>
+	/// Answers the modal dialogs the code under test opens: each one goes to the first waiting
+	/// handler of its type; any other is closed (Cancel) and its texts kept. An exception in a
+	/// handler closes its dialog and is raised again by Check, so a test never waits on a dialog.
+	/// </summary>
+	public class Modals : IDisposable
+	{
+		public readonly ArrayList Shown = new ArrayList();
+		private readonly ArrayList g_handlers = new ArrayList();
+		private readonly ArrayList g_busy = new ArrayList();
+		private Exception g_error;
+		private readonly Timer g_timer = new Timer();
+
+		public Modals()
+		{
+			g_timer.Interval = 100;
+			g_timer.Tick += delegate
+			{
+				foreach (Form form in new ArrayList(Application.OpenForms))
+				{
+					if (!form.Modal || g_busy.Contains(form))
+						continue;
+					object[] handler = null;
+					foreach (object[] h in g_handlers)
+						if (((Type)h[0]).IsInstanceOfType(form) || form.GetType().Name == (string)h[2])
+						{
+							handler = h;
+							break;
+						}
+					if (handler == null)
+					{
+						Shown.Add(form.GetType().Name + ": " + Texts(form));
+						form.DialogResult = DialogResult.Cancel;
+						form.Close();
+						continue;
+					}
+					g_handlers.Remove(handler);
+					g_busy.Add(form);
+					try
+					{
+						((Action<Form>)handler[1])(form);
+					}
+					catch (Exception ex)
+					{
+						if (g_error == null)
+							g_error = ex is TargetInvocationException ? ex.InnerException : ex;
+					}
+					g_busy.Remove(form);
+					if (form.Modal && form.Visible)
+					{
+						form.DialogResult = DialogResult.Cancel;
+						form.Close();
+					}
+				}
+			};
+			g_timer.Start();
+		}
+
+		/// <summary>The next dialog of type T goes to this handler.</summary>
+		public void On<T>(Action<T> handler) where T : Form
+		{
+			g_handlers.Add(new object[] { typeof(T), (Action<Form>)(f => handler((T)f)), "" });
+		}
+
+		/// <summary>The next message box is answered with this button.</summary>
+		public void Answer(DialogResult result)
+		{
+			g_handlers.Add(new object[] { typeof(void), (Action<Form>)(f =>
+			{
+				Shown.Add(f.GetType().Name + ": " + Texts(f));
+				f.DialogResult = result;
+				f.Close();
+			}), "MessageBoxForm" });
+		}
+
+		/// <summary>Raises a handler's failure; fails when a handler was never used.</summary>
+		public void Check()
+		{
+			Exception error = g_error;
+			g_error = null;
+			if (error != null)
+				throw new Exception("dialog handler failed", error);
+			Assert.True(g_handlers.Count == 0, "a dialog that was expected did not open");
+		}
+
+		private static string Texts(Control control)
+		{
+			// a message box draws its text itself
+			FieldInfo text = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+			string s = text != null ? (string)text.GetValue(control) + " " : "";
+			foreach (Control c in control.Controls)
+				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
+			return s;
+		}
+
+		public void Dispose()
+		{
+			g_timer.Stop();
+			g_timer.Dispose();
+		}
+	}
+}
