@@ -240,10 +240,12 @@ namespace QuariTo.PolicyPatrol.Email.POP3Downloader
 							bs.Position = 0;
 							string NewMsg = bs.ReadText(-1);
 							bs.Close();
-							Marshal.ReleaseComObject(bs);
+							if (Marshal.IsComObject(bs))
+								Marshal.ReleaseComObject(bs);
 							bs = null;
 							ds = null;
-							Marshal.ReleaseComObject(oMessage);
+							if (Marshal.IsComObject(oMessage))
+								Marshal.ReleaseComObject(oMessage);
 							oMessage = null;
 							// Remove temporary file
 							System.IO.File.Delete(TempFilename);
