@@ -96,7 +96,7 @@ namespace AntiSpam.Tests
 		/// registration (row, root folder, default folders, rights, tables), its node under its
 		/// parent and its folders.
 		/// </summary>
-		private PP_Component Load(BaseComponentDescriptor descriptor)
+		protected PP_Component Load(BaseComponentDescriptor descriptor)
 		{
 			// the licence check stays in force: no licence on this machine
 			Assert.False(descriptor.LicenseIsValid);
@@ -428,6 +428,17 @@ namespace AntiSpam.Tests
 		public void On<T>(Action<T> handler) where T : Form
 		{
 			g_handlers.Add(new object[] { typeof(T), (Action<Form>)(f => handler((T)f)), "" });
+		}
+
+		/// <summary>The next file dialog is answered with this file.</summary>
+		public void OnFile(string file)
+		{
+			g_handlers.Add(new object[] { typeof(void), (Action<Form>)(f =>
+			{
+				object dialog = AntiSpamTest.Private(f, "owner");
+				((ComboBox)AntiSpamTest.Private(dialog, "fileNameComboBox")).Text = file;
+				((Button)AntiSpamTest.Private(dialog, "openSaveButton")).PerformClick();
+			}), "DialogForm" });
 		}
 
 		/// <summary>The next message box is answered with this button.</summary>
