@@ -133,7 +133,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             break;
         }
 
-        // A stored TYPE of 4 still checks radioFilter before this hides it, so a non-professional
+        // A stored TYPE of 4 still checks radioFilter before this hides it, so a non-enterprise
         // licence can keep a hidden selection that ValidateData will save and GetNextStep will
         // follow.
         if (base.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise)
