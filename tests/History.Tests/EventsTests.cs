@@ -1,6 +1,7 @@
 // 022 events: the server's events written to the PP4_MSGEVENTS ring, listed newest first with their
 // type and text, and the sender or IP of an event added to the blacklist.
 extern alias events;
+extern alias antispam;
 using System;
 using System.Collections;
 using System.Text.RegularExpressions;
@@ -8,6 +9,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using Xceed.Grid;
 using Xunit;
 using Ev = events::QuariTo.PolicyPatrol.Email.Administration.Components;
+using AntiSpam = antispam::QuariTo.PolicyPatrol.Email.Administration.Components;
 
 namespace History.Tests
 {
@@ -53,6 +55,45 @@ namespace History.Tests
 			Assert.Equal("198.51.100.7", Text(range, "IP"));
 			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_EVENT_TYPE_DNSBL"), dnsbl.Cells["TYPE"].Value);
 			Assert.Equal("203.0.113.9", Text(dnsbl, "IP"));
+		}
+
+		[Fact]
+		public void IPOfAnEventIsBlacklistedThroughTheRemoteManagerButAnInternalOneIsNot()
+		{
+			// the anti-spam component keeps the IP ranges the blacklist goes to
+			Register(new AntiSpam.ComponentDescriptor(Computer));
+			StartRemoteManager();
+			DateTime day = new DateTime(2026, 3, 2, 10, 0, 0);
+			Write("PP4_MSGEVENTS", 2, day, "EVENTCODE", 6, "EVENTDA1", "dnsbl.example.org", "EVENTDA2", "203.0.113.9");
+			Write("PP4_MSGEVENTS", 3, day.AddHours(1), "EVENTCODE", 7, "EVENTDA1", "Office range", "EVENTDA2", "192.168.1.20");
+			Taskpad.UpdateInformation();
+			GridControl grid = (GridControl)Private(Taskpad, "gridEvents");
+
+			grid.SelectedRows.Clear();
+			grid.SelectedRows.Add((DataRow)Grid()[1]);
+			Invoke(Taskpad, "contextMenuBlacklistIP_Click", null, null);
+			Modals.Check();
+			Assert.Empty(Modals.Shown);
+			Assert.Equal("203.0.113.9;", Blacklisted());
+
+			// an address of the internal network is left out and said so
+			grid.SelectedRows.Clear();
+			grid.SelectedRows.Add((DataRow)Grid()[0]);
+			Modals.Answer(System.Windows.Forms.DialogResult.OK);
+			Invoke(Taskpad, "contextMenuBlacklistIP_Click", null, null);
+			Modals.Check();
+			Assert.Contains("192.168.1.20", (string)Modals.Shown[0]);
+			Assert.Equal("203.0.113.9;", Blacklisted());
+		}
+
+		/// <summary>The single addresses of the IP blacklist.</summary>
+		private string Blacklisted()
+		{
+			string s = "";
+			foreach (Hashtable row in Rows("PP4_IP_RANGES", "IPACT_ID", "START"))
+				if ((string)row["IPACT_ID"] == "1000003")
+					s += row["START"] + ";";
+			return s;
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@
 // newest first with their action, searched through the filter row (sender, recipient, subject,
 // action), a message's details shown through its XSL sheets.
 extern alias history;
+extern alias filters;
 using System;
 using System.Collections;
 using System.Text;
@@ -10,6 +11,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using Xceed.Grid;
 using Xunit;
 using Hi = history::QuariTo.PolicyPatrol.Email.Administration.Components;
+using Filters = filters::QuariTo.PolicyPatrol.Email.Administration.Components;
 
 namespace History.Tests
 {
@@ -114,6 +116,46 @@ namespace History.Tests
 			Grid.SelectedRows.Add(Grid.DataRows[2]);
 			Assert.Equal(1, tabs.Items.Count);
 			Assert.Empty(Modals.Shown);
+		}
+
+		/// <summary>The entries of a filter (e-mail whitelist 1000003, blacklist 1000001).</summary>
+		private string Filter(int id)
+		{
+			string s = "";
+			foreach (Hashtable row in Rows("PP4_FILTER_ELEMS", "FLT_ID", "DATA"))
+				if ((string)row["FLT_ID"] == id.ToString())
+					s += row["DATA"] + ";";
+			return s;
+		}
+
+		[Fact]
+		public void SenderAndDomainOfAMessageAreWhiteAndBlacklistedThroughTheRemoteManager()
+		{
+			// the filters component keeps the lists the remote manager adds to
+			Register(new Filters.ComponentDescriptor(Computer));
+			StartRemoteManager();
+			string whitelist = Filter(1000003), blacklist = Filter(1000001);
+
+			Grid.SelectedRows.Clear();
+			Grid.SelectedRows.Add(Grid.DataRows[0]);
+			Invoke(Taskpad, "contextMenuItemWhitelistEmail_Click", null, null);
+			Modals.Check();
+			Assert.Empty(Modals.Shown);
+			Assert.Equal(whitelist + "anna@example.com;", Filter(1000003));
+
+			// the same sender again: not added twice, and said so
+			Modals.Answer(System.Windows.Forms.DialogResult.OK);
+			Invoke(Taskpad, "contextMenuItemWhitelistEmail_Click", null, null);
+			Modals.Check();
+			Assert.Contains("anna@example.com", (string)Modals.Shown[0]);
+			Assert.Equal(whitelist + "anna@example.com;", Filter(1000003));
+
+			// the spam sender's domain to the blacklist
+			Grid.SelectedRows.Clear();
+			Grid.SelectedRows.Add(Grid.DataRows[1]);
+			Invoke(Taskpad, "contextMenuItemBlacklistDomain_Click", null, null);
+			Modals.Check();
+			Assert.Equal(blacklist + "bulk.example.net;", Filter(1000001));
 		}
 	}
 }

@@ -4,6 +4,8 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CodeBase;
@@ -48,6 +50,9 @@ namespace History.Tests
 		protected readonly Modals Modals = new Modals();
 		protected PP_Folder Folder;
 		protected ucBaseTaskpad Taskpad;
+		/// <summary>The free port the remote manager serves this computer on, when a test starts it.</summary>
+		protected readonly int Port;
+		private RemoteManager g_service;
 
 		protected HistoryTest(RegistryFixture fixture)
 		{
@@ -61,6 +66,11 @@ namespace History.Tests
 				key.SetValue("LogPath", Path.Combine(root, "logs"));
 				key.SetValue("TempPath", Path.Combine(root, "temp"));
 				key.SetValue("XsltPath", Xslt());
+				TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+				probe.Start();
+				Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+				probe.Stop();
+				key.SetValue("LocalMonitorPort", Port.ToString());
 			}
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\QuariTo\Policy Patrol\5\Wizards"))
 			{
@@ -75,7 +85,7 @@ namespace History.Tests
 			MainForm.Show();
 			Node node = new Node("This computer");
 			tree.Items.Add(node);
-			Computer = new PP_Computer(node, "This computer", "", "127.0.0.1", 23165, 8010, true, false);
+			Computer = new PP_Computer(node, "This computer", "", "127.0.0.1", 23165, Port, true, false);
 			node.Tag = Computer;
 			Assert.True(Computer.Connect(@"DOMAIN\admin", true, false, true, true, PP_RunConfigEnum.Connect));
 		}
@@ -114,8 +124,29 @@ namespace History.Tests
 			Taskpad.UpdateInformation();
 		}
 
+		/// <summary>
+		/// Starts the remote manager (033) in this process for the computer, as its service runs
+		/// on a server; the monitored folders it reads first are none.
+		/// </summary>
+		protected void StartRemoteManager()
+		{
+			Code4 cb = Computer.Codebase;
+			Field4info fields = new Field4info(ref cb);
+			fields.add("MONITOR_ID", 'N', 10, 0);
+			fields.add("FOLDER_ID", 'N', 10, 0);
+			Tag4info tags = new Tag4info(cb);
+			tags.add("TAG_PK", "MONITOR_ID", "", 0, 0);
+			Data4 monitored = new Data4();
+			monitored.create(ref cb, "PP4_MONITOR_FOLDERS", ref fields, ref tags);
+			monitored.close();
+			g_service = new RemoteManager();
+			g_service.Start();
+		}
+
 		public virtual void Dispose()
 		{
+			if (g_service != null)
+				g_service.Stop();
 			if (Taskpad != null)
 				Folder.Component.ComponentDescriptor.DisposeEx();
 			if (Computer.IsConnected)
@@ -201,6 +232,20 @@ namespace History.Tests
 			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
 		}
 
+	}
+
+	/// <summary>The remote manager service's start and stop, as the service control manager calls them.</summary>
+	public class RemoteManager : QuariTo.PolicyPatrol.Email.Administration.Remoting.PPE_RemoteManager
+	{
+		public void Start()
+		{
+			OnStart(new string[0]);
+		}
+
+		public void Stop()
+		{
+			OnStop();
+		}
 	}
 
 	/// <summary>
