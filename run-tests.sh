@@ -10,7 +10,8 @@ passed=0; failed=0; status=0
 for dll in build/tests/*.Tests.dll; do
 	[ -e "$dll" ] || continue
 	log=$(mktemp)
-	xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1 | tee "$log"
+	# A test assembly that has not ended after 20 minutes counts as failed.
+	timeout -k 30 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none 2>&1 | tee "$log"
 	[ "${PIPESTATUS[0]}" -eq 0 ] || status=1
 	line=$(grep -E '^=== TEST EXECUTION SUMMARY ===' -A 20 "$log" | grep -E 'Total: ' | tail -1)
 	t=$(echo "$line" | sed -nE 's/.*Total: ([0-9]+).*/\1/p'); e=$(echo "$line" | sed -nE 's/.*Errors: ([0-9]+).*/\1/p')
