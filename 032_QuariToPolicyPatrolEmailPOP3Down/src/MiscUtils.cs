@@ -87,28 +87,35 @@ namespace QuariTo.PolicyPatrol.Email.POP3Downloader
 		}
 
 		/// <summary>
-		/// The addresses of an address list: those between angle brackets, comma separated; a list
-		/// without brackets is returned as it is
+		/// The addresses of an address list ("Name" <a@b>, c@d ...): each entry's address between
+		/// angle brackets, or the entry itself, comma separated
 		/// </summary>
 		public static string GetEmailAddress(string Address)
 		{
-			if (Address.IndexOf("<") == -1)
-				return Address;
-
 			StringBuilder sb = new StringBuilder();
-			bool bEmail = false;
-			foreach (char c in Address)
+			StringBuilder entry = new StringBuilder();
+			bool bQuoted = false;
+			foreach (char c in Address + ",")
 			{
-				if (c == '<')
+				if (c == '"')
+					bQuoted = !bQuoted;
+				if (c != ',' || bQuoted)
+				{
+					entry.Append(c);
+					continue;
+				}
+
+				string s = entry.ToString().Trim();
+				int nStart = s.LastIndexOf("<");
+				if (nStart != -1 && s.IndexOf(">", nStart) != -1)
+					s = s.Substring(nStart + 1, s.IndexOf(">", nStart) - nStart - 1).Trim();
+				if (s.Length > 0)
 				{
 					if (sb.Length > 0)
 						sb.Append(",");
-					bEmail = true;
+					sb.Append(s);
 				}
-				else if (c == '>')
-					bEmail = false;
-				else if (bEmail)
-					sb.Append(c);
+				entry.Length = 0;
 			}
 			return sb.ToString();
 		}

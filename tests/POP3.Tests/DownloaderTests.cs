@@ -1,0 +1,121 @@
+// 032 POP3 downloader: a pass of the service over the accounts made with the wizard fetches each
+// account's messages from the test POP3 server into the pickup folder (one file per recipient,
+// x-receiver and Received headers first), deletes them on the server unless a copy is left, and
+// writes back the poll (a failed one with its error); an account is polled again only when its interval has passed.
+using System.Collections;
+using System.IO;
+using Lists.Tests;
+using Microsoft.Win32;
+using QuariTo.PolicyPatrol.Email.POP3Downloader;
+using Xunit;
+
+namespace POP3.Tests
+{
+	[Collection("Lists")]
+	public class DownloaderTests : POP3Test
+	{
+		private const string First = "From: alice@example.org\r\nTo: \"Bob, Jr.\" <bob@example.com>, carol@example.com\r\nSubject: first\r\n\r\nHello\r\n";
+		private const string Second = "From: alice@example.org\r\nTo: dave@example.com\r\nSubject: second\r\n\r\nBye\r\n";
+
+		private readonly string g_pickup;
+
+		public DownloaderTests(RegistryFixture fixture) : base(fixture)
+		{
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\QuariTo\Policy Patrol\5", true))
+			{
+				g_pickup = Path.Combine(Path.GetDirectoryName((string)key.GetValue("DataPath")), "pickup");
+				key.SetValue("PickupPath", g_pickup);
+			}
+			Directory.CreateDirectory(g_pickup);
+		}
+
+		/// <summary>The pickup files' contents, by their x-receiver line.</summary>
+		private Hashtable Pickup()
+		{
+			Hashtable files = new Hashtable();
+			foreach (string file in Directory.GetFiles(g_pickup))
+			{
+				Assert.StartsWith("POP3", Path.GetFileName(file));
+				Assert.EndsWith(".eml", file);
+				string content = File.ReadAllText(file);
+				// the downloader's own header lines end as the platform ends lines
+				string receiver = content.Substring(0, content.IndexOf("\n")).TrimEnd('\r');
+				files[receiver] = content;
+			}
+			return files;
+		}
+
+		private Hashtable Poll()
+		{
+			return (Hashtable)Rows("PP4_POP3", "LAST_POLL", "LAST_RES", "LAST_ERR", "LAST_MSG", "TOT_MSG")[0];
+		}
+
+		[Fact]
+		public void APassDownloadsTheMessagesToThePickupFolderAndDeletesThem()
+		{
+			using (POP3Server server = new POP3Server("sales", "s3cret", First, Second))
+			{
+				CreateAccount("Sales", "127.0.0.1", server.Port, "sales", "s3cret", "inbox@corp.example", false, false);
+
+				PPE_POP3DL.PollAccounts();
+
+				Assert.Empty(server.Mailbox);
+				string[] files = Directory.GetFiles(g_pickup);
+				Assert.Equal(2, files.Length);
+				foreach (string file in files)
+				{
+					string content = File.ReadAllText(file);
+					Assert.StartsWith("x-receiver:inbox@corp.example", content);
+					Assert.Contains("Received: from 127.0.0.1 by ", content);
+					Assert.True(content.Contains(First) || content.Contains(Second));
+				}
+				Hashtable poll = Poll();
+				Assert.Equal(14, ((string)poll["LAST_POLL"]).Length);
+				Assert.Equal("1", poll["LAST_RES"]);
+				Assert.Equal("2", poll["LAST_MSG"]);
+				Assert.Equal("2", poll["TOT_MSG"]);
+
+				// polled again only when its interval (60 minutes) has passed
+				server.Mailbox.Add(Second);
+				PPE_POP3DL.PollAccounts();
+				Assert.Single(server.Mailbox);
+				Assert.Equal(2, Directory.GetFiles(g_pickup).Length);
+			}
+		}
+
+		[Fact]
+		public void HeaderRecipientsGetAFileEachAndACopyStaysOnTheServer()
+		{
+			using (POP3Server server = new POP3Server("sales", "s3cret", First))
+			{
+				CreateAccount("Sales", "127.0.0.1", server.Port, "sales", "s3cret", "inbox@corp.example", true, true);
+
+				PPE_POP3DL.PollAccounts();
+
+				Hashtable files = Pickup();
+				Assert.Equal(2, files.Count);
+				Assert.Contains(First, (string)files["x-receiver:bob@example.com"]);
+				Assert.Contains(First, (string)files["x-receiver:carol@example.com"]);
+				Assert.Equal(new[] { First }, server.Mailbox.ToArray());
+				Assert.DoesNotContain("DELE 1", server.Commands.ToArray());
+			}
+		}
+
+		[Fact]
+		public void AServerThatCannotBeReachedIsWrittenBackAsAFailedPoll()
+		{
+			int port;
+			using (POP3Server server = new POP3Server("sales", "s3cret"))
+				port = server.Port;
+			CreateAccount("Sales", "127.0.0.1", port, "sales", "s3cret", "inbox@corp.example", false, false);
+
+			PPE_POP3DL.PollAccounts();
+
+			Assert.Empty(Directory.GetFiles(g_pickup));
+			Hashtable poll = Poll();
+			Assert.Equal("0", poll["LAST_RES"]);
+			Assert.Equal("0", poll["LAST_MSG"]);
+			Assert.Equal("Failed to connect to server", poll["LAST_ERR"]);
+		}
+	}
+}
