@@ -96,6 +96,43 @@ namespace History.Tests
 			return s;
 		}
 
+		/// <summary>Moves the ring's write pointer (record 1's SORT_ID) as the server does after writing.</summary>
+		private void Pointer(int recNo)
+		{
+			CodeBase.Data4 data = new CodeBase.Data4(Computer.Codebase, "PP4_MSGEVENTS");
+			data.go(1);
+			new CodeBase.Field4(data, "SORT_ID").assignInt(recNo);
+			data.close();
+		}
+
+		[Fact]
+		public void EventsWrittenAfterTheLoadAreAddedByTheTimerAcrossTheEndOfTheRing()
+		{
+			// the server's pointer near the end of the ring when the list is loaded
+			Pointer(1999);
+			Taskpad.UpdateInformation();
+			Assert.Empty(Grid());
+
+			// three events written, the last one after the ring wrapped to its first event record
+			DateTime day = new DateTime(2026, 3, 2, 10, 0, 0);
+			Write("PP4_MSGEVENTS", 1999, day, "EVENTCODE", 6, "EVENTDA1", "dnsbl.example.org", "EVENTDA2", "203.0.113.9");
+			Write("PP4_MSGEVENTS", 2000, day.AddMinutes(1), "EVENTCODE", 7, "EVENTDA1", "Office range", "EVENTDA2", "198.51.100.7");
+			Write("PP4_MSGEVENTS", 2, day.AddMinutes(2), "EVENTCODE", 14, "EVENTTYPE", 0);
+			Pointer(3);
+			Invoke(Taskpad, "refreshTimer_Tick");
+
+			ArrayList rows = Grid();
+			Assert.Equal(3, rows.Count);
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_EVENT_TYPE_DNSBL"), ((DataRow)rows[0]).Cells["TYPE"].Value);
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_EVENT_TYPE_IPRANGE"), ((DataRow)rows[1]).Cells["TYPE"].Value);
+			Assert.Equal(ResourceUtils.GetString("PP4_EVENTS_TASKLIST_KASPERSKY_INITSUCCESS"), ((DataRow)rows[2]).Cells["TEXT"].Value);
+
+			// nothing new: the next tick adds nothing
+			Invoke(Taskpad, "refreshTimer_Tick");
+			Assert.Equal(3, Grid().Count);
+			Assert.Empty(Modals.Shown);
+		}
+
 		[Fact]
 		public void BlankRingRecordsAreNotEvents()
 		{
