@@ -1,6 +1,6 @@
-// The anti-spam taskpad (012): anti-spam on and off, and the spam categories it lists, made with
-// the category wizard of 018 (primary action, secondary actions, name), edited in its property
-// pages, deleted, and picked in frmSelectCategory.
+// The anti-spam taskpad (012): anti-spam on and off, the global exclusions, and the spam categories
+// it lists, made with the category wizard of 018 (primary action, secondary actions, name), edited
+// in its property pages, deleted, and picked in frmSelectCategory.
 extern alias antispam;
 extern alias categories;
 using System.Collections;
@@ -9,6 +9,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using Xunit;
 using Cat = categories::QuariTo.PolicyPatrol.Email.Administration.Components;
+using AS = antispam::QuariTo.PolicyPatrol.Email.Administration.Components;
 
 namespace AntiSpam.Tests
 {
@@ -136,6 +137,42 @@ namespace AntiSpam.Tests
 			Assert.Equal(adult, pick.SelectedItem.ID);
 			Assert.Equal("Adult", pick.SelectedItem.Name);
 			pick.Dispose();
+		}
+
+		/// <summary>Types a row into a page's insertion row.</summary>
+		private static void Type(object page, params object[] cells)
+		{
+			Xceed.Grid.InsertionRow row = (Xceed.Grid.InsertionRow)Private(page, "insertionRow1");
+			row.BeginEdit();
+			for (int i = 0; i < cells.Length; i += 2)
+				row.Cells[(string)cells[i]].Value = cells[i + 1];
+			row.EndEdit();
+		}
+
+		[Fact]
+		public void TheGlobalExclusionsKeepTheInternalAddressesAndHeloDomains()
+		{
+			ucBaseTaskpad taskpad = Taskpad();
+			Modals.On<frmProperties>(p =>
+			{
+				AS.ucStep_ConfigExcludeIP internalIP = Find<AS.ucStep_ConfigExcludeIP>(p);
+				((RadioButton)Private(internalIP, "radioFollowingInternal")).Checked = true;
+				Type(internalIP, "IP_START", "10.0.0.0", "IP_END", "10.255.255.255");
+				Type(internalIP, "IP_START", "192.168.1.1");
+				Type(Find<AS.ucStep_ConfigExcludeHelo>(p), "DOMAIN", "Mail.Example.COM");
+				Invoke(p, "btnOK_Click");
+				Assert.Equal(DialogResult.OK, p.DialogResult);
+			});
+			Click(taskpad, "btnExclusions_Click", null);
+
+			ArrayList ranges = new ArrayList();
+			foreach (Hashtable row in Rows("PP4_EXCLUDEIP", "START", "END", "IS_RANGE"))
+				ranges.Add(row["START"] + "-" + row["END"] + " " + row["IS_RANGE"]);
+			Assert.Equal(new object[] { "10.0.0.0-10.255.255.255 1", "192.168.1.1- 0" }, ranges.ToArray());
+			Hashtable helo = (Hashtable)Rows("PP4_EXCLUDEHELO", "DOMAIN", "DOM_HASH")[0];
+			Assert.Equal("mail.example.com", helo["DOMAIN"]);
+			Assert.Equal("mail.example.com".GetHashCode().ToString(), helo["DOM_HASH"]);
+			Assert.Empty(Modals.Shown);
 		}
 
 		[Fact]
