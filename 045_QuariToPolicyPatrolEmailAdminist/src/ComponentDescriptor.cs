@@ -28,6 +28,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			g_guid = new Guid("{3C9D51E2-8A47-4F6B-B0E3-5D27A914C6F8}");
 			g_createfolder = true;
 			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(768, 548);
 		}
 
 		#region Variable Definitions
@@ -47,8 +48,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private ucBaseTaskpad					g_taskpad				=null;
 		
 		/// <summary>
-		/// A size of 0 by 0 sets no minimum for the wizard until a caller assigns one. Properties
-		/// start at 750 by 540.
+		/// The wizard's size is set by the constructor (a size of 0 by 0 would open it with no
+		/// room for its steps). Properties start at 750 by 540.
 		/// </summary>
 		private System.Drawing.Size				g_wizardsize			=new System.Drawing.Size(0,0);
 		private System.Drawing.Size				g_propertysize			=new System.Drawing.Size(750,540);

@@ -2079,8 +2079,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                                     //Actual deletion
                                     DataUtils.DeleteFromTable(tblNodeProxy, "TAG_PK", fldId.getInt());
-                                    DataUtils.DeleteFromTable(tblNodeRules, "TAG_PK", fldId.getInt());
-                                    DataUtils.DeleteFromTable(tblNodeRulesExclude, "TAG_PK", fldId.getInt());
+                                    DataUtils.DeleteFromTable(tblNodeRules, "TAG_USER", fldId.getInt());
+                                    DataUtils.DeleteFromTable(tblNodeRulesExclude, "TAG_USER", fldId.getInt());
                                 }
                             }
                         }
