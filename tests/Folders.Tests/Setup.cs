@@ -3,6 +3,7 @@
 // server whose monitoring cache the console reads, a connected PP_Computer in a tree with the
 // monitoring folders (025) and folder search (026) components registered as the console does after a
 // valid licence, and a driver that answers the modal dialogs the code opens.
+extern alias filters;
 extern alias folders;
 extern alias foldersearch;
 extern alias remotemanager;
@@ -58,7 +59,7 @@ namespace Folders.Tests
 		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-folders-" + Guid.NewGuid().ToString("N"));
 		public readonly string Db, Pickup, Pending, Temp;
 		public readonly int Port;
-		private readonly TestRemoteManager g_service = new TestRemoteManager();
+		private TestRemoteManager g_service = new TestRemoteManager();
 
 		public ServerFixture()
 		{
@@ -90,9 +91,27 @@ namespace Folders.Tests
 			using (FolderTest console = new FolderTest(this))
 			{
 			}
+			Start();
+		}
+
+		private void Start()
+		{
 			g_service.Start();
 			for (int i = 0; i < 200 && !remotemanager::QuariTo.PolicyPatrol.Email.Administration.Remoting.Monitor.MonitoringCacheFoldersRead; i++)
 				Thread.Sleep(50);
+		}
+
+		/// <summary>
+		/// Starts the service again, which reads every monitoring folder anew. Run in the tests'
+		/// process, the service's folder watcher shares the tables and the registry with the console
+		/// and can be left unable to read them (its session keeps the error), which two processes
+		/// would not see; a test that waits in vain for a new folder then starts it again once.
+		/// </summary>
+		public void Restart()
+		{
+			g_service.Stop();
+			g_service = new TestRemoteManager();
+			Start();
 		}
 
 		public string Dir(string Name)
@@ -153,6 +172,8 @@ namespace Folders.Tests
 			Folders = Register(new F.ComponentDescriptor(Computer), Computer.ComputerNode);
 			// the search is a child component: its node goes under the monitoring folders' node
 			Search = Register(new S.ComponentDescriptor(Computer), Folders.FolderNode);
+			// the filters with the black and white lists that a message's sender is added to
+			Register(new filters::QuariTo.PolicyPatrol.Email.Administration.Components.ComponentDescriptor(Computer), Computer.ComputerNode);
 		}
 
 		/// <summary>
@@ -289,8 +310,17 @@ namespace Folders.Tests
 			}
 		}
 
-		/// <summary>Waits (at most 20 s) until the server has read a monitoring folder.</summary>
+		/// <summary>Waits (at most 20 s, then once more after a restart) until the server has read a monitoring folder.</summary>
 		protected void WaitForServer(int FolderID)
+		{
+			if (!ServerHas(FolderID))
+			{
+				Server.Restart();
+				Assert.True(ServerHas(FolderID), "the remote manager did not pick up folder " + FolderID);
+			}
+		}
+
+		private bool ServerHas(int FolderID)
 		{
 			bool ready = false;
 			for (int i = 0; i < 200 && !ready; i++)
@@ -303,7 +333,7 @@ namespace Folders.Tests
 				if (!ready)
 					Thread.Sleep(100);
 			}
-			Assert.True(ready, "the remote manager did not pick up folder " + FolderID);
+			return ready;
 		}
 		#endregion
 
@@ -362,6 +392,12 @@ namespace Folders.Tests
 			Type args = m.GetParameters()[1].ParameterType;
 			object e = args == typeof(EventArgs) ? EventArgs.Empty : (object)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(args);
 			m.Invoke(owner, new object[] { owner, e });
+		}
+
+		/// <summary>Presses a button of a dialog (its click handler, then the dialog result it gives).</summary>
+		public static void Press(Control owner, string button)
+		{
+			((Button)Private(owner, button)).PerformClick();
 		}
 
 		/// <summary>Clicks Next on the wizard (validation, then the next step or the end).</summary>
@@ -452,7 +488,7 @@ namespace Folders.Tests
 				nested.Stop();
 				nested.Dispose();
 				g_busy.Remove(form);
-				if (form.Modal && form.Visible)
+				if (form.Modal && form.Visible && form.DialogResult == DialogResult.None)
 				{
 					form.DialogResult = DialogResult.Cancel;
 					form.Close();
@@ -470,6 +506,17 @@ namespace Folders.Tests
 		public void On(string formType, Action<Form> handler)
 		{
 			g_handlers.Add(new object[] { typeof(void), handler, formType });
+		}
+
+		/// <summary>The next file dialog is answered with this file.</summary>
+		public void OnFile(string file)
+		{
+			On("DialogForm", f =>
+			{
+				object dialog = FolderTest.Private(f, "owner");
+				((ComboBox)FolderTest.Private(dialog, "fileNameComboBox")).Text = file;
+				((Button)FolderTest.Private(dialog, "openSaveButton")).PerformClick();
+			});
 		}
 
 		/// <summary>The next message box is answered with this button.</summary>

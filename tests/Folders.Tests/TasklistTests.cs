@@ -33,10 +33,13 @@ namespace Folders.Tests
 		{
 		}
 
+		/// <summary>The disk path of the last folder made.</summary>
+		private string g_path;
+
 		/// <summary>A new monitoring folder holding the messages Fill writes, shown as its tasklist.</summary>
 		private PP_Folder FolderWith(string name, Action<string> Fill)
 		{
-			string path = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
+			string path = g_path = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
 			Fill(path);
 			PP_Folder folder = CreateFolder(name, path, null);
 			WaitForServer(folder.FolderID);
@@ -150,5 +153,152 @@ namespace Folders.Tests
 			Assert.Contains("<p>HTML body text.</p>", (string)tabs["HTML source"]);
 			Assert.Empty(Modals.Shown);
 		}
+
+		#region Actions
+		/// <summary>Files the server left in a folder (pickup, pending) for this message name.</summary>
+		private string[] Left(string dir, string name)
+		{
+			return Array.ConvertAll(Directory.GetFiles(dir, "*" + name + ".*"), f => Path.GetFileName(f));
+		}
+
+		/// <summary>The sender addresses on a predefined black or white list (FLT_ID).</summary>
+		private string[] Listed(int list)
+		{
+			ArrayList listed = new ArrayList();
+			foreach (Hashtable row in Rows("PP4_FILTER_ELEMS", "FLT_ID", "DATA"))
+				if ((string)row["FLT_ID"] == list.ToString())
+					listed.Add(row["DATA"]);
+			return (string[])listed.ToArray(typeof(string));
+		}
+
+		/// <summary>The move dialog's tree node of this folder (depth first).</summary>
+		private static Node NodeOf(Xceed.SmartUI.SmartItemCollection items, PP_Folder folder)
+		{
+			foreach (Node node in items)
+			{
+				if (node.Tag is PP_Folder && ((PP_Folder)node.Tag).FolderID == folder.FolderID)
+					return node;
+				Node found = NodeOf(node.Items, folder);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void DeliverHandsTheMessageToPickupAndWhitelistsItsSenderOnRequest()
+		{
+			// the anti-spam options show with an anti-spam licence, as the computer keeps it
+			Computer.LicenseType = PP_LicenseTypeEnum.AntiSpam;
+			FolderWith("Deliver", path => WriteMessage(path, "d1", "wendy@example.net", "bob@example.org", "Held invoice"));
+			Select("Held invoice");
+
+			Modals.On<frmDeliverOptions>(f =>
+			{
+				Assert.True(f.ShowAntiSpamOptions);
+				Assert.False(f.ShowRuleOptions);
+				f.AddToEmailWhitelist = true;
+				Press(f, "btnOK");
+			});
+			Invoke(Tasklist, "btnDeliver_Click");
+			Modals.Check();
+
+			Assert.Equal(new[] { "_PPXML_d1.eml" }, Left(Server.Pickup, "d1"));
+			Assert.Empty(Left(g_path, "d1"));
+			string xml = File.ReadAllText(Path.Combine(Server.Pending, "_PPXML_d1.pp"));
+			Assert.Contains("addToEmailWhitelist=\"true\"", xml);
+			Assert.Contains("wendy@example.net", Listed(1000003));
+			Assert.Equal(0, Grid.DataRows.Count);
+			Assert.Empty(Modals.Shown);
+		}
+		[Fact]
+		public void ConfirmationTextOfTheFolderIsAskedAndNoKeepsTheMessage()
+		{
+			string path = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
+			WriteMessage(path, "c1", "ann@example.com", "bob@example.org", "Keep me");
+			PP_Folder folder = CreateFolder("Confirmed", path, "Really deliver from this folder?");
+			WaitForServer(folder.FolderID);
+			ShowTasklist(folder);
+			Select("Keep me");
+
+			Modals.Answer(DialogResult.No);
+			Invoke(Tasklist, "btnDeliver_Click");
+			Modals.Check();
+
+			Assert.Contains("Really deliver from this folder?", (string)Modals.Shown[0]);
+			Assert.Empty(Left(Server.Pickup, "c1"));
+			Assert.True(File.Exists(Path.Combine(path, "c1.eml")));
+			Assert.Equal(1, Grid.DataRows.Count);
+		}
+
+		[Fact]
+		public void DeliverToOtherAddressHandsTheMessageToPickupForThatAddress()
+		{
+			Computer.LicenseType = PP_LicenseTypeEnum.Disclaimers;
+			FolderWith("Forward", path => WriteMessage(path, "o1", "ann@example.com", "bob@example.org", "For the auditor"));
+			Select("For the auditor");
+
+			Modals.On<frmDeliverToOther>(f =>
+			{
+				((Control)Private(f, "txtEmailAddress")).Text = "auditor@example.org";
+				Press(f, "btnOK");
+			});
+			Modals.On<frmDeliverOptions>(f =>
+			{
+				// a licence without anti-spam: no whitelist options
+				Assert.False(f.ShowAntiSpamOptions);
+				Press(f, "btnOK");
+			});
+			Invoke(Tasklist, "contextMenuItemDeliverToOtherNew_Click");
+			Modals.Check();
+
+			string[] left = Left(Server.Pickup, "o1");
+			Assert.Single(left);
+			Assert.Contains("auditor@example.org", File.ReadAllText(Path.Combine(Server.Pickup, left[0])));
+			Assert.Empty(Left(g_path, "o1"));
+			Assert.Equal(0, Grid.DataRows.Count);
+			Assert.Empty(Modals.Shown);
+		}
+
+		[Fact]
+		public void DeleteMarksTheMessageForDeletion()
+		{
+			// a licence without anti-spam: deleted without the blacklist options
+			Computer.LicenseType = PP_LicenseTypeEnum.Disclaimers;
+			FolderWith("Delete", path => WriteMessage(path, "x1", "spammer@example.net", "bob@example.org", "Cheap watches"));
+			Select("Cheap watches");
+
+			Invoke(Tasklist, "btnDel_Click");
+
+			Assert.Equal(new[] { "_PPXML_PPDEL_x1.eml" }, Left(Server.Pickup, "x1"));
+			Assert.Empty(Left(g_path, "x1"));
+			Assert.Equal(0, Grid.DataRows.Count);
+			Assert.Empty(Modals.Shown);
+		}
+
+		[Fact]
+		public void MoveHandsTheMessageOverForTheChosenFolder()
+		{
+			PP_Folder archive = CreateFolder("Archive", Server.Dir("q-" + Guid.NewGuid().ToString("N")), null);
+			FolderWith("Move", path => WriteMessage(path, "v1", "ann@example.com", "bob@example.org", "Meeting notes"));
+			Select("Meeting notes");
+
+			Modals.On<frmMoveToFolder>(f =>
+			{
+				SmartTreeView tree = (SmartTreeView)Private(f, "treeviewItems");
+				tree.SelectedItem = NodeOf(tree.Items, archive);
+				Invoke(f, "btnOK_Click");
+			});
+			Invoke(Tasklist, "btnMove_Click");
+			Modals.Check();
+
+			string moved = "_PPXML__PPMOV" + archive.FolderID + "_v1";
+			Assert.Equal(new[] { moved + ".eml" }, Left(Server.Pickup, "v1"));
+			Assert.Contains("moveToFolderName=\"Archive\"", File.ReadAllText(Path.Combine(Server.Pending, moved + ".pp")));
+			Assert.Empty(Left(g_path, "v1"));
+			Assert.Equal(0, Grid.DataRows.Count);
+			Assert.Empty(Modals.Shown);
+		}
+		#endregion
 	}
 }

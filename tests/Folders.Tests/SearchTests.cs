@@ -1,0 +1,118 @@
+// 026 folder search: the messages of every monitoring folder, or of one folder with or without its
+// sub-folders, found by free text (simple search) or by sender, subject and date (advanced search),
+// and handled from the results like on a folder's own list.
+extern alias foldersearch;
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using QuariTo.PolicyPatrol.Email.Administration.Components;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Xceed.Grid;
+using Xceed.SmartUI.Controls.TabStrip;
+using Xunit;
+using S = foldersearch::QuariTo.PolicyPatrol.Email.Administration.Components;
+
+namespace Folders.Tests
+{
+	[Collection("Folders")]
+	public class SearchTests : FolderTest
+	{
+		// a word of its own per test: the server is shared by the tests
+		private readonly string g_word = "w" + Guid.NewGuid().ToString("N").Substring(0, 8);
+		private PP_Folder g_first, g_second;
+		private string g_firstPath;
+
+		public SearchTests(ServerFixture fixture) : base(fixture)
+		{
+		}
+
+		/// <summary>
+		/// Two monitoring folders with messages whose subjects carry the test's word, then the search
+		/// taskpad as the console shows it under the monitoring folders.
+		/// </summary>
+		private void TwoFoldersAndTheSearch()
+		{
+			g_firstPath = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
+			WriteMessage(g_firstPath, "a1", "ann@example.com", "bob@example.org", "Invoice " + g_word);
+			WriteMessage(g_firstPath, "a2", "carl@example.net", "bob@example.org", "Minutes " + g_word);
+			string second = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
+			WriteMessage(second, "b1", "ann@example.com", "dora@example.org", "Invoice copy " + g_word);
+			g_first = CreateFolder("First " + g_word, g_firstPath, null);
+			g_second = CreateFolder("Second " + g_word, second, null);
+			WaitForServer(g_first.FolderID);
+			WaitForServer(g_second.FolderID);
+			ShowTaskpad(Search);
+		}
+
+		private GridControl Grid
+		{
+			get { return (GridControl)Private(Taskpad, "gridItems"); }
+		}
+
+		/// <summary>The found messages as "folder: subject", sorted.</summary>
+		private string[] Found()
+		{
+			ArrayList found = new ArrayList();
+			foreach (DataRow row in Grid.DataRows)
+				found.Add(row.Cells["FOLDER"].Value + ": " + row.Cells["SUBJECT"].Value);
+			found.Sort();
+			return (string[])found.ToArray(typeof(string));
+		}
+
+		private S.ucFldSearchSimple Simple
+		{
+			get
+			{
+				// a click on the other tab, then on this one
+				((SmartTabStrip)Private(Taskpad, "tsSearch")).SelectedItem = (Tab)Private(Taskpad, "tabAdvanced");
+				((SmartTabStrip)Private(Taskpad, "tsSearch")).SelectedItem = (Tab)Private(Taskpad, "tabSimple");
+				return (S.ucFldSearchSimple)((Tab)Private(Taskpad, "tabSimple")).Tag;
+			}
+		}
+
+		private S.ucFldSearchAdv Advanced
+		{
+			get
+			{
+				((SmartTabStrip)Private(Taskpad, "tsSearch")).SelectedItem = (Tab)Private(Taskpad, "tabAdvanced");
+				return (S.ucFldSearchAdv)((Tab)Private(Taskpad, "tabAdvanced")).Tag;
+			}
+		}
+
+		/// <summary>Search in one folder, as picked with the folder button.</summary>
+		private static void InFolder(Control search, PP_Folder folder, bool subfolders)
+		{
+			((RadioButton)Private(search, "radioSelFolders")).Checked = true;
+			((Control)Private(search, "txtFolder")).Tag = folder.FolderID;
+			((CheckBox)Private(search, "chkFolderRecursive")).Checked = subfolders;
+		}
+
+		[Fact]
+		public void SimpleAndAdvancedSearchFindMessagesInEveryFolderOrInOne()
+		{
+			TwoFoldersAndTheSearch();
+
+			// simple search, every folder
+			((RadioButton)Private(Simple, "radioAllFolders")).Checked = true;
+			((Control)Private(Simple, "txtFind")).Text = g_word;
+			Invoke(Taskpad, "btnSearch_Click");
+			Assert.Equal(new[] { "First " + g_word + ": Invoice " + g_word, "First " + g_word + ": Minutes " + g_word, "Second " + g_word + ": Invoice copy " + g_word }, Found());
+
+			// simple search, one folder
+			((Control)Private(Simple, "txtFind")).Text = g_word;
+			InFolder(Simple, g_first, false);
+			Invoke(Taskpad, "btnSearch_Click");
+			Assert.Equal(new[] { "First " + g_word + ": Invoice " + g_word, "First " + g_word + ": Minutes " + g_word }, Found());
+
+			// advanced search by sender and subject, every folder
+			S.ucFldSearchAdv advanced = Advanced;
+			((RadioButton)Private(advanced, "radioAllFolders")).Checked = true;
+			((Control)Private(advanced, "txtFrom")).Text = "ann@example.com";
+			((Control)Private(advanced, "txtSubject")).Text = "copy " + g_word;
+			Invoke(Taskpad, "btnSearch_Click");
+			Assert.Equal(new[] { "Second " + g_word + ": Invoice copy " + g_word }, Found());
+			Assert.Empty(Modals.Shown);
+		}
+	}
+}
