@@ -1,9 +1,12 @@
 #!/usr/bin/env bash
 # Stand-in for Active Directory: Debian's slapd (apt-get install -y slapd ldap-utils) on
 # 127.0.0.1, in a folder of its own, loaded with the domain corp.example of ad-directory/ (its
-# schema additions and its users, groups and containers). The import wizard reaches it as the
-# domain controller 127.0.0.1:<port>; USERDNSDOMAIN=corp.example names the domain.
-#   ./ad-directory.sh [start|stop]    AD_DIR (default /tmp/pp-ad), AD_PORT (default 10389)
+# schema additions and its users, groups and containers).
+#   ./ad-directory.sh [start|stop]    AD_DIR (default /tmp/pp-ad), AD_PORT (default 389)
+# On the LDAP port, serverless binds (LDAP://rootDSE, an empty path) reach it: Mono's
+# System.DirectoryServices sends them to localhost:389 unless a program's config names another
+# server (mainsoft.directoryservices settings). USERDNSDOMAIN=corp.example names the domain for
+# ADSystemInfo; the import wizard may also name the domain controller 127.0.0.1[:port].
 # Start gives a fresh directory; the local account that started it manages it over the folder's
 # ldapi socket (ldapmodify -Y EXTERNAL -H ldapi://<AD_DIR/ldapi, slashes as %2F>).
 # slapd.conf rather than a cn=config folder: the root DSE file that names defaultNamingContext
@@ -11,7 +14,7 @@
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 dir="${AD_DIR:-/tmp/pp-ad}"
-port="${AD_PORT:-10389}"
+port="${AD_PORT:-389}"
 suffix="DC=corp,DC=example"
 PATH="$PATH:/usr/sbin"
 
@@ -57,9 +60,14 @@ maxsize 16777216
 CONF
 slapadd -q -f "$dir/slapd.conf" -l "$here/ad-directory/directory.ldif"
 socket="$(printf '%s' "$dir/ldapi" | sed 's|/|%2F|g')"
-slapd -h "ldap://127.0.0.1:$port/ ldapi://$socket" -f "$dir/slapd.conf"
+slapd -h "ldap://127.0.0.1:$port/ ldapi://$socket" -f "$dir/slapd.conf" ||
+	{ echo "ad-directory: slapd could not start on 127.0.0.1:$port (is the port taken?)" >&2; exit 1; }
 for i in $(seq 100); do
-	ldapsearch -x -LLL -H "ldap://127.0.0.1:$port/" -b "" -s base defaultNamingContext >/dev/null 2>&1 && exit 0
+	# this folder's slapd, not another server on the port
+	if [ -f "$dir/slapd.pid" ] && kill -0 "$(cat "$dir/slapd.pid")" 2>/dev/null &&
+		ldapsearch -x -LLL -H "ldap://127.0.0.1:$port/" -b "" -s base defaultNamingContext 2>/dev/null | grep -q "$suffix"; then
+		exit 0
+	fi
 	sleep 0.1
 done
 echo "ad-directory: slapd did not answer on 127.0.0.1:$port" >&2
