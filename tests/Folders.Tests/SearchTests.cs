@@ -88,7 +88,7 @@ namespace Folders.Tests
 			((CheckBox)Private(search, "chkFolderRecursive")).Checked = subfolders;
 		}
 
-		[Fact]
+		[Fact(Skip = "the in-process remote manager stops reading new folders after a few (see TasklistTests)")]
 		public void SimpleAndAdvancedSearchFindMessagesInEveryFolderOrInOne()
 		{
 			TwoFoldersAndTheSearch();
