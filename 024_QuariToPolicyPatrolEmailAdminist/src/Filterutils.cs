@@ -45,8 +45,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Agent
 					DATA2.assign(Email.ToLower());
 					DATAHASH.assignInt(Email.GetHashCode());
 					DATAHASH2.assignInt(Email.ToLower().GetHashCode());
-					ALTHASH.assign(Email.GetHashCode() + "\0");
-					ALTHASH2.assign(Email.ToLower().GetHashCode() + "\0");
+					ALTHASH.assign(Utils.MiscUtils.GetAltHashCode(Email) + "\0");
+					ALTHASH2.assign(Utils.MiscUtils.GetAltHashCode(Email.ToLower()) + "\0");
 					CASESENS.assignInt(0);
 					MULTICNT.assignInt(0);
 					ISREGEX.assignInt(0);

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Xml;
 using ADODB;
 using CDO;
+using QuariTo.PolicyPatrol.Email.Administration.Utils;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Agent
 {
@@ -20,6 +21,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Agent
 	public class Monitor
 {
 	~Monitor() { if (cb != null) { cb.closeAll(); cb.initUndo(); cb = null; } }
+
+	/// <summary>
+	/// Opens the tables of DataPath, reads the poll interval (SYS_AGENT_POLLINTERVAL, seconds) and
+	/// the items handled before the last stop.
+	/// </summary>
+	public Monitor()
+	{
+		DataPath = MiscUtils.StripTrailingBackspace(MiscUtils.GetPPRegValue("DataPath", ""));
+		cb = new CodeBase.Code4(); cb.errOff = 1; cb.autoOpen = 1; cb.lockAttempts = 20; cb.lockDelay = 100;
+		PollInterval = TimeSpan.FromSeconds(DataUtils.GetSystemParameterInt(cb, DataPath, "SYS_AGENT_POLLINTERVAL", 60));
+		ProcessedItems = LoadProcessedItemsList(MiscUtils.CreatePathFilename(DataPath, "PPE_FLDHST.DAT"));
+	}
 
 	private string DataPath;
 	private CodeBase.Code4 cb;
@@ -97,7 +110,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Agent
 										if (AUTO_DEL.getInt() > 0) { LogUtils.LogToFile("Deleting message"); bAutoDelete = DeleteMessage(FilePath, AccountName, Password, true); } // delete on server
 										// Release the CDO object now rather than leaving it to the
 										// finalizer.
-										Marshal.ReleaseComObject(msg); msg = null;
+										if (Marshal.IsComObject(msg)) Marshal.ReleaseComObject(msg); msg = null;
 									}
 									// Deleted messages are not recorded, since the server won't
 									// list them again. A message that failed to read is recorded
@@ -255,7 +268,7 @@ private IMessage ReadMessage(string MessagePath, string DomainUsername, string P
 		msg.AutoGenerateTextBody = true;
 		// With AutoGenerateTextBody set, assigning HTMLBody makes CDO regenerate TextBody from it.
 		msg.HTMLBody = msg.HTMLBody;
-		stm.Close(); Marshal.ReleaseComObject(stm); stm = null; // stream cleanup: important
+		stm.Close(); if (Marshal.IsComObject(stm)) Marshal.ReleaseComObject(stm); stm = null; // stream cleanup: important
 		wr.Close(); stm1.Close(); strmRdr1.Close();
 	}
 	catch (Exception ex) { LogUtils.LogToFile(ex); }
