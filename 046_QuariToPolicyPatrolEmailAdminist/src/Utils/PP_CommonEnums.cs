@@ -37,6 +37,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		Information		= 0x00,
 		Warning			= 0x01,
 		Error			= 0x02,
+		LOG_ERROR		= Error,
 		Exception		= 0x03
 	}
 	#endregion	
