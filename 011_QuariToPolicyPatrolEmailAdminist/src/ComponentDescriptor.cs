@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Reflection;
 
 
-using QuariTo.PolicyPatrol.PPUtils;
 using QuariTo.PolicyPatrol.Email.Administration;
-using QuariTo.PolicyPatrol.Email.Administration.Update;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Policies;
 
 
 
@@ -41,6 +38,22 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private ucBaseTaskpad g_taskpad;
         Size g_wizardsize;
         Size g_propertysize;		
+
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Folder Agents";
+			g_filename = "PPE_AGENTS.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "Agents";
+			g_desc = "Folder agents (filters and Bayesian training from Exchange folders) in the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{8E2B4C71-5D93-4F0A-B6E8-1C7A9D3F2E54}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(600, 420);
+			g_propertysize = new Size(600, 420);
+		}
 		
 		/// <summary>
 		/// Get the GUID of component
