@@ -255,25 +255,46 @@ namespace Console.Tests
 		#endregion
 
 		#region Job 6: export and import
+		/// <summary>The folder of the IIS reset tool's stand-in: where Windows keeps the tool, on the PATH.</summary>
+		private static readonly string IISTools = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ComputerTests).Assembly.Location), "..", "..", "stubs", "IIS", "system32"));
+
+		/// <summary>Runs an action with the PATH the console's process starts programs from.</summary>
+		private static void WithPath(string path, Action action)
+		{
+			string saved = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", path);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", saved);
+			}
+		}
+
 		[Fact]
 		public void TheConfigurationIsExportedToAPasswordZipAndImportedBack()
 		{
-			// no other process needs the services stopped (SYS_EXPIMP_NO_PP_STOPSTART)
-			DataUtils.SetSystemParameter(g_local.Codebase, "SYS_EXPIMP_NO_PP_STOPSTART", "1");
+			// IIS and the services are stopped around each (SYS_EXPIMP_NO_PP_STOPSTART is 0 when not set)
 			DataUtils.SetSystemParameter(g_local.Codebase, "SYS_UPD_INTERVAL", "6");
 			Dialogs.FileName = Path.Combine(Root, "config.zip");
-			Click(g_pad, "btnExportConfig_Click");
-
-			using (ZipFile zip = ZipFile.Read(Dialogs.FileName))
+			WithPath(IISTools + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"), delegate
 			{
-				Assert.Contains("PP4_SYSPARAMS.dbf", zip.EntryFileNames);
-				Assert.DoesNotContain("PP4_LICENSES.dbf", zip.EntryFileNames);
-				foreach (ZipEntry entry in zip)
-					Assert.True(entry.UsesEncryption, entry.FileName);
-			}
+				Click(g_pad, "btnExportConfig_Click");
 
-			DataUtils.SetSystemParameter(g_local.Codebase, "SYS_UPD_INTERVAL", "12");
-			Click(g_pad, "btnImportConfig_Click");
+				using (ZipFile zip = ZipFile.Read(Dialogs.FileName))
+				{
+					Assert.Contains("PP4_SYSPARAMS.dbf", zip.EntryFileNames);
+					Assert.DoesNotContain("PP4_LICENSES.dbf", zip.EntryFileNames);
+					foreach (ZipEntry entry in zip)
+						Assert.True(entry.UsesEncryption, entry.FileName);
+				}
+
+				DataUtils.SetSystemParameter(g_local.Codebase, "SYS_UPD_INTERVAL", "12");
+				Click(g_pad, "btnImportConfig_Click");
+			});
+			Assert.DoesNotContain(Dialogs.Shown, s => s.Contains("failed to"));
 			Assert.True(g_local.IsConnected);
 			Assert.Equal("6", Param("SYS_UPD_INTERVAL"));
 			Assert.Contains(Dialogs.Shown, s => s.Contains("Reconnect"));
@@ -282,12 +303,20 @@ namespace Console.Tests
 		}
 
 		[Fact]
-		public void AServiceThatCannotBeStoppedLeavesTheExportUndone()
+		public void WithoutTheIISResetToolTheExportIsUndoneUnlessTheStopIsSkipped()
 		{
 			Dialogs.FileName = Path.Combine(Root, "config.zip");
-			Click(g_pad, "btnExportConfig_Click");
-			Assert.False(File.Exists(Dialogs.FileName));
-			Assert.Contains(Dialogs.Shown, s => s.StartsWith("MessageBoxForm") && s.Contains("Export failed to stop: " + LocalName));
+			WithPath(Path.Combine(Root, "tools"), delegate
+			{
+				Click(g_pad, "btnExportConfig_Click");
+				Assert.False(File.Exists(Dialogs.FileName));
+				Assert.Contains(Dialogs.Shown, s => s.StartsWith("MessageBoxForm") && s.Contains("Export failed to stop: " + LocalName));
+
+				// no other process needs them stopped: nothing is stopped or started
+				DataUtils.SetSystemParameter(g_local.Codebase, "SYS_EXPIMP_NO_PP_STOPSTART", "1");
+				Click(g_pad, "btnExportConfig_Click");
+				Assert.True(File.Exists(Dialogs.FileName));
+			});
 		}
 		#endregion
 	}
