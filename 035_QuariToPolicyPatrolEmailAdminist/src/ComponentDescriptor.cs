@@ -25,6 +25,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         Size g_wizardsize;
         Size g_propertysize;
 
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Quarantine Reports";
+			g_filename = "PPE_REPORTJOBS.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "REPORTJOBS";
+			g_desc = "Quarantine report jobs that mail users and administrators the messages held in the monitoring folders for the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{3E8A71C2-5D94-4B0F-9A6E-21C7D84F0B53}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(680, 480);
+			g_propertysize = new Size(680, 480);
+		}
+
 		public override Guid GUID
 		{
 			get

@@ -78,7 +78,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					case "RECIPIENT":
 						if ((parentStep as Control).FindForm() is frmWizard)
 						{
-							if (((Control)parentStep).Name == "ucStep4")
+							if (((Control)parentStep).Name.StartsWith("ucStep4"))
 							{
 								break;
 							}
@@ -133,7 +133,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 										// An empty result marks the condition as having no data.
 										condition.CondHasData = frm.Data.Length > 0;
 										// Refreshes the description after the condition changes.
-										parentStep.UpdateRuleDescription(PP_RuleDescriptionType.Both, false);
+										parentStep.UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 									}
                                 }
 
@@ -145,7 +145,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 										condition.ExceptData = frm.Data;
 										condition.ExceptDataDesc = frm.Description;
 										condition.ExceptHasData = frm.Data.Length > 0;
-										parentStep.UpdateRuleDescription(PP_RuleDescriptionType.Both, false);
+										parentStep.UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 									}
                                 }
 							}

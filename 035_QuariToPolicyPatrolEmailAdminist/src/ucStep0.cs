@@ -69,7 +69,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override void Init(out string Title, out string TitleDesc, out string InformationText, out Image WizardImage, out Image PropertiesImage, out int StepIndex, out int StepCount, out bool EnableBack, out bool EnableNext)
 		{
 			StepIndex = 0;
-			StepCount = 4;
+			StepCount = 6;
 			Title = "";
 			TitleDesc = "";
 			InformationText = "";

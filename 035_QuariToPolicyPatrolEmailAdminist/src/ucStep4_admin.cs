@@ -7,13 +7,8 @@ using System.Drawing.Imaging;
 using System.Reflection;
 
 using QuariTo.PolicyPatrol.UI;
-using QuariTo.PolicyPatrol.Email.Database.Items;
-using QuariTo.PolicyPatrol.Email.Database.Jobs.Items;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.RuleService;
-using QuariTo.PolicyPatrol.Email.Administration.IFolder;
-using QuariTo.PolicyPatrol.Email.Administration.RuleService.Description;
 
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.OptionList;
@@ -495,7 +490,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 chkDeleteBlacklist.Checked = base.ItemDataList.GetItemValueBool("OPT_DELETEBLACKLIST", true);
 
                 // update description
-                UpdateRuleDescription(PP_RuleDescriptionType.Description, false);
+                UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 
 			}
 			catch(Exception ex)
@@ -677,7 +672,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     txtFrom.Text = dlg_selectuser.SelectedNameAndAddresses;
                     // true is passed here, while Init passes false, so the description refreshes
                     // after the user picks a sender.
-                    UpdateRuleDescription(PP_RuleDescriptionType.Description, true);
+                    UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, true);
                 }
                 // The dialog is disposed whether or not OK was pressed.
                 dlg_selectuser.Dispose();
@@ -707,7 +702,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     // This replaces the whole recipient text; earlier typed addresses are not
                     // kept.
                     txtTo.Text = dlg_selectuser.SelectedAddresses;
-                    UpdateRuleDescription(PP_RuleDescriptionType.Description, true);
+                    UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, true);
                 }
                 dlg_selectuser.Dispose();
             }

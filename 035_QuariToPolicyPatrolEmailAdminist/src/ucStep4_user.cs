@@ -142,7 +142,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				chkDelete.Checked				=	base.ItemDataList.GetItemValueBool	("OPT_DELETE",			true);
 				chkDeleteBlacklist.Checked		=	base.ItemDataList.GetItemValueBool	("OPT_DELETEBLACKLIST",	true);
 
-				this.UpdateRuleDescription(PP_RuleDescriptionType.Senders, false);
+				this.UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 			}
 			catch(Exception e)
 			{
@@ -308,7 +308,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// Sets the outer control's text with the chosen name and address, then
 					// refreshes the sender part of the rule description.
 					txtFrom.Text = frm.SelectedNameAndAddresses;
-					this.UpdateRuleDescription(PP_RuleDescriptionType.Senders, true);
+					this.UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, true);
 				}
 				// The selection dialog is disposed whether or not the user confirmed; an exception
 				// before this line skips it.

@@ -4,12 +4,10 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using QuariTo.Web.UI.UIControls;
 using Xceed.Grid;
 using Xceed.Editors;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.GUI;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
@@ -651,7 +649,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				chkSaturday.Checked = ItemDataList.GetItemValueStr("GEN_DAYS", "1111100").Substring(5, 1).Equals("1");
 				chkSunday.Checked = ItemDataList.GetItemValueStr("GEN_DAYS", "1111100").Substring(6, 1).Equals("1");
 
-				UpdateRuleDescription(PP_RuleDescriptionType.Generation, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 			} 
 			catch (Exception ex) 
 			{
@@ -864,7 +862,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// after all fields have been filled.
 			if (!Loading)
 			{
-				UpdateRuleDescription(PP_RuleDescriptionType.Generation, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 			}
 		}
 

@@ -104,7 +104,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 
 				// The description pane is refreshed for this step when it is shown.
-				UpdateRuleDescription(PP_RuleDescriptionType.PP_RULEDESC_REPORT_STEP6, false);
+				UpdateRuleDescription(PP_RuleDescriptionType.ReportingRule, false);
 			}
 			catch (System.Exception exception)
 			{
