@@ -54,7 +54,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                                             // Rebuilds the archive rule description so the clicked
                                             // link shows the new values.
-                                            parentStep.UpdateRuleDescription(PP_RuleDescriptionType.ARCHIVERULEDESC, false);
+                                            parentStep.UpdateRuleDescription(PP_RuleDescriptionType.ArchivingRule, false);
                                         }
                                     }
 
@@ -68,7 +68,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                             bc.ExceptDataDesc = frmExceptions.Description;
                                             bc.ExceptHasData = frmExceptions.Data.Length > 0;
 
-                                            parentStep.UpdateRuleDescription(PP_RuleDescriptionType.ARCHIVERULEDESC, false);
+                                            parentStep.UpdateRuleDescription(PP_RuleDescriptionType.ArchivingRule, false);
                                         }
                                     }
 

@@ -38,6 +38,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private Size g_propertysize = new Size(768, 600);
 		#endregion
 
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_filename = "PPE_BACKUP.DLL";
+			g_desc = "Archives the mail of the Policy Patrol Email Server Version 5.0 in a SQL Server database";
+			g_licenseisvalid = Computer.HasValidLicense;
+			if (g_licenseisvalid)
+				g_type = ((int)Computer.LicenseType).ToString();
+		}
+
 		#region Public Properties
 		public override System.Guid GUID {
 			get {

@@ -337,7 +337,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						}
 					}
 					catch {}
-					LogUtils.LogToFile(PP_LogTypeEnum.Critical, "MailBackup: Error while searching" + err);
+					LogUtils.LogToFile(PP_LogTypeEnum.Error, "MailBackup: Error while searching" + err);
 					System.Windows.Forms.MessageBox.Show(FindForm(), ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_SQLSERVER_ERR_READ", err), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				}
 				finally

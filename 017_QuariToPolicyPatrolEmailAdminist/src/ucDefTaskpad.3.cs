@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.Objects;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

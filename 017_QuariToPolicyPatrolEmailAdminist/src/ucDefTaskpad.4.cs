@@ -8,9 +8,7 @@ using Xceed.SmartUI.Controls.MenuBar;
 using Xceed.Grid;
 using Xceed.Editors;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
-using QuariTo.PolicyPatrol.Email.Administration.Utils.Wizards.Backup;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.Core;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Xceed.Grid;
 using Xceed.Grid.Viewers;
-using PolicyPatrol.Admin.DB.ADO;
-using QuariTo.PolicyPatrol.Components;
-using QuariTo.PolicyPatrol.Components.Common.MessageDialog;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

@@ -133,7 +133,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// Rule Desc
 
-				UpdateRuleDescription(PP_RuleDescriptionType.OnlyConditions,false);
+				UpdateRuleDescription(PP_RuleDescriptionType.ArchivingRule,false);
 			}
 			catch (Exception ex)
 			{
@@ -318,7 +318,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				//// Daten übernehmen
 
-				UpdateRuleDescription(PP_RuleDescriptionType.OnlyConditions,false);
+				UpdateRuleDescription(PP_RuleDescriptionType.ArchivingRule,false);
 
 				//// Daten zurückholen
 
@@ -603,7 +603,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 						// Rule Desc
 
-						this.UpdateRuleDescription(PP_RuleDescriptionType.OnlyConditions,false);
+						this.UpdateRuleDescription(PP_RuleDescriptionType.ArchivingRule,false);
 
 						// Rule Dialog anzeigen
 
@@ -633,7 +633,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					// Rule Desc
 
-					this.UpdateRuleDescription(PP_RuleDescriptionType.OnlyConditions,false);
+					this.UpdateRuleDescription(PP_RuleDescriptionType.ArchivingRule,false);
 				}
 			}
 			catch (Exception ex)

@@ -7,7 +7,6 @@ using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.PropertyGrid;
 
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.UI;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using QuariTo.PolicyPatrol.SharedUtils;
 
 using ADODB;
 
@@ -13,7 +12,6 @@ using Xceed.Grid.Editors;
 using Xceed.Grid.DataSource;
 using Xceed.Grid.Viewers;
 
-using QuariTo.PolicyPatrol.Email.TransportFilters;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {

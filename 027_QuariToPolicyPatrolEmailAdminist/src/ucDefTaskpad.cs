@@ -12,10 +12,6 @@ using Xceed.Grid;
 
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using QuariTo.PolicyPatrol.Email.Administration.Remote;
-using QuariTo.PolicyPatrol.Email.Administration.Models;
-using QuariTo.PolicyPatrol.Email.Administration.Models.Collections;
-using QuariTo.PolicyPatrol.Email.Administration.Models.Data;
 
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components
