@@ -60,6 +60,12 @@ namespace ADODB
 		private Errors g_errors = new Errors();
 		private NpgsqlConnection g_connection = null;
 		private NpgsqlTransaction g_transaction = null;
+		private static Hashtable g_catalogs = Hashtable.Synchronized(new Hashtable());
+		private const string CatalogViews =
+			"CREATE COLLATION IF NOT EXISTS sql_ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false);" +
+			"CREATE OR REPLACE VIEW sysdatabases AS SELECT datname::text COLLATE sql_ci AS name FROM pg_database;" +
+			"CREATE OR REPLACE VIEW sysobjects AS SELECT c.relname::text COLLATE sql_ci AS name, CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END AS xtype " +
+			"FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace WHERE n.nspname = current_schema() AND c.relkind IN ('r', 'v')";
 		#endregion
 
 		public string Provider
@@ -107,6 +113,29 @@ namespace ADODB
 				g_connection = null;
 				throw Fail(e.Message);
 			}
+			CreateCatalogViews();
+		}
+
+		/// <summary>
+		/// SQL Server's catalog views that the product's SQL reads (SYSDATABASES, SYSOBJECTS), made
+		/// once in each database from PostgreSQL's catalog, their names compared without regard to
+		/// case as SQL Server compares them.
+		/// </summary>
+		private void CreateCatalogViews()
+		{
+			string key = g_connection.Host + ":" + g_connection.Port + "/" + g_connection.Database;
+			if (g_catalogs.ContainsKey(key))
+				return;
+			try
+			{
+				using (NpgsqlCommand cmd = new NpgsqlCommand(CatalogViews, g_connection))
+					cmd.ExecuteNonQuery();
+				g_catalogs[key] = null;
+			}
+			catch (Exception)
+			{
+				// another connection made them at the same time: they are there
+			}
 		}
 
 		public void Close()
@@ -119,7 +148,8 @@ namespace ADODB
 		/// <summary>
 		/// Turns an OLE DB connection string for SQL Server ("provider=SQLOLEDB;server=..;database=..;
 		/// uid=..;pwd=..;connect timeout=..") into one for the PostgreSQL server on this machine. The
-		/// server named is not used; database "master" is PostgreSQL's "postgres". Without a user the
+		/// server named is not used; database "master" is PostgreSQL's "postgres", names are taken in
+		/// lower case. Without a user the
 		/// environment's PGUSER (else "postgres") is taken, without a password PGPASSWORD.
 		/// </summary>
 		internal string MapConnectionString(string ConnectionString, string UserID, string Password)
@@ -150,6 +180,8 @@ namespace ADODB
 				throw new ArgumentException(provider);
 			if (database.Length == 0 || database.ToLower() == "master")
 				database = "postgres";
+			// SQL Server's names have no case; PostgreSQL keeps unquoted names in lower case
+			database = database.ToLower();
 			if (string.IsNullOrEmpty(user))
 				user = Environment.GetEnvironmentVariable("PGUSER") ?? "postgres";
 			if (string.IsNullOrEmpty(password))

@@ -24,6 +24,7 @@ namespace ADODB
 	{
 		#region Fields
 		private static readonly Regex g_tableName = new Regex(@"^\s*[\w\.\[\]""]+\s*$");
+		private static readonly Regex g_convertDate = new Regex(@"CONVERT\s*\(\s*DATETIME\s*,\s*('[^']*')\s*,\s*(101|120)\s*\)", RegexOptions.IgnoreCase);
 		private Connection g_connection = null;
 		private DataTable g_table = null;
 		private string g_tableSource = null;
@@ -68,7 +69,7 @@ namespace ADODB
 		internal int Run(Connection Connection, string CommandText, ArrayList Parameters, int CommandTimeout)
 		{
 			g_connection = Connection;
-			NpgsqlCommand cmd = new NpgsqlCommand(BindMarkers(CommandText), Connection.NpgsqlConnection);
+			NpgsqlCommand cmd = new NpgsqlCommand(BindMarkers(ConvertDates(CommandText)), Connection.NpgsqlConnection);
 			if (CommandTimeout > 0)
 				cmd.CommandTimeout = CommandTimeout;
 			if (Parameters != null)
@@ -91,6 +92,19 @@ namespace ADODB
 			{
 				throw Connection.Fail(e.Message);
 			}
+		}
+
+		/// <summary>
+		/// SQL Server's CONVERT(DATETIME, 'text', style) of the date styles 101 (mm/dd/yyyy) and 120
+		/// (yyyy-mm-dd hh:mi:ss) as PostgreSQL's to_timestamp with the same pattern.
+		/// </summary>
+		private static string ConvertDates(string CommandText)
+		{
+			return g_convertDate.Replace(CommandText, delegate(Match m)
+			{
+				string pattern = m.Groups[2].Value == "101" ? "MM/DD/YYYY" : "YYYY-MM-DD HH24:MI:SS";
+				return "to_timestamp(" + m.Groups[1].Value + ", '" + pattern + "')::timestamp";
+			});
 		}
 
 		/// <summary>
