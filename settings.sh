@@ -12,6 +12,9 @@ mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,pending,backup,stationer
 cp "$root"/0*/xslt/*.xsl "$data/xslt/" 2>/dev/null || true
 # The stationery sheets (041/stationery/) go to StationeryPath.
 cp "$root"/041_*/stationery/*.xsl "$data/stationery/" 2>/dev/null || true
+# The SQL scripts of the archive (017/sql/: database, tables) go to MailBackupPath, the greylist's (027/sql/) to GreylistPath.
+cp "$root"/017_*/sql/*.sql "$data/mailbackup/" 2>/dev/null || true
+cp "$root"/027_*/sql/*.sql "$data/greylist/" 2>/dev/null || true
 
 hklm=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/5
 hkcu=$HOME/.mono/registry/CurrentUser/software/quarito/policy\ patrol/5/computers/$(hostname | tr 'A-Z' 'a-z')
