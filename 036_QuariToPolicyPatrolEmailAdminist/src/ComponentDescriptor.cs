@@ -30,6 +30,29 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         #endregion
 
+        #region Constructor
+
+		/// <summary>
+		/// Created by PP_Computer.LoadComponents for the computer it loads the component on
+		/// </summary>
+		public ComponentDescriptor(Utils.PP_Computer Computer)
+		{
+			g_computer = Computer;
+			g_name = "Reports";
+			g_filename = "PPE_REPORTS.DLL";
+			g_version = "5.0.0.0";
+			g_copyright = "QuariTo, Inc. 2002 - 2006";
+			g_type = "REPORTS";
+			g_desc = "Reports on the mail traffic and the actions of the Policy Patrol Email Server Version 5.0";
+			g_guid = new Guid("{9C4D2E71-8B35-4F6A-B0E2-5A17C93D6F48}");
+			g_createfolder = true;
+			g_licenseisvalid = Computer.HasValidLicense;
+			g_wizardsize = new Size(680, 480);
+			g_propertysize = new Size(680, 480);
+		}
+
+        #endregion
+
         #region Public properties
 
 		public override Guid GUID

@@ -324,8 +324,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if (tableReports.deleted() == 0) 
 					{
 						// Bypass check if standard or pro
-						if (((Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.LicTypePro || (int)Folder.Component.Computer.LicenseType == 128) && fieldLicenseType.getInt() == 1)
-							|| Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.LicTypeEnterprise)
+						if (((Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.AntiSpam || (int)Folder.Component.Computer.LicenseType == 128) && fieldLicenseType.getInt() == 1)
+							|| Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise)
 						{
 							DataRow itemRow = gridItems.DataRows.AddNew();
 

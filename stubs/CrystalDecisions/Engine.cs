@@ -92,11 +92,22 @@ namespace CrystalDecisions.CrystalReports.Engine
 		}
 	}
 
+	public class PrintOptions
+	{
+		public PaperSize PaperSize { get; set; } = PaperSize.DefaultPaperSize;
+	}
+
 	public class ReportDocument
 	{
 		private string g_fileName = "";
 		private Database g_database = new Database();
 		private DataDefinition g_dataDefinition = new DataDefinition();
+		private PrintOptions g_printOptions = new PrintOptions();
+
+		public PrintOptions PrintOptions
+		{
+			get { return g_printOptions; }
+		}
 
 		public Database Database
 		{
@@ -118,7 +129,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 		/// <summary>
 		/// The lines of the rendered report: its title, then one line per parameter value.
 		/// </summary>
-		private string[] Lines()
+		internal string[] Lines()
 		{
 			ArrayList lines = new ArrayList();
 			lines.Add(Path.GetFileNameWithoutExtension(g_fileName));
@@ -137,7 +148,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 			switch (formatType)
 			{
 				case ExportFormatType.PortableDocFormat:
-					File.WriteAllBytes(fileName, Pdf(lines));
+					File.WriteAllBytes(fileName, Pdf(lines, g_printOptions.PaperSize == PaperSize.PaperLetter ? "612 792" : "595 842"));
 					break;
 				case ExportFormatType.RichText:
 				case ExportFormatType.WordForWindows:
@@ -155,18 +166,19 @@ namespace CrystalDecisions.CrystalReports.Engine
 		}
 
 		/// <summary>
-		/// A one-page PDF 1.4 document showing the lines in Helvetica.
+		/// A one-page PDF 1.4 document of the paper size (width and height in points) showing the
+		/// lines in Helvetica.
 		/// </summary>
-		private static byte[] Pdf(string[] lines)
+		private static byte[] Pdf(string[] lines, string paper)
 		{
-			StringBuilder text = new StringBuilder("BT /F1 11 Tf 50 800 Td 14 TL");
+			StringBuilder text = new StringBuilder("BT /F1 11 Tf 50 " + (int.Parse(paper.Split(' ')[1]) - 42) + " Td 14 TL");
 			foreach (string line in lines)
 				text.Append(" (").Append(line.Replace(@"\", @"\\").Replace("(", @"\(").Replace(")", @"\)").Replace("\t", "    ")).Append(") '");
 			text.Append(" ET");
 			string[] objects = {
 				"<< /Type /Catalog /Pages 2 0 R >>",
 				"<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-				"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>",
+				"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + paper + "] /Resources << /Font << /F1 5 0 R >> >> /Contents 4 0 R >>",
 				"<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream",
 				"<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
 			StringBuilder pdf = new StringBuilder("%PDF-1.4\n");

@@ -1,5 +1,5 @@
-// Stand-in for CrystalDecisions.Shared (Crystal Reports for .NET): export formats, table log-on
-// information and parameter values.
+// Stand-in for CrystalDecisions.Shared (Crystal Reports for .NET): export formats, paper sizes,
+// table log-on information and parameter values.
 using System.Collections;
 
 namespace CrystalDecisions.Shared
@@ -12,6 +12,13 @@ namespace CrystalDecisions.Shared
 		WordForWindows = 3,
 		Excel = 4,
 		PortableDocFormat = 5
+	}
+
+	public enum PaperSize
+	{
+		DefaultPaperSize = 0,
+		PaperLetter = 1,
+		PaperA4 = 9
 	}
 
 	public class ConnectionInfo
