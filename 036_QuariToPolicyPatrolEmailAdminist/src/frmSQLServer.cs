@@ -2,12 +2,14 @@
 
 using System;
 using System.Drawing;
+using System.ServiceProcess;
 using System.Windows.Forms;
 
 using ADODB;
 
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 
 #endregion
 
@@ -71,6 +73,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			btnOK.Text = ResourceUtils.GetString("BTN_OK");
 			btnCancel.Text = ResourceUtils.GetString("BTN_CANCEL");
 			btnHelp.Text = ResourceUtils.GetString("BTN_HELP");
+
+			// The mail archive (017) chooses its database with this dialog too, under its own titles.
+			if (IsArchive)
+			{
+				this.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_CAPTION");
+				lblTitle.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_LBLTITLE");
+				lblTitleDesc.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_LBLTITLEDESC");
+			}
 		}
 
 		/// <summary>
@@ -246,6 +256,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 			}
 
+			// The mail archive (017) and greylisting (027) databases get their own tables and settings.
+			if (IsArchive)
+			{
+				SaveArchiveDatabase(frmProgress);
+				return;
+			}
+			if (Folder.Component.ComponentDescriptor.Filename.ToUpper() == "PPE_GREYLIST.DLL")
+			{
+				SaveGreylistDatabase(frmProgress);
+				return;
+			}
+
             // A missing TRAFFIC table means the base report script has not been applied. It runs
             // first, and then the report log is set to its 10-day length.
             if (!SQLUtils.SQLDatabaseExists(this.ConnectionString, "TRAFFIC"))
@@ -285,6 +307,121 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			DialogResult = DialogResult.OK;
 			Close();	// Must not use "this." as it crashes .NET 2.0 on Windows XP (not enough context)
+		}
+
+		/// <summary>
+		/// True when the dialog chooses the database of the mail archive (017)
+		/// </summary>
+		private bool IsArchive
+		{
+			get { return Folder.Component.ComponentDescriptor.Filename.ToUpper() == "PPE_BACKUP.DLL"; }
+		}
+
+		/// <summary>
+		/// The mail archive: creates its tables in the database if needed, stores the settings and
+		/// restarts the archiving service. Closes the dialog with OK unless the tables fail.
+		/// </summary>
+		private void SaveArchiveDatabase(ProgressFormEx ProgressForm)
+		{
+			string strErrorMessage = "";
+
+			// Runs against the target database, which exists by this point. It checks for the
+			// archive tables, not the database itself.
+			if (!SQLUtils.SQLDatabaseExists(ConnectionString, "PP4_MAILBACKUP"))
+			{
+				ProgressForm.UpdateMessage(ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_CREATEDATABASE_PROGRESS"));
+				// The full-text script is tried first. Only if it fails is the script without text
+				// search run. If both fail, the error shown is the one from the second script.
+				bool result            = SQLUtils.CreateSQLDatabase(ConnectionString, MiscUtils.StripBackslash(RegUtils.GetPPString("MailBackupPath")) + @"\pp4b_dbs.sql", out strErrorMessage);
+				bool result_notextsrch = false;
+				if (!result)
+				{
+					result_notextsrch = SQLUtils.CreateSQLDatabase(ConnectionString, MiscUtils.StripBackslash(RegUtils.GetPPString("MailBackupPath")) + @"\pp4b_dbs_notxtsrch.sql", out strErrorMessage);
+				}
+				if (!result && !result_notextsrch)
+				{
+					ProgressForm.CloseIt();
+					MessageBox.Show(this, ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_CREATEDATABASE_ERROR", strErrorMessage), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+			}
+
+			// Settings are saved only after the database and its tables are in place. The full
+			// connection string is stored, password included.
+			DataUtils.SetSystemParameter(this.Folder.Component.Computer.Codebase, "$SYS_BACKUP_SERVER", this.SQLServer);
+			DataUtils.SetSystemParameter(this.Folder.Component.Computer.Codebase, "$SYS_BACKUP_CONNECTION", this.ConnectionString);
+			DataUtils.SetSystemParameter(this.Folder.Component.Computer.Codebase, "SYS_BACKUP_ENABLE", "1");
+			DataUtils.SetSystemParameter(this.Folder.Component.Computer.Codebase, "SYS_BACKUP_USINGMSDE", "0");
+
+			ProgressForm.UpdateMessage(ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_RESTARTSERVICE_PROGRESS"));
+			// A failed restart is reported but does not undo the saved settings. The dialog still
+			// closes with OK.
+			try
+			{
+				Monitoring Mon = new Monitoring();
+				if (Mon.ServiceExists("PP4_BKSRV"))
+				{
+					ServiceController SC = new ServiceController();
+					SC.ServiceName = "PP4_BKSRV";
+					// A remote computer is addressed by its IP, and the local one by ".".
+					if (!Folder.Component.Computer.IsLocal)
+						SC.MachineName = Folder.Component.Computer.IP;
+					else
+						SC.MachineName = ".";
+					// ServiceController caches its status, so Refresh is needed before Status is
+					// read.
+					SC.Refresh();
+					// Only a Running service is stopped first. Any other state goes straight to
+					// Start.
+					if (SC.Status == ServiceControllerStatus.Running)
+					{
+						SC.Stop();
+						// Waits up to one minute. A timeout throws and lands in the catch below.
+						SC.WaitForStatus(ServiceControllerStatus.Stopped, new System.TimeSpan(0, 1, 0));
+						SC.Refresh();
+					}
+					SC.Start();
+					SC.WaitForStatus(ServiceControllerStatus.Running, new System.TimeSpan(0, 1, 0));
+					SC.Close();
+					SC.Dispose();
+				}
+			}
+			catch (Exception ex)
+			{
+				ProgressForm.CloseIt();
+				MessageBox.Show(this, ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_RESTARTSERVICE_ERROR", ex.Message), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+
+			ProgressForm.CloseIt();
+			this.DialogResult = DialogResult.OK;
+			this.Close();
+		}
+
+		/// <summary>
+		/// Greylisting: creates its table in the database if needed and stores the settings, as
+		/// the configuration wizard does. Closes the dialog with OK unless the table fails.
+		/// </summary>
+		private void SaveGreylistDatabase(ProgressFormEx ProgressForm)
+		{
+			string sError = "";
+			if (!SQLUtils.SQLDatabaseExists(this.ConnectionString, "greylistm"))
+			{
+				ProgressForm.UpdateMessage(ResourceUtils.GetString("PP4_REPORTS_FRMNEWSQLSERVER_CREATEDATABASE_PROGRESS"));
+				if (!SQLUtils.CreateSQLDatabase(this.ConnectionString, MiscUtils.StripBackslash(RegUtils.GetPPString("GreylistPath")) + "\\pp4_greylist.sql", out sError))
+				{
+					ProgressForm.CloseIt();
+					MessageBox.Show(this, ResourceUtils.GetString("PP4_REPORTS_FRMNEWSQLSERVER_CREATEDATABASE_ERROR", sError), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+			}
+
+			DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "$SYS_GREYLIST_SERVER", this.SQLServer);
+			DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "$SYS_GREYLIST_CONNECTION", this.ConnectionString);
+			DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "SYS_GREYLIST_ENABLE", "1");
+
+			ProgressForm.CloseIt();
+			DialogResult = DialogResult.OK;
+			Close();
 		}
 
 		private void btnServer_Click(object sender, System.EventArgs e)
