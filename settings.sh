@@ -15,6 +15,8 @@ cp "$root"/041_*/stationery/*.xsl "$data/stationery/" 2>/dev/null || true
 # The SQL scripts of the archive (017/sql/: database, tables) go to MailBackupPath, the greylist's (027/sql/) to GreylistPath.
 cp "$root"/017_*/sql/*.sql "$data/mailbackup/" 2>/dev/null || true
 cp "$root"/027_*/sql/*.sql "$data/greylist/" 2>/dev/null || true
+# The report tables' scripts (036/sql/) go to ReportPath.
+cp "$root"/036_*/sql/*.sql "$data/reports/" 2>/dev/null || true
 
 hklm=${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/quarito/policy\ patrol/5
 hkcu=$HOME/.mono/registry/CurrentUser/software/quarito/policy\ patrol/5/computers/$(hostname | tr 'A-Z' 'a-z')
