@@ -3,10 +3,11 @@
 # 127.0.0.1, in a folder of its own, loaded with the domain corp.example of ad-directory/ (its
 # schema additions and its users, groups and containers).
 #   ./ad-directory.sh [start|stop]    AD_DIR (default /tmp/pp-ad), AD_PORT (default 389)
-# On the LDAP port, serverless binds (LDAP://rootDSE, an empty path) reach it: Mono's
-# System.DirectoryServices sends them to localhost:389 unless a program's config names another
-# server (mainsoft.directoryservices settings). USERDNSDOMAIN=corp.example names the domain for
-# ADSystemInfo; the import wizard may also name the domain controller 127.0.0.1[:port].
+# On the LDAP port, an empty path reaches it: Mono's System.DirectoryServices sends that to
+# localhost:389 unless a program's config names another server (mainsoft.directoryservices
+# settings). Mono reads no LDAP://rootDSE and no LDAP://<DN> without a server (it takes the
+# DN for a host). USERDNSDOMAIN=corp.example names the domain for ADSystemInfo; the import
+# wizard may also name the domain controller 127.0.0.1[:port].
 # Start gives a fresh directory; the local account that started it manages it over the folder's
 # ldapi socket (ldapmodify -Y EXTERNAL -H ldapi://<AD_DIR/ldapi, slashes as %2F>).
 # slapd.conf rather than a cn=config folder: the root DSE file that names defaultNamingContext
@@ -60,12 +61,13 @@ maxsize 16777216
 CONF
 slapadd -q -f "$dir/slapd.conf" -l "$here/ad-directory/directory.ldif"
 socket="$(printf '%s' "$dir/ldapi" | sed 's|/|%2F|g')"
-slapd -h "ldap://127.0.0.1:$port/ ldapi://$socket" -f "$dir/slapd.conf" ||
+# the server keeps no pipe of the caller open
+slapd -h "ldap://127.0.0.1:$port/ ldapi://$socket" -f "$dir/slapd.conf" </dev/null >"$dir/slapd.out" 2>&1 ||
 	{ echo "ad-directory: slapd could not start on 127.0.0.1:$port (is the port taken?)" >&2; exit 1; }
 for i in $(seq 100); do
 	# this folder's slapd, not another server on the port
 	if [ -f "$dir/slapd.pid" ] && kill -0 "$(cat "$dir/slapd.pid")" 2>/dev/null &&
-		ldapsearch -x -LLL -H "ldap://127.0.0.1:$port/" -b "" -s base defaultNamingContext 2>/dev/null | grep -q "$suffix"; then
+		ldapsearch -x -LLL -o nettimeout=2 -l 2 -H "ldap://127.0.0.1:$port/" -b "" -s base defaultNamingContext 2>/dev/null | grep -q "$suffix"; then
 		exit 0
 	fi
 	sleep 0.1

@@ -95,16 +95,21 @@ namespace Users.Tests
 
 		private int Run(string program, string arguments, out string output)
 		{
-			System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(program, arguments);
+			// the output goes to a file: a server the command starts keeps no pipe of this process
+			Directory.CreateDirectory(Root);
+			string log = Path.Combine(Root, "run.out");
+			System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("/bin/sh", "-c \"" + program + " " + arguments.Replace("\"", "\\\"") + " >'" + log + "' 2>&1\"");
 			info.UseShellExecute = false;
-			info.RedirectStandardOutput = true;
-			info.RedirectStandardError = true;
 			info.EnvironmentVariables["AD_DIR"] = Root;
 			info.EnvironmentVariables["AD_PORT"] = Server.Split(':')[1];
 			using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(info))
 			{
-				output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
-				p.WaitForExit();
+				if (!p.WaitForExit(120000))
+				{
+					p.Kill();
+					throw new TimeoutException(program + " " + arguments + " did not end");
+				}
+				output = File.ReadAllText(log);
 				return p.ExitCode;
 			}
 		}

@@ -140,7 +140,7 @@ namespace WebManager.Tests
 
 		private static void WaitForPort(int port)
 		{
-			for (int i = 0; i < 300; i++)
+			for (int i = 0; i < 1200; i++)
 			{
 				try
 				{
@@ -162,7 +162,7 @@ namespace WebManager.Tests
 		private void WaitForFolders()
 		{
 			PPE_BaseMonitoringCache cache = Cache();
-			for (int i = 0; i < 300; i++)
+			for (int i = 0; i < 1200; i++)
 			{
 				try
 				{
