@@ -88,7 +88,7 @@ namespace Folders.Tests
 			((CheckBox)Private(search, "chkFolderRecursive")).Checked = subfolders;
 		}
 
-		[Fact(Skip = "the in-process remote manager stops reading new folders after a few (see TasklistTests)")]
+		[Fact]
 		public void SimpleAndAdvancedSearchFindMessagesInEveryFolderOrInOne()
 		{
 			TwoFoldersAndTheSearch();

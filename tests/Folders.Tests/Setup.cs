@@ -101,19 +101,6 @@ namespace Folders.Tests
 				Thread.Sleep(50);
 		}
 
-		/// <summary>
-		/// Starts the service again, which reads every monitoring folder anew. Run in the tests'
-		/// process, the service's folder watcher shares the tables and the registry with the console
-		/// and can be left unable to read them (its session keeps the error), which two processes
-		/// would not see; a test that waits in vain for a new folder then starts it again once.
-		/// </summary>
-		public void Restart()
-		{
-			g_service.Stop();
-			g_service = new TestRemoteManager();
-			Start();
-		}
-
 		public string Dir(string Name)
 		{
 			string dir = Path.Combine(Root, Name);
@@ -310,17 +297,8 @@ namespace Folders.Tests
 			}
 		}
 
-		/// <summary>Waits (at most 20 s, then once more after a restart) until the server has read a monitoring folder.</summary>
+		/// <summary>Waits (at most 20 s) until the server has read a monitoring folder.</summary>
 		protected void WaitForServer(int FolderID)
-		{
-			if (!ServerHas(FolderID))
-			{
-				Server.Restart();
-				Assert.True(ServerHas(FolderID), "the remote manager did not pick up folder " + FolderID);
-			}
-		}
-
-		private bool ServerHas(int FolderID)
 		{
 			bool ready = false;
 			for (int i = 0; i < 200 && !ready; i++)
@@ -333,7 +311,7 @@ namespace Folders.Tests
 				if (!ready)
 					Thread.Sleep(100);
 			}
-			return ready;
+			Assert.True(ready, "the remote manager did not pick up folder " + FolderID);
 		}
 		#endregion
 

@@ -29,13 +29,6 @@ namespace Folders.Tests
 			"Content-Transfer-Encoding: base64\r\n\r\nQXR0YWNoZWQgbm90ZXMu\r\n" +
 			"--b1--\r\n";
 
-		/// <summary>
-		/// Each test here makes a folder that the remote manager, run in the tests' process, must pick
-		/// up through its folder watcher; after a few such folders its session is left unable to read
-		/// the shared tables (errorCode -210 on its session), so these wait for a server of their own.
-		/// </summary>
-		private const string Held = "the in-process remote manager stops reading new folders after a few";
-
 		public TasklistTests(ServerFixture fixture) : base(fixture)
 		{
 		}
@@ -106,7 +99,7 @@ namespace Folders.Tests
 			return tabs;
 		}
 
-		[Fact(Skip = Held)]
+		[Fact]
 		public void FolderListsTheMessagesTheServerHolds()
 		{
 			FolderWith("Listed", path =>
@@ -125,7 +118,7 @@ namespace Folders.Tests
 			Assert.Empty(Modals.Shown);
 		}
 
-		[Fact(Skip = Held)]
+		[Fact]
 		public void SelectedMessageShowsItsHeadersBodiesAndAttachments()
 		{
 			FolderWith("Shown", path => WriteMessage(path, "s1", "ann@example.com", "bob@example.org", "Rich message", RichMime));
@@ -192,7 +185,7 @@ namespace Folders.Tests
 			return null;
 		}
 
-		[Fact(Skip = Held)]
+		[Fact]
 		public void DeliverHandsTheMessageToPickupAndWhitelistsItsSenderOnRequest()
 		{
 			// the anti-spam options show with an anti-spam licence, as the computer keeps it
@@ -218,7 +211,7 @@ namespace Folders.Tests
 			Assert.Equal(0, Grid.DataRows.Count);
 			Assert.Empty(Modals.Shown);
 		}
-		[Fact(Skip = Held)]
+		[Fact]
 		public void ConfirmationTextOfTheFolderIsAskedAndNoKeepsTheMessage()
 		{
 			string path = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
@@ -238,7 +231,7 @@ namespace Folders.Tests
 			Assert.Equal(1, Grid.DataRows.Count);
 		}
 
-		[Fact(Skip = Held)]
+		[Fact]
 		public void DeliverToOtherAddressHandsTheMessageToPickupForThatAddress()
 		{
 			Computer.LicenseType = PP_LicenseTypeEnum.Disclaimers;
@@ -267,23 +260,29 @@ namespace Folders.Tests
 			Assert.Empty(Modals.Shown);
 		}
 
-		[Fact(Skip = Held)]
-		public void DeleteMarksTheMessageForDeletion()
+		[Fact]
+		public void DeleteMarksTheMessageForDeletionAndBlacklistsItsSenderOnRequest()
 		{
-			// a licence without anti-spam: deleted without the blacklist options
-			Computer.LicenseType = PP_LicenseTypeEnum.Disclaimers;
+			Computer.LicenseType = PP_LicenseTypeEnum.Enterprise;
 			FolderWith("Delete", path => WriteMessage(path, "x1", "spammer@example.net", "bob@example.org", "Cheap watches"));
 			Select("Cheap watches");
 
+			Modals.On<frmDeleteOptions>(f =>
+			{
+				((CheckBox)Private(f, "chkEmailBlacklist")).Checked = true;
+				Press(f, "btnOK");
+			});
 			Invoke(Tasklist, "btnDel_Click");
+			Modals.Check();
 
 			Assert.Equal(new[] { "_PPXML_PPDEL_x1.eml" }, Left(Server.Pickup, "x1"));
 			Assert.Empty(Left(g_path, "x1"));
+			Assert.Contains("spammer@example.net", Listed(1000001));
 			Assert.Equal(0, Grid.DataRows.Count);
 			Assert.Empty(Modals.Shown);
 		}
 
-		[Fact(Skip = Held)]
+		[Fact]
 		public void MoveHandsTheMessageOverForTheChosenFolder()
 		{
 			PP_Folder archive = CreateFolder("Archive", Server.Dir("q-" + Guid.NewGuid().ToString("N")), null);

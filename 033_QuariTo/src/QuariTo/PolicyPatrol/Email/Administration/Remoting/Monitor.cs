@@ -487,6 +487,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                 // Define the cursors to process the data
                 dataOutFolders = new CodeBase.Data4(cb, MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_FOLDERS.dbf"));
                 dataMonitoringFolders = new CodeBase.Data4(cb, MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_MONITOR_FOLDERS.dbf"));
+                // When a table cannot be opened, the error code is reset so the next change is read
+                // again rather than every later open refused on this session.
+                if (cb.errorCode != 0) { cb.errorCode = 0; return; }
 
                 CodeBase.Field4 fieldOut_FolderID = new CodeBase.Field4(dataOutFolders, "FOLDER_ID");
                 CodeBase.Field4 fieldOut_ParentID = new CodeBase.Field4(dataOutFolders, "PARENT_ID");
