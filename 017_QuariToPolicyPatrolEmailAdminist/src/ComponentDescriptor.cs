@@ -46,6 +46,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			g_computer = Computer;
 			g_filename = "PPE_BACKUP.DLL";
 			g_desc = "Archives the mail of the Policy Patrol Email Server Version 5.0 in a SQL Server database";
+			g_createfolder = true;
 			g_licenseisvalid = Computer.HasValidLicense;
 			if (g_licenseisvalid)
 				g_type = ((int)Computer.LicenseType).ToString();

@@ -40,6 +40,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override string Name { get { return "Greylisting"; } }
 		public override string Description { get { return "Greylisting of the Policy Patrol Email Server Version 5.0: mail of unknown senders is held back at first"; } }
 		public override bool LicenseIsValid { get { return g_licenseisvalid; } }
+		public override bool CreateDefaultFolder { get { return true; } }
 
 		public override Image ComponentIcon
 		{

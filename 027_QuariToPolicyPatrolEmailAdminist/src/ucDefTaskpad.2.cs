@@ -147,10 +147,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							// The row tag carries the triplet_id, the only link from a grid row
 							// back to its database record.
 							recRow.Tag = recItems.Fields["triplet_id"].Value;
-							// Rows start hidden; nothing in this handler makes them visible, so
-							// showing them is left to whatever filtering runs on the grid
-							// afterwards.
-							recRow.Visible = false;
 							
 							recRow.EndEdit();
 
