@@ -50,6 +50,8 @@ namespace CodeBase
 		public int errDefaultUnique = Table.r4uniqueContinue;
 		public int memStartBlock;
 		public int singleOpen;
+		/// <summary>The data folder served to this session, read once when it connects.</summary>
+		internal string Folder;
 
 		#endregion
 
@@ -72,6 +74,7 @@ namespace CodeBase
 			string path = DataPath();
 			if (path.Length == 0 || !Directory.Exists(path))
 				return errorCode = Table.e4connect;
+			Folder = path;
 			return 0;
 		}
 

@@ -54,7 +54,7 @@ namespace CodeBase
 			g_code = code;
 			if (code.errorCode < 0)
 				return code.errorCode;
-			string path = Table.Resolve(name);
+			string path = Table.Resolve(code, name);
 			int error;
 			Table table = Table.Open(path, out error);
 			if (table == null)
@@ -89,7 +89,7 @@ namespace CodeBase
 			g_code = code;
 			if (code.errorCode < 0)
 				return code.errorCode;
-			string path = Table.Resolve(name);
+			string path = Table.Resolve(code, name);
 			List<TagDef> tagDefs = tags == null ? null : tags.Defs;
 			int rc = Table.Create(path, fields.Defs.ConvertAll(f => new FieldDef { Name = f.Name, Type = f.Type, Len = f.Len, Dec = f.Dec }), tagDefs);
 			if (rc != 0)

@@ -86,13 +86,13 @@ namespace CodeBase
 
 		/// <summary>
 		/// A table name as the code writes it (backslashes, with or without .dbf, relative to the
-		/// data folder or full) as a path of this machine.
+		/// session's data folder or full) as a path of this machine.
 		/// </summary>
-		internal static string Resolve(string name)
+		internal static string Resolve(Code4 code, string name)
 		{
 			string p = name.Trim().Replace('\\', '/');
 			if (!Path.IsPathRooted(p))
-				p = Path.Combine(Code4.DataPath(), p);
+				p = Path.Combine(code.Folder ?? Code4.DataPath(), p);
 			if (Path.GetExtension(p).Length == 0)
 				p += ".dbf";
 			return FindCase(Path.GetFullPath(p));

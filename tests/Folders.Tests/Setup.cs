@@ -7,6 +7,7 @@ extern alias filters;
 extern alias folders;
 extern alias foldersearch;
 extern alias remotemanager;
+extern alias users;
 using System;
 using System.Collections;
 using System.IO;
@@ -161,6 +162,8 @@ namespace Folders.Tests
 			Search = Register(new S.ComponentDescriptor(Computer), Folders.FolderNode);
 			// the filters with the black and white lists that a message's sender is added to
 			Register(new filters::QuariTo.PolicyPatrol.Email.Administration.Components.ComponentDescriptor(Computer), Computer.ComputerNode);
+			// the users a folder is secured for
+			Register(new users::QuariTo.PolicyPatrol.Email.Administration.Components.ComponentDescriptor(Computer), Computer.ComputerNode);
 		}
 
 		/// <summary>

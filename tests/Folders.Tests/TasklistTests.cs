@@ -127,10 +127,27 @@ namespace Folders.Tests
 			Assert.Contains("ann@example.com", ((Xceed.SmartUI.SmartItem)Private(Tasklist, "lblFrom")).Tag.ToString());
 			Assert.Equal("Rich message", ((Xceed.SmartUI.SmartItem)Private(Tasklist, "lblSubject")).Tag);
 			ArrayList attachments = new ArrayList();
+			Xceed.SmartUI.SmartItem attachment = null;
 			foreach (Xceed.SmartUI.SmartItem item in ((Xceed.SmartUI.Controls.ToolBar.SmartToolBar)Private(Tasklist, "toolBarMessage")).Items)
 				if (item.Tag is PP4_RedoLib.IRedoAttachment4)
+				{
 					attachments.Add(item.Text);
+					attachment = item;
+				}
 			Assert.Equal(new[] { "notes.txt" }, attachments.ToArray());
+
+			// the attachment saved to the file the save dialog names
+			string saved = Path.Combine(Server.Temp, "saved-notes.txt");
+			Modals.On<frmOpenAttachment>(f =>
+			{
+				((RadioButton)Private(f, "radioSave")).Checked = true;
+				Invoke(f, "btnOK_Click");
+			});
+			Modals.OnFile(saved);
+			Tasklist.GetType().GetMethod("toolbarAttachment_Clicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(Tasklist, new object[] { attachment, new Xceed.SmartUI.SmartItemClickEventArgs(attachment) });
+			Modals.Check();
+			Assert.Equal("Attached notes.", File.ReadAllText(saved));
 
 			// the body parts: the attachment has a file name and is left out of the tree
 			SmartTreeView tree = (SmartTreeView)Private(Tasklist, "treeviewItems");
