@@ -213,6 +213,61 @@ namespace Archive.Tests
 			Assert.Equal(new string[] { "bob" }, listed);
 		}
 
+		/// <summary>A condition of the rules that takes no data, as a rule component adds it to the computer.</summary>
+		private BaseCondition Condition(string Name, int Number)
+		{
+			BaseCondition condition = new BaseCondition();
+			condition.Name = Name;
+			condition.Category = "Message";
+			condition.CondConstant = "COND_" + Number;
+			condition.CondConstantNum = Number;
+			condition.ExceptConstant = "EXCEPT_" + Number;
+			condition.ExceptConstantNum = Number + 500;
+			condition.RuleDialog = new ucBaseRuleDialog();
+			Computer.Conditions.Add(condition);
+			return condition;
+		}
+
+		/// <summary>Checks the boxes of these conditions in the option list of a conditions page.</summary>
+		private static void Check(Control Page, params string[] Names)
+		{
+			((RadioButton)Private(Page, "radioConditions")).Checked = true;
+			foreach (Xceed.SmartUI.Controls.OptionList.Node category in ((Xceed.SmartUI.Controls.OptionList.SmartOptionList)Private(Page, "optionlistConditions")).Items)
+				foreach (Xceed.SmartUI.Controls.OptionList.CheckBoxNode box in category.Items)
+					if (Names.Contains(box.Text))
+						box.Checked = true;
+		}
+
+		[Fact]
+		public void ArchiveConditionsAndExceptionsAreSavedAndReadBack()
+		{
+			BaseCondition encrypted = Condition("Message is encrypted", 41);
+			BaseCondition spam = Condition("Message is spam", 42);
+			ShowTaskpad(new Backup.ComponentDescriptor(Computer));
+			Modals.On<frmProperties>(f =>
+			{
+				Check(Find<Backup.ucStep_Cond1>(f), "Message is encrypted");
+				((RadioButton)Private(Find<Backup.ucStep_Cond1>(f), "radioConditionAnd")).Checked = true;
+				Check(Find<Backup.ucStep_Cond2>(f), "Message is spam");
+				Invoke(f, "btnOK_Click");
+			});
+			Invoke(Taskpad, "btnCondEdit_Click");
+			Modals.Check();
+
+			Assert.Equal(new string[] { "0 41", "1 542" }, Rows("PP4_ARCHIVE_CONDITIONS", "IS_EXCEPT", "COND").Cast<Hashtable>().Select(r => r["IS_EXCEPT"] + " " + r["COND"]).OrderBy(r => r).ToArray());
+			Assert.Equal("1", Parameter("$SYS_BACKUP_HAS_COND"));
+			Assert.Equal("1", Parameter("$SYS_BACKUP_COND_AND"));
+			Assert.Equal("1", Parameter("$SYS_BACKUP_HAS_EXCEPT"));
+			Assert.Equal("0", Parameter("$SYS_BACKUP_EXCEPT_AND"));
+
+			// opened again (the choices reset first, as the console does): read back from the table
+			bool[] selected = null;
+			Modals.On<frmProperties>(f => selected = new bool[] { encrypted.CondSelected, encrypted.ExceptSelected, spam.CondSelected, spam.ExceptSelected, ((RadioButton)Private(Find<Backup.ucStep_Cond2>(f), "radioConditions")).Checked });
+			Invoke(Taskpad, "btnCondEdit_Click");
+			Modals.Check();
+			Assert.Equal(new bool[] { true, false, false, true, true }, selected);
+		}
+
 		[Fact]
 		public void SelectedUsersWithoutAnyUserAreRefused()
 		{
