@@ -105,6 +105,14 @@ namespace Folders.Tests
 			Invoke(Taskpad, "btnSearch_Click");
 			Assert.Equal(new[] { "First " + g_word + ": Invoice " + g_word, "First " + g_word + ": Minutes " + g_word }, Found());
 
+			// no folder picked: the search is refused
+			((Control)Private(Simple, "txtFolder")).Tag = null;
+			Modals.Answer(DialogResult.OK);
+			Invoke(Taskpad, "btnSearch_Click");
+			Modals.Check();
+			Assert.Contains("folder", ((string)Modals.Shown[0]).ToLower());
+			Modals.Shown.Clear();
+
 			// advanced search by sender and subject, every folder
 			S.ucFldSearchAdv advanced = Advanced;
 			((RadioButton)Private(advanced, "radioAllFolders")).Checked = true;
@@ -112,6 +120,27 @@ namespace Folders.Tests
 			((Control)Private(advanced, "txtSubject")).Text = "copy " + g_word;
 			Invoke(Taskpad, "btnSearch_Click");
 			Assert.Equal(new[] { "Second " + g_word + ": Invoice copy " + g_word }, Found());
+			Assert.Empty(Modals.Shown);
+		}
+
+		[Fact]
+		public void FoundMessageIsDeliveredFromTheResults()
+		{
+			TwoFoldersAndTheSearch();
+			((Control)Private(Simple, "txtFind")).Text = "minutes " + g_word;
+			Invoke(Taskpad, "btnSearch_Click");
+			Assert.Equal(new[] { "First " + g_word + ": Minutes " + g_word }, Found());
+			Grid.SelectedRows.Clear();
+			Grid.SelectedRows.Add(Grid.DataRows[0]);
+
+			Modals.On<frmDeliverOptions>(f => Press(f, "btnOK"));
+			Invoke(Taskpad, "btnDeliver_Click");
+			Modals.Check();
+
+			Assert.True(File.Exists(Path.Combine(Server.Pickup, "_PPXML_a2.eml")));
+			Assert.False(File.Exists(Path.Combine(g_firstPath, "a2.eml")));
+			Assert.True(File.Exists(Path.Combine(g_firstPath, "a1.eml")));
+			Assert.Equal(0, Grid.DataRows.Count);
 			Assert.Empty(Modals.Shown);
 		}
 	}
