@@ -75,7 +75,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			btnHelp.Text = ResourceUtils.GetString("BTN_HELP");
 
 			// The mail archive (017) chooses its database with this dialog too, under its own titles.
-			if (IsArchive)
+			if (IsComponent("PPE_BACKUP.DLL"))
 			{
 				this.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_CAPTION");
 				lblTitle.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_LBLTITLE");
@@ -257,12 +257,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 
 			// The mail archive (017) and greylisting (027) databases get their own tables and settings.
-			if (IsArchive)
+			if (IsComponent("PPE_BACKUP.DLL"))
 			{
 				SaveArchiveDatabase(frmProgress);
 				return;
 			}
-			if (Folder.Component.ComponentDescriptor.Filename.ToUpper() == "PPE_GREYLIST.DLL")
+			if (IsComponent("PPE_GREYLIST.DLL"))
 			{
 				SaveGreylistDatabase(frmProgress);
 				return;
@@ -310,11 +310,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 
 		/// <summary>
-		/// True when the dialog chooses the database of the mail archive (017)
+		/// True when the dialog chooses the database of this component (e.g. "PPE_BACKUP.DLL")
 		/// </summary>
-		private bool IsArchive
+		private bool IsComponent(string Filename)
 		{
-			get { return Folder.Component.ComponentDescriptor.Filename.ToUpper() == "PPE_BACKUP.DLL"; }
+			return Folder != null && string.Equals(Folder.Component.ComponentDescriptor.Filename, Filename, StringComparison.OrdinalIgnoreCase);
 		}
 
 		/// <summary>
