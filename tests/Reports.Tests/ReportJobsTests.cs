@@ -25,7 +25,7 @@ using Jobs = reportjobs::QuariTo.PolicyPatrol.Email.Administration.Components;
 
 namespace Reports.Tests
 {
-	[Collection("Lists")]
+	[Collection("Reports")]
 	public class ReportJobsTests : ListTest
 	{
 		private readonly int g_spam, g_suspect;
@@ -109,41 +109,6 @@ namespace Reports.Tests
 			Click("btnNew_Click", null);
 		}
 
-		/// <summary>
-		/// Runs a step of a dialog answered by a Modals handler (whose driver does not tick again
-		/// until the handler returns) and closes the message box it shows; returns the box's text.
-		/// </summary>
-		private static string NestedMessage(Action opener)
-		{
-			string text = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				foreach (Form form in new ArrayList(Application.OpenForms))
-				{
-					if (form.Modal && form.GetType().Name == "MessageBoxForm" && text == null)
-					{
-						FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-						text = field != null ? (string)field.GetValue(form) : form.Text;
-						form.Close();
-					}
-				}
-			};
-			timer.Start();
-			try
-			{
-				opener();
-			}
-			finally
-			{
-				timer.Stop();
-				timer.Dispose();
-			}
-			Assert.NotNull(text);
-			return text;
-		}
-
 		private Hashtable Job(string name)
 		{
 			foreach (Hashtable row in Rows("PP4_REPORT_JOBS", "JOB_ID", "NAME", "DESC", "TYPE", "ENABLE", "ALL_USERS", "HAS_EXLUDE", "ALL_FLD", "GEN_TIME", "GEN_END", "GEN_DAYS", "SND_FROM", "SND_TO", "SUBJECT", "SOPT_2", "NOPT_1", "FOLDER_ID"))
@@ -189,7 +154,7 @@ namespace Reports.Tests
 				// without recipients the mail step stays
 				Control to = (Control)Private(w.GetCurrentStep(), "txtTo");
 				to.Text = "";
-				Assert.Contains("recipient", NestedMessage(() => Next(w)));
+				Assert.Contains("recipient", Dialogs.Message(() => Next(w)));
 				Assert.Equal("ucStep4_admin", w.GetCurrentStep().Name);
 				to.Text = "admin@example.com";
 			});
@@ -212,12 +177,12 @@ namespace Reports.Tests
 				((RadioButton)Private(w.GetCurrentStep(), "radioUser")).Checked = true;
 				Next(w);
 				((RadioButton)Private(w.GetCurrentStep(), "radioSelUsers")).Checked = true;
-				Assert.Contains("user", NestedMessage(() => Next(w)));
+				Assert.Contains("user", Dialogs.Message(() => Next(w)));
 				Assert.Equal("ucStep2_user", w.GetCurrentStep().Name);
 				((ListBox)Private(w.GetCurrentStep(), "lstUsers")).Items.Add(User(13, "Heidi"));
 				Next(w);
 				((RadioButton)Private(w.GetCurrentStep(), "radioSelFolders")).Checked = true;
-				Assert.Contains("folder", NestedMessage(() => Next(w)));
+				Assert.Contains("folder", Dialogs.Message(() => Next(w)));
 				Assert.IsType<Jobs.ucStep3>(w.GetCurrentStep());
 			});
 			Click("btnNew_Click", null);
