@@ -64,7 +64,7 @@ namespace Reports.Tests
 		/// The taskpad's New: welcome, report type, users, folders, mail, schedule, name. Users and
 		/// folders null mean all; Steps answers any step before it leaves.
 		/// </summary>
-		private void CreateJob(string name, bool userReport, PP_SelectedUserItem[] selUsers, string[] selFolders, string recipients, Action<frmWizard> steps = null)
+		private void CreateJob(string name, bool userReport, PP_SelectedUserItem[] selUsers, string[] selFolders, string recipients, Action<frmWizard> steps = null, Action<BaseUCWizard> users = null)
 		{
 			Modals.On<frmWizard>(w =>
 			{
@@ -81,6 +81,8 @@ namespace Reports.Tests
 					foreach (PP_SelectedUserItem user in selUsers)
 						((ListBox)Private(step2, "lstUsers")).Items.Add(user);
 				}
+				if (users != null)
+					users(step2);
 				Next(w);
 				Jobs.ucStep3 step3 = (Jobs.ucStep3)w.GetCurrentStep();
 				if (selFolders != null)
@@ -147,7 +149,7 @@ namespace Reports.Tests
 		}
 
 		[Fact]
-		public void AdminReportJobNeedsRecipientsAndCoversAllUsersAndFolders()
+		public void AdminReportJobNeedsRecipientsAndCoversAllUsersButTheExcludedAndAllFolders()
 		{
 			CreateJob("Admins", false, null, null, "admin@example.com", w =>
 			{
@@ -157,6 +159,20 @@ namespace Reports.Tests
 				Assert.Contains("recipient", Dialogs.Message(() => Next(w)));
 				Assert.Equal("ucStep4_admin", w.GetCurrentStep().Name);
 				to.Text = "admin@example.com";
+			}, step2 =>
+			{
+				// all users but Heidi
+				Options.Tests.Options.Nested<frmRuleExceptDialog>(d =>
+				{
+					Xceed.Grid.DataRow row = ((Xceed.Grid.GridControl)Private(d, "gridItems")).DataRows.AddNew();
+					row.Cells["IMAGE"].Value = 0;
+					row.Cells["NAME"].Value = "Heidi";
+					row.Cells["EMAIL"].Value = "heidi@example.org";
+					row.Cells["PATH"].Value = "";
+					row.Tag = 13;
+					row.EndEdit();
+					Invoke(d, "btnOK_Click");
+				}, () => typeof(Jobs.ucStep2_user).GetMethod("btnExclude_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(step2, new object[] { step2, EventArgs.Empty }));
 			});
 
 			Hashtable job = Job("Admins");
@@ -164,6 +180,8 @@ namespace Reports.Tests
 			Assert.Equal("1", job["ALL_USERS"]);
 			Assert.Equal("1", job["ALL_FLD"]);
 			Assert.Equal("admin@example.com", job["SND_TO"]);
+			Assert.Equal("1", job["HAS_EXLUDE"]);
+			Assert.Equal(new[] { "13" }, Children("PP4_REPORT_JOB_EXCLUDE", "USER_ID", job));
 			Assert.Empty(Children("PP4_REPORT_JOB_USERS", "USER_ID", job));
 			Assert.Empty(Children("PP4_REPORT_JOB_FOLDERS", "FOLDER_ID", job));
 		}
