@@ -271,6 +271,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                 request.Headers.Add("Translate", "F");
 
                 // and issue the Http request
+                // (Mono reports HaveResponse only once GetResponse has read the answer, so the
+                // wait below would never end before it)
+                response = (System.Net.HttpWebResponse)request.GetResponse();
 
                 int i = 0;
                 while (!request.HaveResponse)
@@ -284,7 +287,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                     }
                 }
 
-                response = (System.Net.HttpWebResponse)request.GetResponse();
                 stream2 = response.GetResponseStream();
 
                 xmldoc = new System.Xml.XmlDocument();
