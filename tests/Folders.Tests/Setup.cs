@@ -92,11 +92,6 @@ namespace Folders.Tests
 			using (FolderTest console = new FolderTest(this))
 			{
 			}
-			Start();
-		}
-
-		private void Start()
-		{
 			g_service.Start();
 			for (int i = 0; i < 200 && !remotemanager::QuariTo.PolicyPatrol.Email.Administration.Remoting.Monitor.MonitoringCacheFoldersRead; i++)
 				Thread.Sleep(50);
