@@ -1,6 +1,6 @@
 // 025 monitoring folders: a folder made with the wizard from the component's taskpad (its disk path,
 // auto-clean, confirmation texts, name), picked up by the remote manager, secured per user, edited in
-// its properties and deleted; the display options of the message lists.
+// its properties (the security page adding a user with chosen rights) and deleted when empty.
 extern alias folders;
 using System.Collections;
 using System.IO;
