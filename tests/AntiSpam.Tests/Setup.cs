@@ -14,6 +14,7 @@ using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 using Cat = categories::QuariTo.PolicyPatrol.Email.Administration.Components;
@@ -357,125 +358,5 @@ namespace AntiSpam.Tests
 		}
 
 		#endregion
-	}
-
-	/// <summary>
-	/// Answers the modal dialogs the code under test opens: each one goes to the first waiting
-	/// handler of its type; any other is closed (Cancel) and its texts kept. A handler runs after
-	/// the timer's tick, so the dialogs it opens are answered too. An exception in a handler
-	/// closes its dialog and is raised again by Check, so a test never waits on a dialog.
-	/// </summary>
-	public class Modals : IDisposable
-	{
-		public readonly ArrayList Shown = new ArrayList();
-		private readonly ArrayList g_handlers = new ArrayList();
-		private readonly ArrayList g_busy = new ArrayList();
-		private Exception g_error;
-		private readonly Timer g_timer = new Timer();
-
-		public Modals()
-		{
-			g_timer.Interval = 100;
-			g_timer.Tick += delegate
-			{
-				foreach (Form form in new ArrayList(Application.OpenForms))
-				{
-					if (!form.Modal || g_busy.Contains(form))
-						continue;
-					object[] handler = null;
-					foreach (object[] h in g_handlers)
-						if (((Type)h[0]).IsInstanceOfType(form) || form.GetType().Name == (string)h[2])
-						{
-							handler = h;
-							break;
-						}
-					if (handler == null)
-					{
-						Shown.Add(form.GetType().Name + ": " + Texts(form));
-						form.DialogResult = DialogResult.Cancel;
-						form.Close();
-						continue;
-					}
-					g_handlers.Remove(handler);
-					g_busy.Add(form);
-					// Run after this tick, so the handler may open a dialog of its own that the
-					// next ticks answer.
-					form.BeginInvoke(new MethodInvoker(delegate
-					{
-						try
-						{
-							((Action<Form>)handler[1])(form);
-						}
-						catch (Exception ex)
-						{
-							if (g_error == null)
-								g_error = ex is TargetInvocationException ? ex.InnerException : ex;
-						}
-						g_busy.Remove(form);
-						// a dialog the handler left open (no answer given) is cancelled
-						if (form.Modal && form.Visible && form.DialogResult == DialogResult.None)
-						{
-							form.DialogResult = DialogResult.Cancel;
-							form.Close();
-						}
-					}));
-				}
-			};
-			g_timer.Start();
-		}
-
-		/// <summary>The next dialog of type T goes to this handler.</summary>
-		public void On<T>(Action<T> handler) where T : Form
-		{
-			g_handlers.Add(new object[] { typeof(T), (Action<Form>)(f => handler((T)f)), "" });
-		}
-
-		/// <summary>The next file dialog is answered with this file.</summary>
-		public void OnFile(string file)
-		{
-			g_handlers.Add(new object[] { typeof(void), (Action<Form>)(f =>
-			{
-				object dialog = AntiSpamTest.Private(f, "owner");
-				((ComboBox)AntiSpamTest.Private(dialog, "fileNameComboBox")).Text = file;
-				((Button)AntiSpamTest.Private(dialog, "openSaveButton")).PerformClick();
-			}), "DialogForm" });
-		}
-
-		/// <summary>The next message box is answered with this button.</summary>
-		public void Answer(DialogResult result)
-		{
-			g_handlers.Add(new object[] { typeof(void), (Action<Form>)(f =>
-			{
-				Shown.Add(f.GetType().Name + ": " + Texts(f));
-				f.DialogResult = result;
-				f.Close();
-			}), "MessageBoxForm" });
-		}
-
-		/// <summary>Raises a handler's failure; fails when a handler was never used.</summary>
-		public void Check()
-		{
-			Exception error = g_error;
-			g_error = null;
-			if (error != null)
-				throw new Exception("dialog handler failed", error);
-			Assert.True(g_handlers.Count == 0, "a dialog that was expected did not open");
-		}
-
-		private static string Texts(Control control)
-		{
-			// a message box draws its text itself
-			FieldInfo text = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			string s = text != null ? (string)text.GetValue(control) + " " : "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
-			return s;
-		}
-
-		public void Dispose()
-		{
-			g_timer.Stop();
-			g_timer.Dispose();
-		}
 	}
 }
