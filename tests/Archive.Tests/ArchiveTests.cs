@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Lists.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 using Backup = backup::QuariTo.PolicyPatrol.Email.Administration.Components;
 
@@ -38,8 +39,9 @@ namespace Archive.Tests
 				Enter(f, "txtDB", Database);
 				Enter(f, "txtUser", "postgres");
 				Enter(f, "txtPassword", Password);
-				using (new Answers(Modals, Answers))
-					Invoke(f, "btnOK_Click");
+				foreach (DialogResult answer in Answers)
+					Modals.Answer(answer);
+				Modals.Within(() => Invoke(f, "btnOK_Click"));
 			});
 		}
 
@@ -275,8 +277,8 @@ namespace Archive.Tests
 			Modals.On<frmProperties>(f =>
 			{
 				((RadioButton)Private(Find<Backup.ucStep_Users>(f), "radioSelUsers")).Checked = true;
-				using (new Answers(Modals, DialogResult.OK))
-					Invoke(f, "btnOK_Click");
+				Modals.Answer(DialogResult.OK);
+				Modals.Within(() => Invoke(f, "btnOK_Click"));
 			});
 			Invoke(Taskpad, "btnCondEdit_Click");
 			Modals.Check();
@@ -413,8 +415,8 @@ namespace Archive.Tests
 			Modals.On<Backup.frmRestore>(f =>
 			{
 				((RadioButton)Private(f, "radioSpecific")).Checked = true;
-				using (new Answers(Modals, DialogResult.OK))
-					Invoke(f, "btnOK_Click");
+				Modals.Answer(DialogResult.OK);
+				Modals.Within(() => Invoke(f, "btnOK_Click"));
 			});
 			Invoke(Taskpad, "btnRestore_Click");
 			Modals.Check();

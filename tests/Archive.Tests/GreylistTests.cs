@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Lists.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 using Greylist = greylist::QuariTo.PolicyPatrol.Email.Administration.Components;
 
@@ -75,8 +76,8 @@ namespace Archive.Tests
 				Enter(f, "txtDB", name);
 				Enter(f, "txtUser", "postgres");
 				Enter(f, "txtPassword", "secret");
-				using (new Answers(Modals, DialogResult.Yes))	// create the database?
-					Invoke(f, "btnOK_Click");
+				Modals.Answer(DialogResult.Yes);	// create the database?
+				Modals.Within(() => Invoke(f, "btnOK_Click"));
 			});
 			Invoke(Taskpad, "btnServer_Click");
 			Modals.Check();

@@ -12,6 +12,7 @@ using Lists.Tests;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI;
 using Xunit;
 using R = reports::QuariTo.PolicyPatrol.Email.Administration.Components;

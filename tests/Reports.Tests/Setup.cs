@@ -11,6 +11,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Lists.Tests;
+using Shared.Tests;
 using Xunit;
 
 namespace Reports.Tests
@@ -18,53 +19,6 @@ namespace Reports.Tests
 	[CollectionDefinition("Reports")]
 	public class ReportsCollection : ICollectionFixture<RegistryFixture>, ICollectionFixture<PostgresFixture>
 	{
-	}
-
-	/// <summary>PostgreSQL in a temp folder on a free port; the ADODB stand-in reaches it by PGPORT.</summary>
-	public class PostgresFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-pg-" + Guid.NewGuid().ToString("N"));
-		private readonly string g_port;
-		private static readonly string Script = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(PostgresFixture).Assembly.Location), "..", "..", "postgres.sh"));
-
-		public PostgresFixture()
-		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			g_port = ((IPEndPoint)probe.LocalEndpoint).Port.ToString();
-			probe.Stop();
-			Environment.SetEnvironmentVariable("PGPORT", g_port);
-			Environment.SetEnvironmentVariable("PGUSER", "postgres");
-			if (Run("start") != 0)
-			{
-				string log = Path.Combine(Root, "script.log");
-				string reason = File.Exists(log) ? File.ReadAllText(log) : "";
-				Dispose();
-				throw new InvalidOperationException("the SQL Server stand-in did not start: " + reason);
-			}
-		}
-
-		/// <summary>Runs the script; its output goes to a file, as the server it starts stays running.</summary>
-		private int Run(string command)
-		{
-			Directory.CreateDirectory(Root);
-			ProcessStartInfo info = new ProcessStartInfo("/bin/bash", "-c \"'" + Script + "' " + command + " > '" + Path.Combine(Root, "script.log") + "' 2>&1\"");
-			info.UseShellExecute = false;
-			info.EnvironmentVariables["PG_DIR"] = Path.Combine(Root, "pg");
-			info.EnvironmentVariables["PGPORT"] = g_port;
-			using (Process p = Process.Start(info))
-			{
-				if (!p.WaitForExit(120000))
-					p.Kill();
-				return p.HasExited ? p.ExitCode : -1;
-			}
-		}
-
-		public void Dispose()
-		{
-			Run("stop");
-			Directory.Delete(Root, true);
-		}
 	}
 
 	public static class Dialogs

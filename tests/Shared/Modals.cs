@@ -29,7 +29,7 @@ namespace Shared.Tests
 
 		/// <param name="nested">
 		/// Whether the dialogs a handler opens are answered too; without, they are left to the test
-		/// (a timer of its own) while the handler runs.
+		/// (Within, or a timer of its own) while the handler runs.
 		/// </param>
 		public Modals(bool nested)
 		{
@@ -72,20 +72,17 @@ namespace Shared.Tests
 				}
 				g_handlers.Remove(handler);
 				g_busy.Add(form);
-				Timer nested = g_nested ? NewTimer() : null;
 				try
 				{
-					((Action<Form>)handler[1])(form);
+					if (g_nested)
+						Within(() => ((Action<Form>)handler[1])(form));
+					else
+						((Action<Form>)handler[1])(form);
 				}
 				catch (Exception ex)
 				{
 					if (g_error == null)
 						g_error = ex is TargetInvocationException ? ex.InnerException : ex;
-				}
-				if (nested != null)
-				{
-					nested.Stop();
-					nested.Dispose();
 				}
 				g_busy.Remove(form);
 				if (form.Modal && form.Visible && form.DialogResult == DialogResult.None)
@@ -93,6 +90,24 @@ namespace Shared.Tests
 					form.DialogResult = DialogResult.Cancel;
 					form.Close();
 				}
+			}
+		}
+
+		/// <summary>
+		/// Runs code of a handler with a timer of its own, so that the dialogs the code opens go to
+		/// the waiting handlers too (as they always do unless the driver was made without).
+		/// </summary>
+		public void Within(Action code)
+		{
+			Timer nested = NewTimer();
+			try
+			{
+				code();
+			}
+			finally
+			{
+				nested.Stop();
+				nested.Dispose();
 			}
 		}
 
