@@ -5,6 +5,7 @@ using System.Collections;
 using System.IO;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace Admin.Tests

@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace Admin.Tests

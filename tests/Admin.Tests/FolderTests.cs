@@ -5,6 +5,7 @@ using System.Collections;
 using System.Reflection;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 

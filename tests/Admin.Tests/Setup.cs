@@ -10,6 +10,7 @@ using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
@@ -18,23 +19,6 @@ namespace Admin.Tests
 	[CollectionDefinition("Admin")]
 	public class AdminCollection : ICollectionFixture<RegistryFixture>
 	{
-	}
-
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-admin-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(Root, true);
-		}
 	}
 
 	/// <summary>

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace Admin.Tests

@@ -16,6 +16,7 @@ using Lists.Tests;
 using Options.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 using Ag = agents::QuariTo.PolicyPatrol.Email.Administration.Components;
 

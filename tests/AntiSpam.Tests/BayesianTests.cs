@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 using AS = antispam::QuariTo.PolicyPatrol.Email.Administration.Components;
 

@@ -13,6 +13,7 @@ using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 using AS = antispam::QuariTo.PolicyPatrol.Email.Administration.Components;
 using Filters = filters::QuariTo.PolicyPatrol.Email.Administration.Components;

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 using AS = antispam::QuariTo.PolicyPatrol.Email.Administration.Components;
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using Microsoft.Win32;
+using Shared.Tests;
 using Xunit;
 using AS = antispam::QuariTo.PolicyPatrol.Email.Administration.Components;
 

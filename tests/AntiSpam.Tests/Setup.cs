@@ -27,23 +27,6 @@ namespace AntiSpam.Tests
 	{
 	}
 
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-antispam-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(Root, true);
-		}
-	}
-
 	public abstract class AntiSpamTest : IDisposable
 	{
 		protected readonly string Root;

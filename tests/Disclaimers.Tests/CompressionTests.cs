@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.UI;
+using Shared.Tests;
 using Xunit;
 using CompressionUtils = compression::QuariTo.PolicyPatrol.Email.Administration.Components.ComponentRuleDescriptionUtils;
 

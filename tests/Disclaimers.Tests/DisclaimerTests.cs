@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using DisclaimerUtils = disclaimers::QuariTo.PolicyPatrol.Email.Administration.Components.ComponentRuleDescriptionUtils;

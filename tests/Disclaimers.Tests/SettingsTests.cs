@@ -2,6 +2,7 @@
 // their dialogs and read back, as a rule's properties load it; settings the dialogs refuse.
 using System.Collections.Generic;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
+using Shared.Tests;
 using Xunit;
 
 namespace Disclaimers.Tests

@@ -16,6 +16,7 @@ using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
@@ -24,23 +25,6 @@ namespace Disclaimers.Tests
 	[CollectionDefinition("Disclaimers")]
 	public class DisclaimersCollection : ICollectionFixture<RegistryFixture>
 	{
-	}
-
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-disclaimers-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(Root, true);
-		}
 	}
 
 	public abstract class RuleTest : IDisposable

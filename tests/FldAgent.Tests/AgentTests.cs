@@ -12,6 +12,7 @@ using System.Threading;
 using CDO;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Agent;
+using Shared.Tests;
 using Xunit;
 using AgentMiscUtils = QuariTo.PolicyPatrol.Email.Administration.Agent.MiscUtils;
 using ConsoleMiscUtils = QuariTo.PolicyPatrol.Email.Administration.Utils.MiscUtils;

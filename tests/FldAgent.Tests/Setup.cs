@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace FldAgent.Tests
@@ -17,24 +18,6 @@ namespace FldAgent.Tests
 	[CollectionDefinition("FldAgent")]
 	public class AgentCollection : ICollectionFixture<RegistryFixture>
 	{
-	}
-
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-fldagent-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		public void Dispose()
-		{
-			Registry.LocalMachine.DeleteSubKeyTree(@"Software\QuariTo", false);
-			Directory.Delete(Root, true);
-		}
 	}
 
 	public abstract class AgentTest : IDisposable

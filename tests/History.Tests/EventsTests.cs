@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Text.RegularExpressions;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using Ev = events::QuariTo.PolicyPatrol.Email.Administration.Components;

@@ -8,6 +8,7 @@ using System.Collections;
 using System.Text;
 using System.Text.RegularExpressions;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using Hi = history::QuariTo.PolicyPatrol.Email.Administration.Components;

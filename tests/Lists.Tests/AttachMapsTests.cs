@@ -5,6 +5,7 @@ using System.Collections;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using Att = attachmaps::QuariTo.PolicyPatrol.Email.Administration.Components;

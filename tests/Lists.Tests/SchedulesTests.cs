@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.UI;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using Sch = schedules::QuariTo.PolicyPatrol.Email.Administration.Components;

@@ -21,23 +21,6 @@ namespace Lists.Tests
 	{
 	}
 
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-lists-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(Root, true);
-		}
-	}
-
 	/// <summary>
 	/// A fresh data folder per test, a computer connected to it as an administrator, and the list
 	/// component registered with its folder and taskpad.

@@ -13,6 +13,7 @@ using Lists.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using Auto = autoreply::QuariTo.PolicyPatrol.Email.Administration.Components;

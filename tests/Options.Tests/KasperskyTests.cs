@@ -13,6 +13,7 @@ using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 using Kav = kaspersky::QuariTo.PolicyPatrol.Email.Administration.Components;

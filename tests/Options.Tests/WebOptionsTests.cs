@@ -4,6 +4,7 @@
 extern alias weboptions;
 using System.Windows.Forms;
 using Lists.Tests;
+using Shared.Tests;
 using Xunit;
 using Web = weboptions::QuariTo.PolicyPatrol.Email.Administration.Components;
 using WebData = QuariTo.PolicyPatrol.Email.Web.Utils.DataUtils;

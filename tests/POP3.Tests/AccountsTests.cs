@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Lists.Tests;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace POP3.Tests

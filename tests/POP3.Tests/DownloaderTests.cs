@@ -7,6 +7,7 @@ using System.IO;
 using Lists.Tests;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.POP3Downloader;
+using Shared.Tests;
 using Xunit;
 
 namespace POP3.Tests

@@ -19,6 +19,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.UI;
 using Microsoft.Win32;
+using Shared.Tests;
 using Xunit;
 using Monitor = QuariTo.PolicyPatrol.Email.Administration.Remoting.Monitor;
 using Jobs = reportjobs::QuariTo.PolicyPatrol.Email.Administration.Components;

@@ -2,6 +2,7 @@
 // set into the dialog and read back from it, as a rule's properties load it.
 using System.Collections.Generic;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
+using Shared.Tests;
 using Xunit;
 
 namespace Rules.Tests

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 

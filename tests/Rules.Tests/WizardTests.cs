@@ -6,6 +6,7 @@ using System.Collections;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.UI;
+using Shared.Tests;
 using Xunit;
 
 namespace Rules.Tests

@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Threading;
 using CodeBase;
 using Microsoft.Win32;
+using Shared.Tests;
 using Xunit;
 
 namespace Update.Tests
@@ -17,28 +18,6 @@ namespace Update.Tests
 	[CollectionDefinition("Update")]
 	public class UpdateCollection : ICollectionFixture<RegistryFixture>
 	{
-	}
-
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-update-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		/// <summary>
-		/// The keys go through the registry first: keys the code left open would otherwise be
-		/// written back into the removed folder when they are finalized.
-		/// </summary>
-		public void Dispose()
-		{
-			Registry.LocalMachine.DeleteSubKeyTree(@"Software\QuariTo", false);
-			Directory.Delete(Root, true);
-		}
 	}
 
 	public abstract class UpdateTest : IDisposable

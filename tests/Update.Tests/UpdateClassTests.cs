@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using MimeKit;
 using QuariTo.PolicyPatrol.Email.Update;
+using Shared.Tests;
 using Xunit;
 
 namespace Update.Tests

@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using PP4_RedoLib;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 using QuariTo.PolicyPatrol.Email.Web.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace Web.Tests

@@ -6,6 +6,7 @@ using System.IO;
 using System.Text;
 using CodeBase;
 using Microsoft.Win32;
+using Shared.Tests;
 using Xunit;
 
 namespace Web.Tests
@@ -13,23 +14,6 @@ namespace Web.Tests
 	[CollectionDefinition("Web")]
 	public class WebCollection : ICollectionFixture<RegistryFixture>
 	{
-	}
-
-	/// <summary>One registry for the test process, in a temp folder; removed at the end.</summary>
-	public class RegistryFixture : IDisposable
-	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-web-" + Guid.NewGuid().ToString("N"));
-
-		public RegistryFixture()
-		{
-			Directory.CreateDirectory(Root);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-		}
-
-		public void Dispose()
-		{
-			Directory.Delete(Root, true);
-		}
 	}
 
 	/// <summary>A fresh data folder per test; the registry's paths point into it.</summary>

@@ -3,6 +3,7 @@
 using System;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Web.Utils;
+using Shared.Tests;
 using Xunit;
 
 namespace Web.Tests
