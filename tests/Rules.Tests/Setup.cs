@@ -34,7 +34,7 @@ namespace Rules.Tests
 		protected readonly PP_Component Rules;
 		/// <summary>The default folder of the message rules, the one whose tasklist shows them.</summary>
 		protected readonly PP_Folder RulesFolder;
-		protected readonly Modals Modals = new Modals();
+		protected readonly ModalQueue Modals = new ModalQueue();
 
 		protected RulesTest(RegistryFixture fixture)
 		{
@@ -291,90 +291,5 @@ namespace Rules.Tests
 			Assert.Fail(constant + " is not offered");
 		}
 		#endregion
-	}
-
-	public delegate void StepFill(BaseUCWizard step);
-
-	public class WizardInput
-	{
-		public readonly string Step;
-		private readonly StepFill g_fill;
-
-		public WizardInput(string step, StepFill fill)
-		{
-			Step = step;
-			g_fill = fill;
-		}
-
-		public void Fill(BaseUCWizard step)
-		{
-			if (g_fill != null)
-				g_fill(step);
-		}
-	}
-
-	public delegate void ModalAnswer(Form form);
-
-	/// <summary>
-	/// Answers the modal dialogs the code opens, in order, with the answers queued; a dialog with
-	/// no answer left is cancelled. Every dialog's type, caption and texts are kept.
-	/// </summary>
-	public class Modals : IDisposable
-	{
-		public readonly ArrayList Shown = new ArrayList();
-		private readonly Queue g_answers = new Queue();
-		private readonly ArrayList g_handled = new ArrayList();
-		private readonly Timer g_timer = new Timer();
-
-		public Modals()
-		{
-			g_timer.Interval = 200;
-			g_timer.Tick += delegate
-			{
-				foreach (Form form in new ArrayList(Application.OpenForms))
-				{
-					if (!form.Modal || g_handled.Contains(form))
-						continue;
-					g_handled.Add(form);
-					Shown.Add(form.GetType().Name + ": " + form.Text + ": " + Texts(form));
-					ModalAnswer answer = g_answers.Count > 0 ? (ModalAnswer)g_answers.Dequeue() : delegate(Form f) { f.DialogResult = DialogResult.Cancel; f.Close(); };
-					// Answered after this tick, so an answer may open a dialog of its own.
-					form.BeginInvoke(new MethodInvoker(delegate { answer(form); }));
-				}
-			};
-			g_timer.Start();
-		}
-
-		public void Answer(ModalAnswer answer)
-		{
-			g_answers.Enqueue(answer);
-		}
-
-		/// <summary>Closes the next dialog (a message box) with this result.</summary>
-		public void Answer(DialogResult result)
-		{
-			Answer(delegate(Form f) { f.DialogResult = result; f.Close(); });
-		}
-
-		public int Pending
-		{
-			get { return g_answers.Count; }
-		}
-
-		private static string Texts(Control control)
-		{
-			// a message box draws its text itself
-			FieldInfo text = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			string s = text != null ? (string)text.GetValue(control) + " " : "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
-			return s;
-		}
-
-		public void Dispose()
-		{
-			g_timer.Stop();
-			g_timer.Dispose();
-		}
 	}
 }
