@@ -64,13 +64,15 @@ socket="$(printf '%s' "$dir/ldapi" | sed 's|/|%2F|g')"
 # the server keeps no pipe of the caller open
 slapd -h "ldap://127.0.0.1:$port/ ldapi://$socket" -f "$dir/slapd.conf" </dev/null >"$dir/slapd.out" 2>&1 ||
 	{ echo "ad-directory: slapd could not start on 127.0.0.1:$port (is the port taken?)" >&2; exit 1; }
-for i in $(seq 100); do
-	# this folder's slapd, not another server on the port
+for i in $(seq 50); do
+	# this folder's slapd, not another server on the port; a server that takes the connection
+	# and does not answer holds ldapsearch, hence the time limit
 	if [ -f "$dir/slapd.pid" ] && kill -0 "$(cat "$dir/slapd.pid")" 2>/dev/null &&
-		ldapsearch -x -LLL -o nettimeout=2 -l 2 -H "ldap://127.0.0.1:$port/" -b "" -s base defaultNamingContext 2>/dev/null | grep -q "$suffix"; then
+		timeout 3 ldapsearch -x -LLL -H "ldap://127.0.0.1:$port/" -b "" -s base defaultNamingContext 2>/dev/null | grep -q "$suffix"; then
 		exit 0
 	fi
 	sleep 0.1
 done
 echo "ad-directory: slapd did not answer on 127.0.0.1:$port" >&2
+cat "$dir/slapd.out" >&2
 exit 1
