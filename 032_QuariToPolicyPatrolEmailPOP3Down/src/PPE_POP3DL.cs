@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.IO;
 using System.ServiceProcess;
 using System.Threading;
 using CodeBase;
@@ -151,13 +153,25 @@ namespace QuariTo.PolicyPatrol.Email.POP3Downloader
 				return false;
 			}
 
+			// A message left on the server is fetched once: the UIDLs fetched are kept in DataPath's
+			// PP4_pop3uidl.txt (a file of this machine, left out of configuration exports), a line
+			// "user@server uidl" each
+			string UidlFile = MiscUtils.CreatePathFilename(MiscUtils.GetPPRegValue("DataPath", ""), "PP4_pop3uidl.txt");
+			ArrayList Fetched = new ArrayList(LeaveCopy && File.Exists(UidlFile) ? File.ReadAllLines(UidlFile) : new string[0]);
+
 			int Count;
 			bool Result = pop3.GetMessageCount(out Count, out ErrorMessage);
 			for (int i = 0; Result && i < Count; i++)
 			{
+				string Uidl = "";
+				Result = !LeaveCopy || pop3.GetMessageUIDL(i, out Uidl, out ErrorMessage);
+				if (!Result || Fetched.Contains(User + "@" + Server + " " + Uidl))
+					continue;
 				Result = pop3.SaveMessageToPickup(i, MiscUtils.GetPPRegValue("PickupPath", ""), "POP3", HeaderRecipients, Destination, !LeaveCopy, false, false, "", out ErrorMessage);
 				if (Result)
 					Messages++;
+				if (Result && LeaveCopy)
+					File.AppendAllText(UidlFile, User + "@" + Server + " " + Uidl + "\r\n");
 			}
 
 			pop3.Logoff(out LogoffError);
