@@ -304,7 +304,9 @@ namespace QuariTo.PolicyPatrol.Email.POP3Downloader
 			try
 			{
 				FileStream ms = new System.IO.FileStream(Filename,System.IO.FileMode.Create, System.IO.FileAccess.Write);
-				StreamWriter sw1 = new System.IO.StreamWriter(ms, System.Text.Encoding.Default);
+				// Windows' ANSI code page (no byte-order mark) and CRLF, as the other pickup files are written
+				StreamWriter sw1 = new System.IO.StreamWriter(ms, System.Text.Encoding.GetEncoding("Windows-1252"));
+				sw1.NewLine = "\r\n";
 				// The x-receiver line and trace header are written before the message, so each
 				// file names exactly one recipient.
 				sw1.WriteLine("x-receiver:"+ XReceiver);
