@@ -1,9 +1,13 @@
 // 032 POP3 downloader: a pass of the service over the accounts made with the wizard fetches each
 // account's messages from the test POP3 server into the pickup folder (one file per recipient,
-// x-receiver and Received headers first), deletes them on the server unless a copy is left, and
-// writes back the poll (a failed one with its error); an account is polled again only when its interval has passed.
+// x-receiver and Received headers first, from the first byte, lines ended by CRLF), deletes them on the server
+// unless a copy is left, a left copy fetched once, and writes back the poll (a failed one with its error);
+// an account is polled again only when its interval has passed.
 using System.Collections;
 using System.IO;
+using System.Linq;
+using System.Text;
+using CodeBase;
 using Lists.Tests;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.POP3Downloader;
@@ -39,8 +43,7 @@ namespace POP3.Tests
 				Assert.StartsWith("POP3", Path.GetFileName(file));
 				Assert.EndsWith(".eml", file);
 				string content = File.ReadAllText(file);
-				// the downloader's own header lines end as the platform ends lines
-				string receiver = content.Substring(0, content.IndexOf("\n")).TrimEnd('\r');
+				string receiver = content.Substring(0, content.IndexOf("\r\n"));
 				files[receiver] = content;
 			}
 			return files;
@@ -99,6 +102,43 @@ namespace POP3.Tests
 				Assert.Contains(First, (string)files["x-receiver:carol@example.com"]);
 				Assert.Equal(new[] { First }, server.Mailbox.ToArray());
 				Assert.DoesNotContain("DELE 1", server.Commands.ToArray());
+			}
+		}
+
+		[Fact]
+		public void ALeftCopyIsFetchedOnceOverTwoPolls()
+		{
+			using (POP3Server server = new POP3Server("sales", "s3cret", First, Second))
+			{
+				CreateAccount("Sales", "127.0.0.1", server.Port, "sales", "s3cret", "inbox@corp.example", false, true);
+				PPE_POP3DL.PollAccounts();
+
+				// the interval has passed and a third message came in
+				Data4 data = new Data4(Computer.Codebase, "PP4_POP3");
+				data.top();
+				new Field4(data, "LAST_POLL").assign("\0");
+				data.close();
+				server.Mailbox.Add(First.Replace("first", "third"));
+				PPE_POP3DL.PollAccounts();
+
+				Assert.Equal(3, Directory.GetFiles(g_pickup).Length);
+				Assert.Contains("Subject: third", string.Join("", Directory.GetFiles(g_pickup).Select(File.ReadAllText)));
+				Assert.Equal(3, server.Mailbox.Count);
+				Assert.Equal("1", Poll()["LAST_MSG"]);
+			}
+		}
+
+		[Fact]
+		public void APickupFileBeginsWithItsXReceiverLineAndEndsLinesWithCRLF()
+		{
+			using (POP3Server server = new POP3Server("sales", "s3cret", Second))
+			{
+				CreateAccount("Sales", "127.0.0.1", server.Port, "sales", "s3cret", "inbox@corp.example", false, false);
+				PPE_POP3DL.PollAccounts();
+
+				string content = Encoding.ASCII.GetString(File.ReadAllBytes(Directory.GetFiles(g_pickup)[0]));
+				Assert.StartsWith("x-receiver:inbox@corp.example\r\nReceived: from 127.0.0.1 by ", content);
+				Assert.DoesNotMatch("[^\r]\n", content);
 			}
 		}
 
