@@ -618,6 +618,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration
 			Xceed.Editors.Licenser.LicenseKey = "<XCEED_EDITORS_LICENSE_KEY>";
 			Xceed.Grid.Licenser.LicenseKey = "<XCEED_GRID_LICENSE_KEY>";
 			Xceed.SmartUI.Licenser.LicenseKey = "<XCEED_SMARTUI_LICENSE_KEY>";
+			// The forms are laid out in pixels for Verdana/Tahoma (AutoScaleBaseSize 6x14, 5x14). Mono
+			// draws them in a substitute font and would scale every form by its own factor on load,
+			// on top of a size restored from the Layout key, so a wizard grows at each opening.
+			Environment.SetEnvironmentVariable("MONO_MWF_SCALING", "disable");
 
 			PP_RunConfigEnum runConfig = PP_RunConfigEnum.None;
 			// Only the first argument is read, without regard to case; unknown switches leave the

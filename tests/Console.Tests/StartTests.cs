@@ -61,6 +61,27 @@ namespace Console.Tests
 		}
 
 		[Fact]
+		public void TheMainWindowReopensWithTheSizeItWasClosedWith()
+		{
+			List<System.Drawing.Size> sizes = new List<System.Drawing.Size>();
+			for (int i = 0; i < 3; i++)
+			{
+				Dialogs.Handlers.Add(delegate(Form form)
+				{
+					if (!(form is frmMain))
+						return false;
+					sizes.Add(form.Size);
+					form.BeginInvoke(new MethodInvoker(((Form)form).Close));
+					return true;
+				});
+				typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+			}
+			// the size saved at closing is the one shown at the next start, not scaled again
+			Assert.Equal(sizes[0], sizes[1]);
+			Assert.Equal(sizes[0], sizes[2]);
+		}
+
+		[Fact]
 		public void TheInitialConfigurationSwitchReachesTheWizardOnlyWithALicensedComponent()
 		{
 			Dialogs.Handlers.Add(delegate(Form form)
