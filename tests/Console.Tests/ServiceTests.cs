@@ -294,6 +294,18 @@ namespace Console.Tests
 			Assert.False(File.Exists(Path.Combine(Root, "temp", "PPSupport.zip")));
 			support.Dispose();
 		}
+
+		[Fact]
+		public void TheSupportDialogShowsBothWaysOfSendingWhole()
+		{
+			frmSupport support = new frmSupport();
+			support.Show();
+			Application.DoEvents();
+			// the last choice of the send group lies inside the group, as designed
+			RadioButton save = (RadioButton)Field(support, "radioSave");
+			Assert.True(save.Bottom <= save.Parent.ClientSize.Height, save.Bounds + " in " + save.Parent.ClientSize);
+			support.Dispose();
+		}
 		#endregion
 	}
 }

@@ -901,6 +901,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             this.Controls.Add(this.panelDesc);
             this.DockPadding.Bottom = 15;
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            // The caption text is set before the border style: Mono sizes the window from ClientSize
+            // when the border style is set, with a title bar only if the form has a text by then.
+            this.Text = "PP30_COMPUTERPAD_FRM_LOGIN_CAPTION";
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -908,7 +911,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             this.Name = "frmSupport";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "PP30_COMPUTERPAD_FRM_LOGIN_CAPTION";
             this.panelDesc.ResumeLayout(false);
             this.panelClient.ResumeLayout(false);
             this.groupSend.ResumeLayout(false);
