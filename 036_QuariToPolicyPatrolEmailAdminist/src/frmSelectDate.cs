@@ -80,6 +80,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// calendar
 			// 
 			this.calendar.Dock = System.Windows.Forms.DockStyle.Fill;
+			// Mono makes each day cell exactly one font height tall and leaves out a day whose line does
+			// not fit; at 8.25 points (the default font here) no day fits, at 8 points all do.
+			this.calendar.Font = new System.Drawing.Font("Tahoma", 8F);
 			this.calendar.MaxSelectionCount = 1;
 			this.calendar.Name = "calendar";
 			this.calendar.TabIndex = 0;
