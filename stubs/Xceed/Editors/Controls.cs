@@ -139,6 +139,9 @@ namespace Xceed.Editors
 		protected override void OnPaint( PaintEventArgs e )
 		{
 			base.OnPaint( e );
+			// Mono's button leaves out a text taller than its face less 4 px a side (a 20 px button): drawn here on the whole face.
+			if( Text.Length > 0 && TextRenderer.MeasureText( Text, Font ).Height > ClientSize.Height - 8 )
+				TextRenderer.DrawText( e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine );
 			if( g_buttonType == null || Image != null || Text.Length > 0 )
 				return;
 
