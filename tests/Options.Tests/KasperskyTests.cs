@@ -44,6 +44,20 @@ namespace Options.Tests
 		}
 
 		[Fact]
+		public void TheAddLicenseLinkIsShownWhole()
+		{
+			// the last link of its group lies inside each panel that holds it
+			Control link = Field("linkLicense");
+			System.Drawing.Rectangle shown = link.Bounds;
+			for (Control c = link.Parent; c != Taskpad; c = c.Parent)
+			{
+				shown.Intersect(c.ClientRectangle);
+				shown.Offset(c.Location);
+			}
+			Assert.Equal(link.Size, shown.Size);
+		}
+
+		[Fact]
 		public void ScanningAndTheDisclaimerAreSaved()
 		{
 			// shown for the first time: scanning on, no disclaimer
