@@ -202,7 +202,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Line breaks are removed before storing, so the saved HTML and plain text have no
 				// "\r\n" sequences.
 				this.ItemDataList.UpdateItem("HTML", MiscUtils.StripLineBreaks(multiEditor.HtmlText, "\r\n"));
-				this.ItemDataList.UpdateItem("PLAIN", MiscUtils.StripLineBreaks(multiEditor.PlainText, "\r\n"));
+				// The Plain box keeps the NUL that ends the page's initial RTF as a character ahead of
+				// what is typed; the memo would be written only up to it.
+				this.ItemDataList.UpdateItem("PLAIN", MiscUtils.StripLineBreaks(multiEditor.PlainText.Replace("\0", ""), "\r\n"));
 
 				// The word-wrap choice is written back to the system parameter on every
 				// validation, so the next Init starts with the same setting.

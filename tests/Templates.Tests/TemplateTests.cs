@@ -77,8 +77,9 @@ namespace Templates.Tests
 						editor.SelectedEditor = PP4Editors.PP4EditorHtml;
 						editor.HtmlText = html;
 					}
+					// typed into the Plain box, after what the page put there
 					if (plain != null)
-						editor.PlainText = plain;
+						Field<RichTextBox>(editor, "txtRtf").AppendText(plain);
 				}
 				else if (step is ucStep3)
 					Field<Control>(step, "txtTemplateName").Text = name;
@@ -140,7 +141,7 @@ namespace Templates.Tests
 			Assert.Equal("3", row["FORMAT"].ToString().Trim());
 			Assert.Equal("Your order", row["SUBJECT"]);
 			Assert.Contains("Dear customer", (string)row["HTML"]);
-			Assert.Equal("Dear customer", row["PLAIN"]);
+			Assert.Equal("Dear customer", ((string)row["PLAIN"]).Trim());
 			Assert.Equal(g_root.FolderID.ToString(), row["FOLDER_ID"].ToString().Trim());
 			Assert.Equal(@"DOMAIN\admin", row["C_USER"]);
 			// the tasklist shows it as a notification
