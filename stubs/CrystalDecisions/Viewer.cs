@@ -49,6 +49,9 @@ namespace CrystalDecisions.Windows.Forms
 		public void Zoom(int ZoomLevel)
 		{
 			g_page.Font = new Font(Font.FontFamily, ZoomLevel > 2 ? Font.Size * ZoomLevel / 100f : Font.Size);
+			// Mono's text box fits its height to one line of a new font; docking it again gives it
+			// back the page.
+			PerformLayout();
 		}
 
 		// The rendered report has one page.
