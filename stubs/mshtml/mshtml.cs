@@ -1,12 +1,22 @@
 // Stand-in for mshtml, the HTML document object model of the browser engine. No engine runs
 // here: a document holds its body's HTML and the values of the editing commands given to it (as
 // for text typed at the caret); its selection is the empty caret at the end of the body, where
-// pasted HTML goes.
+// pasted HTML goes. The engine's drawing of a document, for the controls that host it
+// (stubs/onlyconnect, stubs/AxSHDocVw), is the plainest one: the text of its body.
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("onlyconnect")]
+[assembly: InternalsVisibleTo("AxSHDocVw")]
+
 namespace mshtml
 {
 	using System;
 	using System.Collections;
+	using System.Drawing;
+	using System.Text;
 	using System.Text.RegularExpressions;
+	using System.Windows.Forms;
+	using HtmlAgilityPack;
 
 	#region Interfaces
 	public interface IHTMLDocument2
@@ -95,7 +105,22 @@ namespace mshtml
 
 	public class HTMLBodyClass : IHTMLElement, IHTMLElement2, IHTMLBodyElement
 	{
-		public virtual string innerHTML { get; set; } = "";
+		private string g_innerHTML = "";
+
+		/// <summary>Raised when the body's HTML is set, so that its view draws it again.</summary>
+		internal event EventHandler Changed;
+
+		public virtual string innerHTML
+		{
+			get { return g_innerHTML; }
+			set
+			{
+				g_innerHTML = value;
+				if (Changed != null)
+					Changed(this, EventArgs.Empty);
+			}
+		}
+
 		public virtual bool noWrap { get; set; }
 
 		public virtual void focus()
@@ -117,6 +142,61 @@ namespace mshtml
 		public virtual void pasteHTML(string html)
 		{
 			g_body.innerHTML += html;
+		}
+	}
+	#endregion
+
+	#region View
+	/// <summary>
+	/// The engine's drawing of a document: the text of its body, read-only, one block (paragraph,
+	/// line break, heading, table row, list item) a line and the cells of a row apart by a tab.
+	/// It follows the body as its HTML is set.
+	/// </summary>
+	internal class HTMLView : TextBox
+	{
+		private const string Blocks = ",p,div,br,hr,h1,h2,h3,h4,h5,h6,table,tr,li,ul,ol,";
+
+		internal HTMLView()
+		{
+			Multiline = true;
+			ReadOnly = true;
+			ScrollBars = ScrollBars.Vertical;
+			BackColor = SystemColors.Window;
+			Dock = DockStyle.Fill;
+		}
+
+		internal void Draw(HTMLDocumentClass Document)
+		{
+			HTMLBodyClass body = (HTMLBodyClass)Document.body;
+			body.Changed += delegate { Draw(body); };
+			Draw(body);
+		}
+
+		private void Draw(HTMLBodyClass Body)
+		{
+			HtmlAgilityPack.HtmlDocument html = new HtmlAgilityPack.HtmlDocument();
+			html.LoadHtml(Body.innerHTML);
+			StringBuilder text = new StringBuilder();
+			AddText(html.DocumentNode, text);
+			StringBuilder page = new StringBuilder();
+			foreach (string line in Regex.Replace(text.ToString(), " *\t *", "\t").Split('\n'))
+				if (line.Trim(' ', '\t').Length > 0)
+					page.Append(line.Trim(' ', '\t')).Append("\r\n");
+			Text = page.ToString();
+		}
+
+		private static void AddText(HtmlNode Node, StringBuilder Text)
+		{
+			if (Node.NodeType == HtmlNodeType.Text)
+				Text.Append(Regex.Replace(HtmlEntity.DeEntitize(Node.InnerText), @"\s+", " "));
+			if (Node.Name == "script" || Node.Name == "style")
+				return;
+			foreach (HtmlNode child in Node.ChildNodes)
+				AddText(child, Text);
+			if (Node.Name == "td" || Node.Name == "th")
+				Text.Append('\t');
+			else if (Blocks.Contains("," + Node.Name + ","))
+				Text.Append('\n');
 		}
 	}
 	#endregion

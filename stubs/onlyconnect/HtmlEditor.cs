@@ -1,9 +1,12 @@
 // Stand-in for onlyconnect's HtmlEditor, an HTML view and editing control built on the browser
 // engine, which cannot be hosted here. It is a plain control holding the HTML it is given as an
-// mshtml document (stubs/mshtml); the page is not drawn and nothing is sent to a printer.
+// mshtml document (stubs/mshtml), which shows and prints the document as the engine draws it
+// here: its text.
 namespace onlyconnect
 {
 	using System;
+	using System.Drawing;
+	using System.Drawing.Printing;
 	using System.Windows.Forms;
 
 	public enum EncodingType
@@ -32,6 +35,7 @@ namespace onlyconnect
 	public class HtmlEditor : Control
 	{
 		private mshtml.HTMLDocumentClass g_document = new mshtml.HTMLDocumentClass("");
+		private readonly mshtml.HTMLView g_page = new mshtml.HTMLView();
 
 		public event ReadyStateChangedHandler ReadyStateChanged;
 
@@ -42,23 +46,48 @@ namespace onlyconnect
 		public bool IsContextMenuEnabled { get; set; }
 		public bool IsDesignMode { get; set; }
 
+		public HtmlEditor()
+		{
+			Controls.Add(g_page);
+		}
+
 		public mshtml.IHTMLDocument2 Document
 		{
 			get { return g_document; }
 		}
 
 		/// <summary>
-		/// Holds the HTML as the document, which is complete at once.
+		/// Holds and shows the HTML as the document, which is complete at once.
 		/// </summary>
 		public void LoadDocument(string Html)
 		{
 			g_document = new mshtml.HTMLDocumentClass(Html);
+			g_page.Draw(g_document);
 			if (ReadyStateChanged != null)
 				ReadyStateChanged(this, new ReadyStateChangedEventArgs(g_document.readyState));
 		}
 
+		/// <summary>
+		/// Prints the page as shown on the default printer or, with Prompt, on the one chosen.
+		/// </summary>
 		public void print(bool Prompt)
 		{
+			PrintDocument document = new PrintDocument();
+			document.PrintPage += delegate(object sender, PrintPageEventArgs e)
+			{
+				e.Graphics.DrawString(g_page.Text, Font, Brushes.Black, e.MarginBounds);
+			};
+			PrintDialog dialog = new PrintDialog();
+			dialog.Document = document;
+			try
+			{
+				if (!Prompt || dialog.ShowDialog(FindForm()) == DialogResult.OK)
+					document.Print();
+			}
+			catch (InvalidPrinterException e)
+			{
+				MessageBox.Show(FindForm(), e.Message);
+			}
 		}
 	}
 }

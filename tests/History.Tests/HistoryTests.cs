@@ -119,6 +119,21 @@ namespace History.Tests
 			Assert.Empty(Modals.Shown);
 		}
 
+		[Fact]
+		public void DetailsOfAMessageAreReadAsTextOnEachTab()
+		{
+			Xceed.SmartUI.Controls.TabStrip.SmartTabStrip tabs = (Xceed.SmartUI.Controls.TabStrip.SmartTabStrip)Private(Taskpad, "tsDetails");
+			System.Windows.Forms.Control details = (System.Windows.Forms.Control)Private(Taskpad, "txtHTML");
+			Grid.SelectedRows.Clear();
+			Grid.SelectedRows.Add(Grid.DataRows[1]);
+			Assert.True(details.Visible);
+			// what the details pane shows: the text of the HTML, a line a row
+			Assert.StartsWith("Message details\r\n", details.Controls[0].Text);
+			Assert.Contains("spam@bulk.example.net", details.Controls[0].Text);
+			tabs.SelectedItem = tabs.Items[1];
+			Assert.Equal("Anti-spam report\r\nchecked\ttrue\r\nscore\t97\r\n", details.Controls[0].Text);
+		}
+
 		/// <summary>The entries of a filter (e-mail whitelist 1000003, blacklist 1000001).</summary>
 		private string Filter(int id)
 		{
