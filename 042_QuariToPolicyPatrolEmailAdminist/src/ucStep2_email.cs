@@ -202,9 +202,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Line breaks are removed before storing, so the saved HTML and plain text have no
 				// "\r\n" sequences.
 				this.ItemDataList.UpdateItem("HTML", MiscUtils.StripLineBreaks(multiEditor.HtmlText, "\r\n"));
-				// The Plain box keeps the NUL that ends the page's initial RTF as a character ahead of
-				// what is typed; the memo would be written only up to it.
-				this.ItemDataList.UpdateItem("PLAIN", MiscUtils.StripLineBreaks(multiEditor.PlainText.Replace("\0", ""), "\r\n"));
+				this.ItemDataList.UpdateItem("PLAIN", MiscUtils.StripLineBreaks(multiEditor.PlainText, "\r\n"));
 
 				// The word-wrap choice is written back to the system parameter on every
 				// validation, so the next Init starts with the same setting.
@@ -855,7 +853,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.Location = new System.Drawing.Point(0, 48);
 			this.multiEditor.Name = "multiEditor";
 			this.multiEditor.PlainText = "";
-			this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Courier New;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n\0";
+			this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Courier New;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n";
 			this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.PP4EditorRtf;
 			this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.PP4HtmlEditorsHtmlEdit;
 			this.multiEditor.Size = new System.Drawing.Size(576, 292);

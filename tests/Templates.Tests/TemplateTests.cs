@@ -164,7 +164,7 @@ namespace Templates.Tests
 					editor.SelectedEditor = PP4Editors.PP4EditorHtml;
 					editor.HtmlText = "<P>This message is confidential.</P>";
 					editor.SelectedEditor = PP4Editors.PP4EditorRtf;
-					editor.PlainText = "This message is confidential.";
+					Field<RichTextBox>(editor, "txtRtf").AppendText("This message is confidential.");
 				}
 				else if (step is ucStep3)
 					Field<Control>(step, "txtTemplateName").Text = "Confidential";
@@ -174,7 +174,7 @@ namespace Templates.Tests
 			Assert.Equal("3", row["TYPE"].ToString().Trim());
 			Assert.Equal("4", row["FORMAT"].ToString().Trim());
 			Assert.Contains("This message is confidential.", (string)row["HTML"]);
-			Assert.Equal("This message is confidential.", row["PLAIN"]);
+			Assert.Equal("This message is confidential.", ((string)row["PLAIN"]).Trim());
 			Assert.StartsWith(@"{\rtf", (string)row["RTF"]);
 			Assert.Contains("This message is confidential.", (string)row["RTF"]);
 			Assert.Empty(Dialogs.Shown);
