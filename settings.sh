@@ -7,7 +7,7 @@ set -e
 root=$(cd "$(dirname "$0")" && pwd)
 data=${PP_DATA:-$root/data}
 bin=$root/build/bin
-mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,pending,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr}
+mkdir -p "$data"/{db,logs,temp,pickup,xslt,help,reports,pending,backup,stationery,greylist,tools,licenses,monitor,mailbackup,cr,klav}
 # XSL sheets ship beside the code that loads them (<part>/xslt/); the programs read them from XsltPath.
 cp "$root"/0*/xslt/*.xsl "$data/xslt/" 2>/dev/null || true
 # The stationery sheets (041/stationery/) go to StationeryPath.
@@ -48,6 +48,8 @@ mkdir -p "$hklm" "$hkcu"
 	value CRPath string "$data/cr"
 	value LocalMonitorPort string 8010
 	value ProcessorInstalled string 1
+	value SMTPVS1Installed string 1
+	value CRInstalled string 1
 	value UpdaterInstalled string 1
 	value EnableDebugLogging string 1
 	echo '</values>'
@@ -59,6 +61,13 @@ mkdir -p "$hklm/mailbackup" "$data/mailbackup/pending"
 	value ebpath string "$data/mailbackup/pending"
 	echo '</values>'
 } > "$hklm/mailbackup/values.xml"
+# The antivirus (029) installs its key files into ...\5\AV\Klav LicensePath
+mkdir -p "$hklm/av/klav"
+{
+	echo '<values>'
+	value LicensePath string "$data/klav"
+	echo '</values>'
+} > "$hklm/av/klav/values.xml"
 {
 	echo '<values>'
 	value Desc string "This computer"
