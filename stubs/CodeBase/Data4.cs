@@ -46,7 +46,7 @@ namespace CodeBase
 
 		/// <summary>
 		/// Opens a table by name (in the data folder) or by path, with or without .dbf. Sets the
-		/// session's errorCode (e4open) when it cannot be opened.
+		/// session's errorCode when it cannot be opened (e4open; e4data for a file that is not a table).
 		/// </summary>
 		public int open(ref Code4 code, string name)
 		{

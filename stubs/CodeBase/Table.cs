@@ -129,7 +129,8 @@ namespace CodeBase
 			RecordLen = BitConverter.ToUInt16(h, 10);
 			byte[] hdr = ReadAt(g_dbf, 0, HeaderLen);
 			int offset = 1;
-			for (int pos = 32; pos + 32 <= HeaderLen && hdr[pos] != 0x0D; pos += 32)
+			int pos;
+			for (pos = 32; pos + 32 <= HeaderLen && hdr[pos] != 0x0D; pos += 32)
 			{
 				FieldDef f = new FieldDef();
 				f.Name = Encoding.ASCII.GetString(hdr, pos, 11).TrimEnd('\0', ' ');
@@ -144,6 +145,13 @@ namespace CodeBase
 				f.Offset = offset;
 				offset += f.Len;
 				Fields.Add(f);
+			}
+			// A file that is not a dBase table (no field list ended by 0x0D, records not as long as
+			// its fields, shorter than its header) is refused: Open answers e4data.
+			if (pos >= HeaderLen || hdr[pos] != 0x0D || offset != RecordLen || g_dbf.Length < HeaderLen)
+			{
+				g_dbf.Dispose();
+				throw new InvalidDataException("not a data file: " + path);
 			}
 			string cdx = Companion(path, ".cdx");
 			if (File.Exists(cdx))

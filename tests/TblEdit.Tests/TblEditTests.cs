@@ -199,6 +199,33 @@ namespace TblEdit.Tests
 		}
 
 		[Fact]
+		public void ReindexSkipsADatFileThatIsNoTableAndPacksTheOthers()
+		{
+			// the folder agent service's list of handled items: item numbers, 4 bytes each
+			byte[] handled = new byte[12];
+			BitConverter.GetBytes(-1405829612).CopyTo(handled, 0);
+			BitConverter.GetBytes(77301).CopyTo(handled, 4);
+			BitConverter.GetBytes(1093216500).CopyTo(handled, 8);
+			File.WriteAllBytes(Path.Combine(g_dir, "PPE_FLDHST.DAT"), handled);
+			MakePeople("Ann", "Bob");
+			Code4 cb = Open();
+			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			db.go(1);
+			db.deleteRec();
+			db.close();
+			cb.closeAll();
+
+			Assert.Equal(0, Run("-r" + g_dir + "\\*.*", "-nostop"));
+
+			Assert.Equal(handled, File.ReadAllBytes(Path.Combine(g_dir, "PPE_FLDHST.DAT")));
+			cb = Open();
+			db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			Assert.Equal(1, db.recCount());
+			db.close();
+			cb.closeAll();
+		}
+
+		[Fact]
 		public void ReindexGoesOnWhenTheServicesCannotBeStopped()
 		{
 			// Without -nostop the services and SMTP sinks are stopped and started through their
