@@ -84,6 +84,27 @@ namespace TblEdit.Tests
 			cb.closeAll();
 		}
 
+		/// <summary>Marks row Row of PEOPLE deleted.</summary>
+		private void DeleteRow(int Row)
+		{
+			Code4 cb = Open();
+			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			db.go(Row);
+			db.deleteRec();
+			db.close();
+			cb.closeAll();
+		}
+
+		private int PeopleCount()
+		{
+			Code4 cb = Open();
+			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			int count = db.recCount();
+			db.close();
+			cb.closeAll();
+			return count;
+		}
+
 		/// <summary>
 		/// An editor file for PEOPLE whose data path is read from this test's own registry key.
 		/// </summary>
@@ -179,17 +200,12 @@ namespace TblEdit.Tests
 		public void ReindexPacksDeletedRowsAway()
 		{
 			MakePeople("Ann", "Bob", "Cid");
-			Code4 cb = Open();
-			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
-			db.go(2);
-			db.deleteRec();
-			db.close();
-			cb.closeAll();
+			DeleteRow(2);
 
 			Assert.Equal(0, Run("-r" + g_dir + "\\*.*", "-nostop"));
 
-			cb = Open();
-			db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			Code4 cb = Open();
+			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
 			Assert.Equal(2, db.recCount());
 			db.select("NAME");
 			Assert.Equal(0, db.seek("Cid"));
@@ -208,21 +224,12 @@ namespace TblEdit.Tests
 			BitConverter.GetBytes(1093216500).CopyTo(handled, 8);
 			File.WriteAllBytes(Path.Combine(g_dir, "PPE_FLDHST.DAT"), handled);
 			MakePeople("Ann", "Bob");
-			Code4 cb = Open();
-			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
-			db.go(1);
-			db.deleteRec();
-			db.close();
-			cb.closeAll();
+			DeleteRow(1);
 
 			Assert.Equal(0, Run("-r" + g_dir + "\\*.*", "-nostop"));
 
 			Assert.Equal(handled, File.ReadAllBytes(Path.Combine(g_dir, "PPE_FLDHST.DAT")));
-			cb = Open();
-			db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
-			Assert.Equal(1, db.recCount());
-			db.close();
-			cb.closeAll();
+			Assert.Equal(1, PeopleCount());
 		}
 
 		[Fact]
@@ -231,20 +238,11 @@ namespace TblEdit.Tests
 			// Without -nostop the services and SMTP sinks are stopped and started through their
 			// stand-ins; a service that cannot be controlled does not stop the packing.
 			MakePeople("Ann", "Bob");
-			Code4 cb = Open();
-			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
-			db.go(1);
-			db.deleteRec();
-			db.close();
-			cb.closeAll();
+			DeleteRow(1);
 
 			Assert.Equal(0, Run("-r" + g_dir + "\\*.*"));
 
-			cb = Open();
-			db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
-			Assert.Equal(1, db.recCount());
-			db.close();
-			cb.closeAll();
+			Assert.Equal(1, PeopleCount());
 		}
 
 		[Theory]
