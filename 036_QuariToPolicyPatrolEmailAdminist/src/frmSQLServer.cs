@@ -74,12 +74,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			btnCancel.Text = ResourceUtils.GetString("BTN_CANCEL");
 			btnHelp.Text = ResourceUtils.GetString("BTN_HELP");
 
-			// The mail archive (017) chooses its database with this dialog too, under its own titles.
+			// The mail archive (017) and greylisting (027) choose their database with this dialog too,
+			// under their own titles.
 			if (IsComponent("PPE_BACKUP.DLL"))
 			{
 				this.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_CAPTION");
 				lblTitle.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_LBLTITLE");
 				lblTitleDesc.Text = ResourceUtils.GetString("PP4_MAILBACKUP_FRMNEWSQLSERVER_LBLTITLEDESC");
+			}
+			else if (IsComponent("PPE_GREYLIST.DLL"))
+			{
+				this.Text = ResourceUtils.GetString("PP4_GREYLIST_FRMNEWSQLSERVER_CAPTION");
+				lblTitle.Text = ResourceUtils.GetString("PP4_GREYLIST_FRMNEWSQLSERVER_LBLTITLE");
+				lblTitleDesc.Text = ResourceUtils.GetString("PP4_GREYLIST_FRMNEWSQLSERVER_LBLTITLEDESC");
 			}
 		}
 

@@ -72,6 +72,8 @@ namespace Archive.Tests
 			string name = NewName("Greylist");
 			Modals.On<frmSQLServer>(f =>
 			{
+				// under the greylist's own title
+				Assert.Equal(QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_GREYLIST_FRMNEWSQLSERVER_CAPTION"), f.Text);
 				Enter(f, "txtServer", "SQLSRV02");
 				Enter(f, "txtDB", name);
 				Enter(f, "txtUser", "postgres");
