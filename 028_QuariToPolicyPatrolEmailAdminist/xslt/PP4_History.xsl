@@ -12,7 +12,7 @@
 					</xsl:for-each>
 				</table>
 				<xsl:for-each select="*">
-					<p><b><xsl:value-of select="name()" /></b><xsl:text> </xsl:text><xsl:for-each select="@*"><xsl:value-of select="name()" />=<xsl:value-of select="." /><xsl:text> </xsl:text></xsl:for-each><xsl:value-of select="text()" /></p>
+					<p><b><xsl:value-of select="name()" /></b><xsl:text xml:space="preserve"> </xsl:text><xsl:for-each select="@*"><xsl:value-of select="name()" />=<xsl:value-of select="." /><xsl:text xml:space="preserve"> </xsl:text></xsl:for-each><xsl:value-of select="text()" /></p>
 				</xsl:for-each>
 			</xsl:for-each>
 		</body></html>

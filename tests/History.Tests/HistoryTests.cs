@@ -129,7 +129,7 @@ namespace History.Tests
 			Assert.True(details.Visible);
 			// what the details pane shows: the text of the HTML, a line a row
 			Assert.StartsWith("Message details\r\n", details.Controls[0].Text);
-			Assert.Contains("spam@bulk.example.net", details.Controls[0].Text);
+			Assert.Contains("SENDER spam@bulk.example.net", details.Controls[0].Text);
 			tabs.SelectedItem = tabs.Items[1];
 			Assert.Equal("Anti-spam report\r\nchecked\ttrue\r\nscore\t97\r\n", details.Controls[0].Text);
 		}
