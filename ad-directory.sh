@@ -6,8 +6,9 @@
 # On the LDAP port, an empty path reaches it: Mono's System.DirectoryServices sends that to
 # localhost:389 unless a program's config names another server (mainsoft.directoryservices
 # settings). Mono reads no LDAP://rootDSE and no LDAP://<DN> without a server (it takes the
-# DN for a host). USERDNSDOMAIN=corp.example names the domain for ADSystemInfo; the import
-# wizard may also name the domain controller 127.0.0.1[:port].
+# DN for a host). USERDNSDOMAIN=corp.example names the domain for ADSystemInfo; the console's
+# import wizard reaches it only on the default port 389 (a domain controller named with or
+# without a port gives no rootDSE under Mono, and the search goes to localhost:389).
 # Start gives a fresh directory; the local account that started it manages it over the folder's
 # ldapi socket (ldapmodify -Y EXTERNAL -H ldapi://<AD_DIR/ldapi, slashes as %2F>).
 # slapd.conf rather than a cn=config folder: the root DSE file that names defaultNamingContext
