@@ -159,5 +159,64 @@ namespace Admin.Tests
 			Assert.Equal("Quarterly", FolderRow(reports.FolderID)["NAME"]);
 			Assert.True(Dialogs.Shown.Count == 0, string.Join("|", (string[])Dialogs.Shown.ToArray(typeof(string))));
 		}
+
+		/// <summary>The security page of a folder's properties: user name to its image and rights.</summary>
+		private static Hashtable Secured(ucStepSecurity page)
+		{
+			Hashtable rows = new Hashtable();
+			foreach (Xceed.Grid.DataRow row in ((Xceed.Grid.GridControl)Private(page, "gridItems")).DataRows)
+				rows[row.Cells["NAME"].Value] = row.Cells["IMAGE"].Value + " " + row.Cells["VIEW"].Value + row.Cells["DELETE"].Value;
+			return rows;
+		}
+
+		private static object Private(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		[Fact]
+		public void AnAdministratorPickedOnTheSecurityPageGetsRightsOnTheFolder()
+		{
+			PP_Folder reports;
+			g_root.CreateSubFolderEx("Reports", "", out reports);
+			int clerk = AddAdminUser(@"DOMAIN\clerk", true);
+			// the picker is answered by the dialog driver
+			Dialogs.Dispose();
+			using (Modals modals = new Modals())
+			{
+				bool isValid;
+				ucStepSecurity page = new ucStepSecurity();
+				frmProperties form = new frmProperties(new System.Windows.Forms.Control[] { new ucStepFolder(), page, new ucStepModified() }, reports, new System.Drawing.Size(500, 400), false, reports.FolderID.ToString(), "caption", "title", "description", "", "CANEDIT", null, out isValid);
+				modals.On<frmSelectAdminUser>(f =>
+				{
+					Xceed.Grid.GridControl users = (Xceed.Grid.GridControl)Private(f, "gridItems");
+					foreach (Xceed.Grid.DataRow row in users.DataRows)
+						if (row.Cells["USER"].Value.ToString() == @"DOMAIN\clerk")
+							users.SelectedRows.Add(row);
+					f.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+				});
+				typeof(ucStepSecurity).GetMethod("btnAddUser_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
+				modals.Check();
+				Assert.Equal("1 YesYes", Secured(page)[@"DOMAIN\clerk"]);
+				// no deleting for the clerk, then the properties saved
+				Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Private(page, "gridItems");
+				grid.SelectedRows.Clear();
+				foreach (Xceed.Grid.DataRow row in grid.DataRows)
+					if (row.Cells["NAME"].Value.ToString() == @"DOMAIN\clerk")
+						grid.SelectedRows.Add(row);
+				typeof(ucStepSecurity).GetMethod("OnPermissionChange", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(page, new object[] { page, new QuariTo.PolicyPatrol.UI.PermissonsChangeEventArgs("DELETE", false) });
+				form.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+				form.Dispose();
+				Assert.Contains(clerk + ":1110111111", (string[])RightsOf(reports.FolderID).ToArray(typeof(string)));
+
+				// opened again, the page lists the administrator
+				page = new ucStepSecurity();
+				form = new frmProperties(new System.Windows.Forms.Control[] { new ucStepFolder(), page, new ucStepModified() }, reports, new System.Drawing.Size(500, 400), false, reports.FolderID.ToString(), "caption", "title", "description", "", "CANEDIT", null, out isValid);
+				Assert.Equal("1 YesYes", Secured(page)[@"DOMAIN\clerk"]);
+				form.Dispose();
+				Assert.True(modals.Shown.Count == 0, string.Join("|", (string[])modals.Shown.ToArray(typeof(string))));
+			}
+		}
 	}
 }

@@ -16,11 +16,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					return;
 				}
 
-				// The names of the selected rows, in selection order.
+				// The names of the selected rows, in selection order; rows from FillSecurityList
+				// (Tag = AD_USR_ID) answer "name|id|flag", flag "%ADMIN%" for an administrator.
 				ArrayList users = new ArrayList();
 				foreach (Xceed.Grid.CellRow row in gridItems.SelectedRows)
 				{
-					users.Add(row.Cells["USER"].Value.ToString());
+					string user = row.Cells["USER"].Value.ToString();
+					users.Add(row.Tag == null ? user : user + "|" + row.Tag + "|" + (Convert.ToInt32(row.Cells["IMAGE"].Value) == 1 ? "%ADMIN%" : ""));
 				}
 				SelectedUsers = (string[])users.ToArray(typeof(string));
 
