@@ -379,7 +379,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                 }
 
                                 if (xmlReport != null) {
-                                    MemoryStream memoryStreamMessage = msg.EmailContent;
+                                    // The message's bytes come by value: the stream itself is a remoting proxy.
+                                    MemoryStream memoryStreamMessage = new MemoryStream(msg.EmailContent.ToArray());
 
                                     // LOAD Redo Message
                                     IRedoMessage4 iRedoMessage = null;

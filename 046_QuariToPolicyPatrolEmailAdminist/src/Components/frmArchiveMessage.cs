@@ -162,10 +162,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			Loading = true;
 			try
 			{
-				// Fills the buffer from the stream's current position, so the caller must rewind
-				// it first; the cast limits messages to int.MaxValue bytes.
-				byte[] MessageBuf = new byte[stm.Length];
-				stm.Read(MessageBuf, 0, (int)stm.Length);
+				// The whole stream by value: a held message's stream is a remoting proxy, whose
+				// Read fills no buffer of this process.
+				byte[] MessageBuf = stm.ToArray();
 
 				// Replace the Content-Type attributes with an unknown attribute, that way
 				// ReDo won't decode TNEF, which we want to do ourselves so we can create 
