@@ -143,5 +143,31 @@ namespace Folders.Tests
 			Assert.Equal(0, Grid.DataRows.Count);
 			Assert.Empty(Modals.Shown);
 		}
+
+		[Fact]
+		public void FoundMessageIsViewedWithItsHeadersAndAttachment()
+		{
+			string path = Server.Dir("q-" + Guid.NewGuid().ToString("N"));
+			WriteMessage(path, "v1", "ann@example.com", "bob@example.org", "Viewed " + g_word, TasklistTests.RichMime);
+			WaitForServer(CreateFolder("Viewed " + g_word, path, null).FolderID);
+			ShowTaskpad(Search);
+			((Control)Private(Simple, "txtFind")).Text = g_word;
+			Invoke(Taskpad, "btnSearch_Click");
+			Grid.SelectedRows.Add(Grid.DataRows[0]);
+
+			Invoke(Taskpad, "btnView_Click");
+			frmArchiveMessage view = null;
+			foreach (Form form in Application.OpenForms)
+				if (form is frmArchiveMessage)
+					view = (frmArchiveMessage)form;
+			Assert.Equal("Viewed " + g_word, ((Xceed.SmartUI.SmartItem)Private(view, "lblSubject")).Tag);
+			ArrayList attachments = new ArrayList();
+			foreach (Xceed.SmartUI.SmartItem item in ((Xceed.SmartUI.Controls.ToolBar.SmartToolBar)Private(view, "toolBarMessage")).Items)
+				if (item.Tag is PP4_RedoLib.IRedoAttachment4)
+					attachments.Add(item.Text);
+			Assert.Equal(new[] { "notes.txt" }, attachments.ToArray());
+			view.Close();
+			Assert.Empty(Modals.Shown);
+		}
 	}
 }

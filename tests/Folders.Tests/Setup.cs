@@ -1,6 +1,6 @@
 // Shared set-up of the folder tests: a registry (Mono keeps it in files) and a data folder of their
-// own in a temp folder, the remote manager (033) started in-process on a free loopback port as the
-// server whose monitoring cache the console reads, a connected PP_Computer in a tree with the
+// own in a temp folder, the remote manager (033) started under mono-service, a process of its own as
+// on a server, on a free loopback port as the server whose monitoring cache the console reads, a connected PP_Computer in a tree with the
 // monitoring folders (025) and folder search (026) components registered as the console does after a
 // valid licence, and a driver that answers the modal dialogs the code opens.
 extern alias filters;
@@ -10,6 +10,7 @@ extern alias remotemanager;
 extern alias users;
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -36,22 +37,8 @@ namespace Folders.Tests
 	{
 	}
 
-	/// <summary>The remote manager's start and stop, as the service control manager calls them.</summary>
-	public class TestRemoteManager : remotemanager::QuariTo.PolicyPatrol.Email.Administration.Remoting.PPE_RemoteManager
-	{
-		public void Start()
-		{
-			OnStart(new string[0]);
-		}
-
-		public void Stop()
-		{
-			OnStop();
-		}
-	}
-
 	/// <summary>
-	/// One registry, data folder and remote manager for the test process; removed at the end. The
+	/// One registry, data folder and remote manager process for the tests; removed at the end. The
 	/// monitoring tables are made by registering the component once before the server starts, as
 	/// the console does on its first connection.
 	/// </summary>
@@ -61,7 +48,7 @@ namespace Folders.Tests
 		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-folders-" + Guid.NewGuid().ToString("N"));
 		public readonly string Db, Pickup, Pending, Temp;
 		public readonly int Port;
-		private TestRemoteManager g_service = new TestRemoteManager();
+		private Process g_service;
 
 		public ServerFixture()
 		{
@@ -93,9 +80,35 @@ namespace Folders.Tests
 			using (FolderTest console = new FolderTest(this))
 			{
 			}
-			g_service.Start();
-			for (int i = 0; i < 200 && !remotemanager::QuariTo.PolicyPatrol.Email.Administration.Remoting.Monitor.MonitoringCacheFoldersRead; i++)
+			// the remote manager as the README starts it; it reads this registry (the environment)
+			ProcessStartInfo start = new ProcessStartInfo("mono-service", "--no-daemon -l:\"" + Path.Combine(Root, "remotemanager.lock") + "\" \"" +
+				typeof(remotemanager::QuariTo.PolicyPatrol.Email.Administration.Remoting.PPE_RemoteManager).Assembly.Location + "\"");
+			start.UseShellExecute = false;
+			g_service = Process.Start(start);
+			for (int i = 0; i < 400 && !Ready(); i++)
 				Thread.Sleep(50);
+		}
+
+		/// <summary>Whether the remote manager answers and has read the monitoring folders.</summary>
+		private bool Ready()
+		{
+			PPE_BaseMonitoringCache cache;
+			IChannel channel;
+			string error;
+			if (!RemotingUtils.GetRemoteMonitoringFolderCacheObject("127.0.0.1", Port, out cache, out channel, out error))
+				return false;
+			try
+			{
+				return !cache.IsInitalizing();
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+			finally
+			{
+				RemotingUtils.CloseMonitoringObject(channel, out error);
+			}
 		}
 
 		public string Dir(string Name)
@@ -107,7 +120,9 @@ namespace Folders.Tests
 
 		public void Dispose()
 		{
-			g_service.Stop();
+			// ended as the README ends it (its OnStop runs)
+			Process.Start("kill", g_service.Id.ToString()).WaitForExit();
+			g_service.WaitForExit(20000);
 			try
 			{
 				Directory.Delete(Root, true);
