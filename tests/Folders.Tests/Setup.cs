@@ -81,9 +81,11 @@ namespace Folders.Tests
 			{
 			}
 			// the remote manager as the README starts it; it reads this registry (the environment)
+			// (in the foreground, as a child of this process; its output kept off the runner's)
 			ProcessStartInfo start = new ProcessStartInfo("mono-service", "--no-daemon -l:\"" + Path.Combine(Root, "remotemanager.lock") + "\" \"" +
 				typeof(remotemanager::QuariTo.PolicyPatrol.Email.Administration.Remoting.PPE_RemoteManager).Assembly.Location + "\"");
 			start.UseShellExecute = false;
+			start.RedirectStandardOutput = start.RedirectStandardError = true;
 			g_service = Process.Start(start);
 			for (int i = 0; i < 400 && !Ready(); i++)
 				Thread.Sleep(50);
@@ -122,7 +124,8 @@ namespace Folders.Tests
 		{
 			// ended as the README ends it (its OnStop runs)
 			Process.Start("kill", g_service.Id.ToString()).WaitForExit();
-			g_service.WaitForExit(20000);
+			if (!g_service.WaitForExit(60000))
+				g_service.Kill();
 			try
 			{
 				Directory.Delete(Root, true);
