@@ -87,6 +87,11 @@ namespace Folders.Tests
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = start.RedirectStandardError = true;
 			g_service = Process.Start(start);
+			// read as it comes, so a full pipe never holds the service up
+			g_service.OutputDataReceived += delegate { };
+			g_service.ErrorDataReceived += delegate { };
+			g_service.BeginOutputReadLine();
+			g_service.BeginErrorReadLine();
 			for (int i = 0; i < 400 && !Ready(); i++)
 				Thread.Sleep(50);
 		}
