@@ -212,6 +212,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 		{
 			g_items = new SmartItemCollection( this );
 			GripStyle = ToolStripGripStyle.Hidden;
+			// Xceed's toolbar wraps its tools into rows of its width; a ToolStrip keeps one row
+			LayoutStyle = ToolStripLayoutStyle.Flow;
 		}
 
 		public SmartToolBar( IContainer container ) : this()
