@@ -554,6 +554,8 @@ namespace Xceed.Editors
 		public WinCalendar()
 		{
 			MaxSelectionCount = 1;
+			// Mono makes each day cell one font height tall and draws no day at the default 8.25 points
+			Font = new Font( "Tahoma", 8F );
 		}
 
 		public MonthHeader MonthHeader
