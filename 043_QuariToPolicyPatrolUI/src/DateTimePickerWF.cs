@@ -772,6 +772,9 @@ namespace QuariTo.PolicyPatrol.UI
         private void GridLabel_Leave(object sender, System.EventArgs e)
         {
             Label l = (Label)sender;
+            // A new border style gives the label a new window (Mono), and the old one reports a
+            // leave while the mouse is still over the label: that leave keeps the border.
+            if (l.ClientRectangle.Contains(l.PointToClient(Control.MousePosition))) return;
             l.BorderStyle = BorderStyle.None;
         }
 
