@@ -89,6 +89,16 @@ namespace Folders.Tests
 		}
 
 		[Fact]
+		public void TheSearchOpensOnItsSimplePanel()
+		{
+			ShowTaskpad(Search);
+			Control panel = (Control)Private(Taskpad, "panelSearchClientEx3");
+			Assert.Single(panel.Controls);
+			Assert.IsType<S.ucFldSearchSimple>(panel.Controls[0]);
+			Assert.Same(panel.Controls[0], ((Tab)Private(Taskpad, "tabSimple")).Tag);
+		}
+
+		[Fact]
 		public void SimpleAndAdvancedSearchFindMessagesInEveryFolderOrInOne()
 		{
 			TwoFoldersAndTheSearch();

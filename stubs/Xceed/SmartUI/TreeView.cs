@@ -388,6 +388,7 @@ namespace Xceed.SmartUI.Controls.TabStrip
 	public class SmartTabStrip : System.Windows.Forms.TabControl, ISupportInitialize, ISmartItemControl, ISmartItemOwner, ISmartItemSelector
 	{
 		private SmartItemCollection g_items;
+		private SmartItem g_reportedItem;
 
 		public event EventHandler SelectedItemChanged;
 		public event SmartItemClickEventHandler ItemClick;
@@ -416,7 +417,23 @@ namespace Xceed.SmartUI.Controls.TabStrip
 		public SmartItem SelectedItem
 		{
 			get { return SelectedTab == null ? null : (SmartItem)SelectedTab.Tag; }
-			set { SelectedTab = value == null ? null : ( (Tab)value ).g_view; }
+			set
+			{
+				SelectedTab = value == null ? null : ( (Tab)value ).g_view;
+				// The TabControl reports no change before its window exists, nor when a tab put in
+				// at the selected index became selected without one: the strip reports it here.
+				ReportSelectedItem();
+			}
+		}
+
+		/// <summary>Raises SelectedItemChanged when the selected item is not the one last reported.</summary>
+		private void ReportSelectedItem()
+		{
+			if( SelectedItem == g_reportedItem )
+				return;
+			g_reportedItem = SelectedItem;
+			if( SelectedItemChanged != null )
+				SelectedItemChanged( this, EventArgs.Empty );
 		}
 
 		public void SuspendUpdate()
@@ -432,8 +449,7 @@ namespace Xceed.SmartUI.Controls.TabStrip
 		protected override void OnSelectedIndexChanged( EventArgs e )
 		{
 			base.OnSelectedIndexChanged( e );
-			if( SelectedItemChanged != null )
-				SelectedItemChanged( this, EventArgs.Empty );
+			ReportSelectedItem();
 			if( SelectedTab != null )
 				( (SmartItem)SelectedTab.Tag ).RaiseClick( this );
 		}
