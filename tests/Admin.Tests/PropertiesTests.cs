@@ -68,6 +68,25 @@ namespace Admin.Tests
 		}
 
 		[Fact]
+		public void ANewParameterTypedIntoTheGridIsSavedOnOK()
+		{
+			ucStepSysParams page = new ucStepSysParams();
+			bool isValid;
+			frmProperties form = new frmProperties(new Control[] { page, new ucStepModified() }, g_root, new System.Drawing.Size(500, 400), false, "", "caption", "title", "description", "", "SYSPARAMS", null, out isValid);
+
+			// the new row: the name, Tab to the value, the value and Enter, which adds the row
+			// (the dialog's OK is the next click)
+			Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Private(page, "gridItems");
+			((Xceed.Grid.InsertionRow)Private(page, "insertionRow1")).Cells["NAME"].EnterEdit();
+			CellTyping.Type(grid, "SYS_NEW_PARAMETER", Keys.Tab);
+			CellTyping.Type(grid, "5", Keys.Enter);
+			Assert.NotEqual(DialogResult.OK, form.DialogResult);
+			Invoke(form, "btnOK_Click");
+			Assert.Equal("5", DataUtils.GetSystemParameter(Computer.Codebase, "SYS_NEW_PARAMETER", ""));
+			form.Dispose();
+		}
+
+		[Fact]
 		public void TheSclLevelKeepsItsValueThroughTheActionPage()
 		{
 			PP_ItemDataList items = new PP_ItemDataList();

@@ -9,6 +9,7 @@ using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using QuariTo.PolicyPatrol.UI;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 
@@ -182,16 +183,17 @@ namespace Templates.Tests
 		[Fact]
 		public void FieldDefinedInTheFieldsDialogIsInsertedIntoATagTemplate()
 		{
-			// the taskpad's Fields button: a field typed into the new row, then OK
+			// the taskpad's Fields button: a field typed into the new row (Tab to the code, Enter
+			// adds the row), then OK
 			ucDefTaskpad taskpad = (ucDefTaskpad)Host(g_descriptor.GetDefaultTaskpad(null, g_root.Component));
 			taskpad.Folder = g_root;
 			Dialogs.On("frmFields", delegate(Form form)
 			{
-				InsertionRow insert = Field<InsertionRow>(form, "insertionRow1");
-				insert.BeginEdit();
-				insert.Cells["NAME"].Value = "Department";
-				insert.Cells["CODE"].Value = "AD_DEPARTMENT";
-				insert.EndEdit();
+				GridControl grid = Field<GridControl>(form, "gridItems");
+				Field<InsertionRow>(form, "insertionRow1").Cells["NAME"].EnterEdit();
+				CellTyping.Type(grid, "Department", Keys.Tab);
+				CellTyping.Type(grid, "AD_DEPARTMENT", Keys.Enter);
+				Assert.Single(grid.DataRows);
 				Click(form, "btnOK_Click");
 			});
 			Click(taskpad, "btnFields_Click");

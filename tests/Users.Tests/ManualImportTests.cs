@@ -5,6 +5,7 @@ using System.Collections;
 using System.Windows.Forms;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.Grid;
 using Xunit;
 
@@ -17,16 +18,19 @@ namespace Users.Tests
 		{
 		}
 
-		/// <summary>Types the users (name, address) into the manual step's insertion row.</summary>
+		/// <summary>
+		/// Types the users into the manual step's insertion row: a click on the name cell, the name,
+		/// Tab, the address, then Enter (which adds the row) or, for the last one, Tab out of the grid.
+		/// </summary>
 		public static void TypeUsers(ucImportStep2_Manual step, params string[] users)
 		{
 			InsertionRow row = (InsertionRow)Private(step, "insertionRow1");
+			GridControl grid = (GridControl)Private(step, "gridItems");
 			for (int i = 0; i < users.Length; i += 2)
 			{
-				row.BeginEdit();
-				row.Cells["NAME"].Value = users[i];
-				row.Cells["EMAIL"].Value = users[i + 1];
-				row.EndEdit();
+				row.Cells["NAME"].EnterEdit();
+				CellTyping.Type(grid, users[i], Keys.Tab);
+				CellTyping.Type(grid, users[i + 1], i + 2 < users.Length ? Keys.Enter : Keys.Tab);
 			}
 		}
 

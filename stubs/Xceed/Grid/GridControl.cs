@@ -1245,6 +1245,45 @@ namespace Xceed.Grid
 			EndCellEdit( true );
 		}
 
+		/// <summary>
+		/// Keys of an open cell editor, taken before the form's AcceptButton, CancelButton and tab
+		/// order: Enter and Escape as in the editor, Tab / Shift+Tab end the edit and open the next /
+		/// previous cell of the row that can be edited; past the row's last one the focus moves on.
+		/// </summary>
+		protected override bool ProcessDialogKey( Keys keyData )
+		{
+			if( g_editedCell != null && ( keyData == Keys.Enter || keyData == Keys.Escape ) )
+			{
+				EditControl_KeyDown( g_editControl, new KeyEventArgs( keyData ) );
+				return true;
+			}
+			if( g_editedCell != null && ( keyData == Keys.Tab || keyData == ( Keys.Tab | Keys.Shift ) ) )
+			{
+				Cell next = NextEditableCell( g_editedCell, keyData == Keys.Tab ? 1 : -1 );
+				if( !EndCellEdit( true ) )
+					return true;
+				if( next != null )
+				{
+					BeginCellEdit( next );
+					return true;
+				}
+			}
+			return base.ProcessDialogKey( keyData );
+		}
+
+		/// <summary>The cell after (step 1) or before (step -1) the cell, in its row's shown columns, that an editor can open; null when none.</summary>
+		private Cell NextEditableCell( Cell cell, int step )
+		{
+			Column[] columns = cell.ParentRow.g_data.Columns.GetVisibleColumns();
+			for( int i = Array.IndexOf( columns, cell.ParentColumn ) + step; i >= 0 && i < columns.Length; i += step )
+			{
+				Cell next = cell.ParentRow.Cells[ columns[ i ] ];
+				if( !IsReadOnly( next ) && ( next.CellEditor != null || next.CellEditorManager != null ) )
+					return next;
+			}
+			return null;
+		}
+
 		#endregion
 	}
 }
