@@ -493,6 +493,17 @@ namespace Xceed.Editors
 			g_textBoxArea.Focus();
 		}
 
+		/// <summary>
+		/// Docks the side controls the designer added (with its layout suspended) and the text area in
+		/// the room they leave, once the box is made: until then the text area keeps the whole box and
+		/// covers them.
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			PerformLayout();
+		}
+
 		#region Drop-down
 
 		private WinButton g_dropDownButton;
