@@ -70,6 +70,33 @@ namespace Lists.Tests
 		}
 
 		[Fact]
+		public void TheDatePickedInTheCalendarIsShownOnItsButton()
+		{
+			int dark = 0;
+			Modals.On<frmWizard>(w =>
+			{
+				Next(w);
+				Sch.ucStep1 step1 = (Sch.ucStep1)w.GetCurrentStep();
+				((CheckBox)Private(step1, "chkDate")).Checked = true;
+				((MonthCalendar)Private(step1, "calendarDate1")).SetDate(new DateTime(2026, 12, 24));
+				Control date = (Control)Private(step1, "btnDate1");
+				Assert.Equal(new DateTime(2026, 12, 24).ToShortDateString(), date.Text);
+				// the text drawn on the button (dark pixels on the button's face)
+				using (System.Drawing.Bitmap shown = new System.Drawing.Bitmap(date.Width, date.Height))
+				{
+					date.DrawToBitmap(shown, new System.Drawing.Rectangle(0, 0, date.Width, date.Height));
+					for (int x = 4; x < date.Width - 4; x++)
+						for (int y = 3; y < date.Height - 3; y++)
+							if (shown.GetPixel(x, y).GetBrightness() < 0.3)
+								dark++;
+				}
+				w.Close();
+			});
+			Click("btnNew_Click", null);
+			Assert.True(dark > 20, dark + " dark pixels");
+		}
+
+		[Fact]
 		public void NewScheduleStoresTheHoursOfTheWeekItCovers()
 		{
 			CreateSchedule("Office hours", 0, 8, 4, 17);

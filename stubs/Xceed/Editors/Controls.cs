@@ -135,10 +135,17 @@ namespace Xceed.Editors
 			}
 		}
 
-		/// <summary>Draws the arrow of a drop-down or scroll button that carries no text or image.</summary>
+		/// <summary>
+		/// Draws the text that Mono's Button leaves out when the button's room (the client height less
+		/// 8) is no taller than the font, e.g. a date shown on a button inside a combo, and the arrow of a
+		/// drop-down or scroll button that carries no text or image.
+		/// </summary>
 		protected override void OnPaint( PaintEventArgs e )
 		{
 			base.OnPaint( e );
+			if( Text.Length > 0 && Image == null && ClientSize.Height - 8 <= Font.Height )
+				TextRenderer.DrawText( e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis );
 			if( g_buttonType == null || Image != null || Text.Length > 0 )
 				return;
 
