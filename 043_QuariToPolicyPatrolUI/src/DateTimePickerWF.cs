@@ -217,25 +217,43 @@ namespace QuariTo.PolicyPatrol.UI
         public Color UnselectedColor1
         {
             get  { return g_unselected_color_1; }
-            set { g_unselected_color_1 = value; }
+            set
+            {
+                g_unselected_color_1 = value;
+                // The cells already built take the new color: the click handlers find a cell's state
+                // and shade by comparing its color with these four.
+                this.Week = this.Week;
+            }
         }
 
         public Color UnselectedColor2
         {
             get  { return g_unselected_color_2; }
-            set { g_unselected_color_2 = value; }
+            set
+            {
+                g_unselected_color_2 = value;
+                this.Week = this.Week;
+            }
         }
 
         public Color SelectedColor1
         {
             get  { return g_selected_color_1; }
-            set { g_selected_color_1 = value; }
+            set
+            {
+                g_selected_color_1 = value;
+                this.Week = this.Week;
+            }
         }
 
         public Color SelectedColor2
         {
             get  { return g_selected_color_2; }
-            set { g_selected_color_2 = value; }
+            set
+            {
+                g_selected_color_2 = value;
+                this.Week = this.Week;
+            }
         }
 
         /// <summary>

@@ -65,6 +65,18 @@ namespace UI.Tests
 		}
 
 		[Fact]
+		public void ColorsSetAfterTheGridIsBuiltAreTheOnesAClickToggles()
+		{
+			// as the schedules step sets them, after the grid is built
+			g_grid.UnselectedColor2 = Color.WhiteSmoke;
+			g_grid.SelectedColor2 = Color.DeepSkyBlue;
+			Assert.Equal(Color.WhiteSmoke, Cell(1, 1).BackColor);
+			Gui.LeftClick(Cell(1, 1), new Point(5, 5));
+			Assert.Equal(Color.DeepSkyBlue, Cell(1, 1).BackColor);
+			Assert.True(g_grid.Week.Days[1].Hours[1].ZeroToFifteen);
+		}
+
+		[Fact]
 		public void DayAndCornerLabelsToggleTheirCells()
 		{
 			Gui.Raise(Gui.Find(g_grid, "Label_R4"), "OnClick", EventArgs.Empty);
