@@ -781,19 +781,28 @@ namespace QuariTo.PolicyPatrol.UI
             }
         }
 
+        /// <summary>
+        /// The hover border is drawn over the label rather than set as its BorderStyle: under Mono a
+        /// new border style gives the label a new window, and a click arriving meanwhile is lost.
+        /// </summary>
         private void GridLabel_Enter(object sender, System.EventArgs e)
         {
             Label l = (Label)sender;
-            l.BorderStyle = BorderStyle.FixedSingle;
+            l.Paint -= new PaintEventHandler(this.GridLabel_Paint);
+            l.Paint += new PaintEventHandler(this.GridLabel_Paint);
+            l.Invalidate();
         }
 
         private void GridLabel_Leave(object sender, System.EventArgs e)
         {
             Label l = (Label)sender;
-            // A new border style gives the label a new window (Mono), and the old one reports a
-            // leave while the mouse is still over the label: that leave keeps the border.
-            if (l.ClientRectangle.Contains(l.PointToClient(Control.MousePosition))) return;
-            l.BorderStyle = BorderStyle.None;
+            l.Paint -= new PaintEventHandler(this.GridLabel_Paint);
+            l.Invalidate();
+        }
+
+        private void GridLabel_Paint(object sender, PaintEventArgs e)
+        {
+            ControlPaint.DrawBorder(e.Graphics, ((Label)sender).ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
         }
 
         /// <summary>

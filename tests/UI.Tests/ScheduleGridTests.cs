@@ -52,16 +52,14 @@ namespace UI.Tests
 		[Fact]
 		public void CellUnderThePointerKeepsItsWindowForTheClick()
 		{
-			// The pointer resting on a cell draws its hover border once (a new window under Mono);
-			// the cell then keeps the window the button press goes to. One that keeps making new
-			// windows is left by the pointer after five.
+			// The pointer resting on a cell draws its hover border; the cell keeps the window the
+			// button press goes to. One that keeps making new windows is left by the pointer after five.
 			Label cell = Cell(3, 10);
 			int windows = 0;
 			cell.HandleCreated += delegate { if (++windows == 5) Cursor.Position = Point.Empty; };
 			Cursor.Position = cell.PointToScreen(new Point(5, 5));
 			Gui.Pump();
-			Assert.True(windows <= 1, windows + " windows");
-			Assert.Equal(BorderStyle.FixedSingle, cell.BorderStyle);
+			Assert.Equal(0, windows);
 		}
 
 		[Fact]
