@@ -217,25 +217,43 @@ namespace QuariTo.PolicyPatrol.UI
         public Color UnselectedColor1
         {
             get  { return g_unselected_color_1; }
-            set { g_unselected_color_1 = value; }
+            set
+            {
+                g_unselected_color_1 = value;
+                // The cells already built take the new color: the click handlers find a cell's state
+                // and shade by comparing its color with these four.
+                this.Week = this.Week;
+            }
         }
 
         public Color UnselectedColor2
         {
             get  { return g_unselected_color_2; }
-            set { g_unselected_color_2 = value; }
+            set
+            {
+                g_unselected_color_2 = value;
+                this.Week = this.Week;
+            }
         }
 
         public Color SelectedColor1
         {
             get  { return g_selected_color_1; }
-            set { g_selected_color_1 = value; }
+            set
+            {
+                g_selected_color_1 = value;
+                this.Week = this.Week;
+            }
         }
 
         public Color SelectedColor2
         {
             get  { return g_selected_color_2; }
-            set { g_selected_color_2 = value; }
+            set
+            {
+                g_selected_color_2 = value;
+                this.Week = this.Week;
+            }
         }
 
         /// <summary>
@@ -763,16 +781,28 @@ namespace QuariTo.PolicyPatrol.UI
             }
         }
 
+        /// <summary>
+        /// The hover border is drawn over the label rather than set as its BorderStyle: under Mono a
+        /// new border style gives the label a new window, and a click arriving meanwhile is lost.
+        /// </summary>
         private void GridLabel_Enter(object sender, System.EventArgs e)
         {
             Label l = (Label)sender;
-            l.BorderStyle = BorderStyle.FixedSingle;
+            l.Paint -= new PaintEventHandler(this.GridLabel_Paint);
+            l.Paint += new PaintEventHandler(this.GridLabel_Paint);
+            l.Invalidate();
         }
 
         private void GridLabel_Leave(object sender, System.EventArgs e)
         {
             Label l = (Label)sender;
-            l.BorderStyle = BorderStyle.None;
+            l.Paint -= new PaintEventHandler(this.GridLabel_Paint);
+            l.Invalidate();
+        }
+
+        private void GridLabel_Paint(object sender, PaintEventArgs e)
+        {
+            ControlPaint.DrawBorder(e.Graphics, ((Label)sender).ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
         }
 
         /// <summary>

@@ -50,6 +50,31 @@ namespace UI.Tests
 		}
 
 		[Fact]
+		public void CellUnderThePointerKeepsItsWindowForTheClick()
+		{
+			// The pointer resting on a cell draws its hover border; the cell keeps the window the
+			// button press goes to. One that keeps making new windows is left by the pointer after five.
+			Label cell = Cell(3, 10);
+			int windows = 0;
+			cell.HandleCreated += delegate { if (++windows == 5) Cursor.Position = Point.Empty; };
+			Cursor.Position = cell.PointToScreen(new Point(5, 5));
+			Gui.Pump();
+			Assert.Equal(0, windows);
+		}
+
+		[Fact]
+		public void ColorsSetAfterTheGridIsBuiltAreTheOnesAClickToggles()
+		{
+			// as the schedules step sets them, after the grid is built
+			g_grid.UnselectedColor2 = Color.WhiteSmoke;
+			g_grid.SelectedColor2 = Color.DeepSkyBlue;
+			Assert.Equal(Color.WhiteSmoke, Cell(1, 1).BackColor);
+			Gui.LeftClick(Cell(1, 1), new Point(5, 5));
+			Assert.Equal(Color.DeepSkyBlue, Cell(1, 1).BackColor);
+			Assert.True(g_grid.Week.Days[1].Hours[1].ZeroToFifteen);
+		}
+
+		[Fact]
 		public void DayAndCornerLabelsToggleTheirCells()
 		{
 			Gui.Raise(Gui.Find(g_grid, "Label_R4"), "OnClick", EventArgs.Empty);

@@ -135,13 +135,17 @@ namespace Xceed.Editors
 			}
 		}
 
-		/// <summary>Draws the arrow of a drop-down or scroll button that carries no text or image.</summary>
+		/// <summary>
+		/// Draws the text that Mono's Button leaves out when the button's room (the client height less
+		/// 8) is no taller than the font, e.g. a date shown on a button inside a combo, and the arrow of a
+		/// drop-down or scroll button that carries no text or image.
+		/// </summary>
 		protected override void OnPaint( PaintEventArgs e )
 		{
 			base.OnPaint( e );
-			// Mono's button leaves out a text taller than its face less 4 px a side (a 20 px button): drawn here on the whole face.
-			if( Text.Length > 0 && TextRenderer.MeasureText( Text, Font ).Height > ClientSize.Height - 8 )
-				TextRenderer.DrawText( e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine );
+			if( Text.Length > 0 && Image == null && ClientSize.Height - 8 <= Font.Height )
+				TextRenderer.DrawText( e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis );
 			if( g_buttonType == null || Image != null || Text.Length > 0 )
 				return;
 
@@ -494,6 +498,17 @@ namespace Xceed.Editors
 		{
 			base.OnGotFocus( e );
 			g_textBoxArea.Focus();
+		}
+
+		/// <summary>
+		/// Docks the side controls the designer added (with its layout suspended) and the text area in
+		/// the room they leave, once the box is made: until then the text area keeps the whole box and
+		/// covers them.
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			PerformLayout();
 		}
 
 		#region Drop-down
