@@ -164,14 +164,9 @@ namespace Admin.Tests
 		private static Hashtable Secured(ucStepSecurity page)
 		{
 			Hashtable rows = new Hashtable();
-			foreach (Xceed.Grid.DataRow row in ((Xceed.Grid.GridControl)Private(page, "gridItems")).DataRows)
+			foreach (Xceed.Grid.DataRow row in ((Xceed.Grid.GridControl)Modals.Field(page, "gridItems")).DataRows)
 				rows[row.Cells["NAME"].Value] = row.Cells["IMAGE"].Value + " " + row.Cells["VIEW"].Value + row.Cells["DELETE"].Value;
 			return rows;
-		}
-
-		private static object Private(object owner, string name)
-		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
 
 		[Fact]
@@ -189,7 +184,7 @@ namespace Admin.Tests
 				frmProperties form = new frmProperties(new System.Windows.Forms.Control[] { new ucStepFolder(), page, new ucStepModified() }, reports, new System.Drawing.Size(500, 400), false, reports.FolderID.ToString(), "caption", "title", "description", "", "CANEDIT", null, out isValid);
 				modals.On<frmSelectAdminUser>(f =>
 				{
-					Xceed.Grid.GridControl users = (Xceed.Grid.GridControl)Private(f, "gridItems");
+					Xceed.Grid.GridControl users = (Xceed.Grid.GridControl)Modals.Field(f, "gridItems");
 					foreach (Xceed.Grid.DataRow row in users.DataRows)
 						if (row.Cells["USER"].Value.ToString() == @"DOMAIN\clerk")
 							users.SelectedRows.Add(row);
@@ -199,7 +194,7 @@ namespace Admin.Tests
 				modals.Check();
 				Assert.Equal("1 YesYes", Secured(page)[@"DOMAIN\clerk"]);
 				// no deleting for the clerk, then the properties saved
-				Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Private(page, "gridItems");
+				Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Modals.Field(page, "gridItems");
 				grid.SelectedRows.Clear();
 				foreach (Xceed.Grid.DataRow row in grid.DataRows)
 					if (row.Cells["NAME"].Value.ToString() == @"DOMAIN\clerk")

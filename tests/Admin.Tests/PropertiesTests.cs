@@ -29,11 +29,6 @@ namespace Admin.Tests
 			component.ParentFolder = g_root;
 		}
 
-		private static object Private(object owner, string name)
-		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-		}
-
 		private static void Invoke(object owner, string method)
 		{
 			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
@@ -52,7 +47,7 @@ namespace Admin.Tests
 			Assert.Equal("SYSPARAMS", page.ItemDataList.GetItemValueStr("ADDITIONALINFO", ""));
 
 			// the user changes the value in the grid and clicks OK
-			Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Private(page, "gridItems");
+			Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Modals.Field(page, "gridItems");
 			foreach (Xceed.Grid.DataRow row in grid.DataRows)
 				if (row.Cells["NAME"].Value.ToString().Trim() == "SYS_UPD_UNIT")
 				{
@@ -76,8 +71,8 @@ namespace Admin.Tests
 
 			// the new row: the name, Tab to the value, the value and Enter, which adds the row
 			// (the dialog's OK is the next click)
-			Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Private(page, "gridItems");
-			((Xceed.Grid.InsertionRow)Private(page, "insertionRow1")).Cells["NAME"].EnterEdit();
+			Xceed.Grid.GridControl grid = (Xceed.Grid.GridControl)Modals.Field(page, "gridItems");
+			((Xceed.Grid.InsertionRow)Modals.Field(page, "insertionRow1")).Cells["NAME"].EnterEdit();
 			CellTyping.Type(grid, "SYS_NEW_PARAMETER", Keys.Tab);
 			CellTyping.Type(grid, "5", Keys.Enter);
 			Assert.NotEqual(DialogResult.OK, form.DialogResult);
@@ -97,9 +92,9 @@ namespace Admin.Tests
 			page.Init(out t, out d, out i, out w, out p, out si, out sc, out b, out n);
 
 			// level 5 of the list that starts at -1
-			((RadioButton)Private(page, "radioIdentify")).Checked = true;
-			((CheckBox)Private(page, "chkSCL")).Checked = true;
-			((Xceed.Editors.WinComboBox)Private(page, "comboSCL")).SelectedIndex = 6;
+			((RadioButton)Modals.Field(page, "radioIdentify")).Checked = true;
+			((CheckBox)Modals.Field(page, "chkSCL")).Checked = true;
+			((Xceed.Editors.WinComboBox)Modals.Field(page, "comboSCL")).SelectedIndex = 6;
 			page.ValidateData(false);
 			PP4_AntiSpamActionInformationEx action = (PP4_AntiSpamActionInformationEx)items.GetItemValue("ACTION", null);
 			Assert.Equal(5, action.SCLValue);
@@ -109,7 +104,7 @@ namespace Admin.Tests
 			again.Folder = g_root;
 			again.ItemDataList = items;
 			again.Init(out t, out d, out i, out w, out p, out si, out sc, out b, out n);
-			Assert.Equal(6, ((Xceed.Editors.WinComboBox)Private(again, "comboSCL")).SelectedIndex);
+			Assert.Equal(6, ((Xceed.Editors.WinComboBox)Modals.Field(again, "comboSCL")).SelectedIndex);
 		}
 	}
 }

@@ -143,23 +143,13 @@ namespace Admin.Tests
 				{
 					if (form.Modal)
 					{
-						Shown.Add(form.GetType().Name + ": " + form.Text + ": " + Texts(form));
+						Shown.Add(form.GetType().Name + ": " + form.Text + ": " + Modals.Texts(form));
 						form.DialogResult = DialogResult.Cancel;
 						form.Close();
 					}
 				}
 			};
 			g_timer.Start();
-		}
-
-		private static string Texts(Control control)
-		{
-			// a message box draws its text itself
-			System.Reflection.FieldInfo text = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-			string s = text != null ? (string)text.GetValue(control) + " " : "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
-			return s;
 		}
 
 		public void Dispose()

@@ -354,14 +354,6 @@ namespace Agents.Tests
 			return new object[] { form, handler };
 		}
 
-		private static string Texts(Control control)
-		{
-			string s = "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase ? c.Text + " " : "") + Texts(c);
-			return s;
-		}
-
 		public static void Within(Action opener, params object[][] handlers)
 		{
 			ArrayList waiting = new ArrayList(handlers);
@@ -386,7 +378,7 @@ namespace Agents.Tests
 							break;
 						}
 					if (handler == null)
-						other.Add(form.GetType().Name + " " + form.Text + " " + Texts(form));
+						other.Add(form.GetType().Name + " " + form.Text + " " + Modals.Texts(form));
 					else
 					{
 						waiting.Remove(handler);

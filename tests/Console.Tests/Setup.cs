@@ -11,6 +11,7 @@ using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
@@ -263,7 +264,7 @@ namespace Console.Tests
 				if (form.Modal)
 				{
 					g_done.Add(form);
-					Shown.Add(form.GetType().Name + ": " + form.Text + ": " + Texts(form));
+					Shown.Add(form.GetType().Name + ": " + form.Text + ": " + Modals.Texts(form));
 				}
 				bool handled = false;
 				foreach (Func<Form, bool> handler in Handlers.ToArray())
@@ -298,16 +299,6 @@ namespace Console.Tests
 				form.DialogResult = DialogResult.Cancel;
 				form.Close();
 			}
-		}
-
-		public static string Texts(Control control)
-		{
-			// a message box draws its text itself
-			FieldInfo text = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			string s = text != null ? (string)text.GetValue(control) + " " : "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
-			return s;
 		}
 
 		public void Dispose()

@@ -376,13 +376,7 @@ namespace Folders.Tests
 		#region Reflection
 		public static object Private(object owner, string name)
 		{
-			for (Type t = owner.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-				if (field != null)
-					return field.GetValue(owner);
-			}
-			throw new ArgumentException(name);
+			return Modals.Field(owner, name);
 		}
 
 		/// <summary>Calls an event handler of the control (a click: sender and empty arguments).</summary>

@@ -200,13 +200,7 @@ namespace History.Tests
 
 		public static object Private(object owner, string name)
 		{
-			for (Type t = owner.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-				if (field != null)
-					return field.GetValue(owner);
-			}
-			throw new ArgumentException(name);
+			return Modals.Field(owner, name);
 		}
 
 		public static void Invoke(object owner, string method, params object[] args)

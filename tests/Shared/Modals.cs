@@ -166,7 +166,7 @@ namespace Shared.Tests
 		}
 
 		/// <summary>A private field of the object or of a base class of it.</summary>
-		private static object Field(object owner, string name)
+		public static object Field(object owner, string name)
 		{
 			for (Type t = owner.GetType(); t != null; t = t.BaseType)
 			{

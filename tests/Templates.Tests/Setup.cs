@@ -12,6 +12,7 @@ using CodeBase;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
+using Shared.Tests;
 using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
@@ -214,7 +215,7 @@ namespace Templates.Tests
 						});
 						continue;
 					}
-					Shown.Add(type + ": " + form.Text + ": " + Texts(form));
+					Shown.Add(type + ": " + form.Text + ": " + Modals.Texts(form));
 					form.DialogResult = type == "MessageBoxForm" ? Answer : DialogResult.Cancel;
 					form.Close();
 				}
@@ -231,16 +232,6 @@ namespace Templates.Tests
 		public bool Pending(string formType)
 		{
 			return g_handlers.ContainsKey(formType);
-		}
-
-		private static string Texts(Control control)
-		{
-			// a message box draws its text itself
-			FieldInfo text = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			string s = text != null ? (string)text.GetValue(control) + " " : "";
-			foreach (Control c in control.Controls)
-				s += (c is TextBoxBase || c is Label ? c.Text + " " : "") + Texts(c);
-			return s;
 		}
 
 		public void Dispose()
