@@ -6,6 +6,9 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build PolicyPatrol.slnx -nologo -v:minimal || exit 1
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# The tests run with a home folder of their own: Mono keeps the current user's registry and its file
+# dialog's last folder there (a dialog last left on Desktop:// takes no typed path).
+home=$(mktemp -d); export HOME=$home
 passed=0; failed=0; status=0
 for dll in build/tests/*.Tests.dll; do
 	[ -e "$dll" ] || continue
@@ -20,5 +23,6 @@ for dll in build/tests/*.Tests.dll; do
 	passed=$((passed + t - f - s)); failed=$((failed + f + e))
 	rm -f "$log"
 done
+rm -rf "$home"
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ] && exit $status || exit 1
