@@ -24,6 +24,14 @@ namespace CrystalDecisions.Windows.Forms
 			Controls.Add(g_page);
 		}
 
+		// Mono's text box sets its height back to one line (the height it had before it was docked)
+		// when its window is made at the first display; docking it again gives it back the page.
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			PerformLayout();
+		}
+
 		public int ActiveViewIndex { get; set; }
 		public bool DisplayGroupTree { get; set; }
 		public bool DisplayToolbar { get; set; }
