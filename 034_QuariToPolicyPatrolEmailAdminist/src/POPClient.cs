@@ -381,7 +381,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				this.Disconnect();
 				throw new Exception("Failed to connect to server");
 			}
-			this.reader					=new StreamReader(this.clientSocket.GetStream(),Encoding.Default,true);
+			// Windows' ANSI code page, as 032 writes the pickup files: every byte of a message comes back unchanged
+			this.reader					=new StreamReader(this.clientSocket.GetStream(),Encoding.GetEncoding("Windows-1252"),true);
 			this.writer					=new StreamWriter(this.clientSocket.GetStream());
 			this.writer.AutoFlush		=true;
 			

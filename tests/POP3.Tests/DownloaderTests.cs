@@ -1,6 +1,6 @@
 // 032 POP3 downloader: a pass of the service over the accounts made with the wizard fetches each
 // account's messages from the test POP3 server into the pickup folder (one file per recipient,
-// x-receiver and Received headers first, from the first byte, lines ended by CRLF), deletes them on the server
+// x-receiver and Received headers first, from the first byte, lines ended by CRLF, 8-bit bytes unchanged), deletes them on the server
 // unless a copy is left, a left copy fetched once, and writes back the poll (a failed one with its error);
 // an account is polled again only when its interval has passed.
 using System.Collections;
@@ -139,6 +139,23 @@ namespace POP3.Tests
 				string content = Encoding.ASCII.GetString(File.ReadAllBytes(Directory.GetFiles(g_pickup)[0]));
 				Assert.StartsWith("x-receiver:inbox@corp.example\r\nReceived: from 127.0.0.1 by ", content);
 				Assert.DoesNotMatch("[^\r]\n", content);
+			}
+		}
+
+		[Fact]
+		public void EightBitBodiesReachThePickupFilesByteForByte()
+		{
+			Encoding latin1 = Encoding.GetEncoding("iso-8859-1");
+			string latin = "From: alice@example.org\r\nTo: dave@example.com\r\nContent-Type: text/plain; charset=iso-8859-1\r\n\r\nGr\u00fc\u00dfe aus K\u00f6ln\r\n";
+			string utf8 = latin1.GetString(Encoding.UTF8.GetBytes(latin.Replace("iso-8859-1", "utf-8")));
+			using (POP3Server server = new POP3Server("sales", "s3cret", latin, utf8))
+			{
+				CreateAccount("Sales", "127.0.0.1", server.Port, "sales", "s3cret", "inbox@corp.example", false, false);
+				PPE_POP3DL.PollAccounts();
+
+				string contents = string.Join("", Directory.GetFiles(g_pickup).Select(file => latin1.GetString(File.ReadAllBytes(file))));
+				Assert.Contains(latin, contents);
+				Assert.Contains(utf8, contents);
 			}
 		}
 

@@ -1,6 +1,6 @@
 // A POP3 server of the tests' own on 127.0.0.1 (a free port from 9110 on): one mailbox, one login, served
 // one connection at a time with USER, PASS, STAT, LIST, UIDL, RETR, DELE, NOOP, RSET and QUIT;
-// deletions take effect at QUIT, as RFC 1939 has it.
+// deletions take effect at QUIT, as RFC 1939 has it. Each char of a message goes out as one byte (iso-8859-1).
 using System;
 using System.Collections;
 using System.IO;
@@ -82,7 +82,7 @@ namespace POP3.Tests
 		private void Session(NetworkStream stream)
 		{
 			StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-			StreamWriter writer = new StreamWriter(stream, Encoding.ASCII);
+			StreamWriter writer = new StreamWriter(stream, Encoding.GetEncoding("iso-8859-1"));
 			writer.NewLine = "\r\n";
 			writer.AutoFlush = true;
 			writer.WriteLine("+OK POP3 test server ready");
