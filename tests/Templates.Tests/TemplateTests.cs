@@ -182,6 +182,37 @@ namespace Templates.Tests
 		}
 
 		[Fact]
+		public void WizardStaysWithItsInputWhenCancelIsAnsweredNoAndEndsOnYes()
+		{
+			int templates = Rows("PP4_TEMPLATES", "NAME").Count;
+			Form wizard = null;
+			bool kept = false;
+			Dialogs.On("frmWizard", delegate(Form form)
+			{
+				wizard = form;
+				Click(form, "btnNext_Click");
+				Field<RadioButton>(((frmWizard)form).GetCurrentStep(), "radioDisclaimer").Checked = true;
+				// PerformClick, as a click or Escape (the form's CancelButton) presses the button
+				Dialogs.Answer = DialogResult.No;
+				Field<Button>(form, "btnCancel").PerformClick();
+				// met again once the wizard's own loop has run on
+				Dialogs.On("frmWizard", delegate(Form again)
+				{
+					kept = Field<RadioButton>(((frmWizard)again).GetCurrentStep(), "radioDisclaimer").Checked;
+					Dialogs.Answer = DialogResult.Yes;
+					Field<Button>(again, "btnCancel").PerformClick();
+				});
+			});
+			Click(g_tasklist, "btnNew_Click");
+
+			Assert.False(Dialogs.Pending("frmWizard"));
+			Assert.True(kept);
+			Assert.Equal(DialogResult.Cancel, wizard.DialogResult);
+			Assert.Equal(2, Dialogs.Shown.Count);
+			Assert.Equal(templates, Rows("PP4_TEMPLATES", "NAME").Count);
+		}
+
+		[Fact]
 		public void FieldDefinedInTheFieldsDialogIsInsertedIntoATagTemplate()
 		{
 			// the taskpad's Fields button: a field typed into the new row (Tab to the code, Enter

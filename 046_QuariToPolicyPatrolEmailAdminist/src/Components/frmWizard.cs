@@ -75,6 +75,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				ItemDataList.UpdateItem("PRESET", Preset);
 
 				this.btnCancel.Visible = ShowCancel;
+				// Cancel is answered by btnCancel_Click alone: a DialogResult on the button (from the
+				// designer and from CancelButton) would end the modal wizard before the question.
+				this.btnCancel.DialogResult = DialogResult.None;
 
 				UpdateStep(firstStep);
 			}
@@ -266,8 +269,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				else
 				{
-					// Answering No sets DialogResult.None, which keeps the form open even though
-					// btnCancel has DialogResult.Cancel.
+					// Answering No leaves DialogResult.None, so the wizard stays open (btnCancel
+					// carries no DialogResult, see the constructor).
 					this.DialogResult = DialogResult.None;
 				}
 			}
