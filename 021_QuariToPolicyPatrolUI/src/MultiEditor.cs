@@ -304,7 +304,12 @@ namespace QuariTo.PolicyPatrol.UI
 
 		public string RtfText {
 			get { return txtRtf.Rtf; }
-			set { txtRtf.Rtf = value; }
+			// Windows' rich edit takes the \par that closes the RTF as the document's end; Mono's
+			// keeps it as an empty last line, after which the typed text went, so it is left out.
+			set {
+				int i = value.LastIndexOf("\\par");
+				txtRtf.Rtf = (i >= 0 && value.Substring(i + 4).Trim() == "}") ? value.Remove(i, 4) : value;
+			}
 		}
 
 		public string PlainText {

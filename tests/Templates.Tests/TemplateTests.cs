@@ -78,9 +78,9 @@ namespace Templates.Tests
 						editor.SelectedEditor = PP4Editors.PP4EditorHtml;
 						editor.HtmlText = html;
 					}
-					// typed into the Plain box, after what the page put there
+					// typed into the Plain box at its caret
 					if (plain != null)
-						Field<RichTextBox>(editor, "txtRtf").AppendText(plain);
+						Field<RichTextBox>(editor, "txtRtf").SelectedText = plain;
 				}
 				else if (step is ucStep3)
 					Field<Control>(step, "txtTemplateName").Text = name;
@@ -142,7 +142,7 @@ namespace Templates.Tests
 			Assert.Equal("3", row["FORMAT"].ToString().Trim());
 			Assert.Equal("Your order", row["SUBJECT"]);
 			Assert.Contains("Dear customer", (string)row["HTML"]);
-			Assert.Equal("Dear customer", ((string)row["PLAIN"]).Trim());
+			Assert.Equal("Dear customer", row["PLAIN"]);
 			Assert.Equal(g_root.FolderID.ToString(), row["FOLDER_ID"].ToString().Trim());
 			Assert.Equal(@"DOMAIN\admin", row["C_USER"]);
 			// the tasklist shows it as a notification
@@ -165,7 +165,7 @@ namespace Templates.Tests
 					editor.SelectedEditor = PP4Editors.PP4EditorHtml;
 					editor.HtmlText = "<P>This message is confidential.</P>";
 					editor.SelectedEditor = PP4Editors.PP4EditorRtf;
-					Field<RichTextBox>(editor, "txtRtf").AppendText("This message is confidential.");
+					Field<RichTextBox>(editor, "txtRtf").SelectedText = "This message is confidential.";
 				}
 				else if (step is ucStep3)
 					Field<Control>(step, "txtTemplateName").Text = "Confidential";
@@ -175,7 +175,7 @@ namespace Templates.Tests
 			Assert.Equal("3", row["TYPE"].ToString().Trim());
 			Assert.Equal("4", row["FORMAT"].ToString().Trim());
 			Assert.Contains("This message is confidential.", (string)row["HTML"]);
-			Assert.Equal("This message is confidential.", ((string)row["PLAIN"]).Trim());
+			Assert.Equal("This message is confidential.", row["PLAIN"]);
 			Assert.StartsWith(@"{\rtf", (string)row["RTF"]);
 			Assert.Contains("This message is confidential.", (string)row["RTF"]);
 			Assert.Empty(Dialogs.Shown);
