@@ -25,6 +25,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
         public override Object InitializeLifetimeService()
         {           
             System.Runtime.Remoting.Lifetime.ILease lease =  (System.Runtime.Remoting.Lifetime.ILease)base.InitializeLifetimeService();
+            // Mono hands a singleton made anew, once its lease has expired, that expired lease (its times
+            // set already): renewed for its initial time, it serves the new object
+            if (lease.CurrentState != System.Runtime.Remoting.Lifetime.LeaseState.Initial)
+            {
+                lease.Renew(lease.InitialLeaseTime);
+                return lease;
+            }
             lease.InitialLeaseTime = TimeSpan.FromMinutes(1);
             lease.RenewOnCallTime = TimeSpan.FromSeconds(30);
             return lease;

@@ -6,7 +6,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Lifetime;
 using System.Threading;
 using System.Xml;
 using CodeBase;
@@ -59,6 +61,23 @@ namespace RemoteManager.Tests
 			try
 			{
 				Test(cache);
+			}
+			finally
+			{
+				ServiceFixture.Close(channel);
+			}
+		}
+
+		/// <summary>Runs Test on the service's monitoring agent, reached over remoting.</summary>
+		private void WithAgent(Action<Monitoring> Test)
+		{
+			Monitoring monitor;
+			IChannel channel;
+			string error;
+			Assert.True(RemotingUtils.GetRemoteMonitorObject("127.0.0.1", g_service.Port, out monitor, out channel, out error), error);
+			try
+			{
+				Test(monitor);
 			}
 			finally
 			{
@@ -185,22 +204,29 @@ namespace RemoteManager.Tests
 		[Fact]
 		public void ServiceRequestsFromTheConsoleAreAnswered()
 		{
-			Monitoring monitor;
-			IChannel channel;
-			string error;
-			Assert.True(RemotingUtils.GetRemoteMonitorObject("127.0.0.1", g_service.Port, out monitor, out channel, out error), error);
-			try
+			WithAgent(monitor =>
 			{
+				string error;
 				// No service controller here: the agent answers with the reason instead of failing.
 				Assert.False(monitor.StopService("PPE_RemoteManager", out error));
 				Assert.NotEqual("", error);
 				Assert.False(monitor.StartService("PPE_RemoteManager", out error));
 				Assert.NotEqual("", error);
-			}
-			finally
+			});
+		}
+
+		[Fact]
+		public void AgentAnswersOnceItsLeaseHasExpired()
+		{
+			WithAgent(monitor =>
 			{
-				ServiceFixture.Close(channel);
-			}
+				// The agent's lease (a minute) runs out and the lease manager, polling every 10 s, drops
+				// the singleton: the next call is served by a new one, whose lease has the agent's times.
+				Thread.Sleep(TimeSpan.FromSeconds(75));
+				Assert.True(monitor.VerifyConnection());
+				ILease lease = (ILease)RemotingServices.GetLifetimeService(monitor);
+				Assert.True(lease.CurrentLeaseTime > lease.RenewOnCallTime);
+			});
 		}
 
 		#region Job monitor
