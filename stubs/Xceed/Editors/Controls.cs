@@ -137,15 +137,21 @@ namespace Xceed.Editors
 
 		/// <summary>
 		/// Draws the text that Mono's Button leaves out when the button's room (the client height less
-		/// 8) is no taller than the font, e.g. a date shown on a button inside a combo, and the arrow of a
-		/// drop-down or scroll button that carries no text or image.
+		/// 8) is no taller than the font, e.g. a date shown on a button inside a combo or "New..." on a
+		/// pick dialog's button, right of its image (which Mono sets 5 px in from the left), and the
+		/// arrow of a drop-down or scroll button that carries no text or image.
 		/// </summary>
 		protected override void OnPaint( PaintEventArgs e )
 		{
 			base.OnPaint( e );
-			if( Text.Length > 0 && Image == null && ClientSize.Height - 8 <= Font.Height )
-				TextRenderer.DrawText( e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+			if( Text.Length > 0 && ClientSize.Height - 8 <= Font.Height )
+			{
+				Rectangle room = ClientRectangle;
+				if( Image != null && ( ImageAlign & ( ContentAlignment.TopLeft | ContentAlignment.MiddleLeft | ContentAlignment.BottomLeft ) ) != 0 )
+					room = Rectangle.FromLTRB( 5 + Image.Width, 0, room.Right, room.Bottom );
+				TextRenderer.DrawText( e.Graphics, Text, Font, room, Enabled ? ForeColor : SystemColors.GrayText,
 					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis );
+			}
 			if( g_buttonType == null || Image != null || Text.Length > 0 )
 				return;
 
