@@ -304,11 +304,13 @@ namespace QuariTo.PolicyPatrol.UI
 
 		public string RtfText {
 			get { return txtRtf.Rtf; }
-			// Windows' rich edit takes the \par that closes the RTF as the document's end; Mono's
-			// keeps it as an empty last line, after which the typed text went, so it is left out.
+			// Windows' rich edit reads the RTF up to its closing brace and takes the \par before it as
+			// the document's end; Mono's keeps a NUL after the brace and that \par as text ahead of
+			// what is typed, so both are left out.
 			set {
-				int i = value.LastIndexOf("\\par");
-				txtRtf.Rtf = (i >= 0 && value.Substring(i + 4).Trim() == "}") ? value.Remove(i, 4) : value;
+				string rtf = value.TrimEnd('\0');
+				int i = rtf.LastIndexOf("\\par");
+				txtRtf.Rtf = (i >= 0 && rtf.Substring(i + 4).Trim() == "}") ? rtf.Remove(i, 4) : rtf;
 			}
 		}
 

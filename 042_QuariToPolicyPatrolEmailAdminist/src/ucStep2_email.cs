@@ -853,7 +853,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.multiEditor.Location = new System.Drawing.Point(0, 48);
 			this.multiEditor.Name = "multiEditor";
 			this.multiEditor.PlainText = "";
-			this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Courier New;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n";
+			this.multiEditor.RtfText = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Courier New;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs20\\par\r\n}\r\n\0";
 			this.multiEditor.SelectedEditor = QuariTo.PolicyPatrol.UI.PP4Editors.PP4EditorRtf;
 			this.multiEditor.SelectedHtmlEditor = QuariTo.PolicyPatrol.UI.PP4HtmlEditors.PP4HtmlEditorsHtmlEdit;
 			this.multiEditor.Size = new System.Drawing.Size(576, 292);
