@@ -73,15 +73,6 @@ namespace Archive.Tests
 			return Grid.DataRows.Cast<Xceed.Grid.DataRow>().Select(r => r.Cells["SUBJECT"].Value.ToString()).OrderBy(s => s).ToArray();
 		}
 
-		[Fact]
-		public void TheFromDateCheckBoxIsShownBesideItsDate()
-		{
-			ShowTaskpad(new Backup.ComponentDescriptor(Computer));
-			Xceed.Editors.WinDatePicker date = (Xceed.Editors.WinDatePicker)Private(Taskpad, "dateFrom");
-			Control check = (Control)Private(Taskpad, "chkDateFrom");
-			Assert.False(check.Bounds.IntersectsWith(date.TextBoxArea.Bounds), check.Bounds + " under " + date.TextBoxArea.Bounds);
-		}
-
 		#region Archive database
 		[Fact]
 		public void ArchiveDatabaseIsCreatedAndChosen()

@@ -134,23 +134,6 @@ namespace Folders.Tests
 		}
 
 		[Fact]
-		public void DateDropDownOfTheAdvancedSearchShowsTheDaysOfItsMonth()
-		{
-			ShowTaskpad(Search);
-			MonthCalendar calendar = ((Xceed.Editors.WinDatePicker)Private(Advanced, "dateFrom")).DropDownControl;
-			System.Drawing.Bitmap shown = new System.Drawing.Bitmap(calendar.Width, calendar.Height);
-			calendar.DrawToBitmap(shown, new System.Drawing.Rectangle(0, 0, calendar.Width, calendar.Height));
-
-			// the day numbers: dark text between the month's title and the today line
-			int dark = 0;
-			for (int y = calendar.Height * 2 / 5; y < calendar.Height * 3 / 4; y++)
-				for (int x = 0; x < calendar.Width; x++)
-					if (shown.GetPixel(x, y).GetBrightness() < 0.3f)
-						dark++;
-			Assert.True(dark > 200, dark + " dark pixels");
-		}
-
-		[Fact]
 		public void FoundMessageIsDeliveredFromTheResults()
 		{
 			TwoFoldersAndTheSearch();

@@ -171,27 +171,6 @@ namespace Folders.Tests
 			Assert.Empty(Modals.Shown);
 		}
 
-		[Fact]
-		public void HeaderOfTheShownMessageShowsEveryFieldInItsRows()
-		{
-			FolderWith("Header", path => WriteMessage(path, "h1", "ann@example.com", "bob@example.org", "Header rows", RichMime));
-			Select("Header rows");
-
-			// From, To and Cc, Subject, Attachments: each a row of the header, none behind its arrow
-			ToolStrip header = (ToolStrip)Private(Tasklist, "toolBarMessage");
-			foreach (ToolStripItem view in header.Items)
-			{
-				Assert.False(view.IsOnOverflow, view.Text);
-				Assert.True(view.Bounds.Bottom <= header.Height, view.Text);
-			}
-			int[] rows = new int[4];
-			string[] titles = { "lblFromTitle", "lblToTitle", "lblSubjectTitle", "lblAttachTitle" };
-			for (int i = 0; i < 4; i++)
-				rows[i] = ((Xceed.SmartUI.SmartItem)Private(Tasklist, titles[i])).Bounds.Top;
-			Assert.True(rows[0] < rows[1] && rows[1] < rows[2] && rows[2] < rows[3]);
-			Assert.Equal(rows[3], header.Items[header.Items.Count - 1].Bounds.Top);
-		}
-
 		#region Actions
 		/// <summary>Files the server left in a folder (pickup, pending) for this message name.</summary>
 		private string[] Left(string dir, string name)

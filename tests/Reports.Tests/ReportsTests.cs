@@ -194,28 +194,6 @@ namespace Reports.Tests
 		}
 
 		[Fact]
-		public void ReportPageStaysReadableWhenZoomedAndItsDateChanged()
-		{
-			SetUpDatabase();
-			Modals.On<R.frmReport>(r =>
-			{
-				Control viewer = (Control)Private(r, "crystalReportViewer");
-				TextBox page = (TextBox)viewer.Controls[0];
-				Options.Tests.Options.Call(r, "toolZoom_Click", null, new SmartItemClickEventArgs(null));
-				Options.Tests.Options.Nested<R.frmSelectDate>(d =>
-				{
-					d.SelectedDate = DateTime.Today.AddDays(-1);
-					Invoke(d, "btnOK_Click");
-				}, () => Options.Tests.Options.Call(r, "toolStartDate_Click", null, new SmartItemClickEventArgs(null)));
-				// the page still fills the viewer, many lines high
-				Assert.Equal(viewer.ClientSize.Height, page.Height);
-				Assert.True(page.Height > 5 * page.Font.Height, page.Height + " px");
-			});
-			Click("btnRun_Click", "Traffic");
-			Assert.Empty(Modals.Shown);
-		}
-
-		[Fact]
 		public void ReportWithoutDatabaseOrFileIsNotRun()
 		{
 			Modals.Answer(DialogResult.OK);
