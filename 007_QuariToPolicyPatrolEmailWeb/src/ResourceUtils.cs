@@ -30,12 +30,20 @@ namespace QuariTo.PolicyPatrol.Email.Web
            // With no Accept-Language header, the culture stays en-US.
            if (page.Request.UserLanguages != null && page.Request.UserLanguages.Length > 0)
            {
-               // The first entry is used exactly as sent, so CultureInfo must accept it as a
-               // culture name.
-               strCulture = page.Request.UserLanguages[0].ToString();
+               // The first entry is used without its quality weight; a name CultureInfo does not
+               // accept leaves the culture at en-US.
+               strCulture = page.Request.UserLanguages[0].Split(';')[0].Trim();
            }
                         
-           CultureInfo culture = new CultureInfo(strCulture);  
+           CultureInfo culture;
+           try
+           {
+               culture = new CultureInfo(strCulture);
+           }
+           catch (ArgumentException)
+           {
+               culture = new CultureInfo("en-US");
+           }
            Thread.CurrentThread.CurrentUICulture = culture;     
                         
             // The manager is the one stored by Application_Start. If it was never stored, rm is
