@@ -234,7 +234,7 @@ namespace PolicyPatrolWebManager
 					return Convert.ToInt32(Request.Form["hidSearchAdvReturnCount"]);
 				}
 
-				if (IsInt(Request.Cookies["MaxEntry"]) && Convert.ToInt32(Request.Cookies["MaxEntry"]) > 0)
+				if (Request.Cookies["MaxEntry"] != null && IsInt(Request.Cookies["MaxEntry"].Value) && Convert.ToInt32(Request.Cookies["MaxEntry"].Value) > 0)
 				{
 					return Convert.ToInt32(Request.Cookies["MaxEntry"].Value);
 				}
