@@ -317,10 +317,14 @@ namespace PolicyPatrolWebManager
 						// The folder value from the drop-down list is stored on the session args
 						// before the action runs. Convert.ToInt32 throws if the selected value is
 						// not a number.
+						if(!Page.IsValid)
+							break;
 						SessionActionEventArgs.FolderID = Convert.ToInt32(cmbMoveToFolderList.SelectedValue);
 						ShowResult(PerformActions(SessionActionEventArgs));
 						break;
 					case PPE_MoreActions.Actions.DeliverToOther:
+						if(!Page.IsValid)
+							break;
 						SessionActionEventArgs.Recipient = txtRecipient.Text;
 						ShowResult(PerformActions(SessionActionEventArgs));
 						break;
