@@ -48,7 +48,15 @@ namespace PolicyPatrolWebManager
 			string sCulture = "en-US";
 			// Only the browser's first listed language is used; with none sent, en-US applies.
 			if (Request.UserLanguages != null) sCulture = Request.UserLanguages[0].ToString();
-			CultureInfo ci = new CultureInfo(sCulture);
+			CultureInfo ci;
+			try
+			{
+				ci = new CultureInfo(sCulture);
+			}
+			catch (ArgumentException)
+			{
+				ci = new CultureInfo("en-US");
+			}
 			// Only the UI culture is set, so resource lookups follow the browser while date and
 			// number formatting keep the thread's existing culture.
 			Thread.CurrentThread.CurrentUICulture = ci;
