@@ -392,7 +392,7 @@ namespace PolicyPatrolWebManager
 						cacheMesg = cacheFolder.GetMessageByID(aMesgIdentity.PPID);
 						if ((cacheMesg != null) && (!cacheMesg.DeliveredOrDeleted))
 						{
-							if (!emailAddressList.Contains(cacheMesg.MessageSender.EmailAddress))
+							if ((cacheMesg.MessageSender != null) && !emailAddressList.Contains(cacheMesg.MessageSender.EmailAddress))
 								emailAddressList.Add(cacheMesg.MessageSender.EmailAddress);
 						}
 					}
@@ -419,6 +419,8 @@ namespace PolicyPatrolWebManager
 						cacheMesg = cacheFolder.GetMessageByID(aMesgIdentity.PPID);
 						if ((cacheMesg != null) && (!cacheMesg.DeliveredOrDeleted))
 						{
+							if (cacheMesg.MessageSender == null)
+								continue;
 							tmpDomainStr = GetEmailDomain(cacheMesg.MessageSender.EmailAddress);
 							if (!domainList.Contains(tmpDomainStr))
 								domainList.Add(tmpDomainStr);
