@@ -215,7 +215,7 @@ namespace PolicyPatrolWebManager
 				{
 					return System.Convert.ToInt32(Request.Form["hidSearchAdvReturnCount"]);
 				}
-				else if(IsInt(Request.Cookies["MaxEntry"]) && System.Convert.ToInt32(Request.Cookies["MaxEntry"]) > 0)
+				else if(Request.Cookies["MaxEntry"] != null && IsInt(Request.Cookies["MaxEntry"].Value) && System.Convert.ToInt32(Request.Cookies["MaxEntry"].Value) > 0)
 				{
 					return System.Convert.ToInt32(Request.Cookies["MaxEntry"].Value);
 				}
