@@ -178,6 +178,10 @@ namespace QuariTo.PolicyPatrol.Tools
 							Console.WriteLine("Table written successfully.");
 							db.close();
 						}
+						else
+						{
+							cb.errorCode = 0;
+						}
 						
 
 					}
@@ -255,7 +259,7 @@ namespace QuariTo.PolicyPatrol.Tools
 				// "\name", which points to the root of the current drive.
 				string dataPath = GetRegString(regPath, regValueName);
 
-				foreach(XmlElement table in doc.DocumentElement)
+				foreach(XmlElement table in doc.DocumentElement.SelectNodes("*"))
 				{
 					// Only TABLE elements whose method is "modify" are processed, and the case of
 					// the name and method is ignored.
@@ -385,7 +389,10 @@ namespace QuariTo.PolicyPatrol.Tools
 											case 'N':
 												
 												f4Target = new Field4(tmpdb, j);
-												f4Target.assignInt(f4Orig.getInt());
+												if((char)f4Orig.type() == 'N')
+													f4Target.assignDouble(f4Orig.getDouble());
+												else
+													f4Target.assignInt(f4Orig.getInt());
 												break;
 											default:
 												
@@ -896,11 +903,31 @@ namespace QuariTo.PolicyPatrol.Tools
 			catch(Exception exc)
 			{
 				Console.WriteLine("ERROR: Failed to reindex (" + exc.Message + ")");
+				if(!NoStop)
+				{
+					StartPolicyPatrolServices();
+				}
 				return -4;
 			
 			}
 
 			return 0;
+		}
+
+		private static void StartPolicyPatrolServices()
+		{
+			string outError;
+			for(int nInstance = 1; nInstance <= 4; nInstance++)
+			{
+				if(GetPPString("SMTPVS" + nInstance.ToString() + "Installed").Equals("1"))
+					SetPolicyPatrolStatus(nInstance, true, out outError);
+			}
+			SetServiceStatus("s4service", true, out outError);
+			SetServiceStatus("PP4_RemoteManager", true, out outError);
+			if(GetPPString("POP3Installed").Equals("1"))
+				SetServiceStatus("PP4_POP3DL", true, out outError);
+			if(GetPPString("UpdaterInstalled").Equals("1"))
+				SetServiceStatus("PP4_UpdateManager", true, out outError);
 		}
 
 		/// <summary>

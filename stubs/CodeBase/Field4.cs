@@ -96,6 +96,18 @@ namespace CodeBase
 			return (int)Expression.ParseNumber(str());
 		}
 
+		public double getDouble()
+		{
+			FieldDef f = Def;
+			if (f == null)
+				return 0;
+			if (f.Type == 'I')
+				return BitConverter.ToInt32(g_data.Record, f.Offset);
+			if (f.Type == 'B')
+				return BitConverter.ToDouble(g_data.Record, f.Offset);
+			return Expression.ParseNumber(str());
+		}
+
 		#endregion
 
 		#region Writing
