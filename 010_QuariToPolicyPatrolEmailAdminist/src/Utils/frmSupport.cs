@@ -216,7 +216,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			{
 				System.IO.FileStream fs = new System.IO.FileStream(Filename, System.IO.FileMode.Create,
 						System.IO.FileAccess.Write);
-				System.Xml.XmlTextWriter xw = new System.Xml.XmlTextWriter(fs, System.Text.Encoding.ASCII);
+				System.Xml.XmlTextWriter xw = new System.Xml.XmlTextWriter(fs, System.Text.Encoding.UTF8);
 				xw.Formatting = System.Xml.Formatting.Indented;
 				xw.WriteStartDocument();
 				xw.WriteStartElement("SUPPORT");
