@@ -650,11 +650,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration
 		{
 			try
 			{
-				// Any exception thrown while processing a window message is discarded so it cannot
-				// reach the thread exception handler.
+				// An exception thrown while processing a window message is reported here;
+				// ArgumentException is not, as in the thread exception handler.
 				base.WndProc(ref m);
 			}
-			catch {}
+			catch (System.Exception ex)
+			{
+				if (!(ex is ArgumentException))
+				{
+					frmException frm = new frmException(ex);
+					frm.ShowDialog();
+				}
+			}
 		}
 
 		private static void Application_UnhandledException(object sender, UnhandledExceptionEventArgs e)
