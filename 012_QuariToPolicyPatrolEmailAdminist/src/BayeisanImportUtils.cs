@@ -412,7 +412,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private static void ContentPass(string InputText, char[] Whitespaces, string Prefix, ref Hashtable words, int MaxWords)
         {
               // remove CR, LF , TAB
-            string strEmailText = MiscUtils.StripLineBreaks(InputText, " ");
+            // enclose the text in separators so the first and last word are found as well
+            string sep = Whitespaces.Length > 0 ? Whitespaces[0].ToString() : " ";
+            string strEmailText = sep + MiscUtils.StripLineBreaks(InputText, " ") + sep;
 
             // initialse search position
             int LastPosition = -1;
