@@ -267,6 +267,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception exp)
 			{
+				Loading = false;
 				frmException expForm = new frmException(exp, Folder.Component);
 				expForm.ShowDialog();
 			}
@@ -504,6 +505,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnClear_Click(object sender, System.EventArgs e)
 		{
+			if(!Rights.Edit)
+				return;
 			if(MessageBox.Show(this.FindForm(), 
 				   ResourceUtils.GetString("PP4_ANTISPAM_TASKLIST_BAYESIAN_CLEARDATABASE_CONFIRM"), 
 				   ResourceUtils.GetString("MSGBOX_EXCLAMATION_CAPTION"), 
