@@ -225,6 +225,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// do we have a valid database?
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					this.Loading = false;
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError DataError = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(this.Folder.Component.Computer.Codebase);
 					DataError.ShowDialog();
 					DataError.Dispose();
@@ -1020,6 +1021,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// toolFolderProperties
 			// 
 			this.toolFolderProperties.Image = ((System.Drawing.Image)(resources.GetObject("toolFolderProperties.Image")));
+			this.toolFolderProperties.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.contextMenuFolderProperties_Click);
 			// 
 			// toolNewItem
 			// 
@@ -1029,6 +1031,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// toolRefresh
 			// 
 			this.toolRefresh.Image = ((System.Drawing.Image)(resources.GetObject("toolRefresh.Image")));
+			this.toolRefresh.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.contextMenuItemRefresh_Click);
 			// 
 			// imagelistItems
 			// 
