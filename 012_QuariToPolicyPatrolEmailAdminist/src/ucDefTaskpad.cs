@@ -283,6 +283,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
     public override void	UpdateInformation()
 		{
+			Data4					   d = null;
 			try
 			{
 				lblCaption.Text						= Folder.Name;
@@ -301,7 +302,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         SaveAndClearGridSelection(gridItems);				
 
 				// item connection
-				Data4					   d = new Data4(Folder.Component.Computer.Codebase,	"PP4_ASCATEGORIES");
+				d = new Data4(Folder.Component.Computer.Codebase,	"PP4_ASCATEGORIES");
 				
 				// error occured
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
@@ -311,6 +312,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// The error dialog is modal, so it is disposed here once the user closes it.
 					frmDataError.Dispose();
 
+					Loading							= false;
 					return;
 				}
 
@@ -382,6 +384,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					d.skip();
 				}
 				d.close();
+				d = null;
 
 				// Reselects the row that SaveAndClearGridSelection remembered before the reload.
 				RestoreGridSelection(gridItems);
@@ -392,6 +395,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch ( Exception ex )
 			{
+				if (d != null)
+					d.close();
+				Loading							= false;
 				frmException frmError = new frmException(ex, Folder.Component);
 				frmError.ShowDialog();
 			}	
