@@ -181,8 +181,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
     private void btnSpamComponents_Click(object sender, System.EventArgs e) {
       try	{
         // Loading doubles as a re-entry guard: a second click while the editor dialog is open
-        // returns at once. It is also reset by UpdateInformation on success, and is left set if
-        // ItemProperties throws, since the catch does not clear it.
+        // returns at once. It is also reset by UpdateInformation on success, and is cleared by
+        // the catch if ItemProperties throws.
         if (this.Loading) return;
         this.Loading = true;
 
@@ -210,6 +210,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 
         this.Loading = false;
       } catch(Exception ex) {
+        this.Loading = false;
  			  QuariTo.PolicyPatrol.Email.Administration.Utils.frmException f = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(ex, this.Folder.Component);
  			  f.ShowDialog();
  		  }
@@ -247,6 +248,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 
         this.Loading = false;
       } catch(Exception ex) {
+        this.Loading = false;
  			  QuariTo.PolicyPatrol.Email.Administration.Utils.frmException f = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(ex, this.Folder.Component);
  			  f.ShowDialog();
  		  }
