@@ -401,6 +401,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
+				return false;
 			}			
 			return true;
 		}		
@@ -514,6 +515,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
+				return false;
 			}			
 			return true;
 		}
