@@ -617,6 +617,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException _frmexception = new frmException(ex,Folder.Component);
 				_frmexception.ShowDialog();
+				return false;
 			}
 			return true;
 		}
@@ -728,6 +729,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException _frmexception = new frmException(ex,Folder.Component);
 				_frmexception.ShowDialog();
+				return false;
 			}
 			return true;
 		}
