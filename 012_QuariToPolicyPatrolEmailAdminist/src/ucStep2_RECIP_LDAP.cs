@@ -341,6 +341,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (base.Folder.Component.Computer.Codebase.errorCode != 0) 
 				{
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frmDataErr = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(base.Folder.Component.Computer.Codebase);
+					form.CloseIt();
 					frmDataErr.ShowDialog();
 					frmDataErr.Dispose();
 					return false;
@@ -436,6 +437,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (base.Folder.Component.Computer.Codebase.errorCode != 0) 
 				{
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frmDataErr = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(base.Folder.Component.Computer.Codebase);
+					form.CloseIt();
 					frmDataErr.ShowDialog();
 					frmDataErr.Dispose();
 					return false;
