@@ -165,8 +165,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 				//--- Cleanup
 				oExcReceiversData.unlock();
 				oExcReceiversData.close();
-			} catch (Exception ex) { frmException FormException = new frmException(ex, base.Folder.Component); FormException.ShowDialog(); }
-			// Exceptions are reported in the dialog, yet the save still reports success.
+			} catch (Exception ex) { frmException FormException = new frmException(ex, base.Folder.Component); FormException.ShowDialog(); return false; }
+			// Exceptions are reported in the dialog, and the save then reports failure.
 			return true;
 		}
 
