@@ -462,6 +462,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exform = new frmException( ex, Folder.Component );
 				exform.ShowDialog();
+				return false;
 			}
 			return true;
 		}
