@@ -223,6 +223,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				data.top();
 				while (data.eof() == 0)
 				{
+					if (data.deleted() != 0)
+					{
+						data.skip(1);
+						continue;
+					}
+
 					DataRow row = gridItems.DataRows.AddNew();
 					row.Cells["ID"].Value = fieldASCOMP_ID.getInt();
 					row.Cells["ENABLE"].Value = (fieldENABLE.getInt() == 1);
