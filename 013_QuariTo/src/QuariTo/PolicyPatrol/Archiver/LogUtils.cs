@@ -20,7 +20,7 @@ namespace QuariTo.PolicyPatrol.Archiver
 
 		public static void LogToFile(PP_LogTypeEnum type, string message)
 		{
-			if (!Registry.LocalMachine.OpenSubKey(@"Software\QuariTo\Policy Patrol\5").GetValue("EnableDebugLogging").Equals("1"))
+			if (!object.Equals(Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\QuariTo\Policy Patrol\5", "EnableDebugLogging", null), "1"))
 			{
 				return;
 			}
