@@ -191,15 +191,15 @@ namespace QuariTo.PolicyPatrol.Archiver
 									sql.Dispose();
 									sql = null;
 								}
+								trans.Commit();
+								trans.Dispose();
+								trans = null;
 								DeleteRelatedFiles(Filename);
 								if (retryList.ContainsKey(Filename.ToLower()))
 								{
 									retryList.Remove(Filename.ToLower());
 								}
 								LogUtils.LogToFile("File '" + Filename + "' stored sucessfully");
-								trans.Commit();
-								trans.Dispose();
-								trans = null;
 							}
 							catch (Exception exc)
 							{
@@ -226,6 +226,10 @@ namespace QuariTo.PolicyPatrol.Archiver
 						catch (Exception exc)
 						{
 							LogUtils.LogToFile(exc);
+							if (!retryList.ContainsKey(Filename.ToLower()))
+							{
+								retryList.Add(Filename.ToLower(), new Monitor.RetryStruct(this.maxRetryCount, this.retryInterval));
+							}
 						}
 						finally
 						{
@@ -365,7 +369,7 @@ namespace QuariTo.PolicyPatrol.Archiver
 					string value = registryKeyMailBackup.GetValue("ebpath").ToString();
 					if (value != null)
 					{
-						return value.Trim("\\".ToCharArray());
+						return value.TrimEnd("\\".ToCharArray());
 					}
 				}
 				catch
