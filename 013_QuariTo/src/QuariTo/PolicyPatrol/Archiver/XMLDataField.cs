@@ -260,7 +260,8 @@ namespace QuariTo.PolicyPatrol.Archiver
 						if (this.compressionIndField.Length > 0)
 						{
 							// set compress indicator field to  0
-							return this.table.GetField(this.compressionIndField).Value = 0;
+							this.table.GetField(this.compressionIndField).Value = 0;
+							return this.DecodedValue;
 						}
 
 						// failed
