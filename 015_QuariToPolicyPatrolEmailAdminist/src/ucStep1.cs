@@ -365,6 +365,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				Utils.frmException dlg = new Utils.frmException(ex, Folder.Component);
 				dlg.ShowDialog();
+				return false;
 			}
 
 			return true;
