@@ -31,7 +31,7 @@ namespace QuariTo.PolicyPatrol.Email.Update
 			pKeyRelateSet.top();
 			while(pKeyRelateSet.eof()==0)
 			{
-				if( NAME.str().Trim()==ParamName.ToUpper() )
+				if( NAME.str().Trim().ToUpper()==ParamName.ToUpper() )
 				{
 					ParamValue = VALUE.str();
 				}
