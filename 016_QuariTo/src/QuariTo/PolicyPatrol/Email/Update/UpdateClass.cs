@@ -144,7 +144,7 @@ namespace QuariTo.PolicyPatrol.Email.Update
 					doc.XmlResolver = null;
 					try
 					{
-						doc.LoadXml(System.Text.Encoding.ASCII.GetString(buffer));
+						doc.Load(new MemoryStream(buffer));
 					}
 					catch
 					{
