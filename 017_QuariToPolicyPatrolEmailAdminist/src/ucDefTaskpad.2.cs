@@ -237,10 +237,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				if (chkDateTo.Checked)
 				{
-					// In US mode the bound is midnight at the start of the To day, so messages
-					// backed up later that day are excluded; the style-120 branch uses 23:59:59 to
-					// take in the whole day.
-					if (useUSDateConvert) query+= "AND mb.BACKUP_date <= CONVERT(DATETIME, '" + dateTo.Value.ToString("MM/dd/yyyy") + "', 101) ";
+					// In US mode the bound is midnight at the start of the day after the To day,
+					// compared with <, so the whole To day is included; the style-120 branch uses
+					// 23:59:59 to take in the whole day.
+					if (useUSDateConvert) query+= "AND mb.BACKUP_date < CONVERT(DATETIME, '" + dateTo.Value.AddDays(1).ToString("MM/dd/yyyy") + "', 101) ";
 					else query+= "AND mb.BACKUP_date <= CONVERT(DATETIME , '" + dateTo.Value.ToString("yyyy-MM-dd 23:59:59") + "', 120) ";
 				}
 
@@ -276,7 +276,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						{
 							DataRow row = gridItems.DataRows.AddNew();
 
-							if (rs.Fields["HAS_attachments"].Value != null)					row.Cells["IMAGE"].Value = Convert.ToInt32(rs.Fields["HAS_attachments"].Value);
+							if (rs.Fields["HAS_attachments"].Value != null && !Convert.IsDBNull(rs.Fields["HAS_attachments"].Value))					row.Cells["IMAGE"].Value = Convert.ToInt32(rs.Fields["HAS_attachments"].Value);
 							if (rs.Fields["DATE_sent"].Value != null)								row.Cells["DATE_SENT"].Value = rs.Fields["DATE_sent"].Value;
 							if (rs.Fields["FROMa"].Value != null)										row.Cells["FROM"].Value = MiscUtils.TrimNulls(rs.Fields["FROMa"].Value.ToString());
 							if (rs.Fields["TOa"].Value != null)											row.Cells["TO"].Value = MiscUtils.TrimNulls(rs.Fields["TOa"].Value.ToString());
