@@ -355,8 +355,8 @@ ADO Errors:
 
 							//update status
 							frmProgress.StepStatus();
-							// Cancel only leaves the loop over the current mailbox's messages; the
-							// outer loop still goes on to the remaining mailboxes.
+							// Cancel leaves the loop over the current mailbox's messages; the
+							// outer loop then stops before the remaining mailboxes.
 							if(frmProgress.Cancel)
 								break;
 						}
@@ -364,6 +364,8 @@ ADO Errors:
 
 					sSvcName = "";
 					sSvcPassword = "";
+					if(frmProgress.Cancel)
+						break;
 				}
 				conn.Close();
 				if(channelSvc != null) 
