@@ -104,7 +104,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					Xceed.Grid.DataCell dCell = (Xceed.Grid.DataCell)sender;
 					//because when the right mouse button is pushed, the row is not selected, we have to select it ourselves
-					if (gridItems.SelectedRows.Contains(gridItems.CurrentRow) == false)
+					if (gridItems.SelectedRows.Contains(dCell.ParentRow) == false)
 					{
 						gridItems.SelectedRows.Clear();
 						gridItems.SelectedRows.Add(dCell.ParentRow);
