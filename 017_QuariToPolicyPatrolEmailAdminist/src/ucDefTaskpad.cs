@@ -336,8 +336,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase,"SYS_BACKUP_MAINTUNIT",comboMaintUnit.SelectedIndex);
 
 			}
-			catch
+			catch(Exception ex)
 			{
+				frmException frm = new frmException(ex,Folder.Component);
+				frm.ShowDialog();
 			}
 		}
 
