@@ -281,6 +281,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Locks the whole table before reading the next key, so the key taken by
 				// GetNextPKEx cannot be taken by another writer before the append.
 				PP4_ASCategories.lockAll();
+				try
+				{
 				PP4_ASCategories.appendStart();
 				PP4_ASCategories.blank();
 
@@ -350,11 +352,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				LM_USER.assignUnicode(Folder.Component.Computer.User.Username);
 
 				PP4_ASCategories.append();
-
-				// Unlock and close run only on success; if an exception is thrown above, the table
-				// is left as it was when the exception happened.
+				}
+				finally
+				{
+				// Unlock and close run once the lock is taken, whether or not the append
+				// succeeds.
 				PP4_ASCategories.unlock();
 				PP4_ASCategories.close();
+				}
 			}
 			catch(Exception ex)
 			{
