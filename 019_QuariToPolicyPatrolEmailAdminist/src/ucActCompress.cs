@@ -179,6 +179,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// For example, "OReport.zip|M|D|Psecret" means one archive named Report.zip,
 					// maximum compression, Deflate64 on and password "secret". Tokens with any
 					// other leading letter match no case and are ignored.
+					// The "P" token is always written last, so everything after "|P" is the
+					// password, which may itself contain "|".
+					string Password = null;
+					int iPassword = Data.IndexOf("|P");
+					if (iPassword >= 0)
+					{
+						Password = Data.Substring(iPassword + 2);
+						Data = Data.Substring(0, iPassword);
+					}
 					string[] aData = Data.Split("|".ToCharArray());
 					foreach (string Param in aData)
 					{
@@ -215,6 +224,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								txtPassword2.Text = Param.Substring(1);
 								break;
 						}
+					}
+					if (Password != null)
+					{
+						chkPassword.Checked = true;
+						txtPassword.Text = Password;
+						txtPassword2.Text = Password;
 					}
 				}
 			}
