@@ -780,6 +780,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				BaseAction PrimaryAction=(BaseAction)this.ItemDataList.GetItemValue("PRI_ACTION", null);
 
+				try
+				{
 				RulesTable.select("TAG_PK");
 				if (RulesTable.seek(this.ItemDataList.GetItemValueInt("PKID", 0))==0)
 				{
@@ -805,8 +807,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					RulesTableFieldHasSch.assignInt((this.ItemDataList.GetItemValueBool("USE_SCHEDULE", false) ? 1 : 0)); 
 					// SCH_ID is written as 0 whenever no schedule is used.
 					RulesTableFieldSchId.assignInt((this.ItemDataList.GetItemValueBool("USE_SCHEDULE", false) ? this.ItemDataList.GetItemValueInt("SCHEDULE_ID", 0) : 0));
-					RulesTableFieldPriAct.assignInt(PrimaryAction.ConstantNum);
-					RulesTableFieldActData.assignUnicode(PrimaryAction.ActionData); 
+					if (PrimaryAction!=null)
+					{
+						RulesTableFieldPriAct.assignInt(PrimaryAction.ConstantNum);
+						RulesTableFieldActData.assignUnicode(PrimaryAction.ActionData); 
+					}
 					RulesTableFieldHasSecAct.assignInt((HasSecAction ? 1 : 0)); 
 					RulesTableFieldProcNext.assignInt((this.ItemDataList.GetItemValueBool("RULE_PROCESS_NEXT", true) ? 1 : 0)); 
 					RulesTableFieldSplitMsg.assignInt((this.ItemDataList.GetItemValueBool("SPLIT_MSG", true) ? 1 : 0)); 
@@ -916,21 +921,26 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 				}
 
-				//clean up
-				ActTable.close();
-				CondExcTable.close();
-				RuleUsersPreTable.close();
-				RuleUsersTable.close();
-				RulesTable.close();
+				}
+				finally
+				{
+					//clean up
+					ActTable.close();
+					CondExcTable.close();
+					RuleUsersPreTable.close();
+					RuleUsersTable.close();
+					RulesTable.close();
+				}
 				SavingForm.CloseIt();
 			}
 			catch (Exception exp)
 			{
 				frmException exp2=new frmException(exp, this.Folder.Component);
 				exp2.ShowDialog();
+				return false;
 			}
 
-			// Returns true unless a table failed to open. If the PKID is not found, nothing is
+			// Returns true unless a table failed to open or an exception occurred. If the PKID is not found, nothing is
 			// written, and true is still returned.
 			return true;
 		}
