@@ -246,10 +246,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException ex1 = new frmException(ex, this.Folder.Component);
 				ex1.ShowDialog();
+				return false;
 			}
 
-			// An exception during validation is shown to the user but still returns true, letting
-			// the wizard continue.
+			// An exception during validation is shown to the user and returns false, so the
+			// wizard does not continue.
 			return true;
 		}
 
@@ -401,12 +402,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				BaseAction PrimaryAction = (BaseAction)this.ItemDataList.GetItemValue("PRI_ACTION", null);
 
-				// Both keys are read before lockAll, so another writer appending between these
-				// calls and the lock could receive the same RULE_ID or ORDER_ID.
+				// Both keys are read after lockAll, so no other writer can append between these
+				// calls and the new row and receive the same RULE_ID or ORDER_ID.
+				dfoRuleData.lockAll();
 				int NextID = DataUtils.GetNextPKEx(dfoRuleData, fioRuleID.name());
 				int NextOrderID = DataUtils.GetNextPKEx(dfoRuleData, fioOrderID.name());
 
-				dfoRuleData.lockAll();
 				dfoRuleData.appendStart();
 				dfoRuleData.blank();
         
