@@ -1258,7 +1258,7 @@ namespace QuariTo.PolicyPatrol.UI
 				if (!comboRtfSize.Enabled || !comboRtfSize.Visible || this.SelectedEditor != PP4Editors.PP4EditorRtf || comboRtfSize.SelectedItem == null) {return;}
 				if (suspendupdate) {return;}
 
-				txtRtf.SelectionFont = new Font(txtRtf.SelectionFont.FontFamily, Convert.ToSingle(comboRtfSize.SelectedItem.Text));
+				txtRtf.SelectionFont = new Font(txtRtf.SelectionFont.FontFamily, Convert.ToSingle(comboRtfSize.SelectedItem.Text), txtRtf.SelectionFont.Style);
 			} catch {
 				// do nothing
 			}
