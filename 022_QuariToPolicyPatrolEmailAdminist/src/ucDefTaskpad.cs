@@ -755,7 +755,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						// The server reports through bExists that the address was already listed.
 						// Such addresses go into the summary instead of being counted as added.
-						objMonitoring.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, row.Cells["EMAIL"].Value.ToString(), out bExists);
+						try
+						{
+							objMonitoring.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, row.Cells["EMAIL"].Value.ToString(), out bExists);
+						}
+						catch(Exception ex)
+						{
+							progressFrm.Hide();
+							MessageBox.Show(FindForm() , ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, ex.Message), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							break;
+						}
 						if (bExists)
 						{
 							if(strSkippedRecords.Length >0)
@@ -1120,10 +1129,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							int iVisible = Convert.ToInt32(this.comboShowLast.Text);
 							if (this.gridEvents.DataRows.Count > iVisible)
 							{
+								int iRemove = sortedRows.Count - 1;
 								do
 								{
-									this.gridEvents.DataRows.Remove(sortedRows[sortedRows.Count-1]);								
-								}while (this.gridEvents.DataRows.Count > iVisible);
+									this.gridEvents.DataRows.Remove(sortedRows[iRemove--]);
+								}while ((this.gridEvents.DataRows.Count > iVisible) && (iRemove >= 0));
 							}
 						}
 						// Scroll is applied after trimming, so the view ends at the bottom of the
