@@ -274,8 +274,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				ProgressFormEx objInformation = new ProgressFormEx(ParentForm,ResourceUtils.GetString("PROGRESSFORM_DEFAULT_PACKING"),DataRows.Count,true);
 				Hashtable Dic = new Hashtable();
 				ArrayList DeleteList = new ArrayList();
-				// Rows already flagged DEL_ROW still take part in the comparison. An earlier
-				// deleted row can therefore cause a later live row with the same key to be marked.
+				// Rows already flagged DEL_ROW are left out of the comparison, so a deleted row
+				// cannot cause a later live row with the same key to be marked.
 				foreach(DataRow dr in DataRows)
 				{
 					// Rows count as duplicates when the word, ignoring case, and the CASE and
@@ -283,10 +283,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// "Spam|True|False" and "SPAM|True|False" collide, but "Spam|False|False" does
 					// not. The first occurrence in grid order is kept.
 					string strTmp = dr.Cells["WORD"].Value.ToString().ToLower()+"|"+dr.Cells["CASE"].Value+"|"+dr.Cells["REGEX"].Value;
-					if (Dic.ContainsKey(strTmp))
-						DeleteList.Add(dr);
-					else
-						Dic.Add(strTmp,null);
+					if (!(bool)dr.Cells["DEL_ROW"].Value)
+					{
+						if (Dic.ContainsKey(strTmp))
+							DeleteList.Add(dr);
+						else
+							Dic.Add(strTmp,null);
+					}
 					objInformation.StepStatus();
 					if (objInformation.Cancel)
 						break;
@@ -436,7 +439,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						objWrite.WriteLine(";File name/type");
 						foreach (DataRow dr in DataRows)
 						{
-							objWrite.WriteLine(dr.Cells["FILE"].Value);
+							if (!(bool)dr.Cells["DEL_ROW"].Value)
+								objWrite.WriteLine(dr.Cells["FILE"].Value);
 							objInformation.StepStatus();
 							if (objInformation.Cancel)
 								break;
@@ -473,7 +477,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					// Names are compared case-insensitively through ToLower. The first row in grid
 					// order is kept.
-					if (Dic.ContainsKey(dr.Cells["FILE"].Value.ToString().ToLower()))
+					if ((bool)dr.Cells["DEL_ROW"].Value)
+					{
+					}
+					else if (Dic.ContainsKey(dr.Cells["FILE"].Value.ToString().ToLower()))
 						DeleteList.Add(dr);
 					else
 						Dic.Add(dr.Cells["FILE"].Value.ToString().ToLower(),null);
@@ -619,7 +626,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						objWrite.WriteLine(";email address/domain");
 						foreach (DataRow dr in DataRows)
 						{
-							objWrite.WriteLine(dr.Cells["EMAIL"].Value);
+							if (!(bool)dr.Cells["DEL_ROW"].Value)
+								objWrite.WriteLine(dr.Cells["EMAIL"].Value);
 							objInformation.StepStatus();
 							if (objInformation.Cancel)
 								break;
@@ -655,8 +663,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				foreach(DataRow dr in DataRows)
 				{
 					// Addresses are compared case-insensitively. Rows already flagged DEL_ROW
-					// still take part in the comparison.
-					if (Dic.ContainsKey(dr.Cells["EMAIL"].Value.ToString().ToLower()))
+					// are left out of the comparison.
+					if ((bool)dr.Cells["DEL_ROW"].Value)
+					{
+					}
+					else if (Dic.ContainsKey(dr.Cells["EMAIL"].Value.ToString().ToLower()))
 						DeleteList.Add(dr);
 					else
 						Dic.Add(dr.Cells["EMAIL"].Value.ToString().ToLower(),null);
