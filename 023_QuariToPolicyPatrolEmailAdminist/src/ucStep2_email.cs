@@ -667,6 +667,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException _frmException = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(_exp, base.Folder.Component);
 				_frmException.ShowDialog();
+				return false;
 			}
 
 			return true;
