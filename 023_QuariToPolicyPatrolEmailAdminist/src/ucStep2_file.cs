@@ -366,11 +366,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override bool SavePropertyData()
 		{
 			ProgressFormEx dlg = new ProgressFormEx( this.FindForm(), ResourceUtils.GetString( "PROGRESSFORM_DEFAULT_SAVING" ), false );
+			CodeBase.Data4 tbl = null, tblElems = null;
 
 			try
 			{
 				// Save data to database
-				CodeBase.Data4 tbl = new CodeBase.Data4( this.Folder.Component.Computer.Codebase, "PP4_FILTERS" );
+				tbl = new CodeBase.Data4( this.Folder.Component.Computer.Codebase, "PP4_FILTERS" );
 				if( this.Folder.Component.Computer.Codebase.errorCode != 0 )
 				{
 					frmDataError dialog = new frmDataError( this.Folder.Component.Computer.Codebase );
@@ -406,7 +407,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				tbl.close();
 
-				CodeBase.Data4 tblElems = new CodeBase.Data4( this.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS" );
+				tblElems = new CodeBase.Data4( this.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS" );
 				if( this.Folder.Component.Computer.Codebase.errorCode != 0 )
 				{
 					frmDataError dialog = new frmDataError( this.Folder.Component.Computer.Codebase );
@@ -446,7 +447,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							{
                                 // in case of [Blank AE] and [Blank AT], abort the IO init if the file name is invalid
                                 if (PPOps::FilterOps.StringSideCheck(originalRow.Cells["FILE"].Value.ToString(), this.ItemDataList.GetItemValueInt("TYPE", 0)) == false)
+								{
+									tblElems.unlock();
+									tblElems.close();
+									dlg.CloseIt();
 									return( false );
+								}
 
 								// DEL_ROW is tested before NEW_ROW. A name that was added and then
 								// struck out before saving has REC_NO 0, so it is never appended
@@ -562,8 +568,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch( Exception ex )
 			{
+				if( tbl != null )
+					tbl.close();
+				if( tblElems != null )
+					tblElems.close();
+				dlg.CloseIt();
 				frmException dlg2 = new frmException( ex, Folder.Component );
 				dlg2.ShowDialog();
+				return( false );
 			}
 
 			return( true );
