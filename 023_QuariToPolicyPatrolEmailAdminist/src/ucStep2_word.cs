@@ -1014,6 +1014,22 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				rowAdding.Cells["MULTI"].Value				= false;
 			}
+			if (rowAdding.Cells["REC_NO"].Value == null)
+			{
+				rowAdding.Cells["REC_NO"].Value				= 0;
+			}
+			if (rowAdding.Cells["NEW_ROW"].Value == null)
+			{
+				rowAdding.Cells["NEW_ROW"].Value				= true;
+			}
+			if (rowAdding.Cells["CHANGED_ROW"].Value == null)
+			{
+				rowAdding.Cells["CHANGED_ROW"].Value				= true;
+			}
+			if (rowAdding.Cells["DEL_ROW"].Value == null)
+			{
+				rowAdding.Cells["DEL_ROW"].Value				= false;
+			}
 
 		}
 
@@ -1197,6 +1213,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				bool			containsStarActionOccured			= false;
 				foreach (DataRow dataRow1 in this.gridItems.DataRows)
 				{
+				// rows marked for deletion are not validated
+				if (true.Equals(dataRow1.Cells["DEL_ROW"].Value))
+					continue;
 				//
 				// check if valid regex
 				//
@@ -1766,6 +1785,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 			frmException exDlg = new frmException(ex, base.Folder.Component);
 			exDlg.ShowDialog();
+			return false;
 			}
 
 			return true;
