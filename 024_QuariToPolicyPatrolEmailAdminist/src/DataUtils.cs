@@ -25,7 +25,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Agent
 		var qset = new CodeBase.Relate4set(table_syspar);
 		qset.querySet("UPPER(NAME)='" + ParamName.ToUpper().Replace("'", "") + "'"); qset.top();
 		// Every matching row is visited, so the last match's VALUE wins.
-		while (qset.eof() == 0) { if (name.str().Trim() == ParamName.ToUpper()) ReturnValue = value.str(); qset.skip(1); }
+		while (qset.eof() == 0) { if (name.str().ToUpper().Trim() == ParamName.ToUpper()) ReturnValue = value.str(); qset.skip(1); }
 		qset.free(); table_syspar.close();
 		return ReturnValue;
 	}
