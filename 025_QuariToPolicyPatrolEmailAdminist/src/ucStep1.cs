@@ -575,6 +575,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException dlgEx = new frmException( ex, Folder.Component );
 				dlgEx.ShowDialog();
+				return false;
 			}
 					
 			return true;
