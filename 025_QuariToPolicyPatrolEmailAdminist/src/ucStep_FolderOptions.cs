@@ -263,6 +263,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch 
 			{
+				e.Cancel = true;
 			}
 		}
 	}
