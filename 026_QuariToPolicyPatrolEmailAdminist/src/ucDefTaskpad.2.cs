@@ -298,8 +298,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				else
 				{
-					oMessages = GetGroupedMessage(System.Convert.ToInt32(oRow.Cells["FOLDER_ID"].Value), (string[])oRow.Tag, 
-						progressform);
+					try
+					{
+						oMessages = GetGroupedMessage(System.Convert.ToInt32(oRow.Cells["FOLDER_ID"].Value), (string[])oRow.Tag, 
+							progressform);
+					}
+					catch (System.Exception oExc)
+					{
+						progressform.CloseIt();
+						frmException fe = new frmException(oExc, Folder.Component);
+						fe.ShowDialog();
+						return;
+					}
 				}
 
 				if (oMessages != null)
