@@ -16,6 +16,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
+			System.Runtime.Remoting.Channels.IChannel objChannel = null;
 			try
 			{
 				Loading = true;
@@ -29,7 +30,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// connect to remote pp4 cache
 				PPE_BaseMonitoringCache objMonitoringCache = null;
-				System.Runtime.Remoting.Channels.IChannel objChannel = null;
+				objChannel = null;
 				string sConnectErrorMessage = "";
 				if(!RemotingUtils.GetRemoteMonitoringFolderCacheObject(this.Folder.Component.Computer.IP, this.Folder.Component.Computer.RemotePort, out objMonitoringCache, out objChannel, out sConnectErrorMessage))
 				{
@@ -229,6 +230,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			finally
 			{
+				if(objChannel != null)
+				{
+					string sCloseErrorMessage;
+					RemotingUtils.CloseMonitoringObject(objChannel, out sCloseErrorMessage);
+					objChannel = null;
+				}
 				panelSearchEx3.Enabled = true;
 				Loading = false;
 				UpdateStatusbar("", "", 0);
