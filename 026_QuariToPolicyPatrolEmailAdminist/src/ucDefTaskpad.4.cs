@@ -187,6 +187,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			ArrayList rowsRemove = new ArrayList();
 			Hashtable confirmOverride = new Hashtable();
 
+			try
+			{
             foreach (Xceed.Grid.DataRow row in this.gridItems.SelectedRows)
 			{
 				PPE_MonitoringCacheGroupedMessage groupedMessage = null;
@@ -235,6 +237,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					dlgProgress.StepStatus();
 					if(dlgProgress.Cancel) break;
 				}
+			}
+			}
+			catch(Exception ex)
+			{
+				if(dlgProgress != null)
+				{
+					dlgProgress.CloseIt();
+					dlgProgress = null;
+				}
+				new frmException(ex, this.Folder.Component).ShowDialog();
 			}
 
 			// Unlike deliver and move, the progress form is closed before the grid rows are
