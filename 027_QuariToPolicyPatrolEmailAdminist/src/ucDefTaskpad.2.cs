@@ -97,10 +97,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Loading is set before the recordset opens and is cleared in the finally block,
 				// so it is released even when the read fails.
 				base.Loading = true;
+				ProgressFormEx progForm = null;
 				try
 				{
 					recItems.Open(strQuery, conGreyListing, ADODB.CursorTypeEnum.adOpenForwardOnly, ADODB.LockTypeEnum.adLockOptimistic, 0);
-					ProgressFormEx progForm = new ProgressFormEx(base.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), true);
+					progForm = new ProgressFormEx(base.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), true);
 					if (!recItems.EOF)
 					{
 						// The current selection is saved before rows are added and restored once
@@ -158,8 +159,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						base.RestoreGridSelection(this.gridItems);
 					}
 					// These closing steps run only when the read succeeds; any exception from the
-					// open or the loop is swallowed by the empty catch below, leaving the progress
-					// form, recordset and connection as they were.
+					// open or the loop closes the progress form and is passed on by the catch below
+					// to the outer handler, which shows it, leaving the recordset and connection as
+					// they were.
 					progForm.CloseIt();
 
 					recItems.Close();
@@ -171,6 +173,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				catch
 				{
+					if (progForm != null) progForm.CloseIt();
+					throw;
 				}
 				finally 
 				{
@@ -267,11 +271,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 						if (!bVerified)
 						{
-							monitoringCache.AddToEmailWhitelist(
-								System.Environment.MachineName,
-								this.Folder.Component.Computer.User.Username,
-								email,
-								out emailExists);
+							try
+							{
+								monitoringCache.AddToEmailWhitelist(
+									System.Environment.MachineName,
+									this.Folder.Component.Computer.User.Username,
+									email,
+									out emailExists);
+							}
+							catch (System.Exception ex)
+							{
+								System.Windows.Forms.MessageBox.Show(
+									this.FindForm(),
+									ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT",
+									this.Folder.Component.Computer.IP, ex.Message),
+									ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
+									MessageBoxButtons.OK,
+									MessageBoxIcon.Error);
+								break;
+							}
 						}
 
 						// Both declined addresses and those the server reports as existing produce
@@ -610,11 +628,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						emailExists = false;
 
-						monitoringCache.AddToEmailBlacklist(
-							System.Environment.MachineName,
-							this.Folder.Component.Computer.User.Username,
-							email,
-							out emailExists);
+						try
+						{
+							monitoringCache.AddToEmailBlacklist(
+								System.Environment.MachineName,
+								this.Folder.Component.Computer.User.Username,
+								email,
+								out emailExists);
+						}
+						catch (System.Exception ex)
+						{
+							System.Windows.Forms.MessageBox.Show(
+								this.FindForm(),
+								ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT",
+								this.Folder.Component.Computer.IP, ex.Message),
+								ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
+								MessageBoxButtons.OK,
+								MessageBoxIcon.Error);
+							break;
+						}
 
 						if (emailExists)
 						{
