@@ -65,6 +65,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				ProgressFormEx frm = new ProgressFormEx(FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_ADDINGADDRESSTOFILTER"), aList.Count, true);
 
 				string notAddedIPList = "";
+				try
+				{
 				foreach(string ip in aList)
 				{
 					// Internal addresses are reported back instead of blacklisted.
@@ -99,6 +101,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						break;
 					}
+				}
+				}
+				catch (Exception e1)
+				{
+					MessageBox.Show(FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, e1.Message), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				// The channel is closed even when the loop was cancelled; any close error in
 				// sErrMessage is not shown.
@@ -154,6 +161,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		
 					FileStream sfile = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write);
 					StreamWriter writer = new StreamWriter(sfile);
+					try
+					{
 
 					writer.WriteLine(";[Policy Patrol] grey list export");
 					writer.WriteLine(";Number of entries:" + gridItems.SelectedRows.Count);
@@ -191,9 +200,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 
 					writer.WriteLine(";End of file");
-					writer.Close();
-					sfile.Close();
-					frm.CloseIt();
+					}
+					catch (Exception ex)
+					{
+						frmException ef = new frmException(ex);
+						ef.ShowDialog();
+					}
+					finally
+					{
+						writer.Close();
+						sfile.Close();
+						frm.CloseIt();
+					}
 
 				}
 
@@ -238,7 +256,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 					// Right-clicking outside the current selection replaces it with the clicked
 					// row; right-clicking inside keeps a multi-row selection for bulk actions.
-					if (!gridItems.SelectedRows.Contains(gridItems.CurrentRow))
+					if (!gridItems.SelectedRows.Contains((Row)(dc.ParentRow)))
 					{
 						gridItems.SelectedRows.Clear();
 						gridItems.SelectedRows.Add((Row)(dc.ParentRow));
