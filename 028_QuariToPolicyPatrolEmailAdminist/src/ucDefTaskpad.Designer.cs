@@ -183,6 +183,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading=false;
 				frmException formException=new frmException(ex, Folder.Component);
 				formException.ShowDialog();
 			}
@@ -312,7 +313,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 
 					if(!skipUser)
-						monitoringFolderCache.AddToEmailWhitelist(System.Environment.MachineName, Folder.Component.Computer.User.Username, emailAddress, out alreadyExists);
+					{
+						try
+						{
+							monitoringFolderCache.AddToEmailWhitelist(System.Environment.MachineName, Folder.Component.Computer.User.Username, emailAddress, out alreadyExists);
+						}
+						catch(Exception ex)
+						{
+							progressFormEx.Hide();
+							frmException formException=new frmException(ex, Folder.Component);
+							formException.ShowDialog();
+							break;
+						}
+					}
 
 					if(alreadyExists || skipUser)
 					{
@@ -377,7 +390,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{	
 					alreadyExists=false;
 
-					monitoringFolderCache.AddToEmailWhitelist(System.Environment.MachineName, Folder.Component.Computer.User.Username, emailDomain, out alreadyExists);
+					try
+					{
+						monitoringFolderCache.AddToEmailWhitelist(System.Environment.MachineName, Folder.Component.Computer.User.Username, emailDomain, out alreadyExists);
+					}
+					catch(Exception ex)
+					{
+						progressFormEx.Hide();
+						frmException formException=new frmException(ex, Folder.Component);
+						formException.ShowDialog();
+						break;
+					}
 
 					if(alreadyExists)
 					{
@@ -448,7 +471,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						alreadyExists=false;
 
-						monitoringFolderCache.AddToIPWhitelist(System.Environment.MachineName, Folder.Component.Computer.User.Username, sendingIP, out alreadyExists);
+						try
+						{
+							monitoringFolderCache.AddToIPWhitelist(System.Environment.MachineName, Folder.Component.Computer.User.Username, sendingIP, out alreadyExists);
+						}
+						catch(Exception ex)
+						{
+							progressFormEx.Hide();
+							frmException formException=new frmException(ex, Folder.Component);
+							formException.ShowDialog();
+							break;
+						}
 
 						if(alreadyExists)
 						{
@@ -514,7 +547,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{	
 					alreadyExists=false;
 
-					monitoringFolderCache.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, emailAddress, out alreadyExists);
+					try
+					{
+						monitoringFolderCache.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, emailAddress, out alreadyExists);
+					}
+					catch(Exception ex)
+					{
+						progressFormEx.Hide();
+						frmException formException=new frmException(ex, Folder.Component);
+						formException.ShowDialog();
+						break;
+					}
 
 					if(alreadyExists)
 					{
