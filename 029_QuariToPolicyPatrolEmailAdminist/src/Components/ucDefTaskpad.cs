@@ -423,8 +423,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         DataUtils.SetSystemParameter(this.Folder.Component.Computer.Codebase, "SYS_KASPERSKY_ENABLE", this.chkEnableScanning.Checked ? 1 : 0);
         // The registry flag is the inverse of the checkbox: ticked scanning writes UpdateDisable =
         // "0".
-        RegUtils.SetLocalMachineCustomString("SOFTWARE\\QuariTo\\Policy Patrol\\5\\AV\\Klav", "UpdateDisable", this.chkEnableScanning.Checked ? "0" : "1");
-        RegUtils.SetPPString("ReloadUpdComponents", "1");
+        RegUtils.SetLocalMachineCustomStringEx(this.Folder.Component.Computer, "SOFTWARE\\QuariTo\\Policy Patrol\\5\\AV\\Klav", "UpdateDisable", this.chkEnableScanning.Checked ? "0" : "1");
+        RegUtils.SetPPStringEx(this.Folder.Component.Computer, "ReloadUpdComponents", "1");
       }
     }
 
