@@ -162,9 +162,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				Utils.frmException dlgEx = new Utils.frmException(ex, base.Folder.Component);
 				dlgEx.ShowDialog();
+				return false;
 			}
-			// An exception during validation is shown to the user and the step is still treated as
-			// valid.
+			// An exception during validation is shown to the user and the step is treated as
+			// invalid.
 			return true;
 		}
 
