@@ -594,7 +594,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			// The channel is closed on both the failure and success paths, and the progress form
 			// is closed before each message box so it does not cover it.
-			if(!remObj.TestPOP3Settings(txtServer.Text, Convert.ToInt32(txtPort.Value), txtUsername.Text, txtPassword.Text, out sError))
+			bool bTestOk;
+			try
+			{
+				bTestOk = remObj.TestPOP3Settings(txtServer.Text, Convert.ToInt32(txtPort.Value), txtUsername.Text, txtPassword.Text, out sError);
+			}
+			catch(Exception exc)
+			{
+				bTestOk = false;
+				sError = exc.Message;
+			}
+			if(!bTestOk)
 			{
 				if(channel != null)
 				{
