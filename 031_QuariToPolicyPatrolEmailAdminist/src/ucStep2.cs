@@ -212,13 +212,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public override BaseUCWizard GetNextStep()
 		{
+			Data4 data = null;
 			try
 			{
 				ProgressFormEx ProgressForm = new ProgressFormEx(this.FindForm()
 					,ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING")
 					,false);
 
-				Data4 data = new Data4(this.Folder.Component.Computer.Codebase, "PP4_POP3");
+				data = new Data4(this.Folder.Component.Computer.Codebase, "PP4_POP3");
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmDataError Report = new frmDataError(this.Folder.Component.Computer.Codebase);
@@ -305,11 +306,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				f_LM_DATE.assign(System.DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
 				f_LM_USER.assignUnicode(Folder.Component.Computer.User.Username);
 
-				// The record is only stored here. Any exception before this point leaves no row
-				// and skips the unlock and close that follow.
+				// The record is only stored here. Any exception before this point leaves no row,
+				// and the table is then unlocked and closed after the catch.
 				data.append();
 				data.unlock();
 				data.close();
+				data = null;
 				ProgressForm.CloseIt();
 				
 				
@@ -318,6 +320,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException Report = new frmException(ex, Folder.Component);
 				Report.ShowDialog();
+			}
+			if (data != null)
+			{
+				data.unlock();
+				data.close();
 			}
 			return null;
 		}
