@@ -126,6 +126,17 @@ namespace CrystalDecisions.CrystalReports.Engine
 			g_fileName = filename;
 		}
 
+		/// <summary>Unloads the report; the stand-in holds nothing else.</summary>
+		public void Close()
+		{
+			g_fileName = "";
+		}
+
+		public void Dispose()
+		{
+			Close();
+		}
+
 		/// <summary>
 		/// The lines of the rendered report: its title, then one line per parameter value.
 		/// </summary>

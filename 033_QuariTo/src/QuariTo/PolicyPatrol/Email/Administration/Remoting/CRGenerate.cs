@@ -18,7 +18,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			DateTime startDate, DateTime endDate, out string OutputFilename)
 		{
 			OutputFilename = "";
-			ReportDocument rep;
+			ReportDocument rep = null;
 			try
 			{
 				rep = new ReportDocument();
@@ -65,6 +65,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			catch(Exception ex)
 			{
 				LogUtils.LogToFile(ex);
+			}
+			finally
+			{
+				if (rep != null)
+				{
+					rep.Close();
+					rep.Dispose();
+				}
 			}
 			return false;
 		}
