@@ -633,6 +633,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 						string szReportConnection = MiscUtils.GetSystemParameter(cb, MiscUtils.GetPPRegValue("DataPath", ""),"$SYS_REPORT_CONNECTION","");
 						if(szReportConnection.Length > 0)
 						{
+							// Read once per pass, so every report without an options row sees the
+							// same date in this pass.
+							bool bOldAutoGenDue = DateTime.Now.DayOfYear != MiscUtils.ConvertDateStringToDate(MiscUtils.GetPPRegValue("LastGeneratedReport", DateTime.Now.ToString("yyyyMMdd"))).DayOfYear;
+							bool bOldAutoGenRan = false;
 							tbl_reports.top();
 							while(tbl_reports.eof() == 0)
 							{
@@ -704,7 +708,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 										// options row, so they run at most once per day together.
 										// The default is today, so a missing value counts as
 										// already run today.
-										if(DateTime.Now.DayOfYear != MiscUtils.ConvertDateStringToDate(MiscUtils.GetPPRegValue("LastGeneratedReport", DateTime.Now.ToString("yyyyMMdd"))).DayOfYear)
+										if(bOldAutoGenDue)
 										{
 											// GET REPORTS TO GENERATE
 											if(Convert.ToInt32(fld_rpt_ag_ival.str().Trim().Substring(0, 1)) == 0 ||
@@ -750,10 +754,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 													}
 												}
 
-												// Written after the loop body for this report, so
-												// the next report in the same pass sees today's date
-												// and is skipped by the day-of-year check.
-												MiscUtils.SetPPRegValue("LastGeneratedReport", DateTime.Now.ToString("yyyyMMdd"));
+												// The shared date is written once after all reports
+												// in this pass have been checked.
+												bOldAutoGenRan = true;
 											}
 
 										}
@@ -761,6 +764,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 								}
 								tbl_reports.skip(1);
 							}
+							if(bOldAutoGenRan)
+								MiscUtils.SetPPRegValue("LastGeneratedReport", DateTime.Now.ToString("yyyyMMdd"));
 						}
 						#endregion
 					}
@@ -1461,10 +1466,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 						case 1:
 							int weekDayNo = this.GetWeekDayOfMonthNo(DateTime.Now);
-							if(weekDayNo == 4 && weekDayNo != int.MaxValue)
-								return false;
+							bool bLastWeekDay = weekDayNo == int.MaxValue;
+							if(bLastWeekDay)
+								weekDayNo = this.GetWeekDayOfMonthCount(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.DayOfWeek);
 
-							if(MonthWeekDay + 1 != weekDayNo)
+							if(MonthWeekDay + 1 != weekDayNo && !(MonthWeekDay == 4 && bLastWeekDay))
 								return false;
 
 							if(DateTime.Now.DayOfWeek != MonthWeekName)
