@@ -325,10 +325,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			rel.top();
 				while ( rel.eof()==0)
 				{
-					// The stored name is compared after trimming field padding. It must already be
-					// upper case, or the default is kept. If several rows match, the last one
-					// wins.
-					if (name.str().Trim() == ParamName.ToUpper())
+					// The stored name is compared after trimming field padding, ignoring case.
+					// If several rows match, the last one wins.
+					if (name.str().Trim().ToUpper() == ParamName.ToUpper())
 						retval = val.str();
 					rel.skip(1);
 				}
@@ -360,6 +359,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			Field4	sname = new Field4(dt,"NAME");
 			Field4	sval = new Field4(dt,"VALUE");
 			Relate4set rel = new Relate4set(dt);
+			bool updated = false;
 			try 
 			{
 				rel.querySet("UPPER(NAME)='"+name.ToUpper().Trim()+"'");
@@ -374,8 +374,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 						sname.assign(name    + '\0');
 						sval.assign(val   + '\0');
 						dt.unlock();
-						// This return skips dt.close() below; only the relation is freed by the
-						// finally block.
+						// This return skips dt.close() below; the finally block frees the
+						// relation and closes the table.
+						updated = true;
 						return;
 					}
 					rel.skip(1);
@@ -384,6 +385,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			finally 
 			{
 				rel.free();
+				if (updated) dt.close();
 			}
 			// Reached only when no row matched: a new record is appended under a full table lock.
 			dt.lockAll();
@@ -415,9 +417,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				rel.top();
 				while ( rel.eof()==0)
 				{
-					// This is the same upper-case stored-name comparison as in GetSystemParameter,
-					// so a row saved in mixed case is not found and a second row gets appended.
-					if (sname.str().Trim() == name.ToUpper()) 
+					// The stored name is compared ignoring case, as in GetSystemParameter.
+					if (sname.str().Trim().ToUpper() == name.ToUpper()) 
 					{
 						dt.lockAll();
 						// A non-numeric stored value throws here; the finally block still frees
