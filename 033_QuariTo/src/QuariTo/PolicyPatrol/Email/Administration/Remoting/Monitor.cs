@@ -126,6 +126,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
                 do
                 {
+                    try
+                    {
+                    lock (cb)
+                    {
                     #region PolicyPatrol Log Entries
                     // This runs when the day of the year differs from the last run. Because the
                     // field starts at DateTime.Now, the first cleanup happens at the first day
@@ -143,28 +147,29 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
                     #region Report Spam Entires
                     // This runs once whenever the clock hour changes. The first pass comes at the
-                    // next hour boundary after startup. The timestamp is updated even when no
-                    // connection is set, so an empty connection skips the whole hour.
+                    // next hour boundary after startup. The timestamp is updated first, so an
+                    // empty connection or a failure skips the rest of the hour.
                     if (dateLastReportMaintenance.Hour != DateTime.Now.Hour)
                     {
+                        dateLastReportMaintenance = DateTime.Now;
                         string strReportConnection = MiscUtils.GetSystemParameter(this.cb, MiscUtils.GetPPRegValue("DataPath", ""), "$SYS_REPORT_CONNECTION", "");
                         if (strReportConnection.Length > 0)
                         {
                             // Housenkeeping - perform once per hour
                             LogUtils.LogToFile("Cleaning Policy Patrol report spam entries...");
                             // The number of days to keep defaults to "8". A non-numeric setting
-                            // throws, which ends the maintenance loop through the outer catch.
+                            // throws, which is logged and tried again the next hour.
                             DataUtils.CleanSpamTables(strReportConnection, Convert.ToInt32(MiscUtils.GetSystemParameter(this.cb, MiscUtils.GetPPRegValue("DataPath", ""), "SYS_REPORT_ASKEEPDAYS", "8")));
                             LogUtils.LogToFile("Creating 10 day reporting enties ...");
                             DataUtils.EnsureReportLog10DaysLength(strReportConnection);
                         }
-                        dateLastReportMaintenance = DateTime.Now;
                     }
                     #endregion
 
                     #region Old backup email entries
                     if (dateLastBackupMaintenance.Hour != DateTime.Now.Hour)
                     {
+                        dateLastBackupMaintenance = DateTime.Now;
                         string strBackupConnection = MiscUtils.GetSystemParameter(this.cb, MiscUtils.GetPPRegValue("DataPath", ""), "$SYS_BACKUP_CONNECTION", "");
                         // The flag is read even when the connection is empty. Maintenance needs
                         // both a non-empty connection and a flag equal to 1.
@@ -202,14 +207,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                                 LogUtils.LogToFile("Cleaning old mail backup entires using separate thread...");
                             }
                         }
-
-                        dateLastBackupMaintenance = DateTime.Now;
                     }
                     #endregion
 
                     #region Greylist entries
                     if (dateLastGreylistMaintenance.Hour != DateTime.Now.Hour)
                     {
+                        dateLastGreylistMaintenance = DateTime.Now;
                         string strGreylistConnection = MiscUtils.GetSystemParameter(this.cb, MiscUtils.GetPPRegValue("DataPath", ""), "$SYS_GREYLIST_CONNECTION", "");
                         // Greylist cleanup needs both a non-empty connection and
                         // SYS_GREYLIST_ENABLE equal to 1.
@@ -222,10 +226,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                                 DataUtils.CleanGreylistTable(strGreylistConnection);
                             }
                         }
-
-                        dateLastGreylistMaintenance = DateTime.Now;
                     }
                     #endregion
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        LogUtils.LogToFile(ex);
+                    }
 
                     // The stop flag is checked every 2 seconds. StopMonitoring's wait depends on
                     // this pause staying short.
@@ -251,16 +259,27 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
         /// <summary>
         /// This runs on a watcher thread. The lock serializes it against the initial read and
-        /// against other change events.
+        /// against other change events. The table handle is taken before the folder list, so the
+        /// cache queries that wait on the list are not held up while housekeeping uses the handle.
         /// </summary>
         void watcher_Changed(object sender, FileSystemEventArgs e)
         {
             MonitoringLogUtils.LogToFile("Monitoring fodler changed event, updating folders...");
-            lock (MonitoringCacheFolders)
+            try
             {
-                // The existing list is updated in place rather than rebuilt, so folders that are
-                // already running keep their monitors.
-                UpdateMonitoringFolderList(MonitoringCacheFolders);
+                lock (cb)
+                {
+                    lock (MonitoringCacheFolders)
+                    {
+                        // The existing list is updated in place rather than rebuilt, so folders that are
+                        // already running keep their monitors.
+                        UpdateMonitoringFolderList(MonitoringCacheFolders);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogUtils.LogToFile(ex);
             }
             MonitoringLogUtils.LogToFile("Monitoring folder changed event, folder update complete");
         }
