@@ -2506,7 +2506,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				ErrorMessage = ex.Message;
 			}
 
-			return true;
+			return false;
 		}
 
 		private int FindInBuffer(byte[] buf, string szFind)
@@ -2550,7 +2550,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			String strAce = "";
 
-			strAce = "    <?xml version=\"1.0\"?>\r\n"
+			strAce = "<?xml version=\"1.0\"?>\r\n"
 				+ "    <add xmlns:S='http://schemas.microsoft.com/security/'>\r\n"
 				+ "         <S:access_allowed_ace S:inherited=\"0\">\r\n"
 				+ "            <S:access_mask>" + HexAllow + "</S:access_mask>\r\n"
@@ -2685,6 +2685,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				xmlhttp.setRequestHeader("Content-Type", "text/xml");
 				xmlhttp.setRequestHeader("Depth", "0");
 				xmlhttp.send(xmlRequest.documentElement.xml);
+				if(xmlhttp.status < 200 || xmlhttp.status >= 300)
+				{
+					ErrorMessage = xmlhttp.status + " " + xmlhttp.statusText;
+					return false;
+				}
 
 			} 
 			catch(Exception ex) 

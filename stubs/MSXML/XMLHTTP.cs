@@ -11,6 +11,8 @@ namespace MSXML
 	public interface XMLHTTPRequest
 	{
 		object responseXML { get; }
+		int status { get; }
+		string statusText { get; }
 		void open(string bstrMethod, string bstrUrl, object varAsync, object bstrUser, object bstrPassword);
 		void setRequestHeader(string bstrHeader, string bstrValue);
 		void send(object varBody);
@@ -20,6 +22,8 @@ namespace MSXML
 	{
 		private HttpWebRequest g_request = null;
 		private DOMDocumentClass g_responseXML = null;
+		private int g_status = 0;
+		private string g_statusText = "";
 
 		/// <summary>
 		/// The response as a document; an empty document when the response is not XML.
@@ -27,6 +31,16 @@ namespace MSXML
 		public virtual object responseXML
 		{
 			get { return g_responseXML; }
+		}
+
+		public virtual int status
+		{
+			get { return g_status; }
+		}
+
+		public virtual string statusText
+		{
+			get { return g_statusText; }
 		}
 
 		public virtual void open(string bstrMethod, string bstrUrl, object varAsync, object bstrUser, object bstrPassword)
@@ -70,6 +84,8 @@ namespace MSXML
 					throw;
 				response = (HttpWebResponse)e.Response;
 			}
+			g_status = (int)response.StatusCode;
+			g_statusText = response.StatusDescription;
 			using (StreamReader reader = new StreamReader(response.GetResponseStream()))
 			{
 				g_responseXML = new DOMDocumentClass();
