@@ -289,6 +289,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				do
 				{
 					r=readerbin.Read(b,0,b.Length);
+					if(r<=0)
+					{
+						e="Connection closed before end of message";
+						return false;
+					}
 					for(int i=0;i<r;i++)
 					{
 						if(TrimFirstLine)
@@ -315,6 +320,23 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					s=s.Replace("\r\n","\n");
 				}while(s.TrimEnd("\n ".ToCharArray()).EndsWith("\n.")==false);
 				
+
+				ArrayList outp=new ArrayList();
+				bool lineStart=true;
+				for(int i=0;i<ar.Count;i++)
+				{
+					byte c=(byte)ar[i];
+					if(lineStart && c==0x2E)
+					{
+						if(i+1>=ar.Count || (byte)ar[i+1]==0x0D || (byte)ar[i+1]==0x0A)
+							break;
+						lineStart=false;
+						continue;
+					}
+					outp.Add(c);
+					lineStart=(c==0x0A);
+				}
+				ar=outp;
 
 				if(ar.Count>0)
 				{
