@@ -95,7 +95,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		private bool _autoDecodeMSTNEF=true;
 		private int _waitForResponseInterval=200;
 		private int _receiveContentSleepInterval=100;
-		private bool _connected=true;
+		private bool _connected=false;
 
 		/// <summary>
 		/// APOP-Timestamp
@@ -428,6 +428,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				this.reader=null;
 				this.writer=null;
 				this.clientSocket=null;
+				this._connected=false;
 			}
 				OnCommunicationLost(System.EventArgs.Empty);
 		}
@@ -490,11 +491,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			OnAuthenticationBegan(System.EventArgs.Empty);
 
-			this.SendCommand("USER " + strlogin);
+			if(!this.SendCommand("USER " + strlogin))
+				throw new Exception("Failed to authenticate");
 
 			WaitForResponse(ref this.writer,WaitForResponseInterval);
 
-			this.SendCommand("PASS " + strPassword);
+			if(!this.SendCommand("PASS " + strPassword))
+				throw new Exception("Failed to authenticate");
 			OnAuthenticationFinished(System.EventArgs.Empty);
 		}
 
@@ -715,7 +718,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 			string strResult="";
 
-			strResult=FetchMessage("RETR " + intNumber.ToString(),blnOnlyHeader);
+			strResult=FetchMessage((blnOnlyHeader ? "TOP " + intNumber.ToString() + " 0" : "RETR " + intNumber.ToString()),blnOnlyHeader);
 
 			OnMessageTransferFinished(System.EventArgs.Empty);
 			return strResult;
