@@ -11,6 +11,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			this.g_filename=Filename;
 			FileStream fs=new FileStream(Filename,FileMode.Open,FileAccess.Read,FileShare.Read);
 			XmlTextReader xml=new XmlTextReader(fs);
+			xml.Close();
+			fs.Close();
 
 		}
 	}
