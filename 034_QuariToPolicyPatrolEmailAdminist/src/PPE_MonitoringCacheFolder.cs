@@ -2964,8 +2964,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			return memStm;
 		}
 		/// <summary>
-		/// Overwrites an existing file from the start. OpenWrite does not truncate, so a shorter
-		/// stream leaves the old tail in place. Nothing is written if the file does not exist.
+		/// Overwrites an existing file from the start, truncating it first, so no old tail remains.
+		/// Nothing is written if the file does not exist.
 		/// </summary>
 		public void WrtieStreamToEmailContent(string emlFilename, MemoryStream memStm)
 		{
@@ -2975,7 +2975,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				if (File.Exists(emlFilename))
 				{
 					memStm.Position = 0;
-					outfs = (FileStream) File.OpenWrite(emlFilename);
+					outfs = new FileStream(emlFilename, FileMode.Truncate, FileAccess.Write);
 					byte[] buffer = new byte[50000];
 					do
 					{
