@@ -21,6 +21,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		/// reuse its settings unchanged.
 		/// </summary>
 		private static Code4 cb = null;
+		private static readonly object cbLock = new object();
 
 		/// <summary>
 		/// An unfiltered load: SearchDate is false, so the two DateTime.Now values are never
@@ -30,7 +31,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			list = new SortedList();
 
-			lock(this)
+			lock(cbLock)
 			{
 				if (PPE_MonitoringCacheHistoryMessages.cb==null)
 				{
@@ -61,7 +62,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			list = new SortedList();
 
-			lock(this)
+			lock(cbLock)
 			{
 				if (PPE_MonitoringCacheHistoryMessages.cb==null)
 				{
@@ -89,7 +90,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			list = new SortedList();
 
-			lock(this)
+			lock(cbLock)
 			{
 				if (PPE_MonitoringCacheHistoryMessages.cb==null)
 				{
@@ -114,7 +115,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			list = new SortedList();
 
-			lock(this)
+			lock(cbLock)
 			{
 				if (PPE_MonitoringCacheHistoryMessages.cb==null)
 				{
@@ -217,10 +218,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					System.DateTime dt = new DateTime(dateyear.getInt(), datemonth.getInt(), dateday.getInt(), datehour.getInt(), datemin.getInt(), datesec.getInt());
 					PPE_MonitoringCacheHistoryMessage msg = new PPE_MonitoringCacheHistoryMessage(data4.recNo(), dt, sender.str(), recipients.str(), subject.str(), msgsize.getInt(), fromaction.getInt(), fromactdata1.str(), fromactdata2.str(), toaction.getInt(), toactdata1.str(), toactdata2.str(), xml.str());
 				
-					// Date bounds are inclusive at both ends. Only the search term is lowered for
-					// Sender and Recipients, so those two match only where the stored text holds
-					// it in lower case; Subject and ActionDescription are lowered on both sides.
-					if ((!SearchDate || (SearchDate && msg.Date>=DateFrom && msg.Date<=DateTo)) && (SenderEmail.Length==0 || (SenderEmail.Length>0 && msg.Sender.IndexOf(SenderEmail.ToLower())!=-1)) && (RecipientEmail.Length==0 || (RecipientEmail.Length>0 && msg.Recipients.IndexOf(RecipientEmail.ToLower())!=-1)) && (Subject.Length==0 || (Subject.Length>0 && msg.Subject.ToLower().IndexOf(Subject.ToLower())!=-1)) && (ActionDescription.Length==0 || (ActionDescription.Length>0 && msg.ActionDescription.ToLower().IndexOf(ActionDescription.ToLower())!=-1)))
+					// Date bounds are inclusive at both ends. All four text fields are lowered on
+					// both sides, so matching ignores case.
+					if ((!SearchDate || (SearchDate && msg.Date>=DateFrom && msg.Date<=DateTo)) && (SenderEmail.Length==0 || (SenderEmail.Length>0 && msg.Sender.ToLower().IndexOf(SenderEmail.ToLower())!=-1)) && (RecipientEmail.Length==0 || (RecipientEmail.Length>0 && msg.Recipients.ToLower().IndexOf(RecipientEmail.ToLower())!=-1)) && (Subject.Length==0 || (Subject.Length>0 && msg.Subject.ToLower().IndexOf(Subject.ToLower())!=-1)) && (ActionDescription.Length==0 || (ActionDescription.Length>0 && msg.ActionDescription.ToLower().IndexOf(ActionDescription.ToLower())!=-1)))
 					{
 						// IMPORTANT: Note the sort identifier is appended by a unique number to allow multiple keys to be inserted
 						string fname = msg.GetSortIdentifier(sortcol, sortdir);
@@ -285,7 +285,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					// An empty FreeTextSearch matches every dated record, because IndexOf of an
 					// empty string returns 0. A record matches when any one of the four fields
 					// holds the term.
-					if (msg.Sender.IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Recipients.IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Subject.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.ActionDescription.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1)
+					if (msg.Sender.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Recipients.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Subject.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.ActionDescription.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1)
 					{
 						// IMPORTANT: Note the sort identifier is appended by a unique number to allow multiple keys to be inserted
 						string fname = msg.GetSortIdentifier(sortcol, sortdir);
@@ -336,7 +336,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				
 					// Same matching as the unlimited free-text load; only the trimming step below
 					// differs.
-					if (msg.Sender.IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Recipients.IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Subject.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.ActionDescription.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1)
+					if (msg.Sender.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Recipients.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.Subject.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1 || msg.ActionDescription.ToLower().IndexOf(FreeTextSearch.ToLower())!=-1)
 					{
 						// IMPORTANT: Note the sort identifier is appended by a unique number to allow multiple keys to be inserted
 						string fname = msg.GetSortIdentifier(sortcol, sortdir);
