@@ -27,10 +27,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		private bool removed = false;
 
 		/// <summary>
-		/// Left null or empty, MessageID returns a fresh GUID on each read instead of a stored
-		/// value.
+		/// Left null or empty, MessageID returns a GUID made on first read and kept, instead of a
+		/// stored value.
 		/// </summary>
 		private string messageid = null;
+		private string generatedmessageid = null;
 
 		private string[] attachnames = null;
 		private string[] rulestriggered = null;
@@ -509,9 +510,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 					}
 				else
 					{
-					// When no ID is stored, every read gives a new GUID, so two reads will not
-					// match and GroupID differs on each call.
-					return Guid.NewGuid().ToString();
+					// When no ID is stored, a GUID is made once and kept, so every read matches
+					// and GroupID stays the same.
+					if (generatedmessageid == null) { generatedmessageid = Guid.NewGuid().ToString(); }
+					return generatedmessageid;
 					}
 				}
 			set { messageid = parentmessagelist.ParentFolder.XmlEnsureValid(value); }
