@@ -167,16 +167,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		/// <returns>A RemoteUser object representing the user.</returns>
 		public PPE_MonitoringCacheUser Add(PPE_MonitoringCacheUser NewUser)
 			{
-			// This uses the user's address exactly as stored, with no lower-casing or trimming. If
+			// This keys the user by the lower-cased, trimmed address. If
 			// it is already present, the existing user is returned and NewUser is not added.
-			if (!list.ContainsKey(NewUser.EmailAddress))
+			string key = NewUser.EmailAddress.ToLower().Trim();
+			if (!list.ContainsKey(key))
 				{
-				list.Add(NewUser.EmailAddress, NewUser);
+				list.Add(key, NewUser);
 				return NewUser;
 				}
 			else
 				{
-				PPE_MonitoringCacheUser user = (PPE_MonitoringCacheUser)list[NewUser.EmailAddress];
+				PPE_MonitoringCacheUser user = (PPE_MonitoringCacheUser)list[key];
 				return user;
 				}
 			}
@@ -262,7 +263,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			PPE_MonitoringCacheUser user = this.Get(EmailAddress);
 			if (user != null)
 				{
-				list.Remove(user.EmailAddress);
+				list.Remove(user.EmailAddress.ToLower().Trim());
 				}
 			}
 
