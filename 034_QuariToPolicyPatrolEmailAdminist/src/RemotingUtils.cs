@@ -39,8 +39,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 					MonitoringObject.VerifyConnection();
 				}
-				catch 
+				catch(Exception ex)
 				{
+					ErrorMessage=ex.Message;
+					return false;
 				}
 
 				return true;
