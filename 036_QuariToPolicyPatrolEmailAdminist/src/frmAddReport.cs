@@ -896,18 +896,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 				f4REPORTID.assignInt(nPK);
 			} else {
 				r4REPORTS.select("TAG_PK");
-				// This is the same seek and forward walk as the constructor. The assignments below
-				// then overwrite whichever record is current.
+				// This is the same seek and forward walk as the constructor. If no record with
+				// nReportID is found, nothing is written.
+				bool bFound = false;
 				if(r4REPORTS.seek(nReportID) == 0) {
 					// seq search ....
 					while(true) {
 						if(f4REPORTID.getInt() == nReportID) {
+							bFound = true;
 							break;
 						}
 						if(r4REPORTS.seekNext(nReportID) != 0) {
 							break;
 						}
 					}
+				}
+				if(!bFound) {
+					r4REPORTS.unlock();
+					r4REPORTS.close();
+					return;
 				}
 			}
 
