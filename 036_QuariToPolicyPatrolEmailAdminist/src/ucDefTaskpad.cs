@@ -714,6 +714,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			catch(Exception ex) 
 			{
+				if (p != null) p.CloseIt();
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
