@@ -231,7 +231,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					return false;
 				}
 				// See if we have a valid path and create them if we have to.
-				if (this.Folder.Component.Computer.IsLocal && ShowMessage)
+				if (!ShowMessage)
+					return true;
+				if (this.Folder.Component.Computer.IsLocal)
 				{
 					// Do this locally
 					try
