@@ -234,7 +234,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			this.txtDomain.Controls.Add(this.txtDomain.TextBoxArea);
 			this.txtDomain.Dock = System.Windows.Forms.DockStyle.Top;
 			this.txtDomain.DropDownButton = null;
-			this.txtDomain.Enabled = false;
+			this.txtDomain.Enabled = true;
 			this.txtDomain.Location = new System.Drawing.Point(0, 31);
 			this.txtDomain.Name = "txtDomain";
 			this.txtDomain.Size = new System.Drawing.Size(368, 20);
