@@ -216,9 +216,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// The table is locked before the next key is computed and stays locked until the
 				// new record is appended, so two consoles cannot pick the same SCH_ID. unlock and
-				// close run only on the success path; an exception falls to the catch with the
-				// lock still held and d4 still open.
+				// close run in the finally block, so an exception still releases the lock and
+				// closes d4.
 				d4.lockAll();
+				try
+				{
 				d4.appendStart();
 				d4.blank();
 				// The key is taken from the SCH_ID values already in the table while it is locked,
@@ -293,8 +295,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 
 				d4.append();
-				d4.unlock();
-				d4.close();
+				}
+				finally
+				{
+					d4.unlock();
+					d4.close();
+				}
 				pfx.CloseIt();
 			}
 			catch(Exception e)
