@@ -451,11 +451,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					Monitoring objMon = null;
 					string Detail = "";
+					System.Runtime.Remoting.Channels.IChannel channel = null;
 					if (Folder.Component.Computer.IsLocal)
 						objMon = new Monitoring();
 					else 
 					{
-						System.Runtime.Remoting.Channels.IChannel channel = null;
 						if (!RemotingUtils.GetRemoteMonitorObject(Folder.Component.Computer.IP, Folder.Component.Computer.RemotePort,out objMon,out channel,out Detail))
 						{
 							MessageBox.Show((Form)base.FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -519,6 +519,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							while(!txtHtmlEditor.Document.readyState.Equals("complete"));
 						}
 					}
+
+					if (channel != null)
+						RemotingUtils.CloseMonitoringObject(channel, out Detail);
 				}
 			}
 			catch(Exception e1)
