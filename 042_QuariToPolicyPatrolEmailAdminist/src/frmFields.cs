@@ -238,6 +238,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
       // Write
       int nitem                                               = 0;
+      // New keys must stay above every key still held by a grid row, written yet or not.
+      int nextID                                              = 0;
+      foreach(DataRow IDRow in gridItems.DataRows)
+      {
+        if (IDRow.Cells["ID"].Value != null) nextID           = Math.Max(nextID, (int)IDRow.Cells["ID"].Value + 1);
+      }
       foreach(DataRow Row in gridItems.DataRows)
       {
         // Rows missing a name, code or category are not written back and are lost from the table.
@@ -253,7 +259,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
           else
           {
             // Runs after the zap, while earlier rows of this loop are already appended.
-            nitem                                             = DataUtils.GetNextPKEx(Items, "FIELD_ID");
+            nitem                                             = Math.Max(DataUtils.GetNextPKEx(Items, "FIELD_ID"), nextID);
+            nextID                                            = nitem + 1;
           }
           // Each appended record is locked and unlocked on its own.
           Items.lockAll();
