@@ -125,6 +125,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 toolFolderProperties.Visible = Rights.Owner;
 
                 linkFields.Enabled = Rights.Edit;
+                btnFields.Enabled = Rights.Edit;
             }
             catch (Exception error)
             {
