@@ -381,6 +381,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       {
         frmException exForm = new frmException(ex, base.Folder.Component);
         exForm.ShowDialog();
+        return false;
       }
 
       // return success
