@@ -283,9 +283,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		public override bool LoadPropertyData(string ItemIdentifier)
 		{
+			ProgressFormEx progform = null;
+			CodeBase.Data4 cPP4_TEMPLATES = null;
 			try
 			{
-				ProgressFormEx progform = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
+				progform = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
 
 				string sName = "";
 				string sDescription = "";
@@ -299,7 +301,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				string ModifiedDate = "";
 				string ModifiedWho = "";
 
-				CodeBase.Data4 cPP4_TEMPLATES = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
+				cPP4_TEMPLATES = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
 
 				// The table open is checked through the shared Codebase errorCode. On failure the
 				// error dialog is shown and nothing is read.
@@ -374,6 +376,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 
 				cPP4_TEMPLATES.close();
+				cPP4_TEMPLATES = null;
 
 				this.ItemDataList.UpdateItem("PKID", Convert.ToInt32(ItemIdentifier));
 				this.ItemDataList.UpdateItem("NAME", sName);
@@ -394,7 +397,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				if (progform != null)
+					progform.CloseIt();
+				if (cPP4_TEMPLATES != null)
+					cPP4_TEMPLATES.close();
 				new frmException(ex, this.Folder.Component).ShowDialog();
+				return false;
 			}
 
 			return true;
@@ -494,6 +502,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			catch (Exception ex)
 			{
 				new frmException(ex, this.Folder.Component).ShowDialog();
+				return false;
 			}
 
 			return true;
