@@ -437,6 +437,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             catch (Exception ex) {
                 frmException fx = new frmException(ex, this.Folder.Component);
                 fx.ShowDialog();
+                return false;
             }
 
             return true;
