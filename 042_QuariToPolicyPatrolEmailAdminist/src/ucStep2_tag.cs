@@ -336,9 +336,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frm = new frmException(exc, this.Folder.Component);
 				frm.ShowDialog();
+				return false;
 			}
 
-			// As with loading, a thrown exception is reported but the save still returns true.
+			// Unlike loading, a thrown exception is reported and the save returns false.
 			return true;
 		}
 
