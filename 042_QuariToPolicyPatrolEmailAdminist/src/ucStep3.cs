@@ -231,6 +231,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// Add row to datafile
 				DataFile.lockAll();
+				try
+				{
 				DataFile.appendStart();
 				DataFile.blank();
 
@@ -317,8 +319,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 
 				DataFile.append();
-				DataFile.unlock();
-				DataFile.close();
+				}
+				finally
+				{
+					DataFile.unlock();
+					DataFile.close();
+				}
 			}
 			catch (Exception ex)
 			{
