@@ -264,6 +264,16 @@ namespace QuariTo.PolicyPatrol.UI
         /// </summary>
         private void ShowGrid(ScheduleInterval Interval)
         {
+            while (this.panelClient.Controls.Count > 0)
+            {
+                Control oldControl = this.panelClient.Controls[0];
+                Font oldFont = oldControl.Font;
+                oldControl.Dispose();
+                if (!object.ReferenceEquals(oldFont, this.panelClient.Font))
+                {
+                    oldFont.Dispose();
+                }
+            }
             this.panelClient.Controls.Clear();
             int row_header_size = 50;
             int column_width = 20;
@@ -848,13 +858,13 @@ namespace QuariTo.PolicyPatrol.UI
                 // The rectangle is sampled every 10 pixels, half the 20-pixel cell size, so every
                 // cell touched is hit at least once. The done list keeps a cell hit several times
                 // from being toggled back.
-                for (int x = this.g_mousestart.X; x <= mousestop.X; x += 10)
+                for (int x = this.g_mousestart.X; x < mousestop.X + 10; x += 10)
                 {
-                    for (int y = this.g_mousestart.Y; y <= mousestop.Y; y += 10)
+                    for (int y = this.g_mousestart.Y; y < mousestop.Y + 10; y += 10)
                     {
                         // Sampled points outside any child give null. Header labels are returned
                         // too but are skipped because they have no bool Tag.
-                        Label xyLabel = (Label)panelClient.GetChildAtPoint(panelClient.PointToClient( new Point(x,y)));
+                        Label xyLabel = (Label)panelClient.GetChildAtPoint(panelClient.PointToClient( new Point(Math.Min(x, mousestop.X), Math.Min(y, mousestop.Y))));
                         if (xyLabel != null)
                         {
                             if (!done.Contains(xyLabel) && xyLabel.Tag is bool)
