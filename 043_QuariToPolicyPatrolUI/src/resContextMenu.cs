@@ -15,9 +15,11 @@ namespace QuariTo.PolicyPatrol.UI {
             this.menu = new SmartMenuBar();
             this.menu.UIStyle = uistyle;
             this.popUpItem = new PopupMenuItem();
+            this.menu.Items.Add(this.popUpItem);
 
             // The bar is given zero size so it stays invisible and serves only as an anchor for
-            // where the drop-down opens.
+            // where the drop-down opens; it is not docked, so it stays at the point given.
+            this.menu.Dock = DockStyle.None;
             this.menu.Top = 0;
             this.menu.Left = 0;
             this.menu.Height = 0;
