@@ -48,6 +48,7 @@ namespace QuariTo.PolicyPatrol.UI
 			}
 
 			lastvalue = this.Text;
+			base.OnTextChanged(e);
 		}
 
 		protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
@@ -60,6 +61,7 @@ namespace QuariTo.PolicyPatrol.UI
 					e.Handled = true;
 				}
 			}
+			base.OnKeyPress(e);
 		}
 
 		private void InitializeComponent()
