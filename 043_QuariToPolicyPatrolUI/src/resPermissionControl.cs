@@ -544,10 +544,8 @@ namespace QuariTo.PolicyPatrol.UI
 		private void permissionControl_Load(object sender, System.EventArgs e)
 		{
 			// The arrays are rebuilt from the same controls, with the same contents that the
-			// constructor created. iLineCounter is set to 0 here, so the next addLine fills slot 1
-			// again.
+			// constructor created. iLineCounter is kept, so lines added before Load stay counted.
 			setLineSize();
-			iLineCounter = 0;	
 			this.fillArrays();
 			drawSelection();
 		}
@@ -796,12 +794,14 @@ namespace QuariTo.PolicyPatrol.UI
 				// 0,0,16,16 and fills pixels 0 to 16, staying inside the box.
 				int x2 = cb.Width -2;
 				int y2 = cb.Height - 2;
-				Graphics g = cb.CreateGraphics();
-				Pen p = new Pen(Color.Black);
-				p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-				p.Width = 1;
-				Rectangle r = new Rectangle(0, 0, x2, y2);
-				g.DrawRectangle(p, r);
+				using (Graphics g = cb.CreateGraphics())
+				using (Pen p = new Pen(Color.Black))
+				{
+					p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+					p.Width = 1;
+					Rectangle r = new Rectangle(0, 0, x2, y2);
+					g.DrawRectangle(p, r);
+				}
 			}
 			catch{}
 		}
