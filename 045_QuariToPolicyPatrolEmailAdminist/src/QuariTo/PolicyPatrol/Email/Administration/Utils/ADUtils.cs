@@ -106,6 +106,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils {
                                 // "ncacn_ip_tcp:mbx01.corp.local" yields "mbx01.corp.local".
                                 if (value.ToLower().StartsWith("ncacn_ip_tcp:")) {
                                     MbxServerName=value.Substring("ncacn_ip_tcp:".Length);
+                                    bSuccess=true;
                                     break;
                                 }
                             }
