@@ -398,10 +398,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             }
             catch (Exception exc)
             {
-                // Unexpected errors are shown in a dialog. Execution then falls through to the
-                // return true below.
+                // Unexpected errors are shown in a dialog. Validation then reports failure.
                 frmException frm = new frmException(exc, Folder.Component);
                 frm.ShowDialog();
+                return false;
             }
 
             return true;
