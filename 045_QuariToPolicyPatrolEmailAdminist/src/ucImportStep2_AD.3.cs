@@ -341,6 +341,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// cannot be taken by another writer before the appends finish.
 				tUserProxy.lockAll();
 				tUser.lockAll();
+				try
+				{
 				// Keys are reserved for all users and groups plus ten. For example, 5 users and 3
 				// groups reserve 18, and the loops then use consecutive numbers from the first
 				// one.
@@ -488,8 +490,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 				}				
 
-				// Unlocking happens only on the success path. An exception jumps to the handler
-				// with the tables still locked and open.
+				}
+				catch
+				{
+					tUserProxy.unlock();
+					tUserProxy.close();
+					tUser.unlock();
+					tUser.close();
+					throw;
+				}
+
+				// Unlocking happens here on the success path. An exception during the appends
+				// unlocks and closes both tables before reaching the handler.
 				tUserProxy.unlock();
 				tUserProxy.close();
 
