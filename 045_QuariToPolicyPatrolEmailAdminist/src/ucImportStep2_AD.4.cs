@@ -190,10 +190,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				if (treeviewItems.Items.Count == 0)
 				{
-					// The tree is filled only while it is empty. After the fill, Items[0] is the
-					// root node added by FillADList.
+					// The tree is filled only while it is empty. After a successful fill, Items[0]
+					// is the root node added by FillADList.
 					FillADList(radioDC.Checked ? txtDC.Text : "", "", null);		// fill only on the first time
-					((Xceed.SmartUI.Controls.TreeView.Node)treeviewItems.Items[0]).Expanded = true;
+					if (treeviewItems.Items.Count > 0)
+						((Xceed.SmartUI.Controls.TreeView.Node)treeviewItems.Items[0]).Expanded = true;
 				}
 
 			}
