@@ -339,9 +339,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     SearchResultCollection allUsers = null;
                     try
                     {
-                        // The available list is emptied because in this mode all entries go into
-                        // the selected grid.
+                        // Both lists are emptied because in this mode all entries are read again
+                        // into the selected grid.
                         gridAvailUsers.DataRows.Clear();
+                        gridSelUsers.DataRows.Clear();
                         Application.DoEvents();
                        
                         gridAvailUsers.BeginInit();
@@ -741,6 +742,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException fe = new frmException(exc, Folder.Component);
                 fe.ShowDialog();
+                if (radioAllUsers.Checked)
+                {
+                    gridSelUsers.DataRows.Clear();
+                    gridSelUsers.EndInit();
+                }
+                return false;
             }
 
             return true;
@@ -2777,7 +2784,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                 dr.Cells["TYPE"].Value = searchRes.Properties["objectClass"][searchRes.Properties["objectClass"].Count - 1].ToString();
                                 dr.Cells["PATH"].Value = searchRes.Path;
                                 dr.Cells["COMPUTER"].Value = txtServer.Text;
-                                dr.Tag = this.Tag;
+                                dr.Tag = searchRes.Path;
 
                                 dr.Cells["ACC_NAME"].Value = "";
                                 dr.Cells["MBX_SERVER"].Value = "";
