@@ -1367,10 +1367,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException frmExc = new frmException(ex, this.Folder.Component);
                 frmExc.ShowDialog();
+                return false;
             }
 
-            // The method returns true after an exception that was shown in frmException, so the
-            // wizard moves on even when validation failed partway.
+            // The method returns true only when every check ran to the end without an
+            // exception, so the wizard moves on only after complete validation.
             return true;
         }
 
@@ -1420,6 +1421,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // The whole table stays locked from key reservation until the last append, so no
                 // other writer can take the reserved IDs.
                 dbPP4_USERS.lockAll();
+                try
+                {
 
                 // The reserved range is the row count plus 10 spare keys. IDs then go up by one
                 // from the first key, for example 3 rows starting at 500 get 500, 501 and 502.
@@ -1492,9 +1495,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     frmProgress.StepStatus();
                     userID++;
                 }
-
-                dbPP4_USERS.unlock();
-                dbPP4_USERS.close();
+                }
+                finally
+                {
+                    dbPP4_USERS.unlock();
+                    dbPP4_USERS.close();
+                }
 
                 frmProgress.CloseIt();
                 if (ItemDataList.GetItemValueBool("CONFIG_WIZARD", false))
@@ -1588,11 +1594,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         public override Boolean SavePropertyData()
         {
+            ProgressFormEx frmProgress = null;
+            CodeBase.Data4 dbPP4_USERS = null;
             try
             {
-                ProgressFormEx frmProgress = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
+                frmProgress = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
 
-                CodeBase.Data4 dbPP4_USERS = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_USERS");
+                dbPP4_USERS = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_USERS");
                 if (this.Folder.Component.Computer.Codebase.errorCode != 0)
                 {
                     frmDataError frmDataErr = new frmDataError(this.Folder.Component.Computer.Codebase);
@@ -1661,8 +1669,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             }
             catch (System.Exception ex)
             {
+                if (dbPP4_USERS != null)
+                {
+                    dbPP4_USERS.unlock();
+                    dbPP4_USERS.close();
+                }
+                if (frmProgress != null)
+                {
+                    frmProgress.CloseIt();
+                }
                 frmException frmExc = new frmException(ex, this.Folder.Component);
                 frmExc.ShowDialog();
+                return false;
             }
 
             return true;
