@@ -642,6 +642,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				Utils.frmException ex1 = new Utils.frmException(ex, base.Folder.Component);
 				ex1.ShowDialog();
+				return false;
 			}
 			return true;
 		}
