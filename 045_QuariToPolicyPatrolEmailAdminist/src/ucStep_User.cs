@@ -334,6 +334,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 //Displays an exception
                 frmException frmException = new frmException(e, base.Folder.Component);
                 frmException.ShowDialog();
+                return false;
             }
 
             return true;
