@@ -388,8 +388,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			try
 			{
 
-				// Input is blocked while checking and saving. It is enabled again only when a page
-				// fails, because success closes the form.
+				// Input is blocked while checking and saving. It is enabled again when a page fails
+				// or an error is thrown, because success closes the form.
 				this.panelClient.Enabled = false;
 
 				//	check...
@@ -422,6 +422,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+
+				this.panelClient.Enabled = true;
 
 				frmException frm = new frmException(ex, this.Folder.Component);
 				frm.ShowDialog();
