@@ -229,6 +229,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 dlgException = new frmException(e, Folder.Component);
                 dlgException.ShowDialog();
+                return false;
             }
 
             return true;
