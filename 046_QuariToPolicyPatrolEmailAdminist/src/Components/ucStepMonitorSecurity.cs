@@ -338,6 +338,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException errorForm  = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e, Folder.Component);				
 				errorForm.ShowDialog();
+				return false;
 			}
 			return true;
 		}
