@@ -367,9 +367,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 QuariTo.PolicyPatrol.Email.Administration.Utils.frmException dataError = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(exErr, this.Folder.Component);
                 dataError.ShowDialog();
+                return false;
             }
-            // The method returns true even after an exception, so a partly written save is
-            // reported as a success.
+            // The method returns true once every change has been written.
             return true;
         }
 
@@ -524,6 +524,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                             {
                                 this.Cursor = Cursors.Default;
                                 progressForm.Close();
+                                this.gridItems.EndInit();
                                 return;
                             }
                         }
