@@ -370,7 +370,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						{
 							string new_name = row.Cells["NAME"].Value.ToString().ToUpper();
 							string new_value = row.Cells["VALUE"].Value.ToString();
-							if(!names.ContainsKey(new_name))
+							if(!names.ContainsKey(new_name) || (bool)row.Cells["DEL_ROW"].Value)
 							{
 								if((bool)row.Cells["DEL_ROW"].Value)
 								{
@@ -394,6 +394,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									table.go(Convert.ToInt32(row.Cells["REC_NO"].Value));
 									nameFld.assign(new_name + "\0");
 									valueFld.assign(new_value + "\0");
+									names.Add(new_name,null);
+								}
+								else
+								{
 									names.Add(new_name,null);
 								}
 							}
@@ -479,7 +483,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		//----------------------------------------------------------------------------------------------------
 		private void celldataRowTemplate1column1_LeavingEdit(object sender, Xceed.Grid.LeavingEditEventArgs e)
 		{
-			if(((sender as Xceed.Grid.DataCell).Value).ToString() !=  (e.NewValue).ToString())
+			if(Convert.ToString((sender as Xceed.Grid.DataCell).Value) !=  Convert.ToString(e.NewValue))
 			{
 				((sender as Xceed.Grid.DataCell).ParentRow).Cells["CHANGED_ROW"].Value = true;
 			}
