@@ -176,13 +176,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							return false;
 						}
 
-						ActiveDs.ADSystemInfo sysInfo = new ADSystemInfoClass();
 						string domain = this.txtUser.TextBoxArea.Text.Substring(0, this.txtUser.TextBoxArea.Text.IndexOf(@"\"));
 						string user = this.txtUser.TextBoxArea.Text.Substring(this.txtUser.TextBoxArea.Text.IndexOf(@"\") + 1);
 
 						// The same call as in the create branch, but /NOCREATE is added because
 						// this account already exists and has just been authenticated.
-						string args = "\"" + sysInfo.ComputerName + @""" """ + EscapeArgument(user) + @""" ""Policy Patrol"" """" """ + 
+						string args = "\"" + Environment.MachineName + @""" """ + EscapeArgument(user) + @""" ""Policy Patrol"" """" """ + 
 							EscapeArgument(this.txtPassword.TextBoxArea.Text) + "\" /NOCREATE";
 						Process proc = Process.Start(MiscUtils.CreatePathFilename(RegUtils.GetPPString("ToolsPath"), "CreateUserMailbox.exe"), args);
 						proc.WaitForExit();
@@ -218,6 +217,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 						sc.Close();
 						sc.Dispose();
+
+						if (proc.ExitCode != 0)
+						{
+							ProgressForm.CloseIt();
+							MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_CONFIG_WIZARD_STEP3_RESTARTSERVICE_ERROR", "sc.exe " + proc.ExitCode), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return false;
+						}
 					}
 					catch (Exception ex)
 					{
@@ -231,6 +237,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
+				return false;
 			}
 
 			return true;
