@@ -302,6 +302,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 Utils.frmException eForm = new Utils.frmException(Exc, Folder.Component);
                 eForm.ShowDialog();
+                return false;
             }
 
 			return true;
