@@ -868,9 +868,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils {
 			this.totItemCount = ItemCount;
 			if(ItemCount > 0) {
 				this.totItemCount = ItemCount;
-				// Integer division plus one. For example, 25 items at 10 per page gives 25/10+1 =
-				// 3 pages.
-				this.pageCount = this.totItemCount / this.pageSize + 1;
+				// Integer division, plus one for a partly filled last page. For example, 25 items at
+				// 10 per page gives 25/10+1 = 3 pages, and 20 items gives 2 pages.
+				this.pageCount = this.totItemCount / this.pageSize + (this.totItemCount % this.pageSize == 0 ? 0 : 1);
 				if(this.pageNo >= this.pageCount)
 					this.pageNo = this.pageCount - 1;
 			}
