@@ -85,7 +85,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			{
 				// The first row in sorted order whose text starts with the accumulated string
 				// wins. If none matches, the selection and scroll position stay as they were.
-				if (aRow.Cells[this.searchCol].Value.ToString().ToLower().StartsWith(this.searchString))
+				if (System.Convert.ToString(aRow.Cells[this.searchCol].Value).ToLower().StartsWith(this.searchString))
 				{
 					// The selection, current row and scroll changes are made together between
 					// BeginInit and EndInit.
