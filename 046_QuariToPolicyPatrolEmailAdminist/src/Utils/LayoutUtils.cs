@@ -627,10 +627,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				}
 				// Bounds are written even when the form is maximized. In that case LoadControls
 				// ignores them.
-				SubKeyForm.SetValue("Height", form.Height);
-				SubKeyForm.SetValue("Width", form.Width);
-				SubKeyForm.SetValue("Top", form.Top);
-				SubKeyForm.SetValue("Left", form.Left);
+				System.Drawing.Rectangle FormRect = (form.WindowState == FormWindowState.Minimized) ? form.RestoreBounds : form.Bounds;
+				SubKeyForm.SetValue("Height", FormRect.Height);
+				SubKeyForm.SetValue("Width", FormRect.Width);
+				SubKeyForm.SetValue("Top", FormRect.Top);
+				SubKeyForm.SetValue("Left", FormRect.Left);
 				// Only Maximized is remembered. Normal and Minimized both store 0, and on load
 				// they restore as Normal.
 				FormWindowState State = form.WindowState;
