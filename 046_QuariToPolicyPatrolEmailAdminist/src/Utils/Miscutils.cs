@@ -355,7 +355,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		public static string Int64ToTimeUnit(ulong nValue, int nUnit)
 		{
 			// Turns a value into a 4-digit "MMSS"-style string with each half clamped to 99. Unit
-			// 0 divides by 60 first and unit 2 multiplies by 3600; any other unit, 1 included, is
+			// 0 divides by 60 first and unit 2 multiplies by 60; any other unit, 1 included, is
 			// used as is. For example, unit 1 with 125 gives mins 2 and secs 5, so the result is
 			// "0205".
 			string retVal = "";
@@ -365,7 +365,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					nValue = nValue / 60;
 					break;
 				case 2 :	// hours
-					nValue = nValue * 60 * 60;
+					nValue = nValue * 60;
 					break;
 			}
 
@@ -528,8 +528,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		{
 			// Each regex metacharacter is swapped for a placeholder first, so the '*' and '?'
 			// expansions below are not escaped. The backslashes they add are also swapped back
-			// only afterwards, so they are not escaped twice. '+', '}' and ']' are not covered and
-			// stay live in the pattern.
+			// only afterwards, so they are not escaped twice. '+', '}' and ']' are covered too.
 			string	szMask = szText;
 
 			szMask = szMask.Replace(".", "~~DOTHERE~~");
@@ -544,8 +543,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
         
 			// Here '*' may match any character, dots and path separators included, and the "$"
 			// added below anchors only the end, so "*.exe" matches "a.b.exe".
+			szMask = szMask.Replace("+", "~~PLUSHERE~~");
+			szMask = szMask.Replace("}", "~~CURLYENDHERE~~");
+			szMask = szMask.Replace("]", "~~SQUAREENDHERE~~");
 			szMask = szMask.Replace("*", "[\\w\\W]*");
 			szMask = szMask.Replace("?", ".");
+			szMask = szMask.Replace("~~PLUSHERE~~", "\\+");
+			szMask = szMask.Replace("~~CURLYENDHERE~~", "\\}");
+			szMask = szMask.Replace("~~SQUAREENDHERE~~", "\\]");
 
 			szMask = szMask.Replace("~~DOTHERE~~", "\\.");
 			szMask = szMask.Replace("~~DOLLARHERE~~", "\\$");
@@ -590,8 +595,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
         
 			// Unlike the attachment mask, '*' here stops at a dot ("[^\.]*"), and no end anchor is
 			// added.
+			szMask = szMask.Replace("+", "~~PLUSHERE~~");
+			szMask = szMask.Replace("}", "~~CURLYENDHERE~~");
+			szMask = szMask.Replace("]", "~~SQUAREENDHERE~~");
 			szMask = szMask.Replace("*", "[^\\.]*");
 			szMask = szMask.Replace("?", ".");
+			szMask = szMask.Replace("~~PLUSHERE~~", "\\+");
+			szMask = szMask.Replace("~~CURLYENDHERE~~", "\\}");
+			szMask = szMask.Replace("~~SQUAREENDHERE~~", "\\]");
 
 			szMask = szMask.Replace("~~DOTHERE~~", "\\.");
 			szMask = szMask.Replace("~~DOLLARHERE~~", "\\$");
