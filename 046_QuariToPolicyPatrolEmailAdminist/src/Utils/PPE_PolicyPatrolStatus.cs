@@ -99,9 +99,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             {
                 if (channel != null)
                 {
-                    // Closing the channel writes to ErrorMessage, so the text set by a failed call
-                    // or exception can be replaced here.
-                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+                    // The close result is reported only when no earlier error text was set.
+                    string closeMessage;
+                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+                    if (String.IsNullOrEmpty(ErrorMessage))
+                    {
+                        ErrorMessage = closeMessage;
+                    }
                 }
             }
 
@@ -151,7 +155,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             {
                 if (channel != null)
                 {
-                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+                    string closeMessage;
+                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+                    if (String.IsNullOrEmpty(ErrorMessage))
+                    {
+                        ErrorMessage = closeMessage;
+                    }
                 }
             }
 
@@ -201,7 +210,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             {
                 if (channel != null)
                 {
-                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+                    string closeMessage;
+                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+                    if (String.IsNullOrEmpty(ErrorMessage))
+                    {
+                        ErrorMessage = closeMessage;
+                    }
                 }
             }
 
@@ -254,7 +268,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             {
                 if (channel != null)
                 {
-                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+                    string closeMessage;
+                    Remoting.RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+                    if (String.IsNullOrEmpty(ErrorMessage))
+                    {
+                        ErrorMessage = closeMessage;
+                    }
                 }
             }
 
