@@ -377,6 +377,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				return parentFolder; 
 			}
 
+			if ( parentFolder.FolderNode != null )
 			foreach( Node child in parentFolder.FolderNode.Items )
 			{
 				if ( child.Tag is PP_Folder )
