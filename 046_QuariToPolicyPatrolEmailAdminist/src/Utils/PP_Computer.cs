@@ -863,10 +863,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			{
 				frmException frm = new frmException(ex, this);
 				frm.ShowDialog();
+				return false;
 			}
 
-			// true is also returned after an unexpected exception has been shown in the exception
-			// form. Only the explicit failure branches return false.
+			// true is returned only when the connect sequence completed without an unexpected
+			// exception.
 			return true;
 		}
 
@@ -1792,6 +1793,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					if (monitor.StartService("PPE_FldAgent", out ErrorMessage) == false)
 						return false;
 
+				if (monitor.ServiceExists("PP4_RemoteManager"))							// PP5 service
+					if (monitor.StartService("PP4_RemoteManager", out ErrorMessage) == false)
+						return false;
+
 				if (monitor.ServiceExists("PP4_POP3DL"))								// PP5 service
 					if (monitor.StartService("PP4_POP3DL", out ErrorMessage) == false)
 						return false;
@@ -1802,6 +1807,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 
 				if (monitor.ServiceExists("PPE_Archiver"))								// PP5 service
 					if (monitor.StartService("PPE_Archiver", out ErrorMessage) == false)
+						return false;
+
+				if (monitor.ServiceExists("PP4_UpdateManager"))							// PP5 service
+					if (monitor.StartService("PP4_UpdateManager", out ErrorMessage) == false)
 						return false;
 
 				return true;
