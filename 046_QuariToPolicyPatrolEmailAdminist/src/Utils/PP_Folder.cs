@@ -264,8 +264,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					if (!SubFolderExists(f_newfolder.FolderName))
 					{
 						// The database record is written before the tree node is built. If the ID
-						// returned is 0, a node with ID 0 is still added.
+						// returned is 0, no node is added and false is returned.
 						int f_folderID = CreateSubFolder(f_newfolder.FolderName, f_newfolder.FolderDesc);
+						if (f_folderID == 0)
+						{
+							return false;
+						}
 						Node f_foldernode = new Node();
 						((SmartItem)f_foldernode).UseMnemonic = false;
 						((SmartItem)f_foldernode).Text = f_newfolder.FolderName;
