@@ -14,15 +14,32 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils {
         [MarshalAs(UnmanagedType.LPWStr)]   string oldpassword,
         [MarshalAs(UnmanagedType.LPWStr)]   string newpassword);
 
+        [DllImport("advapi32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern bool LogonUser(string lpszUsername, string lpszDomain, string lpszPassword, int dwLogonType, int dwLogonProvider, out IntPtr phToken);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
+
         public static bool Authenticate(string UserName, string Password, out bool IsAdmin)
         {
             IsAdmin = false;
 
             if (!AuthUser(UserName, Password)) return false;
 
-            WindowsIdentity wi = WindowsIdentity.GetCurrent();
-            WindowsPrincipal WP = new WindowsPrincipal(wi);
-            IsAdmin = WP.IsInRole(WindowsBuiltInRole.Administrator);
+            string DomainName = UserName.Substring(0, UserName.IndexOf(@"\"));
+            string Name = UserName.Substring(UserName.IndexOf(@"\") + 1);
+            IntPtr token;
+            if (!LogonUser(Name, DomainName, Password, 3, 0, out token)) return true;
+            try
+            {
+                WindowsIdentity wi = new WindowsIdentity(token);
+                WindowsPrincipal WP = new WindowsPrincipal(wi);
+                IsAdmin = WP.IsInRole(WindowsBuiltInRole.Administrator);
+            }
+            finally
+            {
+                CloseHandle(token);
+            }
             return true;
         }
 
