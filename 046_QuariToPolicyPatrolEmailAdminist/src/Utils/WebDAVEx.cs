@@ -89,7 +89,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils {
                 Uri oUri = new Uri("https://" + IP + "/exchweb/bin/auth/owaauth.dll");
                 System.Net.CookieContainer cc = new System.Net.CookieContainer();
                 HttpWebRequest webRequestH = (HttpWebRequest)HttpWebRequest.Create(oUri);
-                string post_data = "destination=https%3A%2F%2F" + IP + "%2Fexchange%2F" + Username + "%2F&username=" + Domain + "%5C" + Username + "&password=" + Password + "&SubmitCreds=Log+On&forcedownlevel=0&trusted=0";
+                string post_data = "destination=https%3A%2F%2F" + IP + "%2Fexchange%2F" + Uri.EscapeDataString(Username) + "%2F&username=" + Domain + "%5C" + Uri.EscapeDataString(Username) + "&password=" + Uri.EscapeDataString(Password) + "&SubmitCreds=Log+On&forcedownlevel=0&trusted=0";
                 byte[] encodedPostData = System.Text.Encoding.ASCII.GetBytes(post_data);
                 webRequestH.CookieContainer = cc;
                 webRequestH.KeepAlive = true;
