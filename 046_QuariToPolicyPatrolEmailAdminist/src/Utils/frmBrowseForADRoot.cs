@@ -135,6 +135,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				if (currentdn.Equals(""))
 				{
 					currentdn = GetNamingContext(this.ComputerName,this.UserName,this.Password);
+					if (currentdn == null)
+						return;
 
 					Node newnode = new Node();
 					newnode.UseMnemonic = false;
@@ -348,12 +350,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					RemoveDummyNode((Node)sender);
                     FillADList((sender as Node).Tag.ToString(), (Node)sender);
 				}
-				treeviewItems.ResumeUpdate();
 			}
 			catch (Exception ex)
 			{
 				string sMsg = ResourceUtils.GetString("FRMBROWSEFORADROOT_ERR_READADNODE",ex.Message);
 				MessageBox.Show(this,sMsg,ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),MessageBoxButtons.OK,MessageBoxIcon.Error);
+			}
+			finally
+			{
+				treeviewItems.ResumeUpdate();
 			}
 		}
 		private void btnHelp_Click(object sender, System.EventArgs e)
