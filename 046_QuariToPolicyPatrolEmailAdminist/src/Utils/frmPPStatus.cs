@@ -660,9 +660,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		/// </summary>
 		public bool ReadStatus( bool FirstInit )
         {
+            ProgressFormEx ProgressDialog = null;
+            System.Runtime.Remoting.Channels.IChannel Channel = null;
 			try
             {
-                ProgressFormEx ProgressDialog = null;
                 // The first read runs before this form is shown, so the progress dialog gets no
                 // owner; later refreshes parent it to the containing form.
                 if( FirstInit )
@@ -678,7 +679,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                 System.Threading.Thread.Sleep( 1000 );
             
                 Remoting.Monitoring Monitor = null;
-                System.Runtime.Remoting.Channels.IChannel Channel = null;
 
                 bool SMTPVS1_Installed = false;
                 bool SMTPVS2_Installed = false;
@@ -935,8 +935,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                 }
 
                 // Channel is only set on the remote path, so the local monitor needs no cleanup.
-                // An exception thrown before this point skips both this close and the progress
-                // dialog close.
+                // An exception thrown before this point closes both in the catch below.
                 if( Channel != null )
                 {
                     Remoting.RemotingUtils.CloseMonitoringObject( Channel, out sError );
@@ -950,6 +949,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             }
             catch(Exception ex)
             {
+                if( Channel != null )
+                {
+                    string sCloseError;
+                    Remoting.RemotingUtils.CloseMonitoringObject( Channel, out sCloseError );
+                }
+                if( ProgressDialog != null )
+                {
+                    ProgressDialog.CloseIt();
+                }
                 // The computer is passed to the exception dialog so a failure can be tied to the
                 // machine being queried.
                 frmException frmExceptionDialog = new frmException( ex, Computer );
@@ -1023,7 +1031,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                     System.Threading.Thread.Sleep( 1000 );
                     // A failed start returns without a refresh, so the row keeps showing its
                     // previous state.
-                    if( !Monitor.SetPolicyPatrolStatus( nInstance, true, out sError ) )
+                    bool bStarted;
+                    try
+                    {
+                        bStarted = Monitor.SetPolicyPatrolStatus( nInstance, true, out sError );
+                    }
+                    catch( Exception ex )
+                    {
+                        ProgressDialog.CloseIt();
+                        frmException frmExceptionDialog = new frmException( ex, Computer );
+                        frmExceptionDialog.ShowDialog();
+                        return;
+                    }
+                    if( !bStarted )
                     {
                         ProgressDialog.CloseIt();
                         MessageBox.Show( this, Resources.ResourceUtils.GetString("PP_COMPUTERPAD_TASKPAD_SMTPVS_STATUS_ERR_STARTING", nInstance.ToString(), sError ), Resources.ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
