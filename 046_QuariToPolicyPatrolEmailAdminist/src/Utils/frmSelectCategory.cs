@@ -725,7 +725,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
     	try
     	{
         // While Loading is true, DataCellName_LeavingEdit ignores edits, so filling rows never
-        // writes names back to the table. It is reset only at the end of the try block.
+        // writes names back to the table. It is reset at the end of the try block and before the
+        // early return when the table cannot be opened.
         Loading = true;
         gridItems.DataRows.Clear();
   
@@ -758,6 +759,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             frmDataErrorView.ShowDialog();
             frmDataErrorView.Dispose();
             // If the table cannot be opened, the error is shown and the grid is left with no rows.
+            gridItems.EndInit();
+            Loading = false;
             return;
           }
 
@@ -976,7 +979,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
       }
   		catch (Exception exc)
   		{
-  			frmException exceptionForm = new frmException(exc, Folder.Component);
+  			frmException exceptionForm = (Folder != null) ? new frmException(exc, Folder.Component) : new frmException(exc);
   			exceptionForm.ShowDialog();
   		}
     }
