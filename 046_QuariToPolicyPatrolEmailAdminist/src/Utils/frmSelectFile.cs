@@ -357,7 +357,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             // 
             // btnHelp
             // 
-            this.btnHelp.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnHelp.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnHelp.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnHelp.Location = new System.Drawing.Point(0, 5);
             this.btnHelp.Name = "btnHelp";
