@@ -191,8 +191,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			catch (Exception ex)
 			{
                 // If the lookup fails before the first successful call, this.Folder is still null,
-                // so building this error form can throw as well.
-                frmException f = new frmException(ex, this.Folder.Component);
+                // so the error form is then built without a component.
+                frmException f = (this.Folder != null) ? new frmException(ex, this.Folder.Component) : new frmException(ex);
 				f.ShowDialog();
 			}
 		}
