@@ -152,8 +152,8 @@ public class frmSelectUserCheck : System.Windows.Forms.Form
 				// Rows marked deleted stay in the table file and must be skipped by hand.
 				if(data.deleted()==0)
 				{
-					// The email filter tests the raw field before trimming.
-					if(!ShowUsersWithEmailOnly || (ShowUsersWithEmailOnly && (f_email.str().Length>0)))
+					// The email filter tests the field after trimming.
+					if(!ShowUsersWithEmailOnly || (ShowUsersWithEmailOnly && (f_email.str().Trim().Length>0)))
 					{
 						Xceed.Grid.DataRow row = gridItems.DataRows.AddNew();
 						row.Cells["CHECK"].Value = false;
