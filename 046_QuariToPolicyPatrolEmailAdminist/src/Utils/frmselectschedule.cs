@@ -426,7 +426,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             {
                 // The list is reloaded only when the wizard reports success, so that is when a new
                 // schedule becomes visible.
-                if (this.Folder.NewItemWizard(ResourceUtils.GetString("PP4_SCHEDULES_WIZARD_CAPTION"), "", "", false))
+                if (this.Folder != null && this.Folder.NewItemWizard(ResourceUtils.GetString("PP4_SCHEDULES_WIZARD_CAPTION"), "", "", false))
                 {
                     this.FillItemList(this.Folder);
                 }
