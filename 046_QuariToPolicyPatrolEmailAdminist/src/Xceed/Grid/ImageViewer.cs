@@ -49,9 +49,9 @@ namespace Xceed.Grid
 			try 
 			{
 				nImageWidth = m_image.Images[0].Width; //Width of image
-				// Centres horizontally, e.g. a 50-pixel cell and 16-pixel image gives x = 17; the
-				// image is stretched to the full cell height.
-				nXDrawPosition = (((Xceed.Grid.VisualGridElement)cell).DisplayRectangle.Width - nImageWidth)/2; //center
+				// Centres horizontally, e.g. a 50-pixel cell and 16-pixel image gives x = 17 past the
+				// cell's left edge; the image is stretched to the full cell height.
+				nXDrawPosition = e.DisplayRectangle.X + (((Xceed.Grid.VisualGridElement)cell).DisplayRectangle.Width - nImageWidth)/2; //center
 				if (m_image != null && cell.Value is int) // draw your image if any
 				{
 					// An index out of range draws nothing but still reports the cell as painted,
@@ -113,7 +113,7 @@ namespace Xceed.Grid
 			try 
 			{
 				nImageWidth = m_image.Images[0].Width; //Width of image
-				nXDrawPosition=(((Xceed.Grid.VisualGridElement)cell).DisplayRectangle.Width - nImageWidth)/2; //center
+				nXDrawPosition=e.DisplayRectangle.X + (((Xceed.Grid.VisualGridElement)cell).DisplayRectangle.Width - nImageWidth)/2; //center
 				if (m_image != null && (cell.Value is bool)) // draw your image if any
 				{
 					// A bad index leaves the cell blank, with the grid's own drawing still
