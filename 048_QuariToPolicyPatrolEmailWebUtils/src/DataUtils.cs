@@ -147,7 +147,7 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 
 							if (thisUsername.Equals(userName) || thisAccountName.Equals(accountName))
 							{
-								userEmail = field2.str().ToLower();
+								userEmail = field2.str().Trim().ToLower();
 								LogUtils.LogToFile("Got user email (licensed users list) '{0}'", userEmail);
 								break;
 							}
@@ -175,7 +175,8 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 				ds.SearchScope = System.DirectoryServices.SearchScope.Subtree;
 				ds.PropertiesToLoad.Add("mail");
 
-				foreach (SearchResult thisResult in ds.FindAll())
+				SearchResultCollection results = ds.FindAll();
+				foreach (SearchResult thisResult in results)
 				{
 					if (thisResult.Properties.Contains("mail"))
 					{
@@ -185,7 +186,9 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 					}
 				}
 
+				results.Dispose();
 				ds.Dispose();
+				entry.Dispose();
 
 				if (userEmail.Length > 0) return true;
 
@@ -663,7 +666,7 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 				{
 					if (field1.str().Trim() == ParamName.ToUpper())
 					{
-						the_param = field2.str();
+						the_param = field2.str().Trim();
 						break;
 					}
 
