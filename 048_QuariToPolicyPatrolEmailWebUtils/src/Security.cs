@@ -57,6 +57,15 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 		private static uint NERR_PasswordHistConflict	= 2244; // password matches one in password history list
 		private static uint NERR_PasswordTooShort		= 2245; // password does not meet minimum length requirements
 		private static uint NERR_PasswordTooRecent		= 2246; // cannot change password because minimum password age not exceeded
+
+		[DllImport("advapi32.dll", CharSet=CharSet.Unicode, SetLastError=true)]
+		private static extern bool LogonUser(string username, string domain, string password, int logonType, int logonProvider, out IntPtr token);
+
+		[DllImport("kernel32.dll", SetLastError=true)]
+		private static extern bool CloseHandle(IntPtr handle);
+
+		private const int LOGON32_LOGON_NETWORK		= 3;
+		private const int LOGON32_PROVIDER_DEFAULT	= 0;
 		#endregion
 
 		#endregion
@@ -73,10 +82,24 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 				return false;
 			}
 
-			WindowsIdentity user = System.Security.Principal.WindowsIdentity.GetCurrent();
-			WindowsPrincipal principal = new WindowsPrincipal(user); 
+			int sep = UserName.IndexOf(@"\");
+			IntPtr token;
+			if (!LogonUser(UserName.Substring(sep + 1), UserName.Substring(0, sep), Password, LOGON32_LOGON_NETWORK, LOGON32_PROVIDER_DEFAULT, out token))
+			{
+				return true;
+			}
 
-			IsAdmin = principal.IsInRole(WindowsBuiltInRole.Administrator);
+			try
+			{
+				WindowsIdentity user = new WindowsIdentity(token);
+				WindowsPrincipal principal = new WindowsPrincipal(user); 
+
+				IsAdmin = principal.IsInRole(WindowsBuiltInRole.Administrator);
+			}
+			finally
+			{
+				CloseHandle(token);
+			}
 						
 			return true;
 		}
