@@ -41,7 +41,7 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 					spVoice.Speak(c.ToString(), spFlags);
 					spVoice.WaitUntilDone(1000);
 				}
-				spVoice.Speak("abc", spFlags);
+				spVoice.WaitUntilDone(60000);
 				vawOutputStream.Seek(0, SpeechStreamSeekPositionType.SSSPTRelativeToStart);
 				byte[] data = (byte[])vawOutputStream.GetData();
 				spVoice = null;
