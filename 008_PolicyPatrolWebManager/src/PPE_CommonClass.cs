@@ -1625,8 +1625,8 @@ namespace PolicyPatrolWebManager
 		}
 
 		/// <summary>
-		/// Uses the browser's first preferred language, or en-US when the browser sends none. The
-		/// whole entry is passed to CultureInfo.
+		/// Uses the browser's first preferred language, or en-US when the browser sends none or an
+		/// entry that CultureInfo does not accept.
 		/// </summary>
 		public void SetCulture()
 		{
@@ -1635,7 +1635,15 @@ namespace PolicyPatrolWebManager
 			{
 				userCul = Request.UserLanguages[0].ToString() ;
 			}
-			System.Globalization.CultureInfo cul = new System.Globalization.CultureInfo(userCul);
+			System.Globalization.CultureInfo cul;
+			try
+			{
+				cul = new System.Globalization.CultureInfo(userCul);
+			}
+			catch(ArgumentException)
+			{
+				cul = new System.Globalization.CultureInfo("en-US");
+			}
 			Thread.CurrentThread.CurrentUICulture = cul;
 		}
 		/// <summary>
