@@ -161,8 +161,8 @@ namespace PolicyPatrolWebManager
 		}
 
 		/// <summary>
-		/// Only the first Accept-Language entry is used, with en-US when the header is absent; an
-		/// entry that CultureInfo does not recognise makes the constructor throw.
+		/// Only the first Accept-Language entry is used, with en-US when the header is absent or the
+		/// entry is one that CultureInfo does not recognise.
 		/// </summary>
 		private void SetCulture()
 		{
@@ -172,7 +172,15 @@ namespace PolicyPatrolWebManager
 			if (Request.UserLanguages != null)
 				strCulture = Request.UserLanguages[0].ToString();
 
-			CultureInfo info = new CultureInfo(strCulture);
+			CultureInfo info;
+			try
+			{
+				info = new CultureInfo(strCulture);
+			}
+			catch (ArgumentException)
+			{
+				info = new CultureInfo("en-US");
+			}
 			System.Threading.Thread.CurrentThread.CurrentUICulture = info;
 		}
 
