@@ -65,7 +65,15 @@ namespace PolicyPatrolWebManager
 			if (Request.UserLanguages != null)
 				strCulture = Request.UserLanguages[0].ToString();
 
-			CultureInfo info = new CultureInfo(strCulture);
+			CultureInfo info;
+			try
+			{
+				info = new CultureInfo(strCulture);
+			}
+			catch (ArgumentException)
+			{
+				info = new CultureInfo("en-US");
+			}
 			System.Threading.Thread.CurrentThread.CurrentUICulture = info;
 		}
 
