@@ -283,7 +283,7 @@ namespace QuariTo.PolicyPatrol.Tools
 							Tag4info t4info = new Tag4info(db);
 							bool bTableHasBeenModified = false;
 
-							foreach(XmlElement el in table.ChildNodes)
+							foreach(XmlElement el in table.SelectNodes("*"))
 							{
 								string method = el.Attributes["method"].Value;
 
