@@ -664,7 +664,7 @@ namespace QuariTo.PolicyPatrol.Email.Web.Utils
 
 				while (relset.eof() == 0)
 				{
-					if (field1.str().Trim() == ParamName.ToUpper())
+					if (field1.str().Trim().ToUpper() == ParamName.ToUpper())
 					{
 						the_param = field2.str().Trim();
 						break;
