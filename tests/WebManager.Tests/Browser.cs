@@ -16,6 +16,8 @@ namespace WebManager.Tests
 		private readonly CookieContainer g_cookies = new CookieContainer();
 		public string Html = "";
 		public Uri Url;
+		/// <summary>The Accept-Language header the browser sends.</summary>
+		public string Language = "en-US";
 
 		public Browser(string root)
 		{
@@ -106,7 +108,7 @@ namespace WebManager.Tests
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			request.CookieContainer = g_cookies;
 			request.Timeout = 300000;
-			request.Headers["Accept-Language"] = "en-US";
+			request.Headers["Accept-Language"] = Language;
 			if (body != null)
 			{
 				request.Method = "POST";

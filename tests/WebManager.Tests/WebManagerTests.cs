@@ -292,5 +292,19 @@ namespace WebManager.Tests
 			b.Get("Error.aspx");
 			Assert.Equal("No action was requested.", b.Text("lblErrorMessage"));
 		}
+
+		/// <summary>A first language that is no culture name leaves the pages in English.</summary>
+		[Theory]
+		[InlineData("*")]
+		[InlineData("fr-CH;q=0.9, en;q=0.8")]
+		public void Pages_OpenWhateverLanguageTheBrowserSends(string Language)
+		{
+			Browser b = User();
+			b.Language = Language;
+			b.Get("Help.aspx");
+			Assert.Equal("Help", b.Text("lblPageTitle"));
+			b.Get("WebManager.aspx");
+			Assert.Equal("Quarantined items", b.Text("lblPageTitle"));
+		}
 	}
 }
