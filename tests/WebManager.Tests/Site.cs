@@ -204,7 +204,7 @@ namespace WebManager.Tests
 			for (int i = 1; i <= 30; i++)
 				WriteMessage(Spam, "news" + i.ToString("00"), "news@example.net", "bob@example.org", "Newsletter " + i.ToString("00"), "198.51.100.20", i);
 			WriteMessage(Spam, "alice1", "alice@example.com", "bob@example.org", "Quarterly figures", "203.0.113.5", 35);
-			string[] used = { "deliver1", "deliverwl1", "deleteBl1", "qsdelete1", "pair1", "pair2" };
+			string[] used = { "deliver1", "deliverwl1", "deleteBl1", "qsdelete1", "pair1", "pair2", "other1" };
 			for (int i = 0; i < used.Length; i++)
 				WriteMessage(Spam, used[i].ToLower(), used[i].ToLower() + "@example.net", "bob@example.org", "Offer " + used[i], "192.0.2." + (10 + i), 40 + i);
 			WriteMessage(Spam, "grace1", "dave@example.net", "grace@example.org", "Invoice 2231", "203.0.113.9", 50);

@@ -195,6 +195,21 @@ namespace WebManager.Tests
 			Assert.True(File.Exists(Path.Combine(g_site.Pickup, "_PPXML__PPMOV" + SiteFixture.SuspectID + "_news01.eml")));
 		}
 
+		/// <summary>A post without a recipient is refused by the page's validators, even when no script ran them.</summary>
+		[Fact]
+		public void DeliverToOther_NeedsARecipient()
+		{
+			Browser b = Admin();
+			PostAction(b, "Admin.aspx", "D2O", "other1");
+			b.PostBack("txtRecipient", "", "btnSubmit", "OK");
+			Assert.Equal("Enter the recipient's email address.", b.Text("valRecipientRequired"));
+			Assert.Empty(Directory.GetFiles(g_site.Pickup, "*other1*"));
+
+			b.PostBack("txtRecipient", "carol@example.org", "btnSubmit", "OK");
+			Assert.Equal("The messages were delivered to the other recipient.", b.Text("lblMessage"));
+			Assert.Single(Directory.GetFiles(g_site.Pickup, "*other1*"));
+		}
+
 		[Fact]
 		public void MessageHistory_ListsProcessedMail_AndBlacklistsASendersIP()
 		{
