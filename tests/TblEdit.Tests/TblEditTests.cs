@@ -197,6 +197,47 @@ namespace TblEdit.Tests
 		}
 
 		[Fact]
+		public void UpdateStructureKeepsTheDecimalsOfNumbers()
+		{
+			Code4 cb = Open();
+			Field4info fields = new Field4info(ref cb);
+			fields.add("PRICE", 'N', 10, 2);
+			Data4 db = new Data4();
+			Assert.Equal(0, db.create(ref cb, Path.Combine(g_dir, "PEOPLE.dbf"), ref fields));
+			db.appendStart();
+			db.blank();
+			new Field4(db, "PRICE").assignDouble(19.99);
+			db.append();
+			db.close();
+			cb.closeAll();
+
+			Assert.Equal(0, Run("-u" + EditorFile("<FIELD method=\"addfield\" name=\"CITY\" type=\"r4str\" length=\"15\" />")));
+
+			cb = Open();
+			db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			db.top();
+			Assert.Equal("19.99", new Field4(db, "PRICE").str().Trim());
+			db.close();
+			cb.closeAll();
+		}
+
+		[Fact]
+		public void UpdateStructurePassesOverComments()
+		{
+			MakePeople("Ann");
+			string file = EditorFile("<!-- where they live --><FIELD method=\"addfield\" name=\"CITY\" type=\"r4str\" length=\"15\" />");
+			File.WriteAllText(file, File.ReadAllText(file).Replace("<TABLE ", "<!-- people --><TABLE "));
+
+			Assert.Equal(0, Run("-u" + file));
+
+			Code4 cb = Open();
+			Data4 db = new Data4(cb, Path.Combine(g_dir, "PEOPLE"));
+			Assert.Equal("CITY", new Field4(db, 4).name());
+			db.close();
+			cb.closeAll();
+		}
+
+		[Fact]
 		public void ReindexPacksDeletedRowsAway()
 		{
 			MakePeople("Ann", "Bob", "Cid");
