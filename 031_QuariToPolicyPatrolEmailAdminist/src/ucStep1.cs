@@ -428,12 +428,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		public override bool SavePropertyData()
 		{
+			Data4 data = null;
 			try
 			{
 				ProgressFormEx progFrm		= new ProgressFormEx(base.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
 
 				// Select table in which to save data
-				Data4 data					= new Data4(base.Folder.Component.Computer.Codebase, "PP4_POP3");
+				data						= new Data4(base.Folder.Component.Computer.Codebase, "PP4_POP3");
 				if(Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					progFrm.CloseIt();
@@ -521,12 +522,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// Close table to release memory
 				data.close();
+				data = null;
 				progFrm.CloseIt();
 			}
 			catch(Exception exc)
 			{
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frm = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(exc, base.Folder.Component);
 				frm.ShowDialog();
+			}
+			// A save that failed after the table was opened still unlocks and closes it.
+			if(data != null)
+			{
+				data.unlock();
+				data.close();
 			}
 
 			return true;
