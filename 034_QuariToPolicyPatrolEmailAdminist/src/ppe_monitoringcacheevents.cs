@@ -339,12 +339,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 	{
 		private SortedList list = null;
         private static Code4 cb = null;
+        private static readonly object cbLock = new object();
 
 		public PPE_MonitoringCacheEvents(int nMaxEntries, PPE_MonitoringCacheEventSortTypeEnum sortcol, PPE_MonitoringCacheSortDirectionEnum sortdir)
 		{
 			this.list = new SortedList();
 
-			lock(this)
+			lock(cbLock)
 			{
                 // Configures the shared CodeBase object once, then loads the events. Every
                 // constructor repeats this block, so a change to a setting has to be made in all
@@ -373,7 +374,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			this.list = new SortedList();
 		
-			lock(this)
+			lock(cbLock)
 			{
                 if(cb == null)
                 {
@@ -399,7 +400,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			this.list = new SortedList();
 
-			lock(this)
+			lock(cbLock)
 			{
                 if(cb == null)
                 {
