@@ -12,6 +12,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 	public class PPE_MonitoringCacheFolderRights : MarshalByRefObject
 	{
 		private static Code4 cb = null;
+		private static readonly object cbLock = new object();
 		private static byte[] key = new byte[32];
 		private static byte[] iv = new byte[16];
 		
@@ -29,7 +30,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			folderid = FolderID;
 			email = EmailAddress;
 
-			lock(this)
+			lock(cbLock)
 			{
 				if (cb == null)
 				{
