@@ -510,7 +510,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			OnAuthenticationBegan(System.EventArgs.Empty);
 
-			this.SendCommand("APOP " + strlogin + " "+this.GetMD5HashHex(this._aPOPTimestamp + strPassword));
+			if(!this.SendCommand("APOP " + strlogin + " "+this.GetMD5HashHex(this._aPOPTimestamp + strPassword)))
+				throw new Exception("Failed to authenticate");
 			OnAuthenticationFinished(System.EventArgs.Empty);
 		}
 
