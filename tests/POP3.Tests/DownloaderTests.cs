@@ -1,7 +1,7 @@
 // 032 POP3 downloader: a pass of the service over the accounts made with the wizard fetches each
 // account's messages from the test POP3 server into the pickup folder (one file per recipient,
 // x-receiver and Received headers first, from the first byte, lines ended by CRLF, 8-bit bytes unchanged), deletes them on the server
-// unless a copy is left, a left copy fetched once, and writes back the poll (a failed one with its error);
+// unless a copy is left, a left copy fetched once, and writes back the poll (a failed one, a refused login too, with its error);
 // an account is polled again only when its interval has passed.
 using System.Collections;
 using System.IO;
@@ -156,6 +156,23 @@ namespace POP3.Tests
 				string contents = string.Join("", Directory.GetFiles(g_pickup).Select(file => latin1.GetString(File.ReadAllBytes(file))));
 				Assert.Contains(latin, contents);
 				Assert.Contains(utf8, contents);
+			}
+		}
+
+		[Fact]
+		public void ARefusedLoginIsWrittenBackAsAFailedPoll()
+		{
+			using (POP3Server server = new POP3Server("sales", "s3cret", First))
+			{
+				CreateAccount("Sales", "127.0.0.1", server.Port, "sales", "wrong", "inbox@corp.example", false, false);
+
+				PPE_POP3DL.PollAccounts();
+
+				Assert.Empty(Directory.GetFiles(g_pickup));
+				Assert.Single(server.Mailbox);
+				Hashtable poll = Poll();
+				Assert.Equal("0", poll["LAST_RES"]);
+				Assert.Equal("Failed to authenticate", poll["LAST_ERR"]);
 			}
 		}
 
