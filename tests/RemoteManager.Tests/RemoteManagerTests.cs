@@ -266,6 +266,9 @@ namespace RemoteManager.Tests
 			File.WriteAllText(Path.Combine(g_service.Reports, "spam.rpt"), "report");
 			g_service.AddRow("PP4_REPORTS", "REPORT_ID", 1, "NAME", "Spam summary", "LICTYPE", 0, "AUTOGEN", 1, "AG_IVAL", 0,
 				"AG_TO", "admin@example.com", "FILENAME", "spam.rpt");
+			// A second daily report due the same day is generated in the same pass.
+			g_service.AddRow("PP4_REPORTS", "REPORT_ID", 2, "NAME", "Spam by user", "LICTYPE", 0, "AUTOGEN", 1, "AG_IVAL", 0,
+				"AG_TO", "admin@example.com", "FILENAME", "spam.rpt");
 			MiscUtils.SetPPRegValue("LastGeneratedReport", DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
 
 			RunJobMonitor(() => MiscUtils.GetPPRegValue("LastGeneratedReport", "") == DateTime.Now.ToString("yyyyMMdd"));
@@ -278,6 +281,7 @@ namespace RemoteManager.Tests
 			MemoryStream content = new MemoryStream();
 			pdf.Content.DecodeTo(content);
 			Assert.StartsWith("%PDF-", System.Text.Encoding.ASCII.GetString(content.ToArray()));
+			Assert.Single(PickupMessages("*.eml"), m => m.Subject == "Policy Patrol Report:Spam by user");
 			// The exported file was only the attachment's source.
 			Assert.Empty(Directory.GetFiles(g_service.Temp, "*.pdf"));
 		}
