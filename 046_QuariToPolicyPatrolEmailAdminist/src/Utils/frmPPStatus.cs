@@ -1088,7 +1088,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                 System.Threading.Thread.Sleep( 1000 );
                 // A failed stop likewise leaves the displayed state unchanged; only success
                 // triggers a refresh.
-                if( !Monitor.SetPolicyPatrolStatus( nInstance, false, out sError ) )
+                bool bStopped;
+                try
+                {
+                    bStopped = Monitor.SetPolicyPatrolStatus( nInstance, false, out sError );
+                }
+                catch( Exception ex )
+                {
+                    ProgressDialog.CloseIt();
+                    frmException frmExceptionDialog = new frmException( ex, Computer );
+                    frmExceptionDialog.ShowDialog();
+                    return;
+                }
+                if( !bStopped )
                 {
                     ProgressDialog.CloseIt();
                     MessageBox.Show( this, Resources.ResourceUtils.GetString("PP_COMPUTERPAD_TASKPAD_SMTPVS_STATUS_ERR_STOPPING", nInstance.ToString(), sError ), Resources.ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
