@@ -315,6 +315,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				if (!SubFolderExists(Name))
 				{
 					int f_folderID = CreateSubFolder(Name, Desc);
+					if (f_folderID == 0)
+					{
+						return 0;
+					}
 					Node f_foldernode = new Node();
 					((SmartItem)f_foldernode).UseMnemonic = false;
 					((SmartItem)f_foldernode).Text = Name;
