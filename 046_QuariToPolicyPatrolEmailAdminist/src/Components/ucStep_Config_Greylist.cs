@@ -267,6 +267,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException ex = new frmException(e, Folder.Component);
                 ex.ShowDialog();
+                return false;
             }
             return true;
         }
