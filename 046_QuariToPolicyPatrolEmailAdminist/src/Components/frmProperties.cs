@@ -412,7 +412,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//	save...
 				for (int i = 0; i < this.panelData.Controls.Count; i++)
 				{
-					(this.panelData.Controls[i] as BaseUCWizard).SavePropertyData();
+					if (!(this.panelData.Controls[i] as BaseUCWizard).SavePropertyData())
+					{
+
+						this.panelClient.Enabled = true;
+						this.listboxPages.SelectedIndex = i;
+						return;
+					}
 				}
 
 				// 
