@@ -81,6 +81,39 @@ namespace Admin.Tests
 			form.Dispose();
 		}
 
+		/// <summary>A page whose save throws, or fails after showing its error as the pages do.</summary>
+		private class FailingPage : ucStepModified
+		{
+			public bool Throw = true;
+			public override bool SavePropertyData()
+			{
+				if (Throw)
+					throw new System.IO.IOException("The disk is full.");
+				return false;
+			}
+		}
+
+		[Fact]
+		public void AFailedSaveLeavesTheDialogOpenForAnotherTryOrCancel()
+		{
+			FailingPage page = new FailingPage();
+			bool isValid;
+			frmProperties form = new frmProperties(new Control[] { new ucStepModified(), page }, g_root, new System.Drawing.Size(500, 400), false, "", "caption", "title", "description", "", "", null, out isValid);
+			Assert.True(isValid);
+			form.Show();
+			Invoke(form, "btnOK_Click");
+			Assert.StartsWith("frmException", (string)Dialogs.Shown[0]);
+			Assert.True(((Control)Modals.Field(form, "panelClient")).Enabled);
+			Assert.True(form.Visible);
+			page.Throw = false;
+			Invoke(form, "btnOK_Click");
+			Assert.True(((Control)Modals.Field(form, "panelClient")).Enabled);
+			Assert.True(form.Visible);
+			Assert.Equal(1, ((ListBox)Modals.Field(form, "listboxPages")).SelectedIndex);
+			Assert.Single(Dialogs.Shown);
+			form.Dispose();
+		}
+
 		[Fact]
 		public void TheSclLevelKeepsItsValueThroughTheActionPage()
 		{
