@@ -245,6 +245,7 @@ namespace Console.Tests
 				if (!(form is frmSupport))
 					return false;
 				((Control)Field(form, "txtName")).Text = "Jane Doe";
+				((Control)Field(form, "txtCompany")).Text = "Société Générale";
 				((Control)Field(form, "txtEmail")).Text = "jane@example.com";
 				((Control)Field(form, "txtProb")).Text = "Mail stays in the queue.";
 				((RadioButton)Field(form, "radioSave")).Checked = true;
@@ -266,6 +267,7 @@ namespace Console.Tests
 				string xml = System.Text.Encoding.ASCII.GetString(info.ToArray());
 				Assert.Contains("<NAME>Jane Doe</NAME>", xml);
 				Assert.Contains("<DESCRIPTION>Mail stays in the queue.</DESCRIPTION>", xml);
+				Assert.Contains("<COMPANY>Société Générale</COMPANY>", System.Text.Encoding.UTF8.GetString(info.ToArray()));
 			}
 			// the package's folder is gone
 			Assert.Empty(Directory.GetDirectories(Path.Combine(Root, "temp"), "Support*"));
