@@ -130,8 +130,9 @@ namespace Console.Tests
 				return false;
 			});
 			Click(Select(ComputerNode("mail3")), "btnStatus_Click");
-			// the installed instances are read through the remote manager too: none is, so the rows keep their start values
-			Assert.Equal("Not reg: 1 / Start", row);
+			// the installed instances are read through the remote manager too: none answers, which is said, and no status is shown
+			Assert.Null(row);
+			Assert.Contains(Dialogs.Shown, s => s.Contains("Failed to connect: 127.0.0.1"));
 		}
 
 		#endregion
