@@ -1824,7 +1824,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				// The remote channel is closed on every exit path; for a local monitor there is no
 				// channel.
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
@@ -1900,7 +1905,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			finally
 			{
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
@@ -1939,7 +1949,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			finally
 			{
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
@@ -1978,7 +1993,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			finally
 			{
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
