@@ -2281,11 +2281,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if (actionFound)
 					{
 						//Create the compression rule
+						opsPP40RULES.lockAll();
 						int newID = DataUtils.GetNextPKEx(opsPP40RULES, fldPP40ID.name());
 						int newORDERID = DataUtils.GetNextPKEx(opsPP40RULES, fldPP40ORDERID.name());
 				
-						opsPP40RULES.lockAll();
-
 						opsPP40RULES.appendStart();
 						opsPP40RULES.blank();
 
