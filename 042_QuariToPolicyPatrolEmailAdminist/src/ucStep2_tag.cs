@@ -183,9 +183,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		public override Boolean LoadPropertyData(String ItemIdentifier)
 		{
+			ProgressFormEx frmStatus = null;
+			CodeBase.Data4 tblTemplates = null;
 			try
 			{
-				ProgressFormEx frmStatus = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
+				frmStatus = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
 
 				String Name = "";
 				String Desc = "";
@@ -195,7 +197,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				String LM_DATE = "";
 				String LM_USER = "";
 
-				CodeBase.Data4 tblTemplates = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
+				tblTemplates = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
 				// The error code is read from the shared Codebase right after opening the table,
 				// so it reports the open of PP4_TEMPLATES.
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
@@ -252,6 +254,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// On the failed-seek path above the method returns before this close and leaves
 				// the table open.
 				tblTemplates.close();
+				tblTemplates = null;
 
 				ItemDataList.UpdateItem("PKID", Convert.ToInt32(ItemIdentifier));
 				ItemDataList.UpdateItem("NAME", Name);
@@ -266,12 +269,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch	(Exception exc)
 			{
+				if (frmStatus != null)
+					frmStatus.CloseIt();
+				if (tblTemplates != null)
+					tblTemplates.close();
 				frmException frm = new frmException(exc, Folder.Component);
 				frm.ShowDialog();
+				return false;
 			}
 
-			// After an exception this still returns true, so the caller can't tell a failed load
-			// from a good one.
 			return true;
 		}
 
@@ -339,7 +345,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				return false;
 			}
 
-			// Unlike loading, a thrown exception is reported and the save returns false.
+			// As with loading, a thrown exception is reported and the save returns false.
 			return true;
 		}
 
