@@ -205,6 +205,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     public override bool LoadPropertyData(string ItemIdentifier)
     {
       ProgressFormEx progressForm = null;
+      Data4 temp_data = null;
 
       try
       {
@@ -223,7 +224,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         string lmUser       = "";
 
         // open the database table
-        Data4  temp_data = new Data4(base.Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
+        temp_data = new Data4(base.Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
         // The error code is read from the shared Codebase object after the table is opened, so it
         // describes this open only if nothing else has changed it since.
         if (base.Folder.Component.Computer.Codebase.errorCode != 0)
@@ -252,7 +253,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         // find the record
         temp_data.select("TAG_PK");
         // ItemIdentifier must hold a whole number; text that is not numeric throws, and the
-        // exception form is shown while the method still returns true.
+        // exception form is shown and the method returns false.
         if (temp_data.seek(Convert.ToInt32(ItemIdentifier)) == 0)
         {
           // assign the field values
@@ -280,6 +281,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         // close the database table
         temp_data.close();
+        temp_data = null;
 
         // udpate the list
         base.ItemDataList.UpdateItem("PKID", Convert.ToInt32(ItemIdentifier));
@@ -298,8 +300,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       }
       catch(System.Exception ex)
       {
+        if (progressForm != null)
+          progressForm.CloseIt();
+        if (temp_data != null)
+          temp_data.close();
         frmException exForm = new frmException(ex, base.Folder.Component);
         exForm.ShowDialog();
+        return false;
       }
 
       // return success
