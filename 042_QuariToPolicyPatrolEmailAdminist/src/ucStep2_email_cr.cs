@@ -226,8 +226,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         public override bool LoadPropertyData(string ItemIdentifier)
         {
+            ProgressFormEx dlgProgress = null;
+            CodeBase.Data4 tbl = null;
             try {
-                ProgressFormEx dlgProgress = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
+                dlgProgress = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
 
                 string sName = "";
                 string sDesc = "";
@@ -241,7 +243,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 string sModifyDate = "";
                 string sModifyUsername = "";
 
-                CodeBase.Data4 tbl = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
+                tbl = new CodeBase.Data4(this.Folder.Component.Computer.Codebase, "PP4_TEMPLATES");
 
                 // Opening the table reports failure through the shared errorCode rather than by
                 // throwing, so it is checked right after the open and before any field handles are
@@ -308,10 +310,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 }
 
                 tbl.close();
+                tbl = null;
 
-                // Any exception above is reported and then falls through to return true, so a
-                // caller sees success even after a failed read; only the explicit error branches
-                // return false.
                 this.ItemDataList.UpdateItem("PKID", Convert.ToInt32(ItemIdentifier));
                 this.ItemDataList.UpdateItem("NAME", sName);
                 this.ItemDataList.UpdateItem("DESC", sDesc);
@@ -333,8 +333,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 dlgProgress.CloseIt();
             }
             catch (Exception ex) {
+                if (dlgProgress != null)
+                    dlgProgress.CloseIt();
+                if (tbl != null)
+                    tbl.close();
                 frmException fx = new frmException(ex, this.Folder.Component);
                 fx.ShowDialog();
+                return false;
             }
 
             return true;
