@@ -119,8 +119,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		/// <summary>
 		/// Copies the name and description into ItemDataList before validating. Properties mode
-		/// keeps those values even when it skips validation. Returns true after an exception so the
-		/// wizard can go on.
+		/// keeps those values even when it skips validation. Returns false after an exception, so
+		/// the wizard does not go on to save.
 		/// </summary>
 		public override bool ValidateData(bool ShowMessages)
 		{
@@ -160,6 +160,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException fx = new frmException(ex, base.Folder.Component);
 				fx.ShowDialog();
+				return false;
 			}
             
 			return true;
