@@ -183,10 +183,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
-				// An exception here is reported and then falls through to return true, letting the
-				// wizard continue.
 				frmException frmException = new frmException(ex, Folder.Component);
 				frmException.ShowDialog();
+				return false;
 			}
 
 			return true;
