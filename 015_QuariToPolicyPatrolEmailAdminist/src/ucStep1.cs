@@ -257,11 +257,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					return false;
 				}
 				d4Base.close();
+				d4Base = null;
 			}
 			catch(Exception ex) 
 			{
+				if (d4Base != null)
+					d4Base.close();
 				Utils.frmException dlg = new Utils.frmException(ex, Folder.Component);
 				dlg.ShowDialog();
+				return false;
 			}
 
 			return true;
