@@ -629,10 +629,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exp2=new frmException(exp, this.Folder.Component);
 				exp2.ShowDialog();
+				return false;
 			}
 			
-			// Returns true even after an exception has been shown. Only the database and not-found
-			// paths return false.
 			return true;
 		}
 
