@@ -24,6 +24,7 @@ namespace Disclaimers.Tests
 			yield return new object[] { "ACT_BCC", "T|Ecompliance@example.com", "compliance@example.com" };
 			yield return new object[] { "ACT_ZIP", "Oattachments.zip|M|Ps3cret", "" };
 			yield return new object[] { "ACT_ZIP", "E|S", "" };
+			yield return new object[] { "ACT_ZIP", "E|N|Ps3|cret", "" };
 			yield return new object[] { "ACT_UNZIP", "Ps3cret", "" };
 			yield return new object[] { "COND_FILECNT", "&2|5", "2" };
 			yield return new object[] { "COND_FILESIZE", "!KB500|MB2|NON|SUM", "500 kb and 2 mb" };
