@@ -8,6 +8,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Remoting.Channels;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
@@ -202,8 +203,11 @@ namespace Templates.Tests
 
 				StationeryTaskpad taskpad = Taskpad(component.ParentFolder);
 				Assert.Equal("letter;memo;", Names(taskpad));
+				int channels = ChannelServices.RegisteredChannels.Length;
 				Select(taskpad, "memo");
 				Assert.Contains(ResourceUtils.GetString("PP4_STATIONARY_TASKPAD_PREVIEW_MESSAGE_TEXT"), Preview(taskpad));
+				// the connection the preview opened is closed again
+				Assert.Equal(channels, ChannelServices.RegisteredChannels.Length);
 
 				Select(taskpad, "letter");
 				EditWith(taskpad, Letter.Replace("<hr/>", "<hr/><hr/>"));
