@@ -185,7 +185,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							this.ItemDataList.UpdateItem("DISPLAY_PATH", this.txtPubFolder.Text);
 							// Tag is set only by Init or by a successful browse. If it is null,
 							// ToString throws, the catch shows the exception form, and the method
-							// still returns true.
+							// returns false.
 							this.ItemDataList.UpdateItem("PATH", this.txtPubFolder.Tag.ToString());
 							this.ItemDataList.UpdateItem("AGENT_TYPE", (int) 3);
 						}
@@ -284,9 +284,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Exception Msg
 				frmException frmExc = new frmException(Exc, this.Folder.Component);
 				frmExc.ShowDialog();
+				return false;
 			}
-			// Reaching this point also covers an exception caught above, so callers see true even
-			// when nothing was stored.
 			return true;
 		}
 
