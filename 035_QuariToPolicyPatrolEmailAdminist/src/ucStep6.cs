@@ -150,6 +150,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				Utils.frmException exForm = new Administration.Utils.frmException(exception, Folder.Component);
 				exForm.ShowDialog();
+				return false;
 			}
 
 			return true;
