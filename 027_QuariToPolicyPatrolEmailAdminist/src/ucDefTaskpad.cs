@@ -145,16 +145,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 
 				// The three numeric settings are written on every leave, even when nothing changed
-				// and even when greylisting is off. Any exception here is swallowed, so a failed
-				// save leaves no trace.
+				// and even when greylisting is off. A failed save is shown.
 				DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "SYS_GREYLIST_BLOCKMIN", txtBlock.Value.ToString());
 				DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "SYS_GREYLIST_ACCEPTMIN", txtAccept.Value.ToString());
 				DataUtils.SetSystemParameter(Folder.Component.Computer.Codebase, "SYS_GREYLIST_EXPIREDAYS", txtStore.Value.ToString());
 
 			}
-			catch
+			catch (Exception Ex)
 			{
-
+				frmException ExceptionBox = new frmException(Ex, Folder.Component);
+				ExceptionBox.ShowDialog();
 			}
 
 		}
