@@ -402,11 +402,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						emailExists = false;
 
-						monitoringCache.AddToEmailWhitelist(
-							System.Environment.MachineName,
-							this.Folder.Component.Computer.User.Username,
-							emailDomain,
-							out emailExists);
+						try
+						{
+							monitoringCache.AddToEmailWhitelist(
+								System.Environment.MachineName,
+								this.Folder.Component.Computer.User.Username,
+								emailDomain,
+								out emailExists);
+						}
+						catch (System.Exception ex)
+						{
+							System.Windows.Forms.MessageBox.Show(
+								this.FindForm(),
+								ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT",
+								this.Folder.Component.Computer.IP, ex.Message),
+								ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
+								MessageBoxButtons.OK,
+								MessageBoxIcon.Error);
+							break;
+						}
 
 						if (emailExists)
 						{
@@ -521,11 +535,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						{
 							ipExists = false;
 
-							monitoringCache.AddToIPWhitelist(
-								System.Environment.MachineName,
-								this.Folder.Component.Computer.User.Username,
-								ip,
-								out ipExists);
+							try
+							{
+								monitoringCache.AddToIPWhitelist(
+									System.Environment.MachineName,
+									this.Folder.Component.Computer.User.Username,
+									ip,
+									out ipExists);
+							}
+							catch (System.Exception ex)
+							{
+								System.Windows.Forms.MessageBox.Show(
+									this.FindForm(),
+									ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT",
+									this.Folder.Component.Computer.IP, ex.Message),
+									ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
+									MessageBoxButtons.OK,
+									MessageBoxIcon.Error);
+								break;
+							}
 
 							if (ipExists)
 							{
@@ -751,11 +779,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						emailExists = false;
 
-						monitoringCache.AddToEmailBlacklist(
-							System.Environment.MachineName,
-							this.Folder.Component.Computer.User.Username,
-							emailDomain,
-							out emailExists);
+						try
+						{
+							monitoringCache.AddToEmailBlacklist(
+								System.Environment.MachineName,
+								this.Folder.Component.Computer.User.Username,
+								emailDomain,
+								out emailExists);
+						}
+						catch (System.Exception ex)
+						{
+							System.Windows.Forms.MessageBox.Show(
+								this.FindForm(),
+								ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT",
+								this.Folder.Component.Computer.IP, ex.Message),
+								ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),
+								MessageBoxButtons.OK,
+								MessageBoxIcon.Error);
+							break;
+						}
 
 						if (emailExists)
 						{
