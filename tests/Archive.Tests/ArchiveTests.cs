@@ -303,6 +303,8 @@ namespace Archive.Tests
 			ShowArchive();
 			Assert.Equal(new string[] { "Holiday plans", "Lunch on Friday" }, Find(After: new DateTime(2026, 3, 5)));
 			Assert.Equal(new string[] { "Lunch on Friday", "Quarterly figures" }, Find(Before: new DateTime(2026, 3, 31)));
+			// the whole To day, mail archived at noon of it too
+			Assert.Equal(new string[] { "Lunch on Friday", "Quarterly figures" }, Find(Before: new DateTime(2026, 3, 10)));
 			DataUtils.SetSystemParameter(Computer.Codebase, "SYS_BACKUP_USE_US_DATE_CONVERT", "0");
 			Assert.Equal(new string[] { "Lunch on Friday" }, Find(After: new DateTime(2026, 3, 5), Before: new DateTime(2026, 3, 10)));
 		}
@@ -425,6 +427,25 @@ namespace Archive.Tests
 			Restore("mallory@example.net", false);
 			Assert.Empty(Directory.GetFiles(Pickup));
 		}
+
+		[Fact]
+		public void CancelledRestoreStopsBeforeTheRemainingMailboxes()
+		{
+			LicensedUsers("bob@example.org", "dave@example.org");
+			ShowArchive();
+			Find();
+			Select("SUBJECT", "Quarterly figures", "Holiday plans");
+			// the store refuses the first message (restore through ExOLEDB); Cancel is pressed while its message is up
+			Modals.On("MessageBoxForm", f =>
+			{
+				((ProgressFormEx)ProgressFormEx.CurrentlyVisible).Cancel = true;
+				f.Close();
+			});
+			Restore(null, true);
+
+			// no message for the other mailbox: nothing more was restored
+			Assert.Empty(Modals.Shown);
+		}
 		#endregion
 
 		#region Delete and export
@@ -480,6 +501,20 @@ namespace Archive.Tests
 			Assert.Equal(2, rows.Length);
 			Assert.Equal(new string[] { "alice@example.com", "dave@example.org", "", "Holiday plans", "1" }, rows[0].Skip(1).ToArray());
 			Assert.Equal("Quarterly figures", rows[1][4]);
+		}
+
+		[Fact]
+		public void ARightClickOutsideTheSelectionSelectsTheClickedRow()
+		{
+			ShowArchive();
+			Find();
+			Select("SUBJECT", "Quarterly figures");
+			Grid.CurrentRow = Grid.SelectedRows[0];
+			Xceed.Grid.DataRow lunch = Grid.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Cells["SUBJECT"].Value.ToString() == "Lunch on Friday");
+			Taskpad.GetType().GetMethod("ShowItemContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Taskpad, new object[] { lunch.Cells["SUBJECT"], new System.Drawing.Point(0, 0) });
+
+			// the menu's delete, restore and export act on the clicked row
+			Assert.Equal("Lunch on Friday", ((Xceed.Grid.DataRow)Assert.Single(Grid.SelectedRows)).Cells["SUBJECT"].Value);
 		}
 		#endregion
 	}
