@@ -243,5 +243,18 @@ namespace Reports.Tests
 			Assert.Equal("2", options["WEK_DAY"]);
 			Assert.Empty(Modals.Shown);
 		}
+
+		[Fact]
+		public void AReportRemovedWhileEditedIsNotWrittenOverTheNext()
+		{
+			R.frmAddReport f = new R.frmAddReport(Folder, 1);
+			DataUtils.DeleteFromTable(Computer.Codebase, "PP4_REPORTS", "TAG_PK", 1);
+			Invoke(f, "btnOK_Click");
+			f.Dispose();
+
+			Hashtable report = (Hashtable)Assert.Single(Rows("PP4_REPORTS", "REPORT_ID", "NAME", "FILENAME"));
+			Assert.Equal("Archive size", report["NAME"]);
+			Assert.Equal("archive.rpt", report["FILENAME"]);
+		}
 	}
 }
