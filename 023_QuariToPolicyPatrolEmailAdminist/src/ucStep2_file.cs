@@ -446,7 +446,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							if( originalRow.Cells["FILE"].Value.ToString().Length > 0 )
 							{
                                 // in case of [Blank AE] and [Blank AT], abort the IO init if the file name is invalid
-                                if (PPOps::FilterOps.StringSideCheck(originalRow.Cells["FILE"].Value.ToString(), this.ItemDataList.GetItemValueInt("TYPE", 0)) == false)
+                                if (!(bool)originalRow.Cells["DEL_ROW"].Value && PPOps::FilterOps.StringSideCheck(originalRow.Cells["FILE"].Value.ToString(), this.ItemDataList.GetItemValueInt("TYPE", 0)) == false)
 								{
 									tblElems.unlock();
 									tblElems.close();
