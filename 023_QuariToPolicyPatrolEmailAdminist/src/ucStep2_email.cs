@@ -393,10 +393,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	
 		public override bool SavePropertyData()
 		{
+			QuariTo.PolicyPatrol.Email.Administration.Utils.ProgressFormEx _progress = null;
+			Data4 _tablepp4_fltrelems = null;
 			try
 			{
 				//Save Information
-				QuariTo.PolicyPatrol.Email.Administration.Utils.ProgressFormEx _progress = new QuariTo.PolicyPatrol.Email.Administration.Utils.ProgressFormEx(this.FindForm(), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
+				_progress = new QuariTo.PolicyPatrol.Email.Administration.Utils.ProgressFormEx(this.FindForm(), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
 
 				//sink into database
 				//Qry Filter
@@ -436,7 +438,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				_tablepp4fltr.close();
 
 				//Filter Elements
-				Data4 _tablepp4_fltrelems= new Data4(base.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS");
+				_tablepp4_fltrelems= new Data4(base.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS");
 				if(base.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError _dataerror = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(base.Folder.Component.Computer.Codebase);
@@ -665,6 +667,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception _exp)
 			{
+				if(_tablepp4_fltrelems != null) _tablepp4_fltrelems.close();
+				if(_progress != null) _progress.CloseIt();
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException _frmException = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(_exp, base.Folder.Component);
 				_frmException.ShowDialog();
 				return false;
