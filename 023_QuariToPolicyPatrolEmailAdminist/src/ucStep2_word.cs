@@ -1516,6 +1516,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// create progress form
 			//
 			ProgressFormEx progressForm = new ProgressFormEx(this.FindForm(), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
+			CodeBase.Data4	filterItemsTable	= null;
 
 			//
 			// update the PP4_FILTERS table
@@ -1596,7 +1597,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//
 				// open PP4_FILTER_ELEMS table
 				//
-				CodeBase.Data4	filterItemsTable	= new Data4(base.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS");
+				filterItemsTable	= new Data4(base.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS");
 				//
 				// check for errors - we don't need to close the table
 				// because it will be closed automatically by CodeBase
@@ -1783,6 +1784,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			catch(Exception ex)
 			{
+			if (filterItemsTable != null)
+				filterItemsTable.close();
+			progressForm.CloseIt();
 			frmException exDlg = new frmException(ex, base.Folder.Component);
 			exDlg.ShowDialog();
 			return false;
