@@ -133,6 +133,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					progressform.Show();
 				}
+				if (oChannel != null)
+				{
+					QuariTo.PolicyPatrol.Email.Administration.Remoting.RemotingUtils.CloseMonitoringObject(oChannel, out strErr);
+				}
 				
 				return null;
 			}
@@ -158,19 +162,25 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					progressform.Show();
 				}
+				QuariTo.PolicyPatrol.Email.Administration.Remoting.RemotingUtils.CloseMonitoringObject(oChannel, out strErr);
 
 				return null;
 			}
 
-			// This call is not inside a try block. If it throws, the exception reaches the caller
-			// and the channel below is not closed.
-			QuariTo.PolicyPatrol.Email.Administration.Remoting.PPE_MonitoringCacheGroupedMessage oRet = oCache.GetGroupedMessage(FolderID, IDList);
-
+			// If this call throws, the exception reaches the caller once the channel is closed.
+			QuariTo.PolicyPatrol.Email.Administration.Remoting.PPE_MonitoringCacheGroupedMessage oRet = null;
+			try
+			{
+				oRet = oCache.GetGroupedMessage(FolderID, IDList);
+			}
+			finally
+			{
 			if (oChannel != null)
 			{
 				QuariTo.PolicyPatrol.Email.Administration.Remoting.RemotingUtils.CloseMonitoringObject(oChannel, out strErr);
 			}
 			oChannel = null;
+			}
 
 			if (oCache != null)
 			{
