@@ -29,6 +29,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         private void contextMenuItemDeliverToOtherNew_Click(object sender, Xceed.SmartUI.SmartItemClickEventArgs e)
 		{
+			ProgressFormEx dlgProgress = null;
 			try
 			{
 				if (this.Loading)
@@ -43,7 +44,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 dlgDeliverOptions.ShowRuleOptions = (this.Folder.Component.Computer.LicenseType == PP_LicenseTypeEnum.Enterprise);
                 if(dlgDeliverOptions.ShowDialog(this.FindForm()) != DialogResult.OK) return;
 
-				ProgressFormEx dlgProgress = null;
 				// A progress form appears only for more than five selected rows. With five or
 				// fewer, dlgProgress stays null, so every use of it is null-checked.
 				if(this.gridItems.SelectedRows.Count > 5) 
@@ -152,6 +152,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				if(dlgProgress != null)
+					dlgProgress.CloseIt();
 				new frmException(ex, this.Folder.Component).ShowDialog();
 			}
 		}
@@ -277,6 +279,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnMove_Click(object sender, System.EventArgs e)
 		{
+			ProgressFormEx dlgProgress = null;
 			try
 			{
 				if(this.Loading)
@@ -289,7 +292,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				frmMoveToFolder dlgFolder = new frmMoveToFolder(componentFolders.ParentFolder, true);
 				if(dlgFolder.ShowDialog(this.FindForm()) == DialogResult.OK)
 				{
-					ProgressFormEx dlgProgress = null;
 					if(this.gridItems.SelectedRows.Count > 5) 
 						dlgProgress = new ProgressFormEx(this.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_PROCESSINGMESSAGES"), this.gridItems.SelectedRows.Count, true);
 					
@@ -361,6 +363,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				if(dlgProgress != null)
+					dlgProgress.CloseIt();
 				new frmException(ex, this.Folder.Component).ShowDialog();
 			}
 		}
