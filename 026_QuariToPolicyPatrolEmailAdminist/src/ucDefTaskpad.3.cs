@@ -307,6 +307,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnDeliver_Click(object sender, System.EventArgs e)
 		{
+			ProgressFormEx	objProgressForm = null;
 			try
 			{
 				// Delivery is refused while a search is filling the grid, since the selected rows
@@ -320,7 +321,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if(frm.ShowDialog(this.FindForm()) != DialogResult.OK)
 					return;
 							
-				ProgressFormEx	objProgressForm = null;
 				// A progress form appears only when more than 5 rows are selected. It is hidden
 				// during each per-sender prompt so the message box is not covered.
 				if(this.gridItems.SelectedRows.Count > 5)
@@ -420,6 +420,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				if(objProgressForm != null)
+					objProgressForm.CloseIt();
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frmExc = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(ex, this.Folder.Component);
 				frmExc.ShowDialog();
 			}
