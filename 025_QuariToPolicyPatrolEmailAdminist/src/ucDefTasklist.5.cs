@@ -21,6 +21,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		//DELIVER
 		private void btnDeliver_Click(object sender, System.EventArgs e)
 		{
+			ProgressFormEx progressWnd = null;
 			try
 			{
 				// Loading is checked first so that clicks arriving while the list is being filled
@@ -46,7 +47,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if (frmActions.ShowDialog(this.FindForm())!=DialogResult.OK) return;
 
 					//show progress bar
-					ProgressFormEx progressWnd = null;
 					// A progress window is shown only for more than five selected rows, so
 					// progressWnd is null for small selections and every use checks for that.
 					if (gridItems.SelectedRows.Count>5) progressWnd = new ProgressFormEx(this.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_PROCESSINGMESSAGES"), gridItems.SelectedRows.Count, true);
@@ -139,6 +139,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			} 
 			catch (Exception exc)
 			{
+				if (progressWnd!=null) progressWnd.CloseIt();
 				// Any failure ends the whole batch; actions already sent to the server are not
 				// rolled back.
 				frmException frm = new frmException(exc, this.Folder.Component);
@@ -149,6 +150,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		//DELIVER TO OTHER
 		private void contextMenuItemDeliverToOtherNew_Click(object sender, Xceed.SmartUI.SmartItemClickEventArgs e)
 		{
+			ProgressFormEx progressWnd = null;
 			try
 			{
 				if (Loading) return;
@@ -175,7 +177,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						if (frmActions.ShowDialog(this.FindForm())!=DialogResult.OK) return;
 
 						//show progress bar
-						ProgressFormEx progressWnd = null;
 						if (gridItems.SelectedRows.Count>5) progressWnd = new ProgressFormEx(this.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_PROCESSINGMESSAGES"), gridItems.SelectedRows.Count, true);
 
 						//process all selected messages
@@ -248,6 +249,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			} 
 			catch (Exception exc)
 			{
+				if (progressWnd!=null) progressWnd.CloseIt();
 				frmException frm = new frmException(exc, this.Folder.Component);
 				frm.ShowDialog();
 			}
@@ -262,6 +264,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 		private void btnDel_Click(object sender, System.EventArgs e)
 		{
+			ProgressFormEx progressWnd = null;
 			try
 			{
 				if (Loading) return;
@@ -292,7 +295,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 
 					//process all selected messages
-					ProgressFormEx progressWnd = null;
 					if (gridItems.SelectedRows.Count>5) progressWnd = new ProgressFormEx(this.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_PROCESSINGMESSAGES"), gridItems.SelectedRows.Count, true);
 					ArrayList removeRows = new ArrayList();
 
@@ -352,6 +354,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			} 
 			catch (Exception exc)
 			{
+				if (progressWnd!=null) progressWnd.CloseIt();
 				frmException frm = new frmException(exc, this.Folder.Component);
 				frm.ShowDialog();
 			}
@@ -364,6 +367,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 		private void btnMove_Click(object sender, System.EventArgs e)
 		{
+			ProgressFormEx progressWnd = null;
 			try
 			{
 				if (Loading) return;
@@ -381,7 +385,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if (frmFolder.ShowDialog(this.FindForm())==DialogResult.OK)
 					{
 						//show progress bar
-						ProgressFormEx progressWnd = null;
 						if (gridItems.SelectedRows.Count>5) progressWnd = new ProgressFormEx(this.FindForm(), ResourceUtils.GetString("PROGRESSFORM_DEFAULT_PROCESSINGMESSAGES"), gridItems.SelectedRows.Count, true);
 
 						//process all selected messages
@@ -441,6 +444,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			} 
 			catch (Exception exc)
 			{
+				if (progressWnd!=null) progressWnd.CloseIt();
 				frmException frm = new frmException(exc, this.Folder.Component);
 				frm.ShowDialog();
 			}
