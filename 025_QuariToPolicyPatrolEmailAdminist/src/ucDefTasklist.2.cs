@@ -42,6 +42,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         ///</example>
 		public override void UpdateInformation()
 		{
+            IChannel chCache = null;
             // Any exception from the whole load is caught below and shown in the exception form.
             // Loading is not reset on that path, so selection changes stay ignored until another
             // load completes.
@@ -66,7 +67,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                 // Get cache object and folder cache object
                 PPE_BaseMonitoringCache cacheLocal = null;
-                IChannel chCache = null;
                 string strURI = "";
                 
                 // If the connection cannot be made, strURI is passed into the error text, and
@@ -316,6 +316,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException frmEx = new frmException(ex, Folder.Component);
                 frmEx.ShowDialog();
+            }
+            finally
+            {
+                // A load that returns early or throws closes its channel here.
+                if (chCache != null)
+                {
+                    string strCloseError;
+                    RemotingUtils.CloseMonitoringObject(chCache, out strCloseError);
+                }
             }
 		}
 
