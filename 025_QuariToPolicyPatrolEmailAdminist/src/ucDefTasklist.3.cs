@@ -389,7 +389,6 @@ using Xceed.SmartUI;
 		/// <summary>
 		/// This returns null when the cache cannot be reached or verified. The progress form is
 		/// hidden while each error box is up and shown again afterwards, so the box is not covered.
-		/// The channel is only closed on the success path.
 		/// </summary>
 		public PPE_MonitoringCacheGroupedMessage GetGroupedMessage(int FolderID, string[] IDList, ProgressFormEx progressform)
 		{
@@ -408,6 +407,8 @@ using Xceed.SmartUI;
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				if (progressform != null)
 					progressform.Show();
+				if (channel != null)
+					RemotingUtils.CloseMonitoringObject(channel, out Err);
 				return null;
 			}
 
@@ -426,17 +427,23 @@ using Xceed.SmartUI;
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				if (progressform != null)
 					progressform.Show();
+				RemotingUtils.CloseMonitoringObject(channel, out Err);
 				return null;
 			}
 
-			// An exception from this call is not caught here, so the channel is left open and the
-			// exception passes to the caller.
-			PPE_MonitoringCacheGroupedMessage message = baseCache.GetGroupedMessage(FolderID, IDList);
-
+			// An exception from this call passes to the caller once the channel is closed.
+			PPE_MonitoringCacheGroupedMessage message = null;
+			try
+			{
+				message = baseCache.GetGroupedMessage(FolderID, IDList);
+			}
+			finally
+			{
 			// Close channel
 			if (channel != null)
 				RemotingUtils.CloseMonitoringObject(channel, out Err);
 			channel = null;
+			}
 			if (baseCache != null)
 				baseCache = null;
 
