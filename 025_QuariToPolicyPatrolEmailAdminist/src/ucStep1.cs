@@ -213,6 +213,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					IChannel remoteMonitorChannel = null;
 					string remoteErrorMsg = "";
 
+					try
+					{
 					// Is connected?
 					if( RemotingUtils.GetRemoteMonitorObject( Folder.Component.Computer.IP, Folder.Component.Computer.RemotePort, out remoteMonitorObject, out remoteMonitorChannel, out remoteErrorMsg ) )
 					{
@@ -253,8 +255,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								}
 							}
 						}
-							
-						// Close channel
+					}
+					}
+					finally
+					{
+						// Close channel, also after Cancel, a failed connection or an error
 						if( remoteMonitorChannel != null )
 						{
 							RemotingUtils.CloseMonitoringObject( remoteMonitorChannel, out remoteErrorMsg );
