@@ -29,6 +29,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     try
                     {
                         bool bIncHidden, bIncContacts;
+                        // In this mode every entry is read again into the selected grid.
+                        gridSelUsers.DataRows.Clear();
 
                         root = new System.DirectoryServices.DirectoryEntry();
                         // A search root given by the user replaces the naming context. It is
