@@ -325,6 +325,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					try
 					{
 						gridAvailUsers.DataRows.Clear();
+						gridSelUsers.DataRows.Clear();
 						Application.DoEvents();
 						gridAvailUsers.BeginInit();
 
