@@ -482,10 +482,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									dr.Cells["TYPE"].Value = searchRes.Properties["objectClass"][searchRes.Properties["objectClass"].Count - 1].ToString();
 									dr.Cells["PATH"].Value = searchRes.Path;
 									dr.Cells["COMPUTER"].Value = txtServer.Text;
-									// Every row gets this control's Tag. FillEx55UserList compares
-									// row tags with directory paths when it checks for entries
-									// already selected.
-									dr.Tag = this.Tag;
+									// Every row gets its directory path as Tag. FillEx55UserList
+									// compares row tags with directory paths when it checks for
+									// entries already selected.
+									dr.Tag = searchRes.Path;
                                 
 
 									// Mailbox fields start empty and are filled only when a uid
