@@ -439,7 +439,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									objNewRow.Cells["MAN_NAME"].Value = ManNameTemp;
 									objNewRow.Cells["MAN_EMAIL"].Value = ManEmailTemp;
 
-									objNewRow.Tag = Tag;
+									objNewRow.Tag = sr.Path;
 									objNewRow.EndEdit();
 
 									progress.UpdateDetailMessage(ResourceUtils.GetString("PP4_USERS_WIZARD_STEP1_PROGRESS_FOUNDUSERS", System.Convert.ToString(this.gridSelUsers.DataRows.Count)));
