@@ -834,6 +834,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // not interleaved with other writers.
                 pp4_Proxy.lockAll();
                 pp4_User.lockAll();
+                try
+                {
                 // Keys are reserved for the row count plus 10. UserPK then increases by one per
                 // user from the value returned.
                 int UserPK = DataUtils.GetNextUserPK(Folder.Component.Computer.Codebase, pp4_User, (ItemDataList.GetItemValue("USERS", new PP_SelectedUserItems()) as PP_SelectedUserItems).Count + 10);
@@ -921,6 +923,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     pfEx.StepStatus();
                     // The key moves on once per user, whether or not the user had extra addresses.
                     UserPK++;
+                }
+                }
+                catch
+                {
+                    pp4_Proxy.unlock(); pp4_Proxy.close();
+                    pp4_User.unlock(); pp4_User.close();
+                    throw;
                 }
 
                 pp4_Proxy.unlock(); pp4_Proxy.close();
