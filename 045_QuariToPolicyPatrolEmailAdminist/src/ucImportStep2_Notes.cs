@@ -731,6 +731,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// take the same USER_ID range while this loop appends.
 				PPUsersProxy.lockAll();
 				PPUsers.lockAll();
+				try
+				{
 				// Asks for the selected count plus 10 keys. The keys are used one per user,
 				// starting from the returned value.
 				iGetNextPK = DataUtils.GetNextUserPK(Folder.Component.Computer.Codebase, PPUsers, (base.ItemDataList.GetItemValue("USERS", new Utils.PP_SelectedUserItems()) as Utils.PP_SelectedUserItems).Count + 10);
@@ -801,6 +803,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// The key is advanced only after the proxies are written, so they carry the
 					// same USER_ID as their user.
 					iGetNextPK++;
+				}
+				}
+				catch
+				{
+					PPUsersProxy.unlock();
+					PPUsersProxy.close();
+					PPUsers.unlock();
+					PPUsers.close();
+					throw;
 				}
 				PPUsersProxy.unlock();
 				PPUsersProxy.close();
