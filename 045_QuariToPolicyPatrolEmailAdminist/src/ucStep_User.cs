@@ -331,6 +331,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             }
             catch (Exception e)
             {
+                if (codeData != null)
+                {
+                    codeData.unlock();
+                    codeData.close();
+                }
+                if (ProgressFormEx != null)
+                {
+                    ProgressFormEx.CloseIt();
+                }
                 //Displays an exception
                 frmException frmException = new frmException(e, base.Folder.Component);
                 frmException.ShowDialog();
