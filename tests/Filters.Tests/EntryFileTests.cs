@@ -97,9 +97,10 @@ namespace Filters.Tests
 			Click(step, "toolImport_Click");
 			Assert.Equal("*.exe|-*.exe|-*.scr|-setup?.msi|setup?.msi", Listed(step, "FILE"));
 
+			// the struck-out names stay out of the file
 			File.Delete(Dialogs.FileName);
 			Click(step, "toolExport_Click");
-			Assert.Equal(new string[] { "*.exe", "*.scr", "setup?.msi", "*.exe", "setup?.msi" },
+			Assert.Equal(new string[] { "*.exe", "setup?.msi" },
 				Array.FindAll(File.ReadAllLines(Dialogs.FileName), delegate (string line) { return !line.StartsWith(";"); }));
 			int id = Finish(Next(), "Programs");
 			Assert.Equal("*.exe|setup?.msi", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA"));
