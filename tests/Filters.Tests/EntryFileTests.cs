@@ -107,6 +107,25 @@ namespace Filters.Tests
 		}
 
 		[Fact]
+		public void AStruckOutWordNeitherStrikesOutItsLiveCopyOnPackingNorStopsTheStep()
+		{
+			BaseUCWizard step = EntriesStep(Folder, "radioWord");
+			TypeEntry(step, "WORD", "casino");
+			TypeEntry(step, "WORD", "free(money", "REGEX", true);
+			TypeEntry(step, "WORD", "Casino");
+			GridControl grid = (GridControl)Field(step, "gridItems");
+			grid.SelectedRows.Add(grid.DataRows[0]);
+			grid.SelectedRows.Add(grid.DataRows[1]);
+			Click(step, "gridItems_KeyDown", new KeyEventArgs(Keys.Delete));
+
+			Click(step, "toolPack_Click");
+			Assert.Equal("-casino|-free(money|Casino", Listed(step, "WORD"));
+			int id = Finish(Next(), "Casino");
+			Assert.Equal("Casino", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA"));
+			Assert.Empty(Dialogs.Shown);
+		}
+
+		[Fact]
 		public void EmailAddressesGoToAFileAndComeBackLowerCased()
 		{
 			BaseUCWizard step = EntriesStep(Folder, "radioEmail");
