@@ -174,6 +174,22 @@ namespace Users.Tests
 		}
 
 		[Fact]
+		public void RecipientsPickedBeforeAllAreReadCountOnceForTheLicence()
+		{
+			// a licence for the six recipients that all of the directory gives
+			Computer.LicenseUserCount = 6;
+			ImportFromDirectory(step =>
+			{
+				((CheckBox)Private(step, "chkResolveGroups")).Checked = false;
+				((RadioButton)Private(step, "radioOnlyUsers")).Checked = true;
+				Pick(step, Child((Node)((SmartTreeView)Private(step, "treeviewItems")).Items[0], "Sales"), "Anna Berg");
+				((RadioButton)Private(step, "radioAllUsers")).Checked = true;
+			});
+
+			Assert.Equal(new[] { "Administrator", "Anna Berg", "Bruno Keller", "Carl Dahl", "Eva Moll", "Sales Team" }, Column("PP4_USERS", "NAME").OrderBy());
+		}
+
+		[Fact]
 		public void RecipientsAlreadyListedAreShownAndLeftOut()
 		{
 			DataUtils.SetSystemParameter(Computer.Codebase, "SYS_SYNC_AD_INCLUDE_CONTACTS", 1);
