@@ -115,12 +115,14 @@ namespace Folders.Tests
 			Invoke(Taskpad, "btnSearch_Click");
 			Assert.Equal(new[] { "First " + g_word + ": Invoice " + g_word, "First " + g_word + ": Minutes " + g_word }, Found());
 
-			// no folder picked: the search is refused
+			// no folder picked: the search is refused, its remoting channel closed
 			((Control)Private(Simple, "txtFolder")).Tag = null;
+			int channels = System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels.Length;
 			Modals.Answer(DialogResult.OK);
 			Invoke(Taskpad, "btnSearch_Click");
 			Modals.Check();
 			Assert.Contains("folder", ((string)Modals.Shown[0]).ToLower());
+			Assert.Equal(channels, System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels.Length);
 			Modals.Shown.Clear();
 
 			// advanced search by sender and subject, every folder
