@@ -50,6 +50,21 @@ namespace UI.Tests
 		}
 
 		[Fact]
+		public void DragFromLateInOneCellToEarlyInTheNextTogglesBoth()
+		{
+			// Pressed 3 pixels before the right edge of 2, released 3 pixels into 3: the release
+			// is reported to the cell that was pressed.
+			Label cell = Cell(1, 2);
+			Gui.Raise(cell, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.Width - 3, 5, 0));
+			Gui.Raise(cell, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cell.Width + 3, 5, 0));
+
+			DateTimePickerWF.ScheduleWeek week = g_grid.Week;
+			Assert.True(week.Days[1].Hours[2].ZeroToFifteen);
+			Assert.True(week.Days[1].Hours[3].ZeroToFifteen);
+			Assert.False(week.Days[1].Hours[4].ZeroToFifteen);
+		}
+
+		[Fact]
 		public void CellUnderThePointerKeepsItsWindowForTheClick()
 		{
 			// The pointer resting on a cell draws its hover border; the cell keeps the window the
