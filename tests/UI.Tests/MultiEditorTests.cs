@@ -79,6 +79,25 @@ namespace UI.Tests
 		}
 
 		[Fact]
+		public void RtfSizeChosenForBoldTextKeepsItBold()
+		{
+			g_editor.EditorFormat = PP4EditorFormat.PP4EditorFormatHtmlRtf;
+			g_editor.SelectedEditor = PP4Editors.PP4EditorRtf;
+			g_editor.PlainText = "Dear customer";
+			RichTextBox rtf = Gui.Field<RichTextBox>(g_editor, "txtRtf");
+			rtf.SelectAll();
+			rtf.SelectionFont = new Font(rtf.SelectionFont, FontStyle.Bold | FontStyle.Italic);
+
+			Xceed.SmartUI.Controls.ToolBar.ComboBoxTool size = Gui.Field<Xceed.SmartUI.Controls.ToolBar.ComboBoxTool>(g_editor, "comboRtfSize");
+			foreach (Xceed.SmartUI.SmartItem item in size.Items)
+				if (item.Text == "14")
+					size.SelectedItem = item;
+
+			Assert.Equal(14f, rtf.SelectionFont.SizeInPoints);
+			Assert.Equal(FontStyle.Bold | FontStyle.Italic, rtf.SelectionFont.Style);
+		}
+
+		[Fact]
 		public void MergeFieldGoesIntoTheEditorShown()
 		{
 			PP4FieldNamesList fields = new PP4FieldNamesList();
