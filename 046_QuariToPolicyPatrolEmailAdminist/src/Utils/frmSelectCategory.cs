@@ -715,7 +715,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
       }
   		catch (Exception exc)
   		{
-  			frmException exceptionForm = new frmException(exc, this.Folder.Component);
+  			frmException exceptionForm = (this.Folder != null) ? new frmException(exc, this.Folder.Component) : new frmException(exc);
   			exceptionForm.ShowDialog();
   		}
 	  }
