@@ -192,7 +192,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             }
             catch (Exception ex)
             {
-                frmException ExceptionForm = new frmException(ex, this.Folder.Component);
+                frmException ExceptionForm = (this.Folder != null) ? new frmException(ex, this.Folder.Component) : new frmException(ex);
                 ExceptionForm.ShowDialog();
             }
         }
