@@ -399,7 +399,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		{
 			try
 			{
-				if (Folder.NewItemWizard(ResourceUtils.GetString("PP4_LANGUAGES_WIZARD_CAPTION"), "", "", false))
+				if (Folder != null && Folder.NewItemWizard(ResourceUtils.GetString("PP4_LANGUAGES_WIZARD_CAPTION"), "", "", false))
 				{
 					FillItemList(Folder, excludeItemsList);
 				}
