@@ -241,6 +241,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                         frmDataError ErrorForm = new frmDataError(this.Folder.Component.Computer.Codebase);
                         ErrorForm.ShowDialog();
                         ErrorForm.Dispose();
+                        this.gridItems.EndInit();
+                        this.Loading = false;
                         return;
                     }
                     SchID = new CodeBase.Field4(PP3Schedules, "SCH_ID");
