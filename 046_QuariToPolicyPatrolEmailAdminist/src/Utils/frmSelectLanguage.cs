@@ -202,7 +202,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		/// <summary>
 		/// Reloads the grid from PP4_LANGUAGES, skipping deleted records and any LANG_ID present in
 		/// the exclude list. Loading stays true while rows are added so that LeavingEdit does not
-		/// write them back. The early return after a data error leaves Loading set to true.
+		/// write them back; the early return after a data error clears it too.
 		/// </summary>
 		void FillItemList(PP_Folder SelectedFolder, PP_SelectedItems excludeItemsList)
 		{
@@ -239,6 +239,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                         frmDataError f = new frmDataError(this.Folder.Component.Computer.Codebase);
 						f.ShowDialog();
 						f.Dispose();
+						this.Loading = false;
 						return;
 					}
 					this.gridItems.BeginInit();
