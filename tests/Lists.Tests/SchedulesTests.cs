@@ -180,6 +180,18 @@ namespace Lists.Tests
 		}
 
 		[Fact]
+		public void NewInThePickListWithoutTheSchedulesComponentDoesNothing()
+		{
+			// the schedules component not loaded (its licence missing): the pick list stays empty
+			Computer.Components.Remove(Folder.Component);
+			frmSelectSchedule pick = new frmSelectSchedule();
+			pick.FillList(Folder);
+			Invoke(pick, "btnNew_Click");
+			Assert.Equal(0, ((GridControl)Private(pick, "gridItems")).DataRows.Count);
+			pick.Dispose();
+		}
+
+		[Fact]
 		public void AScheduleNeedsTheWeekOrADateAndAFreeName()
 		{
 			CreateSchedule("Office hours", 0, 8);
