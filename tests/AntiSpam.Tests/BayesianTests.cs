@@ -118,6 +118,14 @@ namespace AntiSpam.Tests
 			ImportCsv(tasklist, false, "Subject\tBody", " cheap pills \t buy cheap pills ");
 			DataUtils.SetSystemParameter(Computer.Codebase, "SYS_BAYESIAN_ENABLE", "1");
 
+			// without edit rights nothing is cleared and nothing asked
+			PP_FolderRights rights = tasklist.Rights;
+			tasklist.Rights = new PP_FolderRights(true, false, false, false, false);
+			Click(tasklist, "btnClear_Click", null);
+			Assert.Empty(Modals.Shown);
+			Assert.NotEmpty(Words());
+			tasklist.Rights = rights;
+
 			Modals.Answer(DialogResult.No);
 			Click(tasklist, "btnClear_Click", null);
 			Assert.NotEmpty(Words());
@@ -205,6 +213,8 @@ namespace AntiSpam.Tests
 
 				Hashtable words = Words();
 				Assert.Equal("0/2", words["sub*lottery"]);
+				// the first word of a text is a word too
+				Assert.Equal("0/1", words["sub*win"]);
 				Assert.Equal("0/1", words["claim"]);
 				Assert.Equal("0/1", words["awaits"]);
 				Assert.Equal("0/2", words["prize"]);
