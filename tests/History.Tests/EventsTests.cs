@@ -135,6 +135,29 @@ namespace History.Tests
 		}
 
 		[Fact]
+		public void TheTimerLeavesOutTheOldestEventsBeyondTheChosenCount()
+		{
+			// the list full with the last 100 events (the count shown unless chosen otherwise)
+			DateTime day = new DateTime(2026, 3, 2, 10, 0, 0);
+			for (int i = 2; i < 102; i++)
+				Write("PP4_MSGEVENTS", i, day.AddMinutes(i), "EVENTCODE", 6);
+			Pointer(102);
+			Taskpad.UpdateInformation();
+			Assert.Equal(100, Grid().Count);
+
+			// three more written: the three oldest leave the list, once
+			for (int i = 102; i < 105; i++)
+				Write("PP4_MSGEVENTS", i, day.AddMinutes(i), "EVENTCODE", 7);
+			Pointer(105);
+			Invoke(Taskpad, "refreshTimer_Tick");
+			Invoke(Taskpad, "refreshTimer_Tick");
+			ArrayList rows = Grid();
+			Assert.Equal(100, rows.Count);
+			foreach (DataRow row in rows)
+				Assert.True((DateTime)row.Cells["DATE"].Value >= day.AddMinutes(5));
+		}
+
+		[Fact]
 		public void BlankRingRecordsAreNotEvents()
 		{
 			// the 2000 blank records the component creates have no date: nothing to list
