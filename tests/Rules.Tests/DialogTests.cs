@@ -51,5 +51,11 @@ namespace Rules.Tests
 			}
 			Assert.Empty(Modals.Shown);
 		}
+
+		[Fact]
+		public void TheNewDomainOfTheRecipientsCanBeTyped()
+		{
+			Assert.True(((System.Windows.Forms.Control)Field(Action("ACT_CHGRCPDOM").RuleDialog, "txtDomain")).Enabled);
+		}
 	}
 }
