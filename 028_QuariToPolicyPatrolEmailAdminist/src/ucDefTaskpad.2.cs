@@ -66,7 +66,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 foreach (string email in emailDomainList)
                 {
                     exists = false;
-                    pPE_MonitoringCacheObject_Ref.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, email, out exists);
+                    try
+                    {
+                        pPE_MonitoringCacheObject_Ref.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, email, out exists);
+                    }
+                    catch (Exception ex)
+                    {
+                        progressForm.Hide();
+                        frmException formException = new frmException(ex, Folder.Component);
+                        formException.ShowDialog();
+                        break;
+                    }
                     if (exists)
                     {
                         if (notAdded.Length > 0)
@@ -159,7 +169,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     else
                     {
                         exists = false;
-                        pPE_MonitoringCacheObject_Ref.AddToIPBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, ip, out exists);
+                        try
+                        {
+                            pPE_MonitoringCacheObject_Ref.AddToIPBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, ip, out exists);
+                        }
+                        catch (Exception ex)
+                        {
+                            progressForm.Hide();
+                            frmException formException = new frmException(ex, Folder.Component);
+                            formException.ShowDialog();
+                            break;
+                        }
                         if (exists)
                         {
                             if (notAdded.Length > 0)
