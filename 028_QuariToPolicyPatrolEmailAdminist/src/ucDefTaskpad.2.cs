@@ -514,7 +514,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                 if (lastRec != curRec)
                 {
-                    sortedRows = gridItems.GetSortedDataRows(true);
+                    sortedRows = gridItems.GetSortedDataRows(false);
 
                     scrollAfterUpdate = false;
                     if (this.gridItems.DataRows.Count > 0)
@@ -658,12 +658,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                         if (sortedRows.Count > 0)
                         {
                             recDeleted = Convert.ToInt32(this.comboShowLast.Text);
+                            int removeRow = sortedRows.Count - 1;
                             do
                             {
 
-                                gridItems.DataRows.Remove(sortedRows[sortedRows.Count - 1]);
+                                gridItems.DataRows.Remove(sortedRows[removeRow--]);
                               
-                            } while (gridItems.DataRows.Count > recDeleted);
+                            } while ((gridItems.DataRows.Count > recDeleted) && (removeRow >= 0));
                         }
 
                         if (scrollAfterUpdate)
