@@ -173,5 +173,37 @@ namespace History.Tests
 			Modals.Check();
 			Assert.Equal(blacklist + "bulk.example.net;", Filter(1000001));
 		}
+
+		[Fact]
+		public void TheTimerLeavesOutTheOldestMessagesBeyondTheChosenCount()
+		{
+			// the list full with the last 100 messages, the second oldest one to two recipients
+			for (int i = 5; i < 105; i++)
+			{
+				if (i == 102)
+				{
+					Pointer(i);
+					Taskpad.UpdateInformation();
+					Assert.Equal(100, Grid.DataRows.Count);
+				}
+				Write("PP4_MSGHISTORY", i, Day.AddMinutes(10 + i), "SUBJECT", "m" + i);
+			}
+			// three more: the three oldest leave the list, once
+			Pointer(105);
+			Invoke(Taskpad, "refreshTimer_Tick");
+			Invoke(Taskpad, "refreshTimer_Tick");
+			Assert.Equal(100, Grid.DataRows.Count);
+			Assert.DoesNotContain("Lunch;", Shown());
+			Assert.Contains("m5;", Shown());
+		}
+
+		/// <summary>Moves the ring's write pointer (record 1's SORT_ID) as the server does after writing.</summary>
+		private void Pointer(int recNo)
+		{
+			CodeBase.Data4 data = new CodeBase.Data4(Computer.Codebase, "PP4_MSGHISTORY");
+			data.go(1);
+			new CodeBase.Field4(data, "SORT_ID").assignInt(recNo);
+			data.close();
+		}
 	}
 }
