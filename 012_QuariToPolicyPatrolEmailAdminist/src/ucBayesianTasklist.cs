@@ -353,6 +353,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception exp)
 			{
+				Loading = false;
 				frmException expForm = new frmException(exp, Folder.Component);
 				expForm.ShowDialog();
 			}
@@ -442,6 +443,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception exp)
 			{
+				Loading = false;
 				frmException expForm = new frmException(exp, Folder.Component);
 				expForm.ShowDialog();
 			}
