@@ -281,6 +281,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -689,6 +690,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -775,6 +777,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -803,6 +806,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
