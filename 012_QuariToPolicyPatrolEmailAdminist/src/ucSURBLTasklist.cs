@@ -307,9 +307,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				SaveAndClearGridSelection(gridItems);
 
 				CodeBase.Data4 Items = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_SURBL");
-				// If the table cannot be opened, show the CodeBase error and return. Loading then
-				// stays true.
-				if (Folder.Component.Computer.Codebase.errorCode!=0) {frmDataError frmDataErr = new frmDataError(Folder.Component.Computer.Codebase); frmDataErr.ShowDialog(); frmDataErr.Dispose(); return;}
+				// If the table cannot be opened, show the CodeBase error and return.
+				if (Folder.Component.Computer.Codebase.errorCode!=0) {Loading = false; frmDataError frmDataErr = new frmDataError(Folder.Component.Computer.Codebase); frmDataErr.ShowDialog(); frmDataErr.Dispose(); return;}
 
 				CodeBase.Field4 TAG_PK		= new CodeBase.Field4(Items, "SURBL_ID");
 				CodeBase.Field4 ENABLE		= new CodeBase.Field4(Items, "ENABLE");
@@ -356,6 +355,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex )
 			{
+				Loading = false;
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
 			}
@@ -829,6 +829,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex )
 			{
+				Loading = false;
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
 			}
@@ -912,6 +913,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex )
 			{
+				Loading = false;
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
 			}
@@ -937,6 +939,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex )
 			{
+				Loading = false;
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
 			}
