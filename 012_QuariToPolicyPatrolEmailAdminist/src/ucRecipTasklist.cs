@@ -1586,13 +1586,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				CodeBase.Data4 data = new CodeBase.Data4(Folder.Component.Computer.Codebase, @"PP4_RECIPVER");
 				// If the table fails to open, the error form is shown and the method returns
-				// early. Loading then stays true, so every checkbox and value handler stops saving
-				// until the next successful load.
+				// early.
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError fErr = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(Folder.Component.Computer.Codebase);
 					fErr.ShowDialog();
 					fErr.Dispose();
+					Loading = false;
 					return;
 				}
 				else
@@ -1686,6 +1686,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
@@ -1919,6 +1920,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
@@ -1996,6 +1998,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
@@ -2040,6 +2043,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
@@ -2081,6 +2085,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
@@ -2120,6 +2125,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
 			}
