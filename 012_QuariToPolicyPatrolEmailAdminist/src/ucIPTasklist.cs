@@ -904,8 +904,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				DummyCtr1 = 0;
 
 				// The selection is saved before the table is opened, but the early return on a
-				// data error skips RestoreGridSelection and leaves Loading set to true. Any later
-				// check of Loading then treats the control as still busy.
+				// data error skips RestoreGridSelection.
 				SaveAndClearGridSelection(this.gridItems);
                 
 				CodeBase.Data4 dt = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_IP_ACTIONS");
@@ -914,6 +913,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					frmDataError fde = new frmDataError(Folder.Component.Computer.Codebase);
 					fde.ShowDialog();
 					fde.Dispose();
+					Loading = false;
 					return;
 				}
 
@@ -966,6 +966,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading = false;
 				frmException de = new frmException(ex, Folder.Component);
 				de.ShowDialog();
 			}
@@ -1399,6 +1400,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading = false;
 				frmException de = new frmException(ex, Folder.Component);
 				de.ShowDialog();
 			}
@@ -1472,6 +1474,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading = false;
 				frmException de = new frmException(ex, Folder.Component);
 				de.ShowDialog();
 			}
