@@ -196,6 +196,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
         this.Loading = false;
       }
       catch(Exception e1) {
+        this.Loading = false;
         Utils.frmException e2 = new Utils.frmException(e1, this.Folder.Component);
         e2.ShowDialog();
       }
