@@ -209,6 +209,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       }
       catch(Exception ex)
       {
+        this.Loading = false;
         frmException frmEx = new frmException(ex, this.Folder.Component);
         frmEx.ShowDialog();			
       }
@@ -301,6 +302,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       }
       catch(Exception ex)
       {
+        this.Loading = false;
         frmException frmEx = new frmException(ex, this.Folder.Component);
         frmEx.ShowDialog();				
       }
