@@ -688,6 +688,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			} 
 			catch ( Exception ex ) 
 			{
+				Loading							= false;
 				frmException dErr = new frmException(ex, Folder.Component);
 				dErr.ShowDialog();
 			}                       
@@ -724,6 +725,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch ( Exception ex )
 			{
+				Loading							= false;
 				frmException frmError = new frmException(ex, Folder.Component);
 				frmError.ShowDialog();
 			}	
@@ -755,6 +757,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch ( Exception ex )
 			{
+				Loading							= false;
 				frmException frmError = new frmException(ex, Folder.Component);
 				frmError.ShowDialog();
 			}	
