@@ -551,6 +551,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					frmDataError fe = new frmDataError(this.Folder.Component.Computer.Codebase);
 					fe.ShowDialog();
 					fe.Dispose();
+					Loading = false;
 					return;
 				}
 
@@ -585,6 +586,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException fe = new frmException(ex, this.Folder.Component);
 				fe.ShowDialog();
 			}
@@ -631,6 +633,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException fe = new frmException(ex, this.Folder.Component);
 				fe.ShowDialog();
 			}
@@ -663,6 +666,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				Loading = false;
 				frmException fe = new frmException(ex, this.Folder.Component);
 				fe.ShowDialog();
 			}
