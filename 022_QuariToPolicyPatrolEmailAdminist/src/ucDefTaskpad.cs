@@ -296,7 +296,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				CodeBase.Field4 eventMin = new CodeBase.Field4(_dataMessageEvents, "DATEMIN");
 				CodeBase.Field4 eventSec = new CodeBase.Field4(_dataMessageEvents, "DATESEC");
 				// Every field handle binds by column name to the open table; an exception from any
-				// missing field is shown by the outer catch and leaves Loading set to true.
+				// missing field is shown by the outer catch.
 				CodeBase.Field4 eventCode = new CodeBase.Field4(_dataMessageEvents, "EVENTCODE");
 				CodeBase.Field4 eventCodeType = new CodeBase.Field4(_dataMessageEvents, "EVENTTYPE");
 				CodeBase.Field4 eventData1 = new CodeBase.Field4(_dataMessageEvents, "EVENTDA1");
@@ -539,6 +539,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				this.Loading = false;
 				frmException eForm = new frmException(ex, Folder.Component);
 				eForm.ShowDialog();
 			}
