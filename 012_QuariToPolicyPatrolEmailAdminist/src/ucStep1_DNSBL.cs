@@ -244,8 +244,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			try
 			{
-				// The progress form is closed on the success path and on the missing-record path,
-				// but not on the early returns after database errors.
+				// The progress form is closed on the success path, on the missing-record path and
+				// on the early returns after database errors.
 				ProgressFormEx frmProgress = new ProgressFormEx(ResourceUtils.GetString("PROGRESSFORM_DEFAULT_LOADING"), false);
 
 				// variables (item data)
@@ -270,6 +270,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmError = new frmDataError(Folder.Component.Computer.Codebase);
+					frmProgress.CloseIt();
 					frmError.ShowDialog();
 					frmError.Dispose();
 					return false;
@@ -326,6 +327,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmError = new frmDataError(Folder.Component.Computer.Codebase);
+					frmProgress.CloseIt();
 					frmError.ShowDialog();
 					frmError.Dispose();
 					return false;
@@ -419,6 +421,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmDataError frmError = new frmDataError(Folder.Component.Computer.Codebase);
+					frmProgress.CloseIt();
 					frmError.ShowDialog();
 					frmError.Dispose();
 					return false;
@@ -467,6 +470,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						if (Folder.Component.Computer.Codebase.errorCode != 0)
 						{
 							frmDataError frmError = new frmDataError(Folder.Component.Computer.Codebase);
+							frmProgress.CloseIt();
 							frmError.ShowDialog();
 							frmError.Dispose();
 							return false;
