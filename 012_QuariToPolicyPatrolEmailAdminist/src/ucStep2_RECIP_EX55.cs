@@ -345,6 +345,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if( Folder.Component.Computer.Codebase.errorCode != 0 )
 				{
 					frmDataError ef = new frmDataError( Folder.Component.Computer.Codebase );
+					f.CloseIt();
 					ef.ShowDialog();
 					ef.Dispose();
 					return false;
@@ -444,6 +445,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if( Folder.Component.Computer.Codebase.errorCode != 0 )
 				{
 					frmDataError ef = new frmDataError( Folder.Component.Computer.Codebase );
+					f.CloseIt();
 					ef.ShowDialog();
 					ef.Dispose();
 					return false;
