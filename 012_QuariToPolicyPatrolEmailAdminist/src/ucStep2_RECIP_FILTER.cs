@@ -529,6 +529,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
+					progForm.CloseIt();
 					dlg.ShowDialog(); dlg.Dispose();
 					return false;
 				}
@@ -617,6 +618,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
+					progForm.CloseIt();
 					dlg.ShowDialog(); dlg.Dispose();
 					return false;
 				}
