@@ -335,6 +335,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 					if(Folder.Component.Computer.Codebase.errorCode != 0)
 					{
+						oProgressWindow.CloseIt();
 						frmDataError dlg	= new frmDataError(Folder.Component.Computer.Codebase);
 						dlg.ShowDialog();
 						dlg.Dispose();
@@ -395,6 +396,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					
 					if(Folder.Component.Computer.Codebase.errorCode != 0)
 					{
+						oProgressWindow.CloseIt();
 						frmDataError dlg	= new frmDataError(Folder.Component.Computer.Codebase);
 						dlg.ShowDialog();
 						dlg.Dispose();
@@ -449,6 +451,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					
                     if(Folder.Component.Computer.Codebase.errorCode != 0)
                     {
+                        oProgressWindow.CloseIt();
                         frmDataError dlg = new frmDataError(Folder.Component.Computer.Codebase);
                         dlg.ShowDialog();
                         dlg.Dispose();
@@ -501,6 +504,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					
                     if(Folder.Component.Computer.Codebase.errorCode != 0)
                     {
+                        oProgressWindow.CloseIt();
                         frmDataError dlg	= new frmDataError(Folder.Component.Computer.Codebase);
                         dlg.ShowDialog();
                         dlg.Dispose();
@@ -580,6 +584,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						
 						if(Folder.Component.Computer.Codebase.errorCode != 0)
 						{
+							oProgressWindow.CloseIt();
 							frmDataError dlg	= new frmDataError(Folder.Component.Computer.Codebase);
 							dlg.ShowDialog();
 							dlg.Dispose();
@@ -681,6 +686,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						
 						if(Folder.Component.Computer.Codebase.errorCode != 0)
 						{
+							oProgressWindow.CloseIt();
 							frmDataError dlg	= new frmDataError(Folder.Component.Computer.Codebase);
 							dlg.ShowDialog();
 							dlg.Dispose();
@@ -762,6 +768,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						
 						if(Folder.Component.Computer.Codebase.errorCode != 0)
 						{
+						    oProgressWindow.CloseIt();
 						    frmDataError dlg = new frmDataError(Folder.Component.Computer.Codebase);
 						    dlg.ShowDialog();
 						    dlg.Dispose();
@@ -806,6 +813,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						
 							    if(Folder.Component.Computer.Codebase.errorCode != 0)
 							    {
+								    oProgressWindow.CloseIt();
 								    frmDataError dlg	= new frmDataError(Folder.Component.Computer.Codebase);
 								    dlg.ShowDialog();
 								    dlg.Dispose();
