@@ -310,6 +310,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// not through an exception.
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					frmProgress.CloseIt();
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
 					dlg.ShowDialog();
 					dlg.Dispose();
@@ -352,6 +353,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				Data4 dbLangElems = new Data4(this.Folder.Component.Computer.Codebase, "PP4_LANGUAGE_ELEMS");
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					frmProgress.CloseIt();
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
 					dlg.ShowDialog();
 					dlg.Dispose();
@@ -407,6 +409,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				Data4 dbLanguages = new Data4(this.Folder.Component.Computer.Codebase, "PP4_LANGUAGES");
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					frmProgress.CloseIt();
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
 					dlg.ShowDialog();
 					dlg.Dispose();
@@ -452,6 +455,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				Data4 dbLangElems = new Data4(this.Folder.Component.Computer.Codebase, "PP4_LANGUAGE_ELEMS");
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					frmProgress.CloseIt();
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
 					dlg.ShowDialog();
 					dlg.Dispose();
