@@ -203,6 +203,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if ( base.Folder.Component.Computer.Codebase.errorCode != 0 )
 					{
 						Utils.frmDataError dlgErr = new Utils.frmDataError(base.Folder.Component.Computer.Codebase);
+						pe.CloseIt();
 						dlgErr.ShowDialog();
 						dlgErr.Dispose();
 						return null;
@@ -218,11 +219,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				Field4 cbLM_USER = new Field4(cbData, "LM_USER");	
 
 				//do the db job....
+				int PKID;
 				cbData.lockAll();
+				try
+				{
 				cbData.appendStart();
 				cbData.blank();
 				// The new key is kept in PKID because every charset row below refers back to it.
-				int PKID = DataUtils.GetNextPKEx(cbData, cbLANG_ID.name());
+				PKID = DataUtils.GetNextPKEx(cbData, cbLANG_ID.name());
 				cbLANG_ID.assignInt(PKID);
 
 				// Unicode fields are given a double null terminator and the character date fields
@@ -240,8 +244,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				cbLM_USER.assignUnicode(Folder.Component.Computer.User.Username);
 							
 				cbData.append();
-				cbData.unlock();
-				cbData.close();
+				}
+				finally
+				{
+					cbData.unlock();
+					cbData.close();
+				}
 					
 				//-------------------------------------------------------------------------------
 				//save the charsets
@@ -252,6 +260,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						if ( base.Folder.Component.Computer.Codebase.errorCode != 0 )
 						{
 							Utils.frmDataError dlgErr = new Utils.frmDataError(base.Folder.Component.Computer.Codebase);
+							pe.CloseIt();
 							dlgErr.ShowDialog();
 							dlgErr.Dispose();
 							return null;
@@ -263,6 +272,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 					// All element rows are appended under a single lock.
 					cbDataFilterElems.lockAll();
+					try
+					{
 					foreach (DataRow oGridDataRow in (DataRowList)this.ItemDataList.GetItemValue("CHARSETS"))
 					{
 						cbDataFilterElems.appendStart();
@@ -277,8 +288,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						
 						cbDataFilterElems.append();
 					}
-					cbDataFilterElems.unlock();
-					cbDataFilterElems.close();
+					}
+					finally
+					{
+						cbDataFilterElems.unlock();
+						cbDataFilterElems.close();
+					}
 				}
 				//-------------------------------------------------------------------------------
 				//close the dialog
