@@ -241,6 +241,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			if (Folder.Component.Computer.Codebase.errorCode != 0)
 			{
+				PF.CloseIt();
 				Utils.frmDataError frm = new Utils.frmDataError(Folder.Component.Computer.Codebase);
 				frm.ShowDialog();
 				frm.Dispose();
@@ -394,6 +395,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			if (Folder.Component.Computer.Codebase.errorCode != 0)
 			{
+				PF.CloseIt();
 				Utils.frmDataError frm = new Utils.frmDataError(Folder.Component.Computer.Codebase);
 				frm.ShowDialog();
 				frm.Dispose();
