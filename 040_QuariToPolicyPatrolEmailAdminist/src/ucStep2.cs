@@ -194,6 +194,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// than by throwing, so it has to be checked here before any field is bound.
 				if (Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					pfx.CloseIt();
 					Utils.frmDataError x = new Utils.frmDataError(Folder.Component.Computer.Codebase);
 					x.ShowDialog();
 					x.Dispose();
