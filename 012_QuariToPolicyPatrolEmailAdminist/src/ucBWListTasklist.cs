@@ -260,6 +260,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
           Utils.frmDataError fdce;
           if (this.Folder.Component.Computer.Codebase.errorCode != 0) {
             fdce = new Utils.frmDataError(this.Folder.Component.Computer.Codebase);
+            pf.CloseIt();
             fdce.ShowDialog();
             fdce.Dispose();
             return;
@@ -282,6 +283,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
           Data4 d2 = new Data4(this.Folder.Component.Computer.Codebase, "PP4_USERS_PROXY");
           if (this.Folder.Component.Computer.Codebase.errorCode != 0) {
             fdce = new Utils.frmDataError(this.Folder.Component.Computer.Codebase);
+            pf.CloseIt();
             fdce.ShowDialog();
             fdce.Dispose();
             return;
@@ -301,6 +303,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
             Data4 d3 = new Data4(this.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS"); // open a data table
             if (this.Folder.Component.Computer.Codebase.errorCode != 0) {
               fdce = new Utils.frmDataError(this.Folder.Component.Computer.Codebase);
+              pf.CloseIt();
               fdce.ShowDialog();
               fdce.Dispose();
               return;
