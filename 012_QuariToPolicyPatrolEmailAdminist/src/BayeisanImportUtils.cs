@@ -37,6 +37,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             Data4 Bayesian_DB = new Data4(cb, "PP4_BAYESIAN");
             if (cb.errorCode != 0)
             {
+                Progress.CloseIt();
                 cb.errorCode = 0;
                 return false;
             }
@@ -600,6 +601,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             Data4 Bayesian_DB = new Data4(cb, "PP4_BAYESIAN");
             if (cb.errorCode != 0)
             {
+                Progress.CloseIt();
                 cb.errorCode = 0;
                 ErrorMessage = "Database error";
                 return false;
@@ -723,6 +725,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             Data4 Bayesian_DB = new Data4(cb, "PP4_BAYESIAN");
             if (cb.errorCode != 0)
             {
+                Progress.CloseIt();
                 cb.errorCode = 0;
                 ErrorMessage = "Database error";
                 return false;
