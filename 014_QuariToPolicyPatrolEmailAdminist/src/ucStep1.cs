@@ -288,6 +288,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                 // Start writing records
                 data1.lockAll();
+                try
+                {
                 // The new key is taken before the table lock, so two consoles adding at once could
                 // compute the same key.
                 data1.appendStart();
@@ -310,8 +312,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 fld18.assignUnicode(this.Folder.Component.Computer.User.Username);
 
                 data1.append();
-                data1.unlock();
-                data1.close();
+                }
+                finally
+                {
+                    data1.unlock();
+                    data1.close();
+                }
 
                 // Open Maps table
                 CodeBase.Data4 data2 = new CodeBase.Data4(
@@ -331,6 +337,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                 // Write maps as sub-records
                 data2.lockAll();
+                try
+                {
                 // Each map takes its own key inside the loop, after the previous row is appended,
                 // so consecutive rows get distinct ids.
                 foreach (Xceed.Grid.DataRow row in gridMaps.DataRows)
@@ -349,8 +357,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                     data2.append();
                 }
-                data2.unlock();
-                data2.close();
+                }
+                finally
+                {
+                    data2.unlock();
+                    data2.close();
+                }
             }
             catch (Exception e)
             {
