@@ -227,7 +227,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				CodeBase.Field4 fldLMUser = new CodeBase.Field4(dblData,"LM_USER");
 
 				//Lock the table
+				int dblId;
 				dblData.lockAll();
+				try
+				{
 
 				//Create the DNSBL entry
 				dblData.appendStart();
@@ -235,7 +238,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				
 				// Both keys are read after lockAll, so no other writer can take the same DNSBL_ID
 				// or ORDER_ID before append runs.
-				int dblId = DataUtils.GetNextPKEx(dblData,fldDBLID.name());
+				dblId = DataUtils.GetNextPKEx(dblData,fldDBLID.name());
 				int orderId = DataUtils.GetNextPKEx(dblData,fldOrderID.name());
 
 				fldDBLID.assignInt(dblId);
@@ -261,12 +264,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				fldLMUser.assignUnicode(this.Folder.Component.Computer.User.Username);
 
 				dblData.append();
+				}
+				finally
+				{
+					//Unlock
+					dblData.unlock();
 
-				//Unlock
-				dblData.unlock();
-
-				//Free the table
-				dblData.close();
+					//Free the table
+					dblData.close();
+				}
 
 				//Insert the return values
 				if(this.ItemDataList.ValueExists("RETVALS"))
@@ -287,6 +293,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					CodeBase.Field4 fldRetHash = new CodeBase.Field4(retValData,"RET_HASH");
 
 					retValData.lockAll();
+					try
+					{
 					// RETVALS holds grid rows whose RETVAL and ACTION_DESC cells carry their
 					// stored values in Tag, not in the shown text.
 					foreach(Xceed.Grid.DataRow row in (Xceed.Grid.Collections.DataRowList) this.ItemDataList.GetItemValue("RETVALS"))
@@ -299,16 +307,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						fldDNSBLID.assignInt(dblId);
 						fldReturnCode.assign(((Xceed.Grid.CellRow) row).Cells["RETVAL"].Tag.ToString() + "\0");
 						// Convert.ToInt32 turns a null Tag into 0 and throws on text that is not a
-						// number. A throw leaves the table locked and open, and the entry above
-						// stays saved.
+						// number. A throw leaves the entry above saved.
 						fldRetHash.assignInt(Convert.ToInt32(((Xceed.Grid.CellRow) row).Cells["ACTION_DESC"].Tag));
 
 						retValData.append();
 					}
-					retValData.unlock();
+					}
+					finally
+					{
+						retValData.unlock();
 	
-					//Free the table
-					retValData.close();
+						//Free the table
+						retValData.close();
+					}
 				}
 			}
 			catch(Exception err)
