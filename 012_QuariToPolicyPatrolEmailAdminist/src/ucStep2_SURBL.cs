@@ -258,12 +258,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// The table stays locked from before the next ids are read until after the row is
 				// appended, so no other writer can take the same SURBL_ID or ORDER_ID in between.
+				int newID;
 				tbl.lockAll();			
+				try
+				{
 				tbl.appendStart();
 				tbl.blank();
 
 				// Get next unique id's
-				int newID = DataUtils.GetNextPKEx(tbl, fldSURBLID.name());	// Get next id
+				newID = DataUtils.GetNextPKEx(tbl, fldSURBLID.name());	// Get next id
 				int newOrderID = DataUtils.GetNextPKEx(tbl, fldOrder.name());	// Get next id
 
 				fldSURBLID.assignInt(newID);
@@ -285,9 +288,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				fldLMDate.assign(System.DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
 				fldLMUser.assignUnicode(Folder.Component.Computer.User.Username);			
 				tbl.append();
-
-				tbl.unlock();
-				tbl.close();				
+				}
+				finally
+				{
+					tbl.unlock();
+					tbl.close();
+				}
 				
 				// Save retvalues data
 				if (ItemDataList.ValueExists("RETVALS"))
@@ -307,6 +313,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					Field4 fldRetHash = new Field4(tbl2, "RET_HASH");					
 
 					tbl2.lockAll();			
+					try
+					{
 
 					// Every return-code row carries the new SURBL_ID. The RETVAL tag is stored as
 					// text, and the ACTION_DESC tag must convert to an int or the loop stops at
@@ -321,9 +329,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						fldRetHash.assignInt(Convert.ToInt32(row.Cells["ACTION_DESC"].Tag));
 						tbl2.append();
 					}
-
-					tbl2.unlock();
-					tbl2.close();				
+					}
+					finally
+					{
+						tbl2.unlock();
+						tbl2.close();
+					}
 				}				
 			}
 			catch(Exception ex)
