@@ -272,7 +272,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 CodeBase.Field4 fieldLM_USER = new CodeBase.Field4(data, @"LM_USER");
 
 				// Lock table and goto empty record.
+				int IPACT_ID;
 				data.lockAll();
+				try
+				{
 				// The lock is taken before the next IPACT_ID and ORDER_ID are computed and the
 				// record is appended. Keep this order: no other writer can add a row between
 				// computing the IDs and the append.
@@ -280,7 +283,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				data.blank();
 
                 // Calculate new IPACT_ID
-                int IPACT_ID = DataUtils.GetNextPKEx(data, fieldIPACT_ID.name());
+                IPACT_ID = DataUtils.GetNextPKEx(data, fieldIPACT_ID.name());
 
                 // Calculate new ORDER_ID for ASCENDING Order of primary actions.
                 int ORDER_ID = DataUtils.GetNextPKEx(data, fieldORDER_ID.name());
@@ -309,12 +312,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// Append Record
 				data.append();
+				}
+				finally
+				{
+					// Unlock
+					data.unlock();
 
-				// Unlock
-				data.unlock();
-
-				// Close Database.
-				data.close();
+					// Close Database.
+					data.close();
+				}
 
 
                 // Process IP Ranges List.
@@ -343,6 +349,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                     // Lock table.
                     iprangeData.lockAll();
+                    try
+                    {
 
                     // Loop thru all list entries.
                     foreach (DataRow thisRow in (Xceed.Grid.Collections.DataRowList)base.ItemDataList.GetItemValue(@"RANGES")) // ItemList is of type DataRowList.
@@ -373,12 +381,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                         // Append Record
                         iprangeData.append();
                     } // foreach
-                    
-                    // Unlock
-                    iprangeData.unlock();
+                    }
+                    finally
+                    {
+                        // Unlock
+                        iprangeData.unlock();
 
-                    // Close Database.
-                    iprangeData.close();
+                        // Close Database.
+                        iprangeData.close();
+                    }
                 } // if
 
 			}
