@@ -175,8 +175,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exceptionDialog = new frmException(err,this.Folder.Component);
 				exceptionDialog.ShowDialog();
+				return false;
 			}
-			// After a caught exception this still returns true, so the wizard moves on.
 			return true;
 		}
 
