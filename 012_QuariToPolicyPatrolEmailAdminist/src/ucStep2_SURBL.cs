@@ -200,6 +200,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frm = new frmException(ex, this.Folder.Component);
 				frm.ShowDialog(); 
+				return false;
 			}
 
 			return true;
