@@ -190,9 +190,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exceptionForm = new frmException(ex, base.Folder.Component);
 				exceptionForm.ShowDialog();
+				return false;
 			}
-			// This also returns true after an exception was caught and shown. Only the two checks
-			// above can stop the wizard.
 			return true;
 		}
 
