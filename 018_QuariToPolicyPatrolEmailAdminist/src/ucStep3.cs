@@ -166,9 +166,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException ExceptionErr = new frmException(ex, Folder.Component);
 				ExceptionErr.ShowDialog();
+				return(false);
 			}
-			// An exception during validation is reported and then treated as valid, so the wizard
-			// still goes on.
 			return(true);
 		}
 
