@@ -162,10 +162,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				Utils.frmException x = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e, Folder.Component);
 				x.ShowDialog();
+				return false;
 			}
 
-			// An exception during validation is shown and then treated as a pass, so the wizard
-			// moves on.
 			return true;
 		}
 
