@@ -558,8 +558,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frmEX = new frmException(ex, Folder.Component);
 				frmEX.ShowDialog();
+				return false;
 			}
-			// Returns true even after an exception, once that exception has been shown.
 			return true;
 		}
 		/// <summary>
