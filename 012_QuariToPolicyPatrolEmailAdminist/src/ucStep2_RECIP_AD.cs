@@ -408,6 +408,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             catch (Exception exception)
             {
                 new frmException(exception, base.Folder.Component).ShowDialog();
+                return false;
             }
             return true;
         }
