@@ -423,10 +423,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			catch (Exception ex)
 			{
 				new frmException(ex, Folder.Component).ShowDialog();
+				return false;
 			}
 
-			// True is returned even if an exception occurred, as long as no lookup failure
-			// returned false first.
 			return true;
 		}
 
