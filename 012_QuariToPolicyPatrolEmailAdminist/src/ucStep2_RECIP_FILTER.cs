@@ -604,6 +604,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exceptionform = new frmException (exc, this.Folder.Component);
 				exceptionform.ShowDialog ();
+				return false;
 			}
 			return true;
 		}
