@@ -419,6 +419,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException ff  = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(ee, base.Folder.Component);
 				ff.ShowDialog();
 
+				return false;
 			}
 			return true;
 		}
