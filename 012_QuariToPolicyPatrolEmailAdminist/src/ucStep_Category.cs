@@ -175,6 +175,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frmEx = new frmException(ex, this.Folder.Component);
 				frmEx.ShowDialog();
+				return false;
 			}
 
 			return true;
