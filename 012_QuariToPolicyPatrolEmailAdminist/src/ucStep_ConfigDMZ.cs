@@ -179,6 +179,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException f = new frmException(ex, Folder.Component);
 				f.ShowDialog();
+				return false;
 			}
 
 			return true;
