@@ -122,8 +122,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 
 				//--- Cleanup
 				oExcReceiversData.close();
-			} catch (Exception ex) { frmException FormException = new frmException(ex, base.Folder.Component); FormException.ShowDialog(); }
-			// Exceptions are reported in the dialog, yet loading still reports success.
+			} catch (Exception ex) { frmException FormException = new frmException(ex, base.Folder.Component); FormException.ShowDialog(); return false; }
+			// Exceptions are reported in the dialog, and loading then reports failure.
 			return true;
 		}
 
