@@ -386,6 +386,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exform = new frmException( ex, Folder.Component );
 				exform.ShowDialog();
+				return false;
 			}
 			return true;
 		}
