@@ -622,6 +622,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException excdlg = new frmException(exc, this.Folder.Component);
 				excdlg.ShowDialog();
+				return false;
 			}
 
 			return true;
