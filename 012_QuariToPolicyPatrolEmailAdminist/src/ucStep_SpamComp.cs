@@ -273,6 +273,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException f = 
 					new  QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e, base.Folder.Component);
 				f.ShowDialog();				
+				return false;
 			}			
 
 			return true;
