@@ -176,9 +176,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 			} catch (Exception Ex) {
                 frmException frmErr = new frmException(Ex, Folder.Component);
 				frmErr.ShowDialog();
+				return false;
 			}
-				// This returns true even after an exception, so a failed load leaves the grid
-				// empty or partly filled without blocking the wizard.
 				return true;
 		}
 
