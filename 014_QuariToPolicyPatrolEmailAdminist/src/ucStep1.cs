@@ -465,6 +465,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 Utils.frmException f = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e,
                     this.Folder.Component);
                 f.ShowDialog();
+                return false;
             }
 
             return true;
