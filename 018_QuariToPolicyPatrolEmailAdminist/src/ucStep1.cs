@@ -761,6 +761,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException frmE = new frmException(ex, base.Folder.Component);
                 frmE.ShowDialog();
+                return false;
             }
             return true;
 		}
