@@ -391,6 +391,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException dlgError = new frmException(ex, this.Folder.Component);
 				dlgError.ShowDialog();
+				return false;
 			}
 
 			return true;
