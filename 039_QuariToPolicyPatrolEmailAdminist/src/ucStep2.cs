@@ -254,6 +254,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException frm = new frmException(ex, Folder.Component);
 				frm.ShowDialog();
+				return false;
 			}
 
 			return true;
