@@ -378,10 +378,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException frm = new frmException(ex, this.Folder.Component);
                 frm.ShowDialog();
+                return false;
             }
 
-			// Returns true even after an exception has been shown, so callers cannot tell a caught
-			// failure from success.
 			return true;
 		}
 
