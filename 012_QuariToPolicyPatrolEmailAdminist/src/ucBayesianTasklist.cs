@@ -456,6 +456,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnImport_Click(object sender, System.EventArgs e)
 		{
+			if(!Rights.Edit)
+				return;
 			frmImportOptions frm = new frmImportOptions(Folder);
 			if(frm.ShowDialog(FindForm()) == DialogResult.OK)
 			{
