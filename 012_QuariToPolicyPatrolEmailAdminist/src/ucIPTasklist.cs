@@ -322,6 +322,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// toolRefresh
 			// 
 			this.toolRefresh.Image = ((System.Drawing.Image)(resources.GetObject("toolRefresh.Image")));
+			this.toolRefresh.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.contextMenuItemRefresh_Click);
 			// 
 			// imagelistItems
 			// 
