@@ -526,13 +526,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 //
                 // Get Next PK
                 //
+                rulesTable.lockAll();
                 int rulePK = DataUtils.GetNextPKEx(rulesTable, RULE_ID.name());
                 int orderID = DataUtils.GetNextPKEx(rulesTable, ORDER_ID.name());
 
                 //
                 // Insert into Rules Table
                 //
-                rulesTable.lockAll();
                 rulesTable.appendStart();
                 // blank clears every field of the new record, so columns not assigned below start
                 // empty instead of holding values from another record.
