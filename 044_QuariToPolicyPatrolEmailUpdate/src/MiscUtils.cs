@@ -178,9 +178,9 @@ namespace QuariTo.PolicyPatrol.Email.Update
 
 			while (rs.eof() == 0)
 			{
-				// Only rows whose stored name, once trimmed, is already upper case are taken. If
-				// several match, the last one read wins.
-				if (fName.str().Trim() == ParamName.ToUpper())
+				// The stored name is compared trimmed, ignoring case. If several match, the last
+				// one read wins.
+				if (fName.str().Trim().ToUpper() == ParamName.ToUpper())
 				{
 					returnValue = fValue.str();
 				}
