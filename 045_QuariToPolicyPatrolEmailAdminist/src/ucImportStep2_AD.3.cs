@@ -674,12 +674,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						FillADList(radioDC.Checked ? txtDC.Text : "", nodeParent.Tag.ToString(), nodeParent);
 					}
 
-					// If FillADList throws, ResumeUpdate is skipped and the tree stays suspended.
 					treeviewItems.ResumeUpdate();
 				}
 			}
 			catch (Exception err)
 			{
+				treeviewItems.ResumeUpdate();
 				new frmException(err, this.Folder.Component).ShowDialog();
 			}
 		}
