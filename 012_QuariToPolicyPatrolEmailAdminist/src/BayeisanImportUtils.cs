@@ -37,6 +37,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             Data4 Bayesian_DB = new Data4(cb, "PP4_BAYESIAN");
             if (cb.errorCode != 0)
             {
+                Progress.CloseIt();
                 cb.errorCode = 0;
                 return false;
             }
@@ -412,7 +413,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private static void ContentPass(string InputText, char[] Whitespaces, string Prefix, ref Hashtable words, int MaxWords)
         {
               // remove CR, LF , TAB
-            string strEmailText = MiscUtils.StripLineBreaks(InputText, " ");
+            // enclose the text in separators so the first and last word are found as well
+            string sep = Whitespaces.Length > 0 ? Whitespaces[0].ToString() : " ";
+            string strEmailText = sep + MiscUtils.StripLineBreaks(InputText, " ") + sep;
 
             // initialse search position
             int LastPosition = -1;
@@ -598,6 +601,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             Data4 Bayesian_DB = new Data4(cb, "PP4_BAYESIAN");
             if (cb.errorCode != 0)
             {
+                Progress.CloseIt();
                 cb.errorCode = 0;
                 ErrorMessage = "Database error";
                 return false;
@@ -721,6 +725,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             Data4 Bayesian_DB = new Data4(cb, "PP4_BAYESIAN");
             if (cb.errorCode != 0)
             {
+                Progress.CloseIt();
                 cb.errorCode = 0;
                 ErrorMessage = "Database error";
                 return false;

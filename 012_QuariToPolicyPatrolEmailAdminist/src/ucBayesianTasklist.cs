@@ -267,6 +267,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception exp)
 			{
+				Loading = false;
 				frmException expForm = new frmException(exp, Folder.Component);
 				expForm.ShowDialog();
 			}
@@ -352,6 +353,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception exp)
 			{
+				Loading = false;
 				frmException expForm = new frmException(exp, Folder.Component);
 				expForm.ShowDialog();
 			}
@@ -441,6 +443,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception exp)
 			{
+				Loading = false;
 				frmException expForm = new frmException(exp, Folder.Component);
 				expForm.ShowDialog();
 			}
@@ -453,6 +456,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnImport_Click(object sender, System.EventArgs e)
 		{
+			if(!Rights.Edit)
+				return;
 			frmImportOptions frm = new frmImportOptions(Folder);
 			if(frm.ShowDialog(FindForm()) == DialogResult.OK)
 			{
@@ -504,6 +509,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnClear_Click(object sender, System.EventArgs e)
 		{
+			if(!Rights.Edit)
+				return;
 			if(MessageBox.Show(this.FindForm(), 
 				   ResourceUtils.GetString("PP4_ANTISPAM_TASKLIST_BAYESIAN_CLEARDATABASE_CONFIRM"), 
 				   ResourceUtils.GetString("MSGBOX_EXCLAMATION_CAPTION"), 

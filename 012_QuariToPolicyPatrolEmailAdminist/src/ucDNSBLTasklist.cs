@@ -225,6 +225,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// do we have a valid database?
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
+					this.Loading = false;
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError DataError = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(this.Folder.Component.Computer.Codebase);
 					DataError.ShowDialog();
 					DataError.Dispose();
@@ -280,6 +281,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -688,6 +690,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -774,6 +777,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -802,6 +806,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				this.Loading = false;
 				new frmException(ex, Folder.Component).ShowDialog();
 			}
 		}
@@ -1020,6 +1025,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// toolFolderProperties
 			// 
 			this.toolFolderProperties.Image = ((System.Drawing.Image)(resources.GetObject("toolFolderProperties.Image")));
+			this.toolFolderProperties.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.contextMenuFolderProperties_Click);
 			// 
 			// toolNewItem
 			// 
@@ -1029,6 +1035,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// toolRefresh
 			// 
 			this.toolRefresh.Image = ((System.Drawing.Image)(resources.GetObject("toolRefresh.Image")));
+			this.toolRefresh.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.contextMenuItemRefresh_Click);
 			// 
 			// imagelistItems
 			// 

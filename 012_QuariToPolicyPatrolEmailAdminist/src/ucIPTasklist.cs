@@ -322,6 +322,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// toolRefresh
 			// 
 			this.toolRefresh.Image = ((System.Drawing.Image)(resources.GetObject("toolRefresh.Image")));
+			this.toolRefresh.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.contextMenuItemRefresh_Click);
 			// 
 			// imagelistItems
 			// 
@@ -904,8 +905,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				DummyCtr1 = 0;
 
 				// The selection is saved before the table is opened, but the early return on a
-				// data error skips RestoreGridSelection and leaves Loading set to true. Any later
-				// check of Loading then treats the control as still busy.
+				// data error skips RestoreGridSelection.
 				SaveAndClearGridSelection(this.gridItems);
                 
 				CodeBase.Data4 dt = new CodeBase.Data4(Folder.Component.Computer.Codebase, "PP4_IP_ACTIONS");
@@ -914,6 +914,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					frmDataError fde = new frmDataError(Folder.Component.Computer.Codebase);
 					fde.ShowDialog();
 					fde.Dispose();
+					Loading = false;
 					return;
 				}
 
@@ -966,6 +967,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading = false;
 				frmException de = new frmException(ex, Folder.Component);
 				de.ShowDialog();
 			}
@@ -1399,6 +1401,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading = false;
 				frmException de = new frmException(ex, Folder.Component);
 				de.ShowDialog();
 			}
@@ -1472,6 +1475,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				Loading = false;
 				frmException de = new frmException(ex, Folder.Component);
 				de.ShowDialog();
 			}

@@ -345,6 +345,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if( Folder.Component.Computer.Codebase.errorCode != 0 )
 				{
 					frmDataError ef = new frmDataError( Folder.Component.Computer.Codebase );
+					f.CloseIt();
 					ef.ShowDialog();
 					ef.Dispose();
 					return false;
@@ -422,10 +423,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			catch (Exception ex)
 			{
 				new frmException(ex, Folder.Component).ShowDialog();
+				return false;
 			}
 
-			// True is returned even if an exception occurred, as long as no lookup failure
-			// returned false first.
 			return true;
 		}
 
@@ -444,6 +444,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if( Folder.Component.Computer.Codebase.errorCode != 0 )
 				{
 					frmDataError ef = new frmDataError( Folder.Component.Computer.Codebase );
+					f.CloseIt();
 					ef.ShowDialog();
 					ef.Dispose();
 					return false;

@@ -529,6 +529,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
+					progForm.CloseIt();
 					dlg.ShowDialog(); dlg.Dispose();
 					return false;
 				}
@@ -603,6 +604,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				frmException exceptionform = new frmException (exc, this.Folder.Component);
 				exceptionform.ShowDialog ();
+				return false;
 			}
 			return true;
 		}
@@ -617,6 +619,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (this.Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					frmDataError dlg = new frmDataError(this.Folder.Component.Computer.Codebase);
+					progForm.CloseIt();
 					dlg.ShowDialog(); dlg.Dispose();
 					return false;
 				}

@@ -341,6 +341,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (base.Folder.Component.Computer.Codebase.errorCode != 0) 
 				{
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frmDataErr = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(base.Folder.Component.Computer.Codebase);
+					form.CloseIt();
 					frmDataErr.ShowDialog();
 					frmDataErr.Dispose();
 					return false;
@@ -418,6 +419,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException ff  = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(ee, base.Folder.Component);
 				ff.ShowDialog();
 
+				return false;
 			}
 			return true;
 		}
@@ -436,6 +438,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (base.Folder.Component.Computer.Codebase.errorCode != 0) 
 				{
 					QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError frmDataErr = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmDataError(base.Folder.Component.Computer.Codebase);
+					form.CloseIt();
 					frmDataErr.ShowDialog();
 					frmDataErr.Dispose();
 					return false;

@@ -223,6 +223,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				data.top();
 				while (data.eof() == 0)
 				{
+					if (data.deleted() != 0)
+					{
+						data.skip(1);
+						continue;
+					}
+
 					DataRow row = gridItems.DataRows.AddNew();
 					row.Cells["ID"].Value = fieldASCOMP_ID.getInt();
 					row.Cells["ENABLE"].Value = (fieldENABLE.getInt() == 1);
@@ -267,6 +273,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException f = 
 					new  QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(e, base.Folder.Component);
 				f.ShowDialog();				
+				return false;
 			}			
 
 			return true;

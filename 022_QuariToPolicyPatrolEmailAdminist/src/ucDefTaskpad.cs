@@ -296,7 +296,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				CodeBase.Field4 eventMin = new CodeBase.Field4(_dataMessageEvents, "DATEMIN");
 				CodeBase.Field4 eventSec = new CodeBase.Field4(_dataMessageEvents, "DATESEC");
 				// Every field handle binds by column name to the open table; an exception from any
-				// missing field is shown by the outer catch and leaves Loading set to true.
+				// missing field is shown by the outer catch.
 				CodeBase.Field4 eventCode = new CodeBase.Field4(_dataMessageEvents, "EVENTCODE");
 				CodeBase.Field4 eventCodeType = new CodeBase.Field4(_dataMessageEvents, "EVENTTYPE");
 				CodeBase.Field4 eventData1 = new CodeBase.Field4(_dataMessageEvents, "EVENTDA1");
@@ -539,6 +539,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				this.Loading = false;
 				frmException eForm = new frmException(ex, Folder.Component);
 				eForm.ShowDialog();
 			}
@@ -755,7 +756,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						// The server reports through bExists that the address was already listed.
 						// Such addresses go into the summary instead of being counted as added.
-						objMonitoring.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, row.Cells["EMAIL"].Value.ToString(), out bExists);
+						try
+						{
+							objMonitoring.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, row.Cells["EMAIL"].Value.ToString(), out bExists);
+						}
+						catch(Exception ex)
+						{
+							progressFrm.Hide();
+							MessageBox.Show(FindForm() , ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, ex.Message), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							break;
+						}
 						if (bExists)
 						{
 							if(strSkippedRecords.Length >0)
@@ -1120,10 +1130,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							int iVisible = Convert.ToInt32(this.comboShowLast.Text);
 							if (this.gridEvents.DataRows.Count > iVisible)
 							{
+								int iRemove = sortedRows.Count - 1;
 								do
 								{
-									this.gridEvents.DataRows.Remove(sortedRows[sortedRows.Count-1]);								
-								}while (this.gridEvents.DataRows.Count > iVisible);
+									this.gridEvents.DataRows.Remove(sortedRows[iRemove--]);
+								}while ((this.gridEvents.DataRows.Count > iVisible) && (iRemove >= 0));
 							}
 						}
 						// Scroll is applied after trimming, so the view ends at the bottom of the

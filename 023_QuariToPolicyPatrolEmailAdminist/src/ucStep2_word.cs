@@ -1014,6 +1014,22 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				rowAdding.Cells["MULTI"].Value				= false;
 			}
+			if (rowAdding.Cells["REC_NO"].Value == null)
+			{
+				rowAdding.Cells["REC_NO"].Value				= 0;
+			}
+			if (rowAdding.Cells["NEW_ROW"].Value == null)
+			{
+				rowAdding.Cells["NEW_ROW"].Value				= true;
+			}
+			if (rowAdding.Cells["CHANGED_ROW"].Value == null)
+			{
+				rowAdding.Cells["CHANGED_ROW"].Value				= true;
+			}
+			if (rowAdding.Cells["DEL_ROW"].Value == null)
+			{
+				rowAdding.Cells["DEL_ROW"].Value				= false;
+			}
 
 		}
 
@@ -1197,6 +1213,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				bool			containsStarActionOccured			= false;
 				foreach (DataRow dataRow1 in this.gridItems.DataRows)
 				{
+				// rows marked for deletion are not validated
+				if (true.Equals(dataRow1.Cells["DEL_ROW"].Value))
+					continue;
 				//
 				// check if valid regex
 				//
@@ -1497,6 +1516,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// create progress form
 			//
 			ProgressFormEx progressForm = new ProgressFormEx(this.FindForm(), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PROGRESSFORM_DEFAULT_SAVING"), false);
+			CodeBase.Data4	filterItemsTable	= null;
 
 			//
 			// update the PP4_FILTERS table
@@ -1577,7 +1597,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//
 				// open PP4_FILTER_ELEMS table
 				//
-				CodeBase.Data4	filterItemsTable	= new Data4(base.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS");
+				filterItemsTable	= new Data4(base.Folder.Component.Computer.Codebase, "PP4_FILTER_ELEMS");
 				//
 				// check for errors - we don't need to close the table
 				// because it will be closed automatically by CodeBase
@@ -1764,8 +1784,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			catch(Exception ex)
 			{
+			if (filterItemsTable != null)
+				filterItemsTable.close();
+			progressForm.CloseIt();
 			frmException exDlg = new frmException(ex, base.Folder.Component);
 			exDlg.ShowDialog();
+			return false;
 			}
 
 			return true;

@@ -16,6 +16,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	{
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
+			System.Runtime.Remoting.Channels.IChannel objChannel = null;
 			try
 			{
 				Loading = true;
@@ -29,7 +30,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// connect to remote pp4 cache
 				PPE_BaseMonitoringCache objMonitoringCache = null;
-				System.Runtime.Remoting.Channels.IChannel objChannel = null;
+				objChannel = null;
 				string sConnectErrorMessage = "";
 				if(!RemotingUtils.GetRemoteMonitoringFolderCacheObject(this.Folder.Component.Computer.IP, this.Folder.Component.Computer.RemotePort, out objMonitoringCache, out objChannel, out sConnectErrorMessage))
 				{
@@ -229,6 +230,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			finally
 			{
+				if(objChannel != null)
+				{
+					string sCloseErrorMessage;
+					RemotingUtils.CloseMonitoringObject(objChannel, out sCloseErrorMessage);
+					objChannel = null;
+				}
 				panelSearchEx3.Enabled = true;
 				Loading = false;
 				UpdateStatusbar("", "", 0);
@@ -300,6 +307,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 		private void btnDeliver_Click(object sender, System.EventArgs e)
 		{
+			ProgressFormEx	objProgressForm = null;
 			try
 			{
 				// Delivery is refused while a search is filling the grid, since the selected rows
@@ -313,7 +321,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if(frm.ShowDialog(this.FindForm()) != DialogResult.OK)
 					return;
 							
-				ProgressFormEx	objProgressForm = null;
 				// A progress form appears only when more than 5 rows are selected. It is hidden
 				// during each per-sender prompt so the message box is not covered.
 				if(this.gridItems.SelectedRows.Count > 5)
@@ -413,6 +420,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch(Exception ex)
 			{
+				if(objProgressForm != null)
+					objProgressForm.CloseIt();
 				QuariTo.PolicyPatrol.Email.Administration.Utils.frmException frmExc = new QuariTo.PolicyPatrol.Email.Administration.Utils.frmException(ex, this.Folder.Component);
 				frmExc.ShowDialog();
 			}

@@ -66,7 +66,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 foreach (string email in emailDomainList)
                 {
                     exists = false;
-                    pPE_MonitoringCacheObject_Ref.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, email, out exists);
+                    try
+                    {
+                        pPE_MonitoringCacheObject_Ref.AddToEmailBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, email, out exists);
+                    }
+                    catch (Exception ex)
+                    {
+                        progressForm.Hide();
+                        frmException formException = new frmException(ex, Folder.Component);
+                        formException.ShowDialog();
+                        break;
+                    }
                     if (exists)
                     {
                         if (notAdded.Length > 0)
@@ -159,7 +169,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     else
                     {
                         exists = false;
-                        pPE_MonitoringCacheObject_Ref.AddToIPBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, ip, out exists);
+                        try
+                        {
+                            pPE_MonitoringCacheObject_Ref.AddToIPBlacklist(System.Environment.MachineName, Folder.Component.Computer.User.Username, ip, out exists);
+                        }
+                        catch (Exception ex)
+                        {
+                            progressForm.Hide();
+                            frmException formException = new frmException(ex, Folder.Component);
+                            formException.ShowDialog();
+                            break;
+                        }
                         if (exists)
                         {
                             if (notAdded.Length > 0)
@@ -494,7 +514,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
                 if (lastRec != curRec)
                 {
-                    sortedRows = gridItems.GetSortedDataRows(true);
+                    sortedRows = gridItems.GetSortedDataRows(false);
 
                     scrollAfterUpdate = false;
                     if (this.gridItems.DataRows.Count > 0)
@@ -638,12 +658,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                         if (sortedRows.Count > 0)
                         {
                             recDeleted = Convert.ToInt32(this.comboShowLast.Text);
+                            int removeRow = sortedRows.Count - 1;
                             do
                             {
 
-                                gridItems.DataRows.Remove(sortedRows[sortedRows.Count - 1]);
+                                gridItems.DataRows.Remove(sortedRows[removeRow--]);
                               
-                            } while (gridItems.DataRows.Count > recDeleted);
+                            } while ((gridItems.DataRows.Count > recDeleted) && (removeRow >= 0));
                         }
 
                         if (scrollAfterUpdate)

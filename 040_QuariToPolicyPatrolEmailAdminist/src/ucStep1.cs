@@ -241,6 +241,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			if (Folder.Component.Computer.Codebase.errorCode != 0)
 			{
+				PF.CloseIt();
 				Utils.frmDataError frm = new Utils.frmDataError(Folder.Component.Computer.Codebase);
 				frm.ShowDialog();
 				frm.Dispose();
@@ -377,10 +378,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException frm = new frmException(ex, this.Folder.Component);
                 frm.ShowDialog();
+                return false;
             }
 
-			// Returns true even after an exception has been shown, so callers cannot tell a caught
-			// failure from success.
 			return true;
 		}
 
@@ -394,6 +394,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			if (Folder.Component.Computer.Codebase.errorCode != 0)
 			{
+				PF.CloseIt();
 				Utils.frmDataError frm = new Utils.frmDataError(Folder.Component.Computer.Codebase);
 				frm.ShowDialog();
 				frm.Dispose();

@@ -29,6 +29,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     try
                     {
                         bool bIncHidden, bIncContacts;
+                        // In this mode every entry is read again into the selected grid.
+                        gridSelUsers.DataRows.Clear();
 
                         root = new System.DirectoryServices.DirectoryEntry();
                         // A search root given by the user replaces the naming context. It is
@@ -398,10 +400,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             }
             catch (Exception exc)
             {
-                // Unexpected errors are shown in a dialog. Execution then falls through to the
-                // return true below.
+                // Unexpected errors are shown in a dialog. Validation then reports failure.
                 frmException frm = new frmException(exc, Folder.Component);
                 frm.ShowDialog();
+                return false;
             }
 
             return true;

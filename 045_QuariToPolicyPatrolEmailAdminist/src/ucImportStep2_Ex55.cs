@@ -339,9 +339,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     SearchResultCollection allUsers = null;
                     try
                     {
-                        // The available list is emptied because in this mode all entries go into
-                        // the selected grid.
+                        // Both lists are emptied because in this mode all entries are read again
+                        // into the selected grid.
                         gridAvailUsers.DataRows.Clear();
+                        gridSelUsers.DataRows.Clear();
                         Application.DoEvents();
                        
                         gridAvailUsers.BeginInit();
@@ -481,10 +482,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									dr.Cells["TYPE"].Value = searchRes.Properties["objectClass"][searchRes.Properties["objectClass"].Count - 1].ToString();
 									dr.Cells["PATH"].Value = searchRes.Path;
 									dr.Cells["COMPUTER"].Value = txtServer.Text;
-									// Every row gets this control's Tag. FillEx55UserList compares
-									// row tags with directory paths when it checks for entries
-									// already selected.
-									dr.Tag = this.Tag;
+									// Every row gets its directory path as Tag. FillEx55UserList
+									// compares row tags with directory paths when it checks for
+									// entries already selected.
+									dr.Tag = searchRes.Path;
                                 
 
 									// Mailbox fields start empty and are filled only when a uid
@@ -741,6 +742,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 frmException fe = new frmException(exc, Folder.Component);
                 fe.ShowDialog();
+                if (radioAllUsers.Checked)
+                {
+                    gridSelUsers.DataRows.Clear();
+                    gridSelUsers.EndInit();
+                }
+                return false;
             }
 
             return true;
@@ -827,6 +834,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // not interleaved with other writers.
                 pp4_Proxy.lockAll();
                 pp4_User.lockAll();
+                try
+                {
                 // Keys are reserved for the row count plus 10. UserPK then increases by one per
                 // user from the value returned.
                 int UserPK = DataUtils.GetNextUserPK(Folder.Component.Computer.Codebase, pp4_User, (ItemDataList.GetItemValue("USERS", new PP_SelectedUserItems()) as PP_SelectedUserItems).Count + 10);
@@ -914,6 +923,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     pfEx.StepStatus();
                     // The key moves on once per user, whether or not the user had extra addresses.
                     UserPK++;
+                }
+                }
+                catch
+                {
+                    pp4_Proxy.unlock(); pp4_Proxy.close();
+                    pp4_User.unlock(); pp4_User.close();
+                    throw;
                 }
 
                 pp4_Proxy.unlock(); pp4_Proxy.close();
@@ -2777,7 +2793,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                 dr.Cells["TYPE"].Value = searchRes.Properties["objectClass"][searchRes.Properties["objectClass"].Count - 1].ToString();
                                 dr.Cells["PATH"].Value = searchRes.Path;
                                 dr.Cells["COMPUTER"].Value = txtServer.Text;
-                                dr.Tag = this.Tag;
+                                dr.Tag = searchRes.Path;
 
                                 dr.Cells["ACC_NAME"].Value = "";
                                 dr.Cells["MBX_SERVER"].Value = "";

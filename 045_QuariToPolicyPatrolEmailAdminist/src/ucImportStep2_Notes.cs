@@ -325,6 +325,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					try
 					{
 						gridAvailUsers.DataRows.Clear();
+						gridSelUsers.DataRows.Clear();
 						Application.DoEvents();
 						gridAvailUsers.BeginInit();
 
@@ -438,7 +439,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 									objNewRow.Cells["MAN_NAME"].Value = ManNameTemp;
 									objNewRow.Cells["MAN_EMAIL"].Value = ManEmailTemp;
 
-									objNewRow.Tag = Tag;
+									objNewRow.Tag = sr.Path;
 									objNewRow.EndEdit();
 
 									progress.UpdateDetailMessage(ResourceUtils.GetString("PP4_USERS_WIZARD_STEP1_PROGRESS_FOUNDUSERS", System.Convert.ToString(this.gridSelUsers.DataRows.Count)));
@@ -642,6 +643,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				Utils.frmException ex1 = new Utils.frmException(ex, base.Folder.Component);
 				ex1.ShowDialog();
+				return false;
 			}
 			return true;
 		}
@@ -729,6 +731,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// take the same USER_ID range while this loop appends.
 				PPUsersProxy.lockAll();
 				PPUsers.lockAll();
+				try
+				{
 				// Asks for the selected count plus 10 keys. The keys are used one per user,
 				// starting from the returned value.
 				iGetNextPK = DataUtils.GetNextUserPK(Folder.Component.Computer.Codebase, PPUsers, (base.ItemDataList.GetItemValue("USERS", new Utils.PP_SelectedUserItems()) as Utils.PP_SelectedUserItems).Count + 10);
@@ -799,6 +803,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// The key is advanced only after the proxies are written, so they carry the
 					// same USER_ID as their user.
 					iGetNextPK++;
+				}
+				}
+				catch
+				{
+					PPUsersProxy.unlock();
+					PPUsersProxy.close();
+					PPUsers.unlock();
+					PPUsers.close();
+					throw;
 				}
 				PPUsersProxy.unlock();
 				PPUsersProxy.close();

@@ -130,8 +130,9 @@ namespace Console.Tests
 				return false;
 			});
 			Click(Select(ComputerNode("mail3")), "btnStatus_Click");
-			// the installed instances are read through the remote manager too: none is, so the rows keep their start values
-			Assert.Equal("Not reg: 1 / Start", row);
+			// the installed instances are read through the remote manager too: none answers, which is said, and no status is shown
+			Assert.Null(row);
+			Assert.Contains(Dialogs.Shown, s => s.Contains("Failed to connect: 127.0.0.1"));
 		}
 
 		#endregion
@@ -245,6 +246,7 @@ namespace Console.Tests
 				if (!(form is frmSupport))
 					return false;
 				((Control)Field(form, "txtName")).Text = "Jane Doe";
+				((Control)Field(form, "txtCompany")).Text = "Société Générale";
 				((Control)Field(form, "txtEmail")).Text = "jane@example.com";
 				((Control)Field(form, "txtProb")).Text = "Mail stays in the queue.";
 				((RadioButton)Field(form, "radioSave")).Checked = true;
@@ -266,6 +268,7 @@ namespace Console.Tests
 				string xml = System.Text.Encoding.ASCII.GetString(info.ToArray());
 				Assert.Contains("<NAME>Jane Doe</NAME>", xml);
 				Assert.Contains("<DESCRIPTION>Mail stays in the queue.</DESCRIPTION>", xml);
+				Assert.Contains("<COMPANY>Société Générale</COMPANY>", System.Text.Encoding.UTF8.GetString(info.ToArray()));
 			}
 			// the package's folder is gone
 			Assert.Empty(Directory.GetDirectories(Path.Combine(Root, "temp"), "Support*"));

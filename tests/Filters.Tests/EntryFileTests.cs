@@ -97,12 +97,32 @@ namespace Filters.Tests
 			Click(step, "toolImport_Click");
 			Assert.Equal("*.exe|-*.exe|-*.scr|-setup?.msi|setup?.msi", Listed(step, "FILE"));
 
+			// the struck-out names stay out of the file
 			File.Delete(Dialogs.FileName);
 			Click(step, "toolExport_Click");
-			Assert.Equal(new string[] { "*.exe", "*.scr", "setup?.msi", "*.exe", "setup?.msi" },
+			Assert.Equal(new string[] { "*.exe", "setup?.msi" },
 				Array.FindAll(File.ReadAllLines(Dialogs.FileName), delegate (string line) { return !line.StartsWith(";"); }));
 			int id = Finish(Next(), "Programs");
 			Assert.Equal("*.exe|setup?.msi", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA"));
+		}
+
+		[Fact]
+		public void AStruckOutWordNeitherStrikesOutItsLiveCopyOnPackingNorStopsTheStep()
+		{
+			BaseUCWizard step = EntriesStep(Folder, "radioWord");
+			TypeEntry(step, "WORD", "casino");
+			TypeEntry(step, "WORD", "free(money", "REGEX", true);
+			TypeEntry(step, "WORD", "Casino");
+			GridControl grid = (GridControl)Field(step, "gridItems");
+			grid.SelectedRows.Add(grid.DataRows[0]);
+			grid.SelectedRows.Add(grid.DataRows[1]);
+			Click(step, "gridItems_KeyDown", new KeyEventArgs(Keys.Delete));
+
+			Click(step, "toolPack_Click");
+			Assert.Equal("-casino|-free(money|Casino", Listed(step, "WORD"));
+			int id = Finish(Next(), "Casino");
+			Assert.Equal("Casino", Values("PP4_FILTER_ELEMS", "FLT_ID=" + id, "DATA"));
+			Assert.Empty(Dialogs.Shown);
 		}
 
 		[Fact]

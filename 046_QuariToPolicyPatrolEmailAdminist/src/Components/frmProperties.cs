@@ -388,8 +388,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			try
 			{
 
-				// Input is blocked while checking and saving. It is enabled again only when a page
-				// fails, because success closes the form.
+				// Input is blocked while checking and saving. It is enabled again when a page fails
+				// or an error is thrown, because success closes the form.
 				this.panelClient.Enabled = false;
 
 				//	check...
@@ -412,7 +412,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//	save...
 				for (int i = 0; i < this.panelData.Controls.Count; i++)
 				{
-					(this.panelData.Controls[i] as BaseUCWizard).SavePropertyData();
+					if (!(this.panelData.Controls[i] as BaseUCWizard).SavePropertyData())
+					{
+
+						this.panelClient.Enabled = true;
+						this.listboxPages.SelectedIndex = i;
+						return;
+					}
 				}
 
 				// 
@@ -422,6 +428,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			}
 			catch (Exception ex)
 			{
+
+				this.panelClient.Enabled = true;
 
 				frmException frm = new frmException(ex, this.Folder.Component);
 				frm.ShowDialog();

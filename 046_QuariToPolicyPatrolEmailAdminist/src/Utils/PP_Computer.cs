@@ -863,10 +863,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			{
 				frmException frm = new frmException(ex, this);
 				frm.ShowDialog();
+				return false;
 			}
 
-			// true is also returned after an unexpected exception has been shown in the exception
-			// form. Only the explicit failure branches return false.
+			// true is returned only when the connect sequence completed without an unexpected
+			// exception.
 			return true;
 		}
 
@@ -1792,6 +1793,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					if (monitor.StartService("PPE_FldAgent", out ErrorMessage) == false)
 						return false;
 
+				if (monitor.ServiceExists("PP4_RemoteManager"))							// PP5 service
+					if (monitor.StartService("PP4_RemoteManager", out ErrorMessage) == false)
+						return false;
+
 				if (monitor.ServiceExists("PP4_POP3DL"))								// PP5 service
 					if (monitor.StartService("PP4_POP3DL", out ErrorMessage) == false)
 						return false;
@@ -1802,6 +1807,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 
 				if (monitor.ServiceExists("PPE_Archiver"))								// PP5 service
 					if (monitor.StartService("PPE_Archiver", out ErrorMessage) == false)
+						return false;
+
+				if (monitor.ServiceExists("PP4_UpdateManager"))							// PP5 service
+					if (monitor.StartService("PP4_UpdateManager", out ErrorMessage) == false)
 						return false;
 
 				return true;
@@ -1815,7 +1824,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 				// The remote channel is closed on every exit path; for a local monitor there is no
 				// channel.
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
@@ -1891,7 +1905,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			finally
 			{
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
@@ -1930,7 +1949,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			finally
 			{
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;
@@ -1969,7 +1993,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			finally
 			{
 				if (channel != null)
-					RemotingUtils.CloseMonitoringObject(channel, out ErrorMessage);
+				{
+					string closeMessage;
+					RemotingUtils.CloseMonitoringObject(channel, out closeMessage);
+					if (String.IsNullOrEmpty(ErrorMessage))
+						ErrorMessage = closeMessage;
+				}
 			}
 
 			return false;

@@ -191,8 +191,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			catch (Exception ex)
 			{
                 // If the lookup fails before the first successful call, this.Folder is still null,
-                // so building this error form can throw as well.
-                frmException f = new frmException(ex, this.Folder.Component);
+                // so the error form is then built without a component.
+                frmException f = (this.Folder != null) ? new frmException(ex, this.Folder.Component) : new frmException(ex);
 				f.ShowDialog();
 			}
 		}
@@ -202,7 +202,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		/// <summary>
 		/// Reloads the grid from PP4_LANGUAGES, skipping deleted records and any LANG_ID present in
 		/// the exclude list. Loading stays true while rows are added so that LeavingEdit does not
-		/// write them back. The early return after a data error leaves Loading set to true.
+		/// write them back; the early return after a data error clears it too.
 		/// </summary>
 		void FillItemList(PP_Folder SelectedFolder, PP_SelectedItems excludeItemsList)
 		{
@@ -239,6 +239,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                         frmDataError f = new frmDataError(this.Folder.Component.Computer.Codebase);
 						f.ShowDialog();
 						f.Dispose();
+						this.Loading = false;
 						return;
 					}
 					this.gridItems.BeginInit();
@@ -399,7 +400,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		{
 			try
 			{
-				if (Folder.NewItemWizard(ResourceUtils.GetString("PP4_LANGUAGES_WIZARD_CAPTION"), "", "", false))
+				if (Folder != null && Folder.NewItemWizard(ResourceUtils.GetString("PP4_LANGUAGES_WIZARD_CAPTION"), "", "", false))
 				{
 					FillItemList(Folder, excludeItemsList);
 				}

@@ -192,7 +192,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             }
             catch (Exception ex)
             {
-                frmException ExceptionForm = new frmException(ex, this.Folder.Component);
+                frmException ExceptionForm = (this.Folder != null) ? new frmException(ex, this.Folder.Component) : new frmException(ex);
                 ExceptionForm.ShowDialog();
             }
         }
@@ -241,6 +241,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                         frmDataError ErrorForm = new frmDataError(this.Folder.Component.Computer.Codebase);
                         ErrorForm.ShowDialog();
                         ErrorForm.Dispose();
+                        this.gridItems.EndInit();
+                        this.Loading = false;
                         return;
                     }
                     SchID = new CodeBase.Field4(PP3Schedules, "SCH_ID");
@@ -426,7 +428,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
             {
                 // The list is reloaded only when the wizard reports success, so that is when a new
                 // schedule becomes visible.
-                if (this.Folder.NewItemWizard(ResourceUtils.GetString("PP4_SCHEDULES_WIZARD_CAPTION"), "", "", false))
+                if (this.Folder != null && this.Folder.NewItemWizard(ResourceUtils.GetString("PP4_SCHEDULES_WIZARD_CAPTION"), "", "", false))
                 {
                     this.FillItemList(this.Folder);
                 }
