@@ -86,14 +86,7 @@ namespace CodeBase
 
 		public int getInt()
 		{
-			FieldDef f = Def;
-			if (f == null)
-				return 0;
-			if (f.Type == 'I')
-				return BitConverter.ToInt32(g_data.Record, f.Offset);
-			if (f.Type == 'B')
-				return (int)BitConverter.ToDouble(g_data.Record, f.Offset);
-			return (int)Expression.ParseNumber(str());
+			return (int)getDouble();
 		}
 
 		public double getDouble()
