@@ -1,4 +1,4 @@
-namespace LanriNix {
+namespace XceedZipLib {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
@@ -23,7 +23,7 @@ namespace LanriNix {
                     [MarshalAs(UnmanagedType.I4)]
                         int dispid, 
                     [Out()]
-                    [ComAliasName("LanriNix.PROPCAT")]
+                    [ComAliasName("XceedZipLib.PROPCAT")]
                     [MarshalAs(UnmanagedType.I4)]
                         out int ppropcat);
         
@@ -34,7 +34,7 @@ namespace LanriNix {
         [MethodImpl(MethodImplOptions.InternalCall)]
         void GetCategoryName(
                     [In()]
-                    [ComAliasName("LanriNix.PROPCAT")]
+                    [ComAliasName("XceedZipLib.PROPCAT")]
                     [MarshalAs(UnmanagedType.I4)]
                         int PROPCAT, 
                     [In()]

@@ -1,4 +1,4 @@
-namespace LanriNix {
+namespace XceedZipLib {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
@@ -103,7 +103,7 @@ namespace LanriNix {
     [Guid("4C836511-BB70-11D2-A5A7-00105A9C91C6")]
     [TypeLibType(((short)(4176)))]
     [ComImport()]
-    public interface IXceedCompression__0400 : LanriNix.IXceedCompression {
+    public interface IXceedCompression__0400 : XceedZipLib.IXceedCompression {
         
         /// <summary>
         /// Level and password are properties with both get and set, sharing DispId 100 and 101 for
@@ -226,7 +226,7 @@ namespace LanriNix {
     [Guid("05D56700-EB90-11D2-A5CD-00105A9C91C6")]
     [TypeLibType(((short)(4176)))]
     [ComImport()]
-    public interface IXceedCompression__0401 : LanriNix.IXceedCompression {
+    public interface IXceedCompression__0401 : XceedZipLib.IXceedCompression {
         
         /// <summary>
         /// The accessor order determines the vtable slots and must match IXceedCompression__0400.
@@ -343,7 +343,7 @@ namespace LanriNix {
     [Guid("99C11080-CD22-11D4-BFFA-0060082AE372")]
     [TypeLibType(((short)(4176)))]
     [ComImport()]
-    public interface IXceedCompression__0402 : LanriNix.IXceedCompression {
+    public interface IXceedCompression__0402 : XceedZipLib.IXceedCompression {
         
         /// <summary>
         /// These properties come before the redeclared base methods, and that order must be kept.

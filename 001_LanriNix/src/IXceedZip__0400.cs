@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices; 
 
-namespace LanriNix
+namespace XceedZipLib
 {
 	/// <summary>
 	/// The GUID is the interface identifier the runtime uses in QueryInterface. The members are

@@ -1,4 +1,4 @@
-namespace LanriNix {
+namespace XceedZipLib {
     using System;
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace LanriNix
+namespace XceedZipLib
 {
     /// <summary>
     /// The runtime binds calls through this interface by vtable slot, so members must stay in this

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace LanriNix;
+namespace XceedZipLib;
 
 /// <summary>
 /// Exposes methods, properties, and events to script and compiled applications

@@ -1,4 +1,4 @@
-namespace LanriNix {
+namespace XceedZipLib {
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
     
@@ -112,7 +112,7 @@ namespace LanriNix {
     /// ComSourceInterfaces exposes _IXceedZipEvents so .NET handlers can subscribe to the
     /// component's events; the name is double-null terminated as that attribute requires.
     /// </summary>
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("LanriNix._IXceedZipEvents\0\0")]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("XceedZipLib._IXceedZipEvents\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("DB797690-40E0-11D2-9BD5-0060082AE372")]

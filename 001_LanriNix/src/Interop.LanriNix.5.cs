@@ -1,7 +1,7 @@
 // Declarations of the zip/compression component's type library that the interop files use and
 // that are missing from them: the coclass interfaces, the default zip interface, the event
 // interface and delegates, and the xcd* enums (with the members the code uses).
-namespace LanriNix
+namespace XceedZipLib
 {
 	using System;
 	using System.Runtime.InteropServices;

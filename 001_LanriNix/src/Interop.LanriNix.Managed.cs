@@ -3,7 +3,7 @@
 // inside gzip's header and checksum, so damaged data is found), XceedZipClass zips and unzips
 // files with DotNetZip. Password-protected data goes through DotNetZip: a zip archive, or for a
 // buffer a zip holding one encrypted entry.
-namespace LanriNix
+namespace XceedZipLib
 {
 	using System;
 	using System.Collections.Generic;

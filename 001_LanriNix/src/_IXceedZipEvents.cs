@@ -1,4 +1,4 @@
-namespace LanriNix {
+namespace XceedZipLib {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     

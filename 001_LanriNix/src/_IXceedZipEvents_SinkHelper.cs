@@ -1,4 +1,4 @@
-namespace LanriNix
+namespace XceedZipLib
 {
     using System;
     using System.Runtime.InteropServices;
@@ -10,7 +10,7 @@ namespace LanriNix
     /// reordering or re-signing these methods must keep them matching that interface.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class _IXceedZipEvents_SinkHelper : LanriNix._IXceedZipEvents
+    public sealed class _IXceedZipEvents_SinkHelper : XceedZipLib._IXceedZipEvents
     {
         /// <summary>
         /// Each field holds the handler for the event method of the same name. A null field means

@@ -120,7 +120,7 @@ namespace Archive.Tests
 			if (Zipped)
 			{
 				object source = message, compressed;
-				new LanriNix.XceedCompressionClass().Compress(ref source, out compressed, true);
+				new XceedZipLib.XceedCompressionClass().Compress(ref source, out compressed, true);
 				message = (byte[])compressed;
 			}
 			Execute(ConnectionString, "INSERT INTO PP4_MAILBACKUP (P_unique_verify, BACKUP_date, DATE_sent, SENDER_smtp, FROMa, TOa, CC, SUBJECT, HAS_attachments, CONTENT, RFC822_size, RFC822_msg, ZIPCOMPRESSION) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using LanriNix;
+using XceedZipLib;
 using QuariTo.PolicyPatrol.Archiver;
 using Xunit;
 using Monitor = QuariTo.PolicyPatrol.Archiver.Monitor;

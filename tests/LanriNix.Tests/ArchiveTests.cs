@@ -6,18 +6,18 @@ using System.Collections;
 using System.IO;
 using System.Text;
 using System.Xml;
-using LanriNix;
+using XceedZipLib;
 using Microsoft.Win32;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
 using Xunit;
 
-namespace LanriNix.Tests
+namespace XceedZipLib.Tests
 {
 	/// <summary>One registry (Mono keeps it in files) for the test process, in a temp folder.</summary>
 	public class RegistryFixture : IDisposable
 	{
-		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-lanrinix-" + Guid.NewGuid().ToString("N"));
+		public readonly string Root = Path.Combine(Path.GetTempPath(), "pp-xceedziplib-" + Guid.NewGuid().ToString("N"));
 
 		public RegistryFixture()
 		{

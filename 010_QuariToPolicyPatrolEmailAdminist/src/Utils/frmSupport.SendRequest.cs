@@ -4,7 +4,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 	using System.IO;
 	using System.Net.Mail;
 	using System.Windows.Forms;
-	using LanriNix;
+	using XceedZipLib;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
 
 	public partial class frmSupport

@@ -830,7 +830,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             // adds nothing, so a plain descriptor exports only the header.
             ExportItem(Folder, IDs, xDoc);
             
-            LanriNix.XceedCompression zipper = new LanriNix.XceedCompressionClass();
+            XceedZipLib.XceedCompression zipper = new XceedZipLib.XceedCompressionClass();
             zipper.License("YOUR-XCEED-ZIP-LICENSE-KEY");
             zipper.EncryptionPassword = Password;
 
@@ -839,7 +839,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
             // The compressor takes and returns object references; the output is cast to a byte
             // array below. The password set above is applied during this call.
-            LanriNix.xcdCompressionError err = zipper.Compress(ref tempInput, out tempOutput, true);
+            XceedZipLib.xcdCompressionError err = zipper.Compress(ref tempInput, out tempOutput, true);
 
             byte[] btBytes = (byte[])tempOutput;
             // FileMode.Create overwrites any existing file at Filename.
@@ -871,7 +871,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         public virtual bool ImportItem(PP_Folder Folder, string Filename, string Password, out bool InvalidPassword)
         {
             InvalidPassword = false;
-            LanriNix.XceedCompression zipper = new LanriNix.XceedCompressionClass();
+            XceedZipLib.XceedCompression zipper = new XceedZipLib.XceedCompressionClass();
             zipper.License("YOUR-XCEED-ZIP-LICENSE-KEY");
             zipper.EncryptionPassword = Password;
 
@@ -887,12 +887,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
             // The password set above is used to decrypt. A wrong password and any other failure
             // both return false before the XML is touched.
-            LanriNix.xcdCompressionError err = zipper.Uncompress(ref tempInput, out tempOutput, true);
-            if (err != LanriNix.xcdCompressionError.xcdUncompressNoError)
+            XceedZipLib.xcdCompressionError err = zipper.Uncompress(ref tempInput, out tempOutput, true);
+            if (err != XceedZipLib.xcdCompressionError.xcdUncompressNoError)
             {
                 // Only a password mismatch sets InvalidPassword, so callers can ask for the
                 // password again instead of reporting a damaged file.
-                if (err == LanriNix.xcdCompressionError.xcdUncompressInvalidPassword)
+                if (err == XceedZipLib.xcdCompressionError.xcdUncompressInvalidPassword)
                 {
                     InvalidPassword = true;
                     return false;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using MSXML2;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
-using LanriNix;
+using XceedZipLib;
 using DirectoryServices = System.DirectoryServices;
 using System.IO;
 
@@ -1339,7 +1339,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 			ErrorMessage = "";
 			try
 			{
-				LanriNix.XceedCompression xCompress = new XceedCompressionClass();
+				XceedZipLib.XceedCompression xCompress = new XceedCompressionClass();
 				xCompress.License("YOUR-XCEED-LICENSE-KEY");
 				// The COM call takes VARIANTs by reference, so the array is boxed into an object.
 				// The result comes back as an object holding a byte array.

@@ -10,7 +10,7 @@ using Xceed.SmartUI.Controls.TreeView;
 using System.ServiceProcess;
 using System.Runtime.Remoting.Channels;
 using CodeBase;
-using LanriNix;
+using XceedZipLib;
 using QuariTo.PolicyPatrol.Email.Administration.Resources;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;

@@ -5,7 +5,7 @@ namespace QuariTo.PolicyPatrol.Archiver
 	using System.Data;
 	using System.Text;
 	using System.IO;
-	using LanriNix;
+	using XceedZipLib;
 
 	public class XmlDataField
 	{
