@@ -13,6 +13,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 	using QuariTo.PolicyPatrol.Email.Administration.Utils;
 	using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 	using QuariTo.PolicyPatrol.Email.Administration.Resources;
+	using QuariTo.PolicyPatrol.Email.Administration.Components.AgentsTrees;
 
 	public class ucStep1 : BaseUCWizard
 	{
@@ -104,15 +105,15 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			{
 				// An unset AGENT_TYPE defaults to 1 (folder). Any value outside 1 to 4 leaves both
 				// radios unchecked and the text boxes empty.
-				switch (this.ItemDataList.GetItemValueInt("AGENT_TYPE", (int) 1))
+				switch (this.ItemDataList.GetItemValueInt("AGENT_TYPE", (int)AGENT_TYPE.EXFOLDER))
 				{
-					case (int) 1:
-					case (int) 3:
+					case (int)AGENT_TYPE.EXFOLDER:
+					case (int)AGENT_TYPE.WEBDAV:
 						this.radioFolder.Checked = true;
 						this.txtPubFolder.Text = this.ItemDataList.GetItemValueStr("DISPLAY_PATH", "");
 						this.txtPubFolder.Tag = this.ItemDataList.GetItemValueStr("PATH", "");
 						break;
-					case (int) 2:
+					case (int)AGENT_TYPE.MBX_TKTOURS:
 					case (int) 4:
 						this.radioMailbox.Checked = true;
 						this.txtMailbox.Text = this.ItemDataList.GetItemValueStr("DISPLAY_PATH", "");
@@ -187,7 +188,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							// ToString throws, the catch shows the exception form, and the method
 							// returns false.
 							this.ItemDataList.UpdateItem("PATH", this.txtPubFolder.Tag.ToString());
-							this.ItemDataList.UpdateItem("AGENT_TYPE", (int) 3);
+							this.ItemDataList.UpdateItem("AGENT_TYPE", (int)AGENT_TYPE.WEBDAV);
 						}
 						else
 						{
@@ -257,7 +258,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 							this.ItemDataList.UpdateItem("DISPLAY_PATH", this.txtPubFolder.Text);
 							this.ItemDataList.UpdateItem("PATH", strAdminPath);
-							this.ItemDataList.UpdateItem("AGENT_TYPE", (int) 1);
+							this.ItemDataList.UpdateItem("AGENT_TYPE", (int)AGENT_TYPE.EXFOLDER);
 						}
 						else
 						{
@@ -274,7 +275,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 							this.ItemDataList.UpdateItem("DISPLAY_PATH", this.txtMailbox.Text);
 							this.ItemDataList.UpdateItem("PATH", strTreePath);
-							this.ItemDataList.UpdateItem("AGENT_TYPE", (int) 2);
+							this.ItemDataList.UpdateItem("AGENT_TYPE", (int)AGENT_TYPE.MBX_TKTOURS);
 						}
 					}
 				}

@@ -352,7 +352,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				f4Name.assignUnicode(txtAgentName.Text);
 				f4Desc.assignUnicode(txtAgentDesc.Text);
 
-				f4Type.assignInt(ItemDataList.GetItemValueInt("AGENT_TYPE", 1));
+				f4Type.assignInt(ItemDataList.GetItemValueInt("AGENT_TYPE", (int)AGENT_TYPE.EXFOLDER));
 				f4Enable.assignInt(1);
 
 				//Code Credentials
