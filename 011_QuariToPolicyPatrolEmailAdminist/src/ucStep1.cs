@@ -90,8 +90,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override void Init(out string Title, out string TitleDesc, out string InformationText, out Image WizardImage, out Image PropertiesImage, out int StepIndex, out int StepCount, out bool EnableBack, out bool EnableNext)
 		{
 			// This is step 1 of 3, and Back stays disabled on the first step.
-			StepIndex = (int) 1;
-			StepCount = (int) 3;
+			StepIndex = 1;
+			StepCount = 3;
 
 			Title = ResourceUtils.GetString("PP4_AGENTS_WIZARD_STEP1_TITLE");
 			TitleDesc = ResourceUtils.GetString("PP4_AGENTS_WIZARD_STEP1_TITLEDESC");
@@ -114,7 +114,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						this.txtPubFolder.Tag = this.ItemDataList.GetItemValueStr("PATH", "");
 						break;
 					case (int)AGENT_TYPE.MBX_TKTOURS:
-					case (int) 4:
+					case 4:
 						this.radioMailbox.Checked = true;
 						this.txtMailbox.Text = this.ItemDataList.GetItemValueStr("DISPLAY_PATH", "");
 						this.txtMailbox.Tag = this.ItemDataList.GetItemValueStr("PATH", "");
@@ -178,7 +178,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// (folder) or 4 (mailbox). Any other value builds a store path here and uses
 					// types 1 and 2 instead. Init maps 1 and 3 to the folder radio and 2 and 4 to
 					// the mailbox radio, so the two sets must stay paired.
-					if (DataUtils.GetSystemParameterInt(this.Folder.Component.Computer.Codebase, "SYS_AGENT_REGISTER_USE_WEBDAV", (int) 1) == (int) 1)
+					if (DataUtils.GetSystemParameterInt(this.Folder.Component.Computer.Codebase, "SYS_AGENT_REGISTER_USE_WEBDAV", 1) == 1)
 					{
 						// get agent path
 						if (this.radioFolder.Checked)
@@ -194,7 +194,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						{
 							this.ItemDataList.UpdateItem("DISPLAY_PATH", this.txtMailbox.Text);
 							this.ItemDataList.UpdateItem("PATH", this.txtMailbox.Tag.ToString());
-							this.ItemDataList.UpdateItem("AGENT_TYPE", (int) 4);
+							this.ItemDataList.UpdateItem("AGENT_TYPE", 4);
 						}
 					}
 					else
@@ -376,16 +376,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					this.ItemDataList.UpdateItem("AGENT_TYPE", fType.getInt());
 					this.ItemDataList.UpdateItem("PATH", fPath.str());
 					this.ItemDataList.UpdateItem("DISPLAY_PATH", fDispPath.str());
-					this.ItemDataList.UpdateItem("ADD_FROM", (fAddFrom.getInt() == (int) 1));
+					this.ItemDataList.UpdateItem("ADD_FROM", (fAddFrom.getInt() == 1));
 					this.ItemDataList.UpdateItem("FROM_ID", fFromId.getInt());
-					this.ItemDataList.UpdateItem("ADD_TO", (fAddTo.getInt() == (int) 1));
+					this.ItemDataList.UpdateItem("ADD_TO", (fAddTo.getInt() == 1));
 					this.ItemDataList.UpdateItem("TO_ID", fToId.getInt());
 					// BAYESIAN stores the selected database index plus one, and 0 means off. For
 					// example, a stored 3 becomes ADD_BAYESIAN true with BAYESIAN_DB 2, and a
 					// stored 0 becomes false with -1. SavePropertyData applies the inverse.
-					this.ItemDataList.UpdateItem("ADD_BAYESIAN", (fBayes.getInt() > (int) 0));
-					this.ItemDataList.UpdateItem("BAYESIAN_DB", (fBayes.getInt() - (int) 1));
-					this.ItemDataList.UpdateItem("AUTO_DEL", (fAutoDel.getInt() == (int) 1));
+					this.ItemDataList.UpdateItem("ADD_BAYESIAN", (fBayes.getInt() > 0));
+					this.ItemDataList.UpdateItem("BAYESIAN_DB", (fBayes.getInt() - 1));
+					this.ItemDataList.UpdateItem("AUTO_DEL", (fAutoDel.getInt() == 1));
 
 	
 					// base properties - prepare
@@ -482,14 +482,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 					// assign values
 					fDesc.assignUnicode(this.ItemDataList.GetItemValueStr("DESC", ""));
-					fAddFrom.assignInt(this.ItemDataList.GetItemValueBool("ADD_FROM", false) ? (int) 1 : 0);
+					fAddFrom.assignInt(this.ItemDataList.GetItemValueBool("ADD_FROM", false) ? 1 : 0);
 					// The sender and recipient IDs are written as 0 whenever their add flag is
 					// off, so a stale ID is not kept alongside a cleared flag.
 					fFromId.assignInt(this.ItemDataList.GetItemValueBool("ADD_FROM", false) ? this.ItemDataList.GetItemValueInt("FROM_ID", 0) : 0);	
-					fAddTo.assignInt(this.ItemDataList.GetItemValueBool("ADD_TO", false) ? (int) 1 : 0);
+					fAddTo.assignInt(this.ItemDataList.GetItemValueBool("ADD_TO", false) ? 1 : 0);
 					fToId.assignInt(this.ItemDataList.GetItemValueBool("ADD_TO", false) ? this.ItemDataList.GetItemValueInt("TO_ID", 0) : 0);	
-					fBayes.assignInt(this.ItemDataList.GetItemValueBool("ADD_BAYESIAN", false) ? this.ItemDataList.GetItemValueInt("BAYESIAN_DB", 0) + (int) 1 : 0);
-					fAutoDel.assignInt(this.ItemDataList.GetItemValueBool("AUTO_DEL", false) ? (int) 1 : 0);
+					fBayes.assignInt(this.ItemDataList.GetItemValueBool("ADD_BAYESIAN", false) ? this.ItemDataList.GetItemValueInt("BAYESIAN_DB", 0) + 1 : 0);
+					fAutoDel.assignInt(this.ItemDataList.GetItemValueBool("AUTO_DEL", false) ? 1 : 0);
 
 					// The timestamp is written as a 14-digit local time, for example
 					// "20240131174502", followed by a terminating NUL character.
@@ -625,7 +625,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			// This handler does nothing when the WebDAV parameter is not 1. The folder browse
 			// handler has no such check.
-			if (DataUtils.GetSystemParameterInt(this.Folder.Component.Computer.Codebase, "SYS_AGENT_REGISTER_USE_WEBDAV", (int) 1) == (int) 1)
+			if (DataUtils.GetSystemParameterInt(this.Folder.Component.Computer.Codebase, "SYS_AGENT_REGISTER_USE_WEBDAV", 1) == 1)
 			{
 				frmMailBoxLoginEx frmMailBoxLogin;
 				frmBrowseForPublicFolderWebDav frmMailbox;

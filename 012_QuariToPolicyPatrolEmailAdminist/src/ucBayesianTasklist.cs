@@ -526,7 +526,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if(Folder.Component.Computer.Codebase.errorCode != 0)
 				{
 					// Reset Error
-					Folder.Component.Computer.Codebase.errorCode = (short) 0;
+					Folder.Component.Computer.Codebase.errorCode = 0;
 					progressFormEx.CloseIt();
 					return;
 				}

@@ -243,9 +243,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// The progress counter goes up for every record, deleted ones too, because
 				// recCount includes them. With 10 records of which 2 are deleted, the bar still
 				// runs 10% to 100% while only 8 rows are added.
-				while((bool)(dataTable.eof() == 0))
+				while(dataTable.eof() == 0)
 				{
-					if ((bool)(dataTable.deleted() == 0))
+					if (dataTable.deleted() == 0)
 					{
 						dataRow = this.gridItems.DataRows.AddNew();
 						// Image index 0 marks an enabled entry and 1 a disabled one, so ENABLE = 1

@@ -137,7 +137,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			try
 			{
 				// check scope
-				comboScope.SelectedIndex = (int) base.ItemDataList.GetItemValueInt("CHECK_SCOPE",0);  
+				comboScope.SelectedIndex = base.ItemDataList.GetItemValueInt("CHECK_SCOPE",0);  
 	  
 				// host
 				txtHost.Text = ItemDataList.GetItemValueStr("HOST","");

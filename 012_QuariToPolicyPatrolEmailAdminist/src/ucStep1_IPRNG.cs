@@ -1002,7 +1002,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// and END template cells share this handler.
 			if (((Cell)(sender as DataCell)).Value.ToString() != e.NewValue.ToString())
 			{
-				((DataCell)(sender as DataCell)).ParentRow.Cells["CHANGED_ROW"].Value = true;
+				(sender as DataCell).ParentRow.Cells["CHANGED_ROW"].Value = true;
 			}
 		}
 

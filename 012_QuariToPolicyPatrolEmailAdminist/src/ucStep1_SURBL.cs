@@ -588,7 +588,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							// The category name is read from PP4_ASCATEGORIES for display only.
 							// The category ID itself lives in the Tag.
 							_row.Cells["ACTION_DESC"].Value = DataUtils.GetTableValue(base.Folder.Component.Computer.Codebase,"PP4_ASCATEGORIES","CAT_ID=" + _f_rethash.getInt().ToString(), "NAME");
-							_row.Cells["ACTION_DESC"].Tag = (int)_f_rethash.getInt();
+							_row.Cells["ACTION_DESC"].Tag = _f_rethash.getInt();
 							_row.EndEdit();
 						}
 					}

@@ -143,8 +143,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//
 				//Store the settings
 				//
-				this.ItemDataList.UpdateItem("NAME",this.txtDNSBLName.Text.ToString());
-				this.ItemDataList.UpdateItem("DESC",this.txtDNSBLDesc.Text.ToString());
+				this.ItemDataList.UpdateItem("NAME",this.txtDNSBLName.Text);
+				this.ItemDataList.UpdateItem("DESC",this.txtDNSBLDesc.Text);
 				this.ItemDataList.UpdateItem("ENABLED",this.chkEnable.Checked);
 
 				//Skip name validation for properties

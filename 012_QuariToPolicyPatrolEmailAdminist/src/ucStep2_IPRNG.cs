@@ -162,7 +162,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			try
 			{
-				return (BaseUCWizard) new ucStep1_IPRNG();
+				return new ucStep1_IPRNG();
 			}
 			catch (Exception ex)
 			{
@@ -178,7 +178,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			try
 			{
-				return (BaseUCWizard) new ucStep3_IPRNG();
+				return new ucStep3_IPRNG();
 			}
 			catch (Exception ex)
 			{

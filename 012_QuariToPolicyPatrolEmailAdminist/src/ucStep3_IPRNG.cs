@@ -292,8 +292,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// The name and description get a "\0\0" terminator before the Unicode assign, and
 				// the date fields below get a single "\0". Keep these suffixes as they are when
 				// changing the stored text, so each value's ending stays the same as it is now.
-				fieldNAME.assignUnicode((string)txtIPRNGName.Text + "\0\0");
-				fieldDESC.assignUnicode((string)txtIPRNGDesc.Text + "\0\0");
+				fieldNAME.assignUnicode(txtIPRNGName.Text + "\0\0");
+				fieldDESC.assignUnicode(txtIPRNGDesc.Text + "\0\0");
                 // TYPE is stored as CHECK_SCOPE + 1, so the default scope 0 is stored as TYPE 1
                 // and scope 1 as TYPE 2.
                 fieldTYPE.assignInt(1 + base.ItemDataList.GetItemValueInt("CHECK_SCOPE", 0));

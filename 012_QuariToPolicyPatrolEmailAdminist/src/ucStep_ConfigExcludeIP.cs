@@ -309,7 +309,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if ( dr.Cells[ "IP_START" ].Value.ToString().Length > 0 && !MiscUtils.IsValidIPAddress( dr.Cells[ "IP_START" ].Value.ToString() ) )
 					{
 						if ( ShowMessages )
-							MessageBox.Show( ( this.FindForm() as IWin32Window ), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString( "PP4_ANTISPAM_TASKPAD_EXCLUSIONS_INTIP_VALIDATION_IPINVALID", dr.Cells[ "IP_START" ].Value.ToString() ), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString( "MSGBOX_INFORMATION_CAPTION" ), MessageBoxButtons.OK, MessageBoxIcon.Information );
+							MessageBox.Show( this.FindForm(), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString( "PP4_ANTISPAM_TASKPAD_EXCLUSIONS_INTIP_VALIDATION_IPINVALID", dr.Cells[ "IP_START" ].Value.ToString() ), QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString( "MSGBOX_INFORMATION_CAPTION" ), MessageBoxButtons.OK, MessageBoxIcon.Information );
 						return false;
 					}
 

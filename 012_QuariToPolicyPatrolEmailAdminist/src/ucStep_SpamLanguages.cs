@@ -159,7 +159,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 				while (RelSet.eof() == 0) {
 					DataRow newRow = this.gridItems.DataRows.AddNew();
 					// Index 0 picks the first image in imagelistItems for every row.
-					newRow.Cells["IMAGE"].Value = (int)0;
+					newRow.Cells["IMAGE"].Value = 0;
 					newRow.Cells["NAME"].Value  = cName.str();
 					newRow.Cells["DESC"].Value  = cDesc.str();
 					// The grid row's Tag carries the LANG_ID. Saving and the Add dialog both
@@ -253,7 +253,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 			if (frmSelect.ShowDialog(this.FindForm()) == DialogResult.OK) {
 				foreach (PP_SelectedItem selitem in frmSelect.SelectedItems) {
 					DataRow newRow = this.gridItems.DataRows.AddNew();
-					newRow.Cells["IMAGE"].Value = (int)0;
+					newRow.Cells["IMAGE"].Value = 0;
 					newRow.Cells["NAME"].Value  = selitem.Name;
 					newRow.Cells["DESC"].Value  = selitem.Description;
 					newRow.Tag = selitem.ID;
