@@ -811,9 +811,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// stamps. If the main record fails to copy, the child tables are not touched.
 					if (!(DataUtils.DuplicateRecord(this.Folder.Component.Computer.Codebase,"PP4_RULES",
 						"RULE_ID=" + (rw as GridElement).Tag.ToString(),
-						"RULE_ID",(string)newpk,
-						"NAME",(string)newname,
-						"ORDER_ID",(string)neworder,
+						"RULE_ID",newpk,
+						"NAME",newname,
+						"ORDER_ID",neworder,
 						"ENABLE","0",
 						"C_DATE",DateTime.Now.ToString("yyyyMMddHHmmss"),
 						"C_USER",this.Folder.Component.Computer.User.Username,
@@ -864,11 +864,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						// Names must be unique within the destination folder. The comparison flag
 						// passed as true is given to DataUtils as written.
 						if (DataUtils.RowExistsInTable(this.Folder.Component.Computer.Codebase,"PP4_RULES",
-							"NAME",((rowMoveItem as DataRow).Cells["NAME"].Value).ToString(),true,
+							"NAME",(rowMoveItem.Cells["NAME"].Value).ToString(),true,
 							"FOLDER_ID",frm.DestinationFolder.FolderID))
 						{
 							MessageBox.Show(this.FindForm(), 
-								ResourceUtils.GetString("FRM_MAINFORM_DRAGDROP_ERROR_ITEMEXISTSINFOLDER",((rowMoveItem as DataRow).Cells["NAME"].Value).ToString(),frm.DestinationFolder.Name),
+								ResourceUtils.GetString("FRM_MAINFORM_DRAGDROP_ERROR_ITEMEXISTSINFOLDER",(rowMoveItem.Cells["NAME"].Value).ToString(),frm.DestinationFolder.Name),
 								ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),MessageBoxButtons.OK, MessageBoxIcon.Error);
 							return;
 						}
@@ -896,7 +896,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						else
 						{
 							MessageBox.Show(this.FindForm(),ResourceUtils.GetString("ALLFORMS_ERR_DB_ITEMNOTFOUND",
-								((rowMoveItem as DataRow).Cells["NAME"].Value).ToString()),ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),MessageBoxButtons.OK, MessageBoxIcon.Error);
+								(rowMoveItem.Cells["NAME"].Value).ToString()),ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
 						tbl.close();
 					}
@@ -1212,7 +1212,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if (tabPages != null)
 					{
 						if (this.Folder.ItemProperties(this.FindForm(),tabPages, ((row as GridElement).Tag).ToString(),
-							ResourceUtils.GetString("PP4_RULES_PROPERTIES_CAPTION",((row as DataRow).Cells["NAME"].Value).ToString()),
+							ResourceUtils.GetString("PP4_RULES_PROPERTIES_CAPTION",(row.Cells["NAME"].Value).ToString()),
 							ResourceUtils.GetString("PP4_RULES_PROPERTIES_LBLTITLE"),
 							ResourceUtils.GetString("PP4_RULES_PROPERTIES_LBLTITLEDESC"),
 							ResourceUtils.GetString("PP4_RULES_PROPERTIES_LBLDATATITLEDESC"),
@@ -2372,7 +2372,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				dlgSave.CheckPathExists = true;
 				// The suggested file name comes from the first selected row, but the export covers
 				// every selected row.
-				dlgSave.FileName = ((rw as DataRow).Cells["NAME"].Value).ToString() + ".ppr";
+				dlgSave.FileName = (rw.Cells["NAME"].Value).ToString() + ".ppr";
 				dlgSave.Filter = "Policy Patrol rule files|*.ppr|All files|*.*";
 				dlgSave.OverwritePrompt = true;
 				dlgSave.Title = "Export rule";

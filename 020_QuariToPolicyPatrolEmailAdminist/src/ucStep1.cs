@@ -135,8 +135,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			// This is the first of seven steps, so Back stays disabled and Next is enabled.
 			StepIndex = 1;
 			StepCount = 7;
-			Title = (string)ResourceUtils.GetString("PP4_DISCLAIMERS_WIZARD_STEP1_TITLE");
-			TitleDesc = (string)ResourceUtils.GetString("PP4_DISCLAIMERS_WIZARD_STEP1_TITLEDESC");
+			Title = ResourceUtils.GetString("PP4_DISCLAIMERS_WIZARD_STEP1_TITLE");
+			TitleDesc = ResourceUtils.GetString("PP4_DISCLAIMERS_WIZARD_STEP1_TITLEDESC");
 			InformationText = "";
 			WizardImage = picCaption.Image;
 			PropertiesImage = picCaption.Image;
@@ -378,7 +378,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// If no action matches the stored ID, PRI_ACTION is left unset.
 					if (PrimaryAction!=null) 
 					{
-						PrimaryAction.UpdateActionData((PP_Folder)this.Folder, RulesTableFieldActData.str());
+						PrimaryAction.UpdateActionData(this.Folder, RulesTableFieldActData.str());
 						this.ItemDataList.UpdateItem("PRI_ACTION", PrimaryAction);
 					}
 				}
@@ -561,7 +561,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								{
 									// The same condition object receives both its condition data
 									// and its exception data, chosen by the IS_EXCEPT flag.
-									Condition.UpdateConditionData((PP_Folder)this.Folder,CondExcTableFieldIsExcept.getInt()==1, CondExcTableFieldCondData.str());
+									Condition.UpdateConditionData(this.Folder,CondExcTableFieldIsExcept.getInt()==1, CondExcTableFieldCondData.str());
 								}
 							}
 						} while(CondExcTableCond.seekNext(Convert.ToInt32(ItemIdentifier))==0);
@@ -610,7 +610,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 										Action.OrderID=ActTableFieldOrderId.getInt();
 									else
 										Action.OrderID=Action.ConstantNum;
-									Action.UpdateActionData((PP_Folder)this.Folder,ActTableFieldActData.str());
+									Action.UpdateActionData(this.Folder,ActTableFieldActData.str());
 								}
 							}
 						} while(ActiTable.seekNext(Convert.ToInt32(ItemIdentifier))==0);

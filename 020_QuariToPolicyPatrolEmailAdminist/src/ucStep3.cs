@@ -32,7 +32,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 this.InitializeComponent();
 
                 //misc
-                ResourceUtils.UpdateFont((Control)this);
+                ResourceUtils.UpdateFont(this);
                 LayoutUtils.LoadControlSize(Assembly.GetExecutingAssembly(), this);
 
                 //language

@@ -319,7 +319,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						if (ShowMessages)
 						{
-							MessageBox.Show((IWin32Window)this.FindForm(), ResourceUtils.GetString("PP4_DISCLAIMERS_WIZARD_STEP4_VALIDATION_NOEXCEPTIONSELECTED"), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+							MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_DISCLAIMERS_WIZARD_STEP4_VALIDATION_NOEXCEPTIONSELECTED"), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
 						// Returning false keeps the wizard on this page; exceptions caught below
 						// still fall through to true.
