@@ -79,8 +79,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			out Image WizardImage, out Image PropertiesImage, out Int32 StepIndex, out Int32 StepCount, 
 			out Boolean EnableBack, out Boolean EnableNext)
 		{
-			StepIndex = (Int32)3;
-			StepCount = (Int32)3;
+			StepIndex = 3;
+			StepCount = 3;
 
 			if(PropertiesMode == true)
 			{

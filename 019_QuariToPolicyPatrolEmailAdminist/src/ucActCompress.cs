@@ -415,7 +415,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// The top spacer takes half the control's height minus 150, which pushes the
 				// options down as the panel grows. At the 430 minimum height this is 65; at the
 				// 336 designer height it is 18.
-				panelOptionsTop.Height = (int)(this.Height/2) - 150;
+				panelOptionsTop.Height = this.Height/2 - 150;
 			}
 			catch (Exception ex)
 			{

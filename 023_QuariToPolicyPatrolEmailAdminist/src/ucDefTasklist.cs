@@ -1167,17 +1167,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					Xceed.Grid.DataRow dr = ((Xceed.Grid.DataRow)this.gridItems.SelectedRows[0]);
 					System.Windows.Forms.Control[] plugInPage = null;
 					
-					if (((Xceed.Grid.DataRow)dr).Cells["TYPE"].Value.ToString().Equals(Resources.ResourceUtils.GetString("PP4_FILTERS_TASKLIST_TYPE_WORD")))
+					if (dr.Cells["TYPE"].Value.ToString().Equals(Resources.ResourceUtils.GetString("PP4_FILTERS_TASKLIST_TYPE_WORD")))
 					{
 						plugInPage = this.Folder.Component.ComponentDescriptor.GetItemPropertyPages("WORD");
 					}
 					else
-						if (((Xceed.Grid.DataRow)dr).Cells["TYPE"].Value.ToString().Equals(Resources.ResourceUtils.GetString("PP4_FILTERS_TASKLIST_TYPE_FILE")))
+						if (dr.Cells["TYPE"].Value.ToString().Equals(Resources.ResourceUtils.GetString("PP4_FILTERS_TASKLIST_TYPE_FILE")))
 					{
 						plugInPage = this.Folder.Component.ComponentDescriptor.GetItemPropertyPages("FILE");
 					}
 					else
-						if (((Xceed.Grid.DataRow)dr).Cells["TYPE"].Value.ToString().Equals(Resources.ResourceUtils.GetString("PP4_FILTERS_TASKLIST_TYPE_EMAIL")))
+						if (dr.Cells["TYPE"].Value.ToString().Equals(Resources.ResourceUtils.GetString("PP4_FILTERS_TASKLIST_TYPE_EMAIL")))
 					{
 						plugInPage = this.Folder.Component.ComponentDescriptor.GetItemPropertyPages("EMAIL");
 					}

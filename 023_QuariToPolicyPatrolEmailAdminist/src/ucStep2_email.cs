@@ -417,7 +417,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				_tablepp4fltr.select("TAG_PK");
 				// The filter row is looked up by the PKID stored by LoadPropertyData; a missing
 				// row aborts the save before any element is written.
-				if(_tablepp4fltr.seek(Convert.ToInt32(base.ItemDataList.GetItemValueInt("PKID",0))) == 0)
+				if(_tablepp4fltr.seek(base.ItemDataList.GetItemValueInt("PKID",0)) == 0)
 				{
 					_tablepp4fltr.lockAll();
 					// The description is written as Unicode with two trailing null characters, and

@@ -433,7 +433,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				{
 					// The progress total is the number of rows in FILES. StepStatus is called once
 					// per row, whatever the branch.
-					dlg.ShowStatus( ((DataRowList)(this.ItemDataList.GetItemValue( "FILES" ) as DataRowList)).Count );
+					dlg.ShowStatus( (this.ItemDataList.GetItemValue( "FILES" ) as DataRowList).Count );
 					
 					// Append/Update/Delete records
 					tblElems.lockAll();

@@ -1559,7 +1559,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//
 				// seek the record identified by the PKID item
 				//
-				if(ppFiltersTable.seek(Convert.ToInt32(base.ItemDataList.GetItemValueInt("PKID", 0))) == 0)
+				if(ppFiltersTable.seek(base.ItemDataList.GetItemValueInt("PKID", 0)) == 0)
 				{
 					ppFiltersTable.lockAll();
 

@@ -181,7 +181,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// can tell a layout restore apart from a user resize. It is set back to false once
 				// the size has been loaded.
 				Loading = true;
-				LayoutUtils.LoadControlSize(System.Reflection.Assembly.GetExecutingAssembly(), (Control) this);
+				LayoutUtils.LoadControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
 				Loading = false;
 
 				// This event hander handles the statusbar refresh functionality of this control
@@ -247,7 +247,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if (disposing)
 				{
 					// save the size of the control
-					LayoutUtils.SaveControlSize(System.Reflection.Assembly.GetExecutingAssembly(), (Control) this);
+					LayoutUtils.SaveControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
 					
 					if (components != null)
 					{
@@ -333,7 +333,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 				// The page length comes from SYS_MONITORING_PAGE_SIZE and falls back to 100 when
 				// the parameter is not set. A value of 250 would therefore give pages of 250 rows.
-				this.PagingInformation = new PP_PagingInformation((int) DataUtils.GetSystemParameterInt(Folder.Component.Computer.Codebase, "SYS_MONITORING_PAGE_SIZE", 100)); 
+				this.PagingInformation = new PP_PagingInformation(DataUtils.GetSystemParameterInt(Folder.Component.Computer.Codebase, "SYS_MONITORING_PAGE_SIZE", 100)); 
 
 				// The paging buttons are shown or hidden to match EnablePaging, so they only
 				// appear when paging is switched on.
@@ -355,7 +355,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			try
 			{
 				// Save the size of this control.
-				Utils.LayoutUtils.SaveControlSize(System.Reflection.Assembly.GetExecutingAssembly(), (Control) this);
+				Utils.LayoutUtils.SaveControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
 
 				// LeftControl marks that the user has navigated away from this panel. It is set
 				// after the size has been saved.

@@ -220,7 +220,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             txtFolder.Tag = ItemDataList.GetItemValueInt("FOLDER_ID", 0);
             // The folder path is looked up only for a positive ID; 0 or a negative ID shows an
             // empty box.
-            txtFolder.Text = (int)(ItemDataList.GetItemValueInt("FOLDER_ID", 0)) > 0 ?
+            txtFolder.Text = ItemDataList.GetItemValueInt("FOLDER_ID", 0) > 0 ?
                              Folder.Component.Computer.FolderTreePath(Convert.ToInt32(txtFolder.Tag)) : 
                              "";
             txtFrom.Text= ItemDataList.GetItemValueStr("NOT_FROM", "");
@@ -229,37 +229,37 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             txtAcceptSender.Tag = ItemDataList.GetItemValueInt("SENDER_ID", 0);
             // The template name is read from PP4_TEMPLATES by TMPL_ID; an ID of 0 leaves the box
             // empty without a lookup. Each template row below works the same way.
-            txtAcceptSender.Text = (int)(ItemDataList.GetItemValueInt("SENDER_ID", 0)) > 0 ?
+            txtAcceptSender.Text = ItemDataList.GetItemValueInt("SENDER_ID", 0) > 0 ?
                                    DataUtils.GetTableValue(Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + txtAcceptSender.Tag.ToString(), "NAME") :
                                    "";
 
             chkAcceptSenderManager.Checked = ItemDataList.GetItemValueBool("NOT_SENDERMANAGER", false);
             txtAcceptSenderManager.Tag = ItemDataList.GetItemValueInt("SENDERMANAGER_ID", 0);
-            txtAcceptSenderManager.Text = (int)(ItemDataList.GetItemValueInt("SENDERMANAGER_ID", 0)) > 0 ?
+            txtAcceptSenderManager.Text = ItemDataList.GetItemValueInt("SENDERMANAGER_ID", 0) > 0 ?
                                           DataUtils.GetTableValue(Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + txtAcceptSenderManager.Tag.ToString(), "NAME") :
                                           "";
 
             chkAcceptAdministrator.Checked = ItemDataList.GetItemValueBool("NOT_ADMIN", false);
             txtAcceptAdministrator.Tag = ItemDataList.GetItemValueInt("ADMIN_ID", 0);
-            txtAcceptAdministrator.Text = (int)(ItemDataList.GetItemValueInt("ADMIN_ID", 0)) > 0 ?
+            txtAcceptAdministrator.Text = ItemDataList.GetItemValueInt("ADMIN_ID", 0) > 0 ?
                                           DataUtils.GetTableValue(Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + txtAcceptAdministrator.Tag.ToString(), "NAME") :
                                           "";
 
             chkAcceptRecipient.Checked = ItemDataList.GetItemValueBool("NOT_RECIPIENT", false);
             txtAcceptRecipient.Tag = ItemDataList.GetItemValueInt("RECIPIENT_ID", 0);
-            txtAcceptRecipient.Text = (int)(ItemDataList.GetItemValueInt("RECIPIENT_ID", 0)) > 0 ?
+            txtAcceptRecipient.Text = ItemDataList.GetItemValueInt("RECIPIENT_ID", 0) > 0 ?
                                       DataUtils.GetTableValue(Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + txtAcceptRecipient.Tag.ToString(), "NAME") :
                                       "";
 
             chkAcceptRecipientManager.Checked = ItemDataList.GetItemValueBool("NOT_RECIPIENTMANAGER", false);
             txtAcceptRecipientManager.Tag = ItemDataList.GetItemValueInt("RECIPIENTMANAGER_ID", 0);
-            txtAcceptRecipientManager.Text = (int)(ItemDataList.GetItemValueInt("RECIPIENTMANAGER_ID", 0)) > 0 ?
+            txtAcceptRecipientManager.Text = ItemDataList.GetItemValueInt("RECIPIENTMANAGER_ID", 0) > 0 ?
                                              DataUtils.GetTableValue(Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + txtAcceptRecipientManager.Tag.ToString(), "NAME") :
                                              "";
 
             chkAcceptOther.Checked = ItemDataList.GetItemValueBool("NOT_OTHER", false);
             txtAcceptOther.Tag = ItemDataList.GetItemValueInt("OTHER_ID", 0);
-            txtAcceptOther.Text = (int)(ItemDataList.GetItemValueInt("OTHER_ID", 0)) > 0 ?
+            txtAcceptOther.Text = ItemDataList.GetItemValueInt("OTHER_ID", 0) > 0 ?
                                   DataUtils.GetTableValue(Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + txtAcceptOther.Tag.ToString(), "NAME") :
                                   "";
             // The "other" address list is stored as plain text, not as an ID.
@@ -385,7 +385,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                return false;
             }
             // The "other" row needs both a template and at least one address.
-            if(chkEnable.Checked && chkFolderNotifications.Checked && chkAcceptOther.Checked && Convert.ToInt32(txtAcceptOtherAddress.Text.Length) == 0)
+            if(chkEnable.Checked && chkFolderNotifications.Checked && chkAcceptOther.Checked && txtAcceptOtherAddress.Text.Length == 0)
             {
                if(ShowMessages)
                   MessageBox.Show(FindForm(), ResourceUtils.GetString("PP4_FOLDERS_WIZARD_STEP2_VALIDATION_NOOTHEREMAILSPECIFIED"), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
