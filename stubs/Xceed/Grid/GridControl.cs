@@ -1167,7 +1167,7 @@ namespace Xceed.Grid
 					try
 					{
 						value = g_editControl is GridComboBox ? ( (GridComboBox)g_editControl ).SelectedItem
-							: ( (CellEditorManager)cell.CellEditorManager ).GetValue( g_editControl, cell );
+							: cell.CellEditorManager.GetValue( g_editControl, cell );
 					}
 					catch( FormatException )
 					{
