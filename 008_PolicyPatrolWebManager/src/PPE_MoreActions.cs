@@ -35,8 +35,8 @@ namespace PolicyPatrolWebManager
 				}
 				catch (Exception ex)
 				{
-					ResourceUtils scoper = new ResourceUtils((ResourceManager) Application["RM"]);
-					Session["ErrorMessage"] = scoper.GetString("NoConnection") + "<br>(" + ex.Message + ")";
+					ResourceUtils resourceUtils = new ResourceUtils((ResourceManager) Application["RM"]);
+					Session["ErrorMessage"] = resourceUtils.GetString("NoConnection") + "<br>(" + ex.Message + ")";
 					// Passing true ends the response, so the return below is reached only when the
 					// read succeeds.
 					Response.Redirect("Error.aspx",true);
@@ -102,8 +102,8 @@ namespace PolicyPatrolWebManager
 			}
 			catch (Exception ex)
 			{
-				ResourceUtils scoper = new ResourceUtils((ResourceManager) Application["RM"]);
-				Session["ErrorMessage"] = scoper.GetString("NoConnection") + "<br>(" + ex.Message + ")";
+				ResourceUtils resourceUtils = new ResourceUtils((ResourceManager) Application["RM"]);
+				Session["ErrorMessage"] = resourceUtils.GetString("NoConnection") + "<br>(" + ex.Message + ")";
 				// The redirect ends the request, so a partial result is never returned to the
 				// caller.
 				Response.Redirect("Error.aspx",true);
@@ -121,16 +121,16 @@ namespace PolicyPatrolWebManager
 
 			try
 			{ 
-				bool tmp1, tmp2, tmp3, silent = false;
+				bool foundEmail, foundDomain, foundWildcard, silent = false;
 
 				foreach (string email in aList)	
 				{
 					if (!result.SuccessList.Contains(email) && !result.FailedList.Contains(email))
 					{
-						if (!this.BaseMonitorObject.ExistsInEmailWhiteListExclude(email, out tmp1, out tmp2, out tmp3))
+						if (!this.BaseMonitorObject.ExistsInEmailWhiteListExclude(email, out foundEmail, out foundDomain, out foundWildcard))
 						{
 							//if not in whitelist exclude continue
-							if (bForceAdd || !this.BaseMonitorObject.EmailExistsInBlacklist(email, out tmp1, out tmp2, out tmp3))
+							if (bForceAdd || !this.BaseMonitorObject.EmailExistsInBlacklist(email, out foundEmail, out foundDomain, out foundWildcard))
 							{
 								silent = false;
 								if (this.BaseMonitorObject.AddToEmailWhitelist(ClientIPAddress, User.Identity.Name, email, out silent))
@@ -153,8 +153,8 @@ namespace PolicyPatrolWebManager
 			}
 			catch (Exception ex)
 			{
-				ResourceUtils scoper = new ResourceUtils((ResourceManager) Application["RM"]);
-				Session["ErrorMessage"] = scoper.GetString("NoConnection") + "<br>(" + ex.Message + ")";
+				ResourceUtils resourceUtils = new ResourceUtils((ResourceManager) Application["RM"]);
+				Session["ErrorMessage"] = resourceUtils.GetString("NoConnection") + "<br>(" + ex.Message + ")";
 				Response.Redirect("Error.aspx",true);
 			}
 			return result;
@@ -217,8 +217,8 @@ namespace PolicyPatrolWebManager
 			}
 			catch (Exception ex)
 			{
-				ResourceUtils scoper = new ResourceUtils((ResourceManager) Application["RM"]);
-				Session["ErrorMessage"] = scoper.GetString("NoConnection") + "<br>(" + ex.Message + ")";
+				ResourceUtils resourceUtils = new ResourceUtils((ResourceManager) Application["RM"]);
+				Session["ErrorMessage"] = resourceUtils.GetString("NoConnection") + "<br>(" + ex.Message + ")";
 				Response.Redirect("Error.aspx",true);
 			}
 			return result;
@@ -229,17 +229,17 @@ namespace PolicyPatrolWebManager
 			ActionResult result = new ActionResult(Actions.AddEmailToBlack);
 			try
 			{
-				bool tmp1, tmp2, tmp3, silent = false;
+				bool foundEmail, foundDomain, foundWildcard, silent = false;
 				foreach (string email in aList)	
 				{
 					if (!result.SuccessList.Contains(email) && !result.FailedList.Contains(email))
 					{
 						// The whitelist-exclude check also gates blacklisting, and forcing does
 						// not bypass it.
-						if (!this.BaseMonitorObject.ExistsInEmailWhiteListExclude(email, out tmp1, out tmp2, out tmp3))
+						if (!this.BaseMonitorObject.ExistsInEmailWhiteListExclude(email, out foundEmail, out foundDomain, out foundWildcard))
 						{
 							//if not in whitelist exclude continue
-							if (bForceAdd || !this.BaseMonitorObject.EmailExistsInWhitelist(email, out tmp1, out tmp2, out tmp3))
+							if (bForceAdd || !this.BaseMonitorObject.EmailExistsInWhitelist(email, out foundEmail, out foundDomain, out foundWildcard))
 							{
 								silent = false;
 								if (this.BaseMonitorObject.AddToEmailBlacklist(ClientIPAddress, User.Identity.Name, email, out silent))
@@ -263,8 +263,8 @@ namespace PolicyPatrolWebManager
 			}
 			catch (Exception ex)
 			{
-				ResourceUtils scoper = new ResourceUtils((ResourceManager) Application["RM"]);
-				Session["ErrorMessage"] = scoper.GetString("NoConnection") + "<br>(" + ex.Message + ")";
+				ResourceUtils resourceUtils = new ResourceUtils((ResourceManager) Application["RM"]);
+				Session["ErrorMessage"] = resourceUtils.GetString("NoConnection") + "<br>(" + ex.Message + ")";
 				Response.Redirect("Error.aspx",true);
 			}
 			return result;
