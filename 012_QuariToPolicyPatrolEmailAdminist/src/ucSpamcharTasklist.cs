@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using xui = QuariTo.PolicyPatrol.Email.Administration.Utils.LayoutUtils;
+using LayoutUtils = QuariTo.PolicyPatrol.Email.Administration.Utils.LayoutUtils;
 using  ResUtils = QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils;
 
 namespace QuariTo.PolicyPatrol.Email.Administration.Components {
@@ -42,7 +42,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
         // Fonts and stored sizes are applied after InitializeComponent so they override the
         // designer defaults.
         Resources.ResourceUtils.UpdateFont(this);
-        xui.LoadControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
+        LayoutUtils.LoadControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
 
   			StatusBarEvent = StatusbarEventHandler;
 
@@ -68,7 +68,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 			  if (disposing) {
           // Control sizes are saved before components are disposed, so the layout is stored while
           // child controls still exist. This mirrors LoadControlSize in the constructor.
-          xui.SaveControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
+          LayoutUtils.SaveControlSize(System.Reflection.Assembly.GetExecutingAssembly(), this);
 
           if (components != null)
           {

@@ -678,7 +678,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						// are deleted first, then every grid row is appended again.
 						DataUtils.DeleteFromTable(this.Folder.Component.Computer.Codebase,"PP4_SURBL_RETURNS","TAG_PK",ItemDataList.GetItemValueInt("PKID",0));
 						
-						Data4 _vendortab = new Data4(Folder.Component.Computer.Codebase,"PP4_SURBL_RETURNS");
+						Data4 _rettab = new Data4(Folder.Component.Computer.Codebase,"PP4_SURBL_RETURNS");
 						if (Folder.Component.Computer.Codebase.errorCode!=0)
 						{
 							_pf.CloseIt();
@@ -689,27 +689,27 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						}
 
 						//	Get field pointers
-						Field4 _f_vsurblid = new Field4(_vendortab,"SURBL_ID");
-						Field4 _f_ret = new Field4(_vendortab,"RET");
-						Field4 _f_rethash = new Field4(_vendortab,"RET_HASH");
+						Field4 _f_rsurblid = new Field4(_rettab,"SURBL_ID");
+						Field4 _f_ret = new Field4(_rettab,"RET");
+						Field4 _f_rethash = new Field4(_rettab,"RET_HASH");
     
 						//	Add return values to table
-						_vendortab.lockAll();
+						_rettab.lockAll();
 						foreach (DataRow _row in ((DataRowList)ItemDataList.GetItemValue("RETVALS")))
 						{
-							_vendortab.appendStart();
-							_vendortab.blank();
-							_f_vsurblid.assignInt(ItemDataList.GetItemValueInt("PKID",0));
+							_rettab.appendStart();
+							_rettab.blank();
+							_f_rsurblid.assignInt(ItemDataList.GetItemValueInt("PKID",0));
 							// The raw value from Tag is written, not the display text in Value.
 							// Tag must therefore be set on every row, or ToString throws.
 							_f_ret.assign(_row.Cells["RETVAL"].Tag.ToString() + "\0");
 							// RET_HASH holds the category ID, which is the same number
 							// LoadPropertyData looks up as CAT_ID.
 							_f_rethash.assignInt(Convert.ToInt32(_row.Cells["ACTION_DESC"].Tag));
-							_vendortab.append();
+							_rettab.append();
 						}
-						_vendortab.unlock();
-						_vendortab.close();
+						_rettab.unlock();
+						_rettab.close();
 					}
 				}
 				else

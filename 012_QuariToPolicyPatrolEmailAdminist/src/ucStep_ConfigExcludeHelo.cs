@@ -96,7 +96,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 		public override bool LoadPropertyData(string ItemIdentifier) {
 			try {
 				//--- Open codebase objects
-				Data4 oExcReceiversData				= new Data4(base.Folder.Component.Computer.Codebase, "PP4_EXCLUDEHELO");
+				Data4 oExcHeloData				= new Data4(base.Folder.Component.Computer.Codebase, "PP4_EXCLUDEHELO");
 				// The open is checked through the shared Codebase error code. On failure the error
 				// is shown and loading stops.
 				if (base.Folder.Component.Computer.Codebase.errorCode != 0) {
@@ -105,23 +105,23 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 					return false;
 				}
 
-				Field4 oDOMAIN						= new Field4(oExcReceiversData, "DOMAIN");
-				Field4 oDOM_HASH					= new Field4(oExcReceiversData, "DOM_HASH");
-				Field4 oALT_HASH					= new Field4(oExcReceiversData, "ALT_HASH");
-				oExcReceiversData.top();
+				Field4 oDOMAIN						= new Field4(oExcHeloData, "DOMAIN");
+				Field4 oDOM_HASH					= new Field4(oExcHeloData, "DOM_HASH");
+				Field4 oALT_HASH					= new Field4(oExcHeloData, "ALT_HASH");
+				oExcHeloData.top();
 				// eof() returns 0 while records remain. Only DOMAIN is read back, because the
 				// hashes are recomputed on save.
-				while (oExcReceiversData.eof() == 0) {
+				while (oExcHeloData.eof() == 0) {
 					Xceed.Grid.DataRow DataRow			= this.gridItems.DataRows.AddNew();
 					DataRow.Cells["DOMAIN"].Value		= oDOMAIN.str();
 					DataRow.EndEdit();
 					
 					//--- Next one please
-					oExcReceiversData.skip(1);
+					oExcHeloData.skip(1);
 				}
 
 				//--- Cleanup
-				oExcReceiversData.close();
+				oExcHeloData.close();
 			} catch (Exception ex) { frmException FormException = new frmException(ex, base.Folder.Component); FormException.ShowDialog(); return false; }
 			// Exceptions are reported in the dialog, and loading then reports failure.
 			return true;
@@ -130,7 +130,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 		public override bool SavePropertyData() {
 			try {
 				//--- Open codebase objects
-				Data4 oExcReceiversData				= new Data4(base.Folder.Component.Computer.Codebase, "PP4_EXCLUDEHELO");
+				Data4 oExcHeloData				= new Data4(base.Folder.Component.Computer.Codebase, "PP4_EXCLUDEHELO");
 				// If the table cannot be opened, the save stops before anything is emptied.
 				if (base.Folder.Component.Computer.Codebase.errorCode != 0) {
 					frmDataError DataError			= new frmDataError(base.Folder.Component.Computer.Codebase);
@@ -138,17 +138,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 					return false;
 				}
 
-				Field4 oDOMAIN						= new Field4(oExcReceiversData, "DOMAIN");
-				Field4 oDOM_HASH					= new Field4(oExcReceiversData, "DOM_HASH");
-				Field4 oALT_HASH					= new Field4(oExcReceiversData, "ALT_HASH");
+				Field4 oDOMAIN						= new Field4(oExcHeloData, "DOMAIN");
+				Field4 oDOM_HASH					= new Field4(oExcHeloData, "DOM_HASH");
+				Field4 oALT_HASH					= new Field4(oExcHeloData, "ALT_HASH");
 				// The table is locked and emptied, then rebuilt from the grid, so rows deleted in
 				// the grid disappear from the table. An empty grid leaves the table empty.
-				oExcReceiversData.lockAll(); oExcReceiversData.zap();
+				oExcHeloData.lockAll(); oExcHeloData.zap();
 				// The lock taken above is held until every row has been appended.
 				foreach (Xceed.Grid.DataRow DataRow in this.gridItems.DataRows) {
 					//--- Save the data
-					oExcReceiversData.appendStart();
-					oExcReceiversData.blank();
+					oExcHeloData.appendStart();
+					oExcHeloData.blank();
 					// The terminating zero is appended to the lower-cased name before it goes into
 					// the DOMAIN field. The hash fields are built from that same lower-cased text,
 					// so any lookup against them must lower-case its input too.
@@ -159,12 +159,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 					oALT_HASH.assign(MiscUtils.GetAltHashCode(DataRow.Cells["DOMAIN"].Value.ToString().ToLower()) + "\0");
 
 					//--- Finish and save it
-					oExcReceiversData.append();
+					oExcHeloData.append();
 				}
 
 				//--- Cleanup
-				oExcReceiversData.unlock();
-				oExcReceiversData.close();
+				oExcHeloData.unlock();
+				oExcHeloData.close();
 			} catch (Exception ex) { frmException FormException = new frmException(ex, base.Folder.Component); FormException.ShowDialog(); return false; }
 			// Exceptions are reported in the dialog, and the save then reports failure.
 			return true;

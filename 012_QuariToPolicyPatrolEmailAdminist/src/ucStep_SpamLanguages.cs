@@ -192,7 +192,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 					return false;
 				}
 
-				Field4 field1		= new Field4(db, "LANG_ID");
+				Field4 cLANG_ID		= new Field4(db, "LANG_ID");
 				Field4 cAS_SEL		= new Field4(db, "AS_SEL");
 
 				// The whole table is locked before the update loop and is only released after the
@@ -208,7 +208,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
 					foreach (DataRow row in gridItems.DataRows) {
 						// The grid Tag holds a boxed int, so the comparison goes through Equals
 						// rather than ==. Two boxed ints compared with == would never match.
-						if (field1.getInt().Equals( row.Tag )) {
+						if (cLANG_ID.getInt().Equals( row.Tag )) {
 							found = true; break;
 						}
 					}
