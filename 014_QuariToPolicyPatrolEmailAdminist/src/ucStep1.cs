@@ -274,17 +274,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     err.Dispose();
                     return null;
                 }
-                CodeBase.Field4 fld11 = new CodeBase.Field4(data1, "ATT_TYP_ID");
-                CodeBase.Field4 fld12 = new CodeBase.Field4(data1, "EXT");
-                CodeBase.Field4 fld13 = new CodeBase.Field4(data1, "EXT_HASH");
-                CodeBase.Field4 fld14 = new CodeBase.Field4(data1, "DESC");
-                CodeBase.Field4 fld15 = new CodeBase.Field4(data1, "C_DATE");
-                CodeBase.Field4 fld16 = new CodeBase.Field4(data1, "C_USER");
-                CodeBase.Field4 fld17 = new CodeBase.Field4(data1, "LM_DATE");
-                CodeBase.Field4 fld18 = new CodeBase.Field4(data1, "LM_USER");
+                CodeBase.Field4 fldTypeId = new CodeBase.Field4(data1, "ATT_TYP_ID");
+                CodeBase.Field4 fldExt = new CodeBase.Field4(data1, "EXT");
+                CodeBase.Field4 fldExtHash = new CodeBase.Field4(data1, "EXT_HASH");
+                CodeBase.Field4 fldDesc = new CodeBase.Field4(data1, "DESC");
+                CodeBase.Field4 fldCDate = new CodeBase.Field4(data1, "C_DATE");
+                CodeBase.Field4 fldCUser = new CodeBase.Field4(data1, "C_USER");
+                CodeBase.Field4 fldLmDate = new CodeBase.Field4(data1, "LM_DATE");
+                CodeBase.Field4 fldLmUser = new CodeBase.Field4(data1, "LM_USER");
 
                 // Calculate fields
-                int recno1 = Utils.DataUtils.GetNextPKEx(data1, fld11.name());
+                int recno1 = Utils.DataUtils.GetNextPKEx(data1, fldTypeId.name());
 
                 // Start writing records
                 data1.lockAll();
@@ -295,21 +295,21 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 data1.appendStart();
                 data1.blank();
 
-                fld11.assignInt(recno1);
+                fldTypeId.assignInt(recno1);
                 // The extension is stored lower-cased and explicitly NUL-terminated.
-                fld12.assign(txtExt.Text.ToLower() + "\0");
+                fldExt.assign(txtExt.Text.ToLower() + "\0");
                 // The hash is the .NET string hash of the lower-cased extension, so it matches
                 // only values hashed the same way by the same runtime.
-                fld13.assignInt(txtExt.Text.ToLower().GetHashCode());
+                fldExtHash.assignInt(txtExt.Text.ToLower().GetHashCode());
                 // The description goes through the Unicode assignment and is padded with two NULs,
                 // one full wide-character terminator, while the narrow fields above get one.
-                fld14.assignUnicode(txtExtDesc.Text + "\0\0");
+                fldDesc.assignUnicode(txtExtDesc.Text + "\0\0");
                 // Timestamps are stored as fixed 14-digit local-time text, e.g. 20240131093005 for
                 // 09:30:05 on 31 Jan 2024.
-                fld15.assign(DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
-                fld16.assignUnicode(this.Folder.Component.Computer.User.Username);
-                fld17.assign(DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
-                fld18.assignUnicode(this.Folder.Component.Computer.User.Username);
+                fldCDate.assign(DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
+                fldCUser.assignUnicode(this.Folder.Component.Computer.User.Username);
+                fldLmDate.assign(DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
+                fldLmUser.assignUnicode(this.Folder.Component.Computer.User.Username);
 
                 data1.append();
                 }
@@ -331,9 +331,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     err.Dispose();
                     return null;
                 }
-                CodeBase.Field4 fld21 = new CodeBase.Field4(data2, "ATT_MAP_ID");
-                CodeBase.Field4 fld22 = new CodeBase.Field4(data2, "ATT_TYP_ID");
-                CodeBase.Field4 fld23 = new CodeBase.Field4(data2, "MAP");
+                CodeBase.Field4 fldMapId = new CodeBase.Field4(data2, "ATT_MAP_ID");
+                CodeBase.Field4 fldMapTypeId = new CodeBase.Field4(data2, "ATT_TYP_ID");
+                CodeBase.Field4 fldMap = new CodeBase.Field4(data2, "MAP");
 
                 // Write maps as sub-records
                 data2.lockAll();
@@ -344,16 +344,16 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 foreach (Xceed.Grid.DataRow row in gridMaps.DataRows)
                 {
                     // Calculate fields
-                    int recno2 = Utils.DataUtils.GetNextPKEx(data2, fld21.name());
+                    int recno2 = Utils.DataUtils.GetNextPKEx(data2, fldMapId.name());
 
                     // Start writing record
                     data2.appendStart();
                     data2.blank();
 
-                    fld21.assignInt(recno2);
+                    fldMapId.assignInt(recno2);
                     // Links each map to the parent row written above through recno1.
-                    fld22.assignInt(recno1);
-                    fld23.assign(row.Cells["MAP"].Value.ToString() + "\0");
+                    fldMapTypeId.assignInt(recno1);
+                    fldMap.assign(row.Cells["MAP"].Value.ToString() + "\0");
 
                     data2.append();
                 }
@@ -407,19 +407,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 }
 
                 // Create Fields
-                CodeBase.Field4 fld11 = new CodeBase.Field4(data1, "ATT_TYP_ID");
-                CodeBase.Field4 fld12 = new CodeBase.Field4(data1, "EXT");
-                CodeBase.Field4 fld13 = new CodeBase.Field4(data1, "EXT_HASH");
-                CodeBase.Field4 fld14 = new CodeBase.Field4(data1, "DESC");
+                CodeBase.Field4 fldTypeId = new CodeBase.Field4(data1, "ATT_TYP_ID");
+                CodeBase.Field4 fldExt = new CodeBase.Field4(data1, "EXT");
+                CodeBase.Field4 fldExtHash = new CodeBase.Field4(data1, "EXT_HASH");
+                CodeBase.Field4 fldDesc = new CodeBase.Field4(data1, "DESC");
                 
-                CodeBase.Field4 fld15 = new CodeBase.Field4(data1, "C_DATE");
-                CodeBase.Field4 fld16 = new CodeBase.Field4(data1, "C_USER");
-                CodeBase.Field4 fld17 = new CodeBase.Field4(data1, "LM_DATE");
-                CodeBase.Field4 fld18 = new CodeBase.Field4(data1, "LM_USER");
+                CodeBase.Field4 fldCDate = new CodeBase.Field4(data1, "C_DATE");
+                CodeBase.Field4 fldCUser = new CodeBase.Field4(data1, "C_USER");
+                CodeBase.Field4 fldLmDate = new CodeBase.Field4(data1, "LM_DATE");
+                CodeBase.Field4 fldLmUser = new CodeBase.Field4(data1, "LM_USER");
 
-                CodeBase.Field4 fld21 = new CodeBase.Field4(data2, "ATT_MAP_ID");
-                CodeBase.Field4 fld22 = new CodeBase.Field4(data2, "ATT_TYP_ID");
-                CodeBase.Field4 fld23 = new CodeBase.Field4(data2, "MAP");
+                CodeBase.Field4 fldMapId = new CodeBase.Field4(data2, "ATT_MAP_ID");
+                CodeBase.Field4 fldMapTypeId = new CodeBase.Field4(data2, "ATT_TYP_ID");
+                CodeBase.Field4 fldMap = new CodeBase.Field4(data2, "MAP");
 
                 // Populate fields
                 CodeBase.Relate4set rel1 = new CodeBase.Relate4set(data1);
@@ -432,24 +432,24 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 rel1.top();
                 if (rel1.eof() == 0)
                 {
-                    txtExt.Text = fld12.str();
-                    txtExtDesc.Text = fld14.str();
+                    txtExt.Text = fldExt.str();
+                    txtExtDesc.Text = fldDesc.str();
                     // PKID and the audit fields are kept in ItemDataList, where SavePropertyData
                     // reads PKID back to find the record again.
                     this.ItemDataList.UpdateItem("PKID", ItemIdentifier);
-                    this.ItemDataList.UpdateItem("C_DATE", fld15.str());
-                    this.ItemDataList.UpdateItem("C_USER", fld16.str());
-                    this.ItemDataList.UpdateItem("LM_DATE", fld17.str());
-                    this.ItemDataList.UpdateItem("LM_USER", fld18.str());
+                    this.ItemDataList.UpdateItem("C_DATE", fldCDate.str());
+                    this.ItemDataList.UpdateItem("C_USER", fldCUser.str());
+                    this.ItemDataList.UpdateItem("LM_DATE", fldLmDate.str());
+                    this.ItemDataList.UpdateItem("LM_USER", fldLmUser.str());
 
                     rel2.top();
                     while (rel2.eof() == 0)
                     {
                         Xceed.Grid.DataRow row = gridMaps.DataRows.AddNew();
-                        row.Cells["MAP"].Value = fld23.str();
+                        row.Cells["MAP"].Value = fldMap.str();
                         // The stored map id rides on the row's Tag; new rows typed by the user
                         // have none.
-                        row.Tag = fld21.getInt();
+                        row.Tag = fldMapId.getInt();
                         row.EndEdit();
                         rel2.skip(1);
                     }
@@ -491,14 +491,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     err.Dispose();
                     return false;
                 }
-                CodeBase.Field4 fld11 = new CodeBase.Field4(data1, "ATT_TYP_ID");
-                CodeBase.Field4 fld12 = new CodeBase.Field4(data1, "EXT");
-                CodeBase.Field4 fld13 = new CodeBase.Field4(data1, "EXT_HASH");
-                CodeBase.Field4 fld14 = new CodeBase.Field4(data1, "DESC");
-                CodeBase.Field4 fld15 = new CodeBase.Field4(data1, "C_DATE");
-                CodeBase.Field4 fld16 = new CodeBase.Field4(data1, "C_USER");
-                CodeBase.Field4 fld17 = new CodeBase.Field4(data1, "LM_DATE");
-                CodeBase.Field4 fld18 = new CodeBase.Field4(data1, "LM_USER");
+                CodeBase.Field4 fldTypeId = new CodeBase.Field4(data1, "ATT_TYP_ID");
+                CodeBase.Field4 fldExt = new CodeBase.Field4(data1, "EXT");
+                CodeBase.Field4 fldExtHash = new CodeBase.Field4(data1, "EXT_HASH");
+                CodeBase.Field4 fldDesc = new CodeBase.Field4(data1, "DESC");
+                CodeBase.Field4 fldCDate = new CodeBase.Field4(data1, "C_DATE");
+                CodeBase.Field4 fldCUser = new CodeBase.Field4(data1, "C_USER");
+                CodeBase.Field4 fldLmDate = new CodeBase.Field4(data1, "LM_DATE");
+                CodeBase.Field4 fldLmUser = new CodeBase.Field4(data1, "LM_USER");
                 CodeBase.Relate4set rel1 = new CodeBase.Relate4set(data1);
                 rel1.querySet("ATT_TYP_ID=" + this.ItemDataList.GetItemValueStr("PKID"));
                 rel1.top();
@@ -507,9 +507,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                     // The parent row stays positioned by the query above, so these assignments
                     // change that record in place.
                     data1.lockAll();
-                    fld14.assignUnicode(txtExtDesc.Text + "\0\0");
-                    fld17.assign(DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
-                    fld18.assignUnicode(this.Folder.Component.Computer.User.Username);
+                    fldDesc.assignUnicode(txtExtDesc.Text + "\0\0");
+                    fldLmDate.assign(DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
+                    fldLmUser.assignUnicode(this.Folder.Component.Computer.User.Username);
                     data1.unlock();
 
                     // Open map table
@@ -524,24 +524,24 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                         err.Dispose();
                         return false;
                     }
-                    CodeBase.Field4 fld21 = new CodeBase.Field4(data2, "ATT_MAP_ID");
-                    CodeBase.Field4 fld22 = new CodeBase.Field4(data2, "ATT_TYP_ID");
-                    CodeBase.Field4 fld23 = new CodeBase.Field4(data2, "MAP");
+                    CodeBase.Field4 fldMapId = new CodeBase.Field4(data2, "ATT_MAP_ID");
+                    CodeBase.Field4 fldMapTypeId = new CodeBase.Field4(data2, "ATT_TYP_ID");
+                    CodeBase.Field4 fldMap = new CodeBase.Field4(data2, "MAP");
 
                     // Write maps to DB
                     Utils.DataUtils.DeleteFromTable(data2, "TAG_PK", this.ItemDataList.GetItemValueInt("PKID", 0));
                     foreach (Xceed.Grid.DataRow row in gridMaps.DataRows)
                     {
                         // Calculate fields
-                        int recno2 = Utils.DataUtils.GetNextPKEx(data2, fld21.name());
+                        int recno2 = Utils.DataUtils.GetNextPKEx(data2, fldMapId.name());
 
                         // Start writing record
                         data2.appendStart();
                         data2.blank();
 
-                        fld21.assignInt(recno2);
-                        fld22.assignInt(this.ItemDataList.GetItemValueInt("PKID"));
-                        fld23.assign(row.Cells["MAP"].Value.ToString() + "\0");
+                        fldMapId.assignInt(recno2);
+                        fldMapTypeId.assignInt(this.ItemDataList.GetItemValueInt("PKID"));
+                        fldMap.assign(row.Cells["MAP"].Value.ToString() + "\0");
 
                         data2.append();
                     }
