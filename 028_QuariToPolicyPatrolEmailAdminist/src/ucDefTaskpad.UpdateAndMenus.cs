@@ -39,9 +39,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				Data4 data4=new Data4(Folder.Component.Computer.Codebase, "PP4_MSGHISTORY");
 				if(Folder.Component.Computer.Codebase.errorCode!=0)
 				{
-                    frmDataError formFirebird = new frmDataError(Folder.Component.Computer.Codebase);
-					formFirebird.ShowDialog();
-					formFirebird.Dispose();
+                    frmDataError formDataError = new frmDataError(Folder.Component.Computer.Codebase);
+					formDataError.ShowDialog();
+					formDataError.Dispose();
 					return;
 				}
 
