@@ -145,8 +145,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 			get
 			{
 				// Always an empty array, never null, so callers can loop over it without a check.
-				PP_ChildFolder[] ChildFolders = new PP_ChildFolder[0];
-				return ChildFolders;
+				return new PP_ChildFolder[0];
 			}
 		}
 

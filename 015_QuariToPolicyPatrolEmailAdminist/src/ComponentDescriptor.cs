@@ -99,8 +99,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				PP_ChildFolder[] cfArray = new PP_ChildFolder[0];
-				return cfArray;
+				return new PP_ChildFolder[0];
 			}
 		}
 

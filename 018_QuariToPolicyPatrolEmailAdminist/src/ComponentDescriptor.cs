@@ -125,9 +125,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			get
 			{
-				QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ChildFolder[] ChildFolderList = new PP_ChildFolder[0];
-
-				return(ChildFolderList);
+				return(new PP_ChildFolder[0]);
 			}
 		}
 		#endregion

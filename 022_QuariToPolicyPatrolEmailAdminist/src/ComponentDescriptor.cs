@@ -226,8 +226,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			// Null rather than an empty array for every Type, so callers must check for null
 			// before using the result.
-			Control[] obj_controls = null;
-			return obj_controls;
+			return null;
 		}
 
 		/// <summary>

@@ -198,9 +198,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
         public override Control[] GetItemPropertyPages(string Type)
         {
-            Control[] pages = null;
-
-            return pages;
+            return null;
         }
 
         public override bool CreateTableStructure(Code4 cb)
