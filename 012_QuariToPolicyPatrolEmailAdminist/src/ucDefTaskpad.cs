@@ -709,12 +709,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// The category wizard and the property pages belong to a separate component,
 					// found by its DLL name. If that component is not loaded, the click does
 					// nothing.
-					PP_Component pppItem				= Folder.Component.Computer.FindComponent("PPE_CATEGORIES.DLL");
+					PP_Component categoriesComponent				= Folder.Component.Computer.FindComponent("PPE_CATEGORIES.DLL");
 
 					// found component?
-					if (pppItem != null)
+					if (categoriesComponent != null)
 					{
-						if (pppItem.ParentFolder.NewItemWizard(this.FindForm(), ResourceUtils.GetString("PP4_CATEGORIES_WIZARD_CAPTION"), "", pppItem.ComponentDescriptor.GetFirstWizardStep(), "", true, false))
+						if (categoriesComponent.ParentFolder.NewItemWizard(this.FindForm(), ResourceUtils.GetString("PP4_CATEGORIES_WIZARD_CAPTION"), "", categoriesComponent.ComponentDescriptor.GetFirstWizardStep(), "", true, false))
 						{
 							UpdateInformation();
 						}
@@ -744,10 +744,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				if ((gridItems.SelectedRows.Count > 0) && Rights.Edit)
 				{
 					DataRow drItem					= (DataRow)gridItems.SelectedRows[0];
-					PP_Component pppItem			= Folder.Component.Computer.FindComponent("PPE_CATEGORIES.DLL");
+					PP_Component categoriesComponent			= Folder.Component.Computer.FindComponent("PPE_CATEGORIES.DLL");
 
 					// found component?
-					if ((pppItem != null) && (Folder.ItemProperties(this.FindForm(), pppItem.ComponentDescriptor.GetItemPropertyPages(""), drItem.Tag.ToString(), ResourceUtils.GetString("PP4_CATEGORIES_PROPERTIES_CAPTION", drItem.Cells["NAME"].Value.ToString()), ResourceUtils.GetString("PP4_CATEGORIES_PROPERTIES_LBLTITLE"), ResourceUtils.GetString("PP4_CATEGORIES_PROPERTIES_LBLTITLEDESC"), "", "", false)))
+					if ((categoriesComponent != null) && (Folder.ItemProperties(this.FindForm(), categoriesComponent.ComponentDescriptor.GetItemPropertyPages(""), drItem.Tag.ToString(), ResourceUtils.GetString("PP4_CATEGORIES_PROPERTIES_CAPTION", drItem.Cells["NAME"].Value.ToString()), ResourceUtils.GetString("PP4_CATEGORIES_PROPERTIES_LBLTITLE"), ResourceUtils.GetString("PP4_CATEGORIES_PROPERTIES_LBLTITLEDESC"), "", "", false)))
 					{
 						UpdateInformation();
 					}
