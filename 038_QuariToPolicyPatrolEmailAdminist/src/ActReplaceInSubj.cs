@@ -18,9 +18,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			Primary			= false;
 			Default			= false;
-			// RuleType is cast from a raw number rather than named flags, so it must be kept in
-			// step with PP_RuleTypeExEnum by hand.
-			RuleType		= (QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum)62;
+			RuleType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.ContentRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.FileRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.DisclaimerRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.CompressionRule | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_RuleTypeExEnum.GeneralRule;
 			LicenseType		= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Enterprise | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Disclaimers | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.Zip | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndArchiving | QuariTo.PolicyPatrol.Email.Administration.Utils.PP_LicenseTypeEnum.DisclaimersAndAntiSpam;
 			MessageSplit	= QuariTo.PolicyPatrol.Email.Administration.Utils.PP_MessageSplitEnum.Required;
             Category		= QuariTo.PolicyPatrol.Email.Administration.Resources.ResourceUtils.GetString("PP4_RULES_ACTIONS_CATEGORY_MODIFYMESSAGE");

@@ -41,7 +41,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		public override PP_ConditionComponents ComponentsUsed {
 			get {
 				// Uses no condition components, which matches NeedData being false.
-				return (PP_ConditionComponents)0;
+				return PP_ConditionComponents.None;
 			}
 		}
 		#endregion

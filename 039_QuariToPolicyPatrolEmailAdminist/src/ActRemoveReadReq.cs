@@ -208,7 +208,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		/// </summary>
 		public override QuariTo.PolicyPatrol.Email.Administration.Utils.PP_ConditionComponents ComponentsUsed
 		{
-			get {return 0;}
+			get {return PP_ConditionComponents.None;}
 		}
 	}
 }

@@ -57,7 +57,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
     /// </summary>
     public override PP_ConditionComponents ComponentsUsed
     {
-      get{return (PP_ConditionComponents) 0;}
+      get{return PP_ConditionComponents.None;}
     }
   }
 }
