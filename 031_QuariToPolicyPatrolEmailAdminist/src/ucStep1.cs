@@ -689,9 +689,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			switch(e.KeyChar)
 			{
-				case (char)',':
-				case (char)'.':
-				case (char)'-':
+				case ',':
+				case '.':
+				case '-':
 					e.Handled = true;
 					break;
 			}

@@ -2425,7 +2425,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 						fs.Write(buf, 0, nFind);
 						byte[] guid = System.Text.Encoding.Default.GetBytes("PP" + Guid.NewGuid().ToString().Replace("-","") + "_");
 						fs.Write(guid, 0, guid.Length);
-						fs.Write(buf, (int)nFind, (int)buflen - nFind);
+						fs.Write(buf, nFind, (int)buflen - nFind);
 					}
 					else
 					{
@@ -2488,7 +2488,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 						while(buf[++nFind] != 13) {}
 
-						fs.Write(buf, (int)nFind, (int)buflen - nFind);
+						fs.Write(buf, nFind, (int)buflen - nFind);
 					}
 					else
 					{

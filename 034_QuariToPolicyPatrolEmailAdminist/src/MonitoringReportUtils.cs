@@ -90,7 +90,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			{
 				// Only the default message of each group decides whether the group is undelivered,
 				// and it supplies the message attributes.
-				PPE_MonitoringCacheMessage lobjMainMessage = (PPE_MonitoringCacheMessage) lobjMessages.GetDefaultMessage();
+				PPE_MonitoringCacheMessage lobjMainMessage = lobjMessages.GetDefaultMessage();
 
 				if(!lobjMainMessage.DeliveredOrDeleted)
 				{

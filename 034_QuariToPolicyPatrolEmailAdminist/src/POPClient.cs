@@ -528,7 +528,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		/// <returns></returns>
 		private string[] GetParameters(string input)
 		{
-			String[] strArr=input.Split((char) ' ');
+			String[] strArr=input.Split(' ');
 			String[] strReturn=new string[strArr.Length-1];
 			Array.Copy(strArr,1,strReturn,0,strArr.Length-1);
 			return strReturn;

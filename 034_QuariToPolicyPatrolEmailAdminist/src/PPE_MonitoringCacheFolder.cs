@@ -2937,7 +2937,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			{
 				if (File.Exists(emlFilename))
 				{
-					infs = (FileStream) File.OpenRead(emlFilename);
+					infs = File.OpenRead(emlFilename);
 					byte[] buffer = new byte[50000];
 					do
 					{

@@ -498,7 +498,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 // When auto generation is off, only AUTOGEN = 0 is written. AG_IVAL, AG_TO and the
                 // options record keep their previous values, so turning it back on later reloads
                 // the old schedule.
-                FAUTOGEN.assignInt(chkAutoGen.Checked?(int)1:(int)0);
+                FAUTOGEN.assignInt(chkAutoGen.Checked?1:0);
                 if (chkAutoGen.Checked)
                 {
                     // The interval is stored as the text of its index; for example, weekly is

@@ -1361,7 +1361,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 							if (selectedIDs.GetByID(fieldFLT_ID.getInt()) == null)
 							{
 								DataRow = this.gridAvailable.DataRows.AddNew();
-								DataRow.Cells["IMAGE"].Value = (int)0;
+								DataRow.Cells["IMAGE"].Value = 0;
 								DataRow.Cells["NAME"].Value = fieldNAME.str();
 								DataRow.Cells["DESC"].Value = fieldDESC.str();
 								// The threshold is filled only for filters that use scoring.
@@ -1434,7 +1434,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						if (selectedIDs.GetByID(fieldFLT_ID.getInt()) != null)
 						{
 							DataRow = this.gridSelected.DataRows.AddNew();
-							DataRow.Cells["IMAGE"].Value = (int)0;
+							DataRow.Cells["IMAGE"].Value = 0;
 							DataRow.Cells["NAME"].Value = fieldNAME.str();
 							DataRow.Cells["DESC"].Value = fieldDESC.str();
 							if (fieldUSE_SCORE.getInt() == 1) DataRow.Cells["THRESHOLD"].Value = fieldTHRESHOLD.getInt();

@@ -400,7 +400,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				table.top();
 				while (table.eof()==0)
 				{			
-					if (fldType.getInt()==((int)3))
+					if (fldType.getInt()==3)
 					{
 						Xceed.Grid.DataRow row=null;
 						if (selectedIDs.GetByID(fldID.getInt())!=null)

@@ -1169,7 +1169,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					if ((pg != null) &&
 						folder.ItemProperties(this.FindForm(), pg, foldItem.ID,
 						ResourceUtils.GetString("PP4_FILTERS_PROPERTIES_CAPTION",
-						((Xceed.Grid.DataRow)grid.SelectedRows[0] as Xceed.Grid.DataRow).Cells["NAME"].Value.ToString()),
+						((Xceed.Grid.DataRow)grid.SelectedRows[0]).Cells["NAME"].Value.ToString()),
 						ResourceUtils.GetString("PP4_FILTERS_PROPERTIES_LBLTITLE"),
 						ResourceUtils.GetString("PP4_FILTERS_PROPERTIES_LBLTITLEDESC"),
 						"", "", false))
@@ -1227,12 +1227,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// starting at 1.
 					int Count = 1;
 					string strName = ResourceUtils.GetString("ALLFORMS_DUPLICATE_NAME",
-						((Xceed.Grid.DataRow)grid.SelectedRows[0] as Xceed.Grid.DataRow).Cells["NAME"].Value.ToString());
+						((Xceed.Grid.DataRow)grid.SelectedRows[0]).Cells["NAME"].Value.ToString());
 
 					while (DataUtils.RowExistsInTable(Folder.Component.Computer.Codebase, "PP4_FILTERS", "NAME", strName, true))
 					{
 						strName = ResourceUtils.GetString("ALLFORMS_DUPLICATE_ALT_NAME",
-							((Xceed.Grid.DataRow)grid.SelectedRows[0] as Xceed.Grid.DataRow).Cells["NAME"].Value.ToString(), Count.ToString());
+							((Xceed.Grid.DataRow)grid.SelectedRows[0]).Cells["NAME"].Value.ToString(), Count.ToString());
 						Count++;
 					}
 

@@ -96,8 +96,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			try
 			{
-				this.txtScheduleName.Text = (string)ItemDataList.GetItemValueStr("NAME", "");
-				this.txtScheduleDesc.Text = (string)ItemDataList.GetItemValueStr("DESC", "");
+				this.txtScheduleName.Text = ItemDataList.GetItemValueStr("NAME", "");
+				this.txtScheduleDesc.Text = ItemDataList.GetItemValueStr("DESC", "");
 				
 				// Only the name controls are hidden in properties mode; the description remains
 				// editable.
@@ -239,12 +239,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				f4_lm_date.assign(System.DateTime.Now.ToString("yyyyMMddHHmmss") + "\0");
 				f4_lm_user.assignUnicode(Folder.Component.Computer.User.Username);
 
-				f4_use_week.assignInt((bool)ItemDataList.GetItemValueBool("USE_WEEK_SCHEDULE", false) ? 1 : 0);
-				f4_week_disp.assignInt((int)ItemDataList.GetItemValueInt("WEEK_SCHEDULE_INTERVAL", 0));
+				f4_use_week.assignInt(ItemDataList.GetItemValueBool("USE_WEEK_SCHEDULE", false) ? 1 : 0);
+				f4_week_disp.assignInt(ItemDataList.GetItemValueInt("WEEK_SCHEDULE_INTERVAL", 0));
 
-				f4_use_date.assignInt((bool)ItemDataList.GetItemValueBool("USE_DATE_SCHEDULE", false) ? 1 : 0);
-				f4_ignore_yr.assignInt((bool)ItemDataList.GetItemValueBool("DATE_SCHEDULE_IGNORE_YEAR", false) ? 1 : 0);
-				f4_date_op.assignInt((int)ItemDataList.GetItemValueInt("DATE_SCHEDULE_TYPE", 0));
+				f4_use_date.assignInt(ItemDataList.GetItemValueBool("USE_DATE_SCHEDULE", false) ? 1 : 0);
+				f4_ignore_yr.assignInt(ItemDataList.GetItemValueBool("DATE_SCHEDULE_IGNORE_YEAR", false) ? 1 : 0);
+				f4_date_op.assignInt(ItemDataList.GetItemValueInt("DATE_SCHEDULE_TYPE", 0));
 				// When no date was chosen on the earlier step, today's date is stored, not an
 				// empty value.
 				DateTime date1 = (DateTime)(ItemDataList.GetItemValue("DATE_SCHEDULE_1", DateTime.Now));

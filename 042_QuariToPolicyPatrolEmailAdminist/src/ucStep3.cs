@@ -97,8 +97,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 
 			try
 			{
-				this.txtTemplateName.Text	= (string)base.ItemDataList.GetItemValueStr("NAME", "");
-				this.txtTemplateDesc.Text	= (string)base.ItemDataList.GetItemValueStr("DESC", "");
+				this.txtTemplateName.Text	= base.ItemDataList.GetItemValueStr("NAME", "");
+				this.txtTemplateDesc.Text	= base.ItemDataList.GetItemValueStr("DESC", "");
 		
 				this.txtTemplateName.Focus();
 
@@ -257,10 +257,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				dataLM_USER.assignUnicode(base.Folder.Component.Computer.User.Username);
 				
 				// Set codepage
-				dataCODEPAGE.assign((string)base.ItemDataList.GetItemValueStr("HTML_CODEPAGE", "") + "\0");
+				dataCODEPAGE.assign(base.ItemDataList.GetItemValueStr("HTML_CODEPAGE", "") + "\0");
 
 				// Copy template type specific data
-				switch ((string)base.ItemDataList.GetItemValueStr("TYPE", "")) 
+				switch (base.ItemDataList.GetItemValueStr("TYPE", "")) 
 				{
 					case "EMAIL":
 						dataTYPE.assignInt(1);	// EMAIL
@@ -280,9 +280,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 								break;
 
 						}
-						dataSUBJECT.assign((string)base.ItemDataList.GetItemValueStr("SUBJECT", "") + "\0");
-						dataHTML.assign((string)base.ItemDataList.GetItemValueStr("HTML", "") + "\0");
-						dataPLAIN.assign((string)base.ItemDataList.GetItemValueStr("PLAIN", "") + "\0");
+						dataSUBJECT.assign(base.ItemDataList.GetItemValueStr("SUBJECT", "") + "\0");
+						dataHTML.assign(base.ItemDataList.GetItemValueStr("HTML", "") + "\0");
+						dataPLAIN.assign(base.ItemDataList.GetItemValueStr("PLAIN", "") + "\0");
 						string Attachments = "";
 						if (base.ItemDataList.ValueExists("ATTACHMENTS"))
 						{
@@ -305,7 +305,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						dataFORMAT.assignInt(2);	// PLAIN
 						// Tag text is stored in the SUBJECT memo. The HTML, PLAIN, RTF and ATTACH
 						// fields stay blank for tags.
-						dataSUBJECT.assign((string)base.ItemDataList.GetItemValueStr("TAG", "") + "\0");
+						dataSUBJECT.assign(base.ItemDataList.GetItemValueStr("TAG", "") + "\0");
 						break;
 
 					case "DISCLAIMER":
@@ -313,9 +313,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						// Code 4 marks a disclaimer that keeps all three bodies. It has no subject
 						// or attachments.
 						dataFORMAT.assignInt(4);	// STATIONARY (RTF + HTML + PLAIN)
-						dataHTML.assign((string)base.ItemDataList.GetItemValueStr("HTML", "") + "\0");
-						dataPLAIN.assign((string)base.ItemDataList.GetItemValueStr("PLAIN", "") + "\0");
-						dataRTF.assign((string)base.ItemDataList.GetItemValueStr("RTF", "") + "\0");
+						dataHTML.assign(base.ItemDataList.GetItemValueStr("HTML", "") + "\0");
+						dataPLAIN.assign(base.ItemDataList.GetItemValueStr("PLAIN", "") + "\0");
+						dataRTF.assign(base.ItemDataList.GetItemValueStr("RTF", "") + "\0");
 						break;
 				}
 

@@ -442,7 +442,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						// Rows already removed are left out of the list, so those names can be
 						// chosen again. Names are compared as text.
 						if (!((bool)lvItem.Cells["DEL_REC"].Value))
-							addedUsers.Add(((object)lvItem.Cells["NAME"].Value).ToString());
+							addedUsers.Add(lvItem.Cells["NAME"].Value.ToString());
 					}
 					selectForm.FillSecurityList(this.Folder.Component.Computer.Codebase, addedUsers);
 				}

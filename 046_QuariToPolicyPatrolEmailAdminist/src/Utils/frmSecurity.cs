@@ -170,7 +170,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 							// otherwise.
 							datarow.Cells["IMAGE"].Value = (object)(user.IsAdmin ? 1 : 0);
 							datarow.Cells["NAME"].Value = (object)user.Username;
-							datarow.Cells["ADMIN"].Value = (object)(bool)user.IsAdmin;
+							datarow.Cells["ADMIN"].Value = (object)user.IsAdmin;
 							datarow.Tag = (object)user;
 							datarow.EndEdit();
 						}
@@ -295,7 +295,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 						Xceed.Grid.DataRow datarow = gridItems.DataRows.AddNew();
 						datarow.Cells["IMAGE"].Value = (object)(user.IsAdmin ? 1 : 0);
 						datarow.Cells["NAME"].Value = (object)user.Username;
-						datarow.Cells["ADMIN"].Value = (object)(bool)user.IsAdmin;
+						datarow.Cells["ADMIN"].Value = (object)user.IsAdmin;
 						datarow.Tag = (object)user;
 						datarow.EndEdit();
 						if (pf != null) 
@@ -354,7 +354,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					Xceed.Grid.DataRow datarow = gridItems.DataRows.AddNew();
 					datarow.Cells["IMAGE"].Value = (object)(user.IsAdmin ? 1 : 0);
 					datarow.Cells["NAME"].Value = (object)user.Username;
-					datarow.Cells["ADMIN"].Value = (object)(bool)user.IsAdmin;
+					datarow.Cells["ADMIN"].Value = (object)user.IsAdmin;
 					datarow.Tag = (object)user;
 					datarow.EndEdit();
 				}
@@ -431,7 +431,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					{
 						dt_user.lockAll();
 						user_descriptor.assign(
-							(string)desc + "\0"
+							desc + "\0"
 							);
 						dt_user.unlock();
 					}
@@ -445,7 +445,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 						int pk = DataUtils.GetNextPKFromKeyTable(Computer.Codebase, userid.name());
 						userid.assignInt(pk);
 						user_descriptor.assign(
-							(string)desc + "\0"
+							desc + "\0"
 							);
 						dt_user.append();
 						dt_user.unlock();

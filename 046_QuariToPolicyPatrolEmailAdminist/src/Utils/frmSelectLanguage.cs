@@ -322,13 +322,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 					// The point is relative to the clicked cell, so it goes through screen
 					// coordinates into form coordinates. The menu bar is a child of the form, so
 					// it needs form coordinates.
-					pt = (Point) cell.PointToScreen(pt);
-					pt = (Point) PointToClient(pt);
+					pt = cell.PointToScreen(pt);
+					pt = PointToClient(pt);
 				}
 				else
 				{
-					pt = (Point) this.gridItems.PointToScreen(pt);
-					pt = (Point) PointToClient(pt);
+					pt = this.gridItems.PointToScreen(pt);
+					pt = PointToClient(pt);
 				}
 
 				// Enable/disable context menu items
