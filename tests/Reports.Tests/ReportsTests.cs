@@ -232,11 +232,11 @@ namespace Reports.Tests
 			});
 			Click("btnAutoGen_Click", "Traffic");
 
-			Hashtable report = (Hashtable)Rows("PP4_REPORTS", "REPORT_ID", "AUTOGEN", "AG_IVAL", "AG_TO").Cast<Hashtable>().Single(r => (string)r["REPORT_ID"] == "1");
+			Hashtable report = Rows("PP4_REPORTS", "REPORT_ID", "AUTOGEN", "AG_IVAL", "AG_TO").Cast<Hashtable>().Single(r => (string)r["REPORT_ID"] == "1");
 			Assert.Equal("1", report["AUTOGEN"]);
 			Assert.Equal("1", report["AG_IVAL"]);
 			Assert.Equal("admin@example.com", report["AG_TO"]);
-			Hashtable options = (Hashtable)Rows("PP4_REPORTS_AG_OPTIONS", "REPORT_ID", "FORMAT", "START", "WEK_DAY").Cast<Hashtable>().Single();
+			Hashtable options = Rows("PP4_REPORTS_AG_OPTIONS", "REPORT_ID", "FORMAT", "START", "WEK_DAY").Cast<Hashtable>().Single();
 			Assert.Equal("1", options["REPORT_ID"]);
 			Assert.Equal("2", options["FORMAT"]);
 			Assert.Equal("630", options["START"]);
