@@ -195,8 +195,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		{
 			try
 			{
-				ucStep1 x = new ucStep1();
-				return x;
+				return new ucStep1();
 			}
 			catch (Exception ex)
 			{
