@@ -398,7 +398,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 
 		/// <summary>
-		/// Save the changes back the the item list passed in.
+		/// Save the changes back to the item list passed in.
 		/// </summary>
 		public override bool SavePropertyData()
 		{

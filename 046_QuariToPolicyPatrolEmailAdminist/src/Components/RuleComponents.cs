@@ -955,7 +955,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		private string g_unsel_desc = "";
 
 		/// <summary>
-		/// if the condition is is valid then this description is shown on the DETAILS page
+		/// if the condition is valid then this description is shown on the DETAILS page
 		/// </summary>
 		private string g_sel_desc = "";
 
@@ -990,7 +990,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         private string g_cond_data_desc = "";
 
         /// <summary>
-        /// condition data flag - has this condition condition data value been selected
+        /// condition data flag - has this condition data value been selected
         /// </summary>
         private bool g_cond_has_data = false;
 
@@ -1127,7 +1127,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 
 		/// <summary>
-		/// if the condition is is valid then this description is shown on the DETAILS page
+		/// if the condition is valid then this description is shown on the DETAILS page
 		/// </summary>
 		public string SelectedDataDesc
 		{

@@ -25,7 +25,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
         }
 
         /// <summary>
-        /// Enables access to the the string text.
+        /// Enables access to the string text.
         /// </summary>
         public string Action
         {
