@@ -236,7 +236,7 @@ namespace AntiSpam.Tests
 		private void PickCategories(frmProperties p, params string[] names)
 		{
 			int i = 0;
-			foreach (Control page in (Control.ControlCollection)((Control)Private(p, "panelData")).Controls)
+			foreach (Control page in ((Control)Private(p, "panelData")).Controls)
 			{
 				if (!(page is AS.ucStep_Category))
 					continue;

@@ -40,7 +40,7 @@ namespace Console.Tests
 				seen.Add(((Panel)Field(form, "panelClient")).Controls[0].GetType().Name);
 				seen.Add(((Xceed.SmartUI.Controls.StatusBar.SmartStatusBar)Field(form, "sbMain")).Items.Count + " status panels");
 				seen.Add(((Xceed.SmartUI.Controls.ToolBar.SmartToolBar)Field(form, "tbMain")).Items.Count + " tools");
-				form.BeginInvoke(new MethodInvoker(((Form)form).Close));
+				form.BeginInvoke(new MethodInvoker(form.Close));
 				return true;
 			});
 
@@ -71,7 +71,7 @@ namespace Console.Tests
 					if (!(form is frmMain))
 						return false;
 					sizes.Add(form.Size);
-					form.BeginInvoke(new MethodInvoker(((Form)form).Close));
+					form.BeginInvoke(new MethodInvoker(form.Close));
 					return true;
 				});
 				typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
@@ -88,7 +88,7 @@ namespace Console.Tests
 			{
 				if (!(form is frmMain))
 					return false;
-				form.BeginInvoke(new MethodInvoker(((Form)form).Close));
+				form.BeginInvoke(new MethodInvoker(form.Close));
 				return true;
 			});
 			typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { "/initconfig" } });
