@@ -254,7 +254,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					objMon = new Monitoring();
 				else if (!RemotingUtils.GetRemoteMonitorObject(Folder.Component.Computer.IP,Folder.Component.Computer.RemotePort,out objMon,out channel,out Detail))
 				{
-					MessageBox.Show((Form)base.FindForm(),ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+					MessageBox.Show(base.FindForm(),ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
 					Loading = false;
 					return;
 				}
@@ -458,7 +458,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					{
 						if (!RemotingUtils.GetRemoteMonitorObject(Folder.Component.Computer.IP, Folder.Component.Computer.RemotePort,out objMon,out channel,out Detail))
 						{
-							MessageBox.Show((Form)base.FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+							MessageBox.Show(base.FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
 							Loading = false;
 							return;
 						}
@@ -587,7 +587,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					objMon = new Monitoring();
 				else if (!RemotingUtils.GetRemoteMonitorObject(Folder.Component.Computer.IP, Folder.Component.Computer.RemotePort,out objMon,out channel,out Detail))
 				{
-					MessageBox.Show((Form)base.FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+					MessageBox.Show(base.FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", Folder.Component.Computer.IP, Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
 					Loading = false;
 					return;
 				}
@@ -602,12 +602,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					// written back by SaveFile when the dialog is confirmed.
 					frm.Xslt = System.Text.Encoding.Default.GetString(memByte);
 
-					if (frm.ShowDialog((Form)base.FindForm()) == DialogResult.OK)
+					if (frm.ShowDialog(base.FindForm()) == DialogResult.OK)
 					{
 						// no refresh on whole storepoint required - only refresh this tp later
 						if (!objMon.SaveFile(gridItems.SelectedRows[0].Tag.ToString().ToLower(), frm.Xslt, out Detail))
 						{
-							MessageBox.Show((Form)base.FindForm(), ResourceUtils.GetString("PP4_STATIONARY_TASKPAD_ERR_FAILEDTOSAVEXSLT", gridItems.SelectedRows[0].Tag.ToString(), Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+							MessageBox.Show(base.FindForm(), ResourceUtils.GetString("PP4_STATIONARY_TASKPAD_ERR_FAILEDTOSAVEXSLT", gridItems.SelectedRows[0].Tag.ToString(), Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
 							Loading = false;
 							return;
 						}
@@ -617,7 +617,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 				else
 				{
-					MessageBox.Show((Form)base.FindForm(), ResourceUtils.GetString("PP4_STATIONARY_TASKPAD_ERR_FAILEDTOREADXSLT", gridItems.SelectedRows[0].Tag.ToString(), Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+					MessageBox.Show(base.FindForm(), ResourceUtils.GetString("PP4_STATIONARY_TASKPAD_ERR_FAILEDTOREADXSLT", gridItems.SelectedRows[0].Tag.ToString(), Detail), ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error );
 					Loading = false;
 					return;
 				}
