@@ -363,10 +363,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
             string[] Items = Data.Split("|".ToCharArray());
             foreach (string i in Items) {
                 if (i.Length > 0) {
-	                // Computed for every item, but only used when the key is D.
+	                // Computed for every item, but only used when the key is D or O (a template ID).
 	                int ID = Utils.MiscUtils.ToInt32(i.Substring(1));
 
-	                if (i.StartsWith("D") && ID > 0) {
+	                if ((i.StartsWith("D") || i.StartsWith("O")) && ID > 0) {
 		                Results.Add(ID);
 	                }
                 }

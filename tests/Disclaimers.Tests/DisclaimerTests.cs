@@ -313,6 +313,13 @@ namespace Disclaimers.Tests
 		}
 
 		[Fact]
+		public void TheTemplateThatStopsADisclaimerIsAComponentTheRuleUses()
+		{
+			// D: the disclaimer's template, O: the template whose presence stops it
+			Assert.Equal(new int[] { 5, 7 }, Computer.FindAction("ACT_DISC").RuleDialog.GetComponentIDList(g_folder, "D5|P1|O7"));
+		}
+
+		[Fact]
 		public void DisclaimerMapsAreEditedOnTheTaskpad()
 		{
 			ModalAnswer edit = null;
