@@ -386,14 +386,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components {
                 if (i.Length > 0) {
 	                int ID = Utils.MiscUtils.ToInt32(i.Substring(1));
 
-	                if (i.StartsWith("D") && ID > 0) {
+	                if ((i.StartsWith("D") || i.StartsWith("O")) && ID > 0) {
 		                if (TranslateIDs.ContainsKey(ID)) {
 			                if (NewData.Length > 0) { NewData += "|";  } ;
 			                // Keeps the one-letter key and swaps only the numeric value.
 			                NewData += i.Substring(0, 1) + TranslateIDs[ID].ToString();
 		                } else {
 			                if (NewData.Length > 0) { NewData += "|";  } ;
-			                // D items whose ID has no mapping are kept unchanged.
+			                // D and O items whose ID has no mapping are kept unchanged.
 			                NewData += i;
 		                }
 	                } else {

@@ -320,6 +320,14 @@ namespace Disclaimers.Tests
 		}
 
 		[Fact]
+		public void ImportPointsTheRuleAtTheCopyOfTheTemplateThatStopsItsDisclaimer()
+		{
+			string data;
+			Assert.True(Computer.FindAction("ACT_DISC").RuleDialog.TranslateData(g_folder, new Hashtable { { 5, 12 }, { 7, 13 } }, "D5|P1|O7", out data));
+			Assert.Equal("D12|P1|O13", data);
+		}
+
+		[Fact]
 		public void DisclaimerMapsAreEditedOnTheTaskpad()
 		{
 			ModalAnswer edit = null;
