@@ -53,6 +53,14 @@ namespace Rules.Tests
 		}
 
 		[Fact]
+		public void DataThatNamesNoComponentsIsKeptWhenTranslated()
+		{
+			string data;
+			Assert.True(Condition("COND_MSGSIZE").RuleDialog.TranslateData(RulesFolder, new System.Collections.Hashtable(), "&KB10|MB2", out data));
+			Assert.Equal("&KB10|MB2", data);
+		}
+
+		[Fact]
 		public void TheNewDomainOfTheRecipientsCanBeTyped()
 		{
 			Assert.True(((System.Windows.Forms.Control)Field(Action("ACT_CHGRCPDOM").RuleDialog, "txtDomain")).Enabled);

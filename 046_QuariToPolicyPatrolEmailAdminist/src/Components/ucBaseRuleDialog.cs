@@ -10,7 +10,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 {
 	/// <summary>
 	/// Base for rule-setting dialogs. Every member is a virtual default that accepts anything and
-	/// returns empty data, so a subclass only overrides what its rule needs.
+	/// returns empty data (translation returns the data as given), so a subclass only overrides what its
+	/// rule needs.
 	/// </summary>
 	public class ucBaseRuleDialog : System.Windows.Forms.UserControl
 	{
@@ -96,12 +97,12 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 		}
 
 		/// <summary>
-		/// The default always reports success and clears the output to an empty string, so a caller
-		/// that trusts the result would replace the old data with nothing.
+		/// The default references no components, so it reports success and returns the data
+		/// unchanged.
 		/// </summary>
 		public virtual bool TranslateData(PP_Folder Folder, System.Collections.Hashtable TranslateIDs, string OldData, out string NewData)
 		{
-			NewData = "";
+			NewData = OldData;
 			return true;
 		}
 
