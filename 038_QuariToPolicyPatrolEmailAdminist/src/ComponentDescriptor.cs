@@ -742,22 +742,19 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                     fc_isexc.assignInt(System.Convert.ToInt32(c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_isexc.name() + "']").InnerText));
                                     fc_cond.assignInt(System.Convert.ToInt32(c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_cond.name() + "']").InnerText));
                                     fc_data.assignUnicode(c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText);
+                                    string data2 = c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText;
 
                                     if ((co.ComponentsUsed & PP_ConditionComponents.Filters) != 0)
                                     {
-                                        string data2 = "";
-                                        // The raw COND_DATA text is read again from the XML rather
-                                        // than taken from the field, so if a condition uses both
-                                        // filters and templates, the template translation below
-                                        // overwrites the filter translation instead of building on
-                                        // it.
-                                        co.RuleDialog.TranslateData(Folder, filtertranslate, c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText, out data2);
+                                        // The template translation below starts from this result,
+                                        // so a condition that uses both filters and templates
+                                        // keeps both translations.
+                                        co.RuleDialog.TranslateData(Folder, filtertranslate, data2, out data2);
                                         fc_data.assignUnicode(data2);
                                     }
                                     if ((co.ComponentsUsed & PP_ConditionComponents.Templates) != 0)
                                     {
-                                        string data2 = "";
-                                        co.RuleDialog.TranslateData(Folder, templatetranslate, c.SelectSingleNode("FIELDS/FIELD[@fldName='" + fc_data.name() + "']").InnerText, out data2);
+                                        co.RuleDialog.TranslateData(Folder, templatetranslate, data2, out data2);
                                         fc_data.assignUnicode(data2);
                                     }
 
@@ -785,20 +782,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                                     fa_order.assignInt(System.Convert.ToInt32(n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_order.name() + "']").InnerText));
                                     fa_act.assignInt(System.Convert.ToInt32(n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_act.name() + "']").InnerText));
                                     fa_ddata.assignUnicode(n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText);
+                                    string act2 = n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText;
 
                                     if ((a.ComponentsUsed & PP_ConditionComponents.Filters) != 0)
                                     {
-                                        string act2 = "";
-                                        // As with conditions, the template branch re-reads the
-                                        // untranslated XML text, so only one of the two
-                                        // translations survives when an action uses both.
-                                        a.RuleDialog.TranslateData(Folder, filtertranslate, n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText, out act2);
+                                        // As with conditions, the template branch builds on the
+                                        // filter translation when an action uses both.
+                                        a.RuleDialog.TranslateData(Folder, filtertranslate, act2, out act2);
                                         fa_ddata.assignUnicode(act2);
                                     }
                                     if ((a.ComponentsUsed & PP_ConditionComponents.Templates) != 0)
                                     {
-                                        string act2 = "";
-                                        a.RuleDialog.TranslateData(Folder, templatetranslate, n2.SelectSingleNode("FIELDS/FIELD[@fldName='" + fa_ddata.name() + "']").InnerText, out act2);
+                                        a.RuleDialog.TranslateData(Folder, templatetranslate, act2, out act2);
                                         fa_ddata.assignUnicode(act2);
                                     }
 
