@@ -48,7 +48,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             get
             {
-                // Reports XMLData as the component type; the dialog's GetComponentIDList returns
+                // Reports templates as the component type; the dialog's GetComponentIDList returns
                 // the template IDs held in the data.
                 return PP_ConditionComponents.Templates;
             }
