@@ -189,12 +189,12 @@ private string[] GetMessageList(string Path, string DomainUsername, string Passw
 		b1 = Encoding.UTF8.GetBytes(sRequest);
 		req.ContentLength = b1.Length;
 		req.Proxy = WebProxy.GetDefaultProxy();
-		stm1 = req.GetRequestStream();
-		stm1.Write(b1, 0, b1.Length);
-		stm1.Close();
 		req.ContentType = "text/xml";
 		// Translate: F asks the server for the raw item rather than a rendered page.
 		req.Headers.Add("Translate", "F");
+		stm1 = req.GetRequestStream();
+		stm1.Write(b1, 0, b1.Length);
+		stm1.Close();
 		wr = (HttpWebResponse)req.GetResponse();
 		stm2 = wr.GetResponseStream();
 		doc = new XmlDocument();

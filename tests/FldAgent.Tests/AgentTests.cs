@@ -2,12 +2,16 @@
 // and a folder of the Exchange WebDAV stand-in: a dropped message adds its sender to the agent's
 // filter (with the console's alternate hash) and is removed; recipients are added once, not where
 // the filter holds them or their domain; messages teach the Bayesian filter as spam or legitimate;
-// a folder or item that cannot be reached gives nothing; the service started and stopped with no
+// the folder is searched with an XML query for its raw items; a folder or item that cannot be
+// reached gives nothing; the service started and stopped with no
 // valid licence leaves the messages and keeps the history of handled items.
 using System;
 using System.Collections;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using CDO;
 using CodeBase;
@@ -165,6 +169,38 @@ namespace FldAgent.Tests
 			foreach (Hashtable row in Rows("PP4_SYSPARAMS", "NAME", "VALUE"))
 				counters[row["NAME"]] = row["VALUE"];
 			Assert.Equal("1", counters["SYS_BAYESIAN_NOLEGMESSAGES"]);
+		}
+
+		[Fact]
+		public void TheFolderIsSearchedWithAnXmlQueryForItsRawItems()
+		{
+			// a folder server that keeps the search's content type and Translate header
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/public/Spam/";
+			probe.Stop();
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add(url);
+			listener.Start();
+			string headers = null;
+			listener.BeginGetContext(r =>
+			{
+				HttpListenerContext ctx = listener.EndGetContext(r);
+				headers = ctx.Request.ContentType + " " + ctx.Request.Headers["Translate"];
+				byte[] body = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><a:multistatus xmlns:a=\"DAV:\"><a:response><a:href>" + url + "m1.eml</a:href></a:response></a:multistatus>");
+				ctx.Response.StatusCode = 207;
+				ctx.Response.OutputStream.Write(body, 0, body.Length);
+				ctx.Response.Close();
+			}, null);
+			try
+			{
+				Assert.Equal(new string[] { url + "m1.eml" }, (string[])Call(new Monitor(), "GetMessageList", url, "CORP\\agent", "s3cret", true));
+				Assert.Equal("text/xml F", headers);
+			}
+			finally
+			{
+				listener.Close();
+			}
 		}
 
 		[Fact]
