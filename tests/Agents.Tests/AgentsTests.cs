@@ -1,8 +1,9 @@
 // 011 folder agents: an agent watches an Exchange public folder or mailbox (here a folder of this
 // machine served by the Exchange WebDAV stand-in) and tells the agent service what to do with the
 // messages dropped there: add the sender or the recipients to a filter, teach the Bayesian filter,
-// delete the message. Made with the taskpad's wizard, edited in its properties, deleted; then the
-// agent types and paths, and the checks of the folder, action and name steps.
+// delete the message. Made with the taskpad's wizard, edited in its properties, deleted; the
+// folder browser's search; then the agent types and paths, and the checks of the folder, action
+// and name steps.
 extern alias agents;
 extern alias filters;
 using System;
@@ -11,6 +12,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Lists.Tests;
 using Options.Tests;
@@ -217,6 +219,40 @@ namespace Agents.Tests
 			Assert.Equal("http://" + Server + "/Public/Spam/", row["PATH"]);
 			Assert.Equal("3", row["TYPE"]);
 			Assert.Equal(@"DOMAIN\admin", row["LM_USER"]);
+		}
+
+		[Fact]
+		public void FolderBrowserSearchesWithAnXmlQueryForTheRawFolders()
+		{
+			// a server that keeps the search's content type and Translate header and lists no folder
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			string server = "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add("http://" + server + "/");
+			listener.Start();
+			string headers = null;
+			listener.BeginGetContext(r =>
+			{
+				HttpListenerContext ctx = listener.EndGetContext(r);
+				headers = ctx.Request.ContentType + " " + ctx.Request.Headers["Translate"];
+				byte[] body = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><a:multistatus xmlns:a=\"DAV:\"></a:multistatus>");
+				ctx.Response.StatusCode = 207;
+				ctx.Response.OutputStream.Write(body, 0, body.Length);
+				ctx.Response.Close();
+			}, null);
+			try
+			{
+				string error;
+				using (frmBrowseForPublicFolderWebDav browser = new frmBrowseForPublicFolderWebDav(Computer, "", ""))
+					Assert.True(browser.FillList(server, "", "", "", "", true, false, false, out error), error);
+				Assert.Equal("text/xml F", headers);
+			}
+			finally
+			{
+				listener.Close();
+			}
 		}
 
 		[Fact]

@@ -261,14 +261,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
                 System.Net.ServicePointManager.CertificatePolicy = new CertPolicy();
                 request.Proxy = System.Net.WebProxy.GetDefaultProxy();
 
+                request.ContentType = "text/xml";
+
+                request.Headers.Add("Translate", "F");
+
                 stream = request.GetRequestStream();
                 stream.Write(buffer, 0, buffer.Length);
 
                 stream.Close();
-
-                request.ContentType = "text/xml";
-
-                request.Headers.Add("Translate", "F");
 
                 // and issue the Http request
                 // (Mono reports HaveResponse only once GetResponse has read the answer, so the
