@@ -1,4 +1,5 @@
-// Export of the configuration (the tables of the data folder) to an encrypted zip, and its import.
+// Export of the configuration (the tables of the data folder) to an encrypted zip, and its import;
+// a recipient XML document named by its file only.
 using System;
 using System.IO;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
@@ -39,6 +40,17 @@ namespace Admin.Tests
 			// the machine's licences are not part of an export
 			Assert.False(File.Exists(Path.Combine(DataPath, "Import", "PP4_LICENSES.dbf")));
 			Assert.True(File.Exists(Path.Combine(DataPath, "Import", "PP4_SYSPARAMS.dbf")));
+		}
+
+		[Fact]
+		public void ARecipientXmlDocumentNamedByItsFileReadsTheFile()
+		{
+			string file = Path.Combine(DataPath, "recipients.xml");
+			File.WriteAllText(file, "<recipients><recipient>bob@example.com</recipient></recipients>");
+
+			RecipientXmlDocument doc = new RecipientXmlDocument(file);
+			Assert.Equal("bob@example.com", doc.xmlDocument.DocumentElement.InnerText);
+			Assert.Equal(file, doc.xmlFilename);
 		}
 	}
 }

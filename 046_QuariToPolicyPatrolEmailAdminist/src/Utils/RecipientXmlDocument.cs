@@ -8,8 +8,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 	public class RecipientXmlDocument
 	{
 		/// <summary>
-		/// Holds either a ready XmlDocument or raw XML text, and parses the text only on first
-		/// access.
+		/// Holds a ready XmlDocument, raw XML text or only the file name, and parses the text (or
+		/// reads the file) only on first access.
 		/// </summary>
 		private string g_xmlFilename = "";
 		private string g_xmldata = "";
@@ -44,13 +44,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		{
 			get
 			{
-				// Built lazily from g_xmldata. With the filename-only constructor the data is "",
-				// so LoadXml throws here. The document is never read from the file name.
+				// Built lazily from g_xmldata, or read from the file when there is no data (the
+				// filename-only constructor).
 				if (g_xmlDocument == null)
 				{
 					g_xmlDocument = new XmlDocument();
 					g_xmlDocument.XmlResolver = null;
-					g_xmlDocument.LoadXml(g_xmldata);
+					if (g_xmldata.Length == 0) g_xmlDocument.Load(g_xmlFilename); else g_xmlDocument.LoadXml(g_xmldata);
 				}
 				return g_xmlDocument;
 			}
