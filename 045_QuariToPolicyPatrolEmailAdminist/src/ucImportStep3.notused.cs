@@ -238,16 +238,17 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				else
 				{
 					// Attempt to connect to the monitoring service
-					if (!RemotingUtils.GetRemoteMonitorObject(this.Folder.Component.Computer.IP, this.Folder.Component.Computer.RemotePort, out monitorObject, out tcpChannel, out strError))
+					while (!RemotingUtils.GetRemoteMonitorObject(this.Folder.Component.Computer.IP, this.Folder.Component.Computer.RemotePort, out monitorObject, out tcpChannel, out strError))
 					{
-						// Retry just continues with no monitor object, and Cancel closes the
-						// progress form and stays on this page.
+						// Retry closes the failed channel and tries to connect again, and Cancel
+						// closes the progress form and stays on this page.
 						if (MessageBox.Show(base.FindForm(), ResourceUtils.GetString("REMOTING_ERR_FAILEDTOCONNECT", this.Folder.Component.Computer.IP, strError),
 							ResourceUtils.GetString("MSGBOX_ERROR_CAPTION"),	MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
 						{
 							outform.CloseIt();
 							return null;
 						}
+						RemotingUtils.CloseMonitoringObject(tcpChannel, out strError);
 					}
 				}
 				#endregion ConnectToMonitor
