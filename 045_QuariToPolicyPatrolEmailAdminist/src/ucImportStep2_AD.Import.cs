@@ -497,11 +497,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					tUserProxy.close();
 					tUser.unlock();
 					tUser.close();
+					frmStatus.CloseIt();
 					throw;
 				}
 
 				// Unlocking happens here on the success path. An exception during the appends
-				// unlocks and closes both tables before reaching the handler.
+				// unlocks and closes both tables and closes the progress form before reaching the
+				// handler.
 				tUserProxy.unlock();
 				tUserProxy.close();
 

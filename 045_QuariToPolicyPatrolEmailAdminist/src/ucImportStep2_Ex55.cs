@@ -929,6 +929,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 {
                     pp4_Proxy.unlock(); pp4_Proxy.close();
                     pp4_User.unlock(); pp4_User.close();
+                    pfEx.CloseIt();
                     throw;
                 }
 

@@ -811,6 +811,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					PPUsersProxy.close();
 					PPUsers.unlock();
 					PPUsers.close();
+					progress.CloseIt();
 					throw;
 				}
 				PPUsersProxy.unlock();

@@ -315,9 +315,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				#endregion Fields
 
 				// Both tables stay locked for the whole save; every return after this point must
-				// unlock and close both, as the Abort branch does.
+				// unlock and close both, as the Abort branch does. An exception during the save
+				// unlocks and closes both, and closes the remoting channel and the progress form,
+				// before it reaches the handler.
 				guProxyWork.lockAll();
 				guWork.lockAll();
+				try
+				{
 
 				// Save the users
 				string Username = "";
@@ -550,6 +554,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 						outform.StepStatus();
 						iNextUserPK++;
 					}
+				}
+				}
+				catch
+				{
+					guProxyWork.unlock();
+					guProxyWork.close();
+					guWork.unlock();
+					guWork.close();
+					if (tcpChannel != null)
+						RemotingUtils.CloseMonitoringObject(tcpChannel, out strError);
+					outform.CloseIt();
+					throw;
 				}
 				guProxyWork.unlock();
 				guProxyWork.close();

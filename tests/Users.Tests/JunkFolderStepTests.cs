@@ -9,6 +9,7 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Windows.Forms;
+using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
 using QuariTo.PolicyPatrol.Email.Administration.Remoting;
 using QuariTo.PolicyPatrol.Email.Administration.Utils;
@@ -125,6 +126,30 @@ namespace Users.Tests
 			Assert.Equal(new[] { "Anna Berg" }, Column("PP4_USERS", "NAME"));
 			Assert.Equal(new[] { "1" }, Column("PP4_USERS", "JUNKENABLE"));
 			Assert.Single(Modals.Shown);
+		}
+
+		[Fact]
+		public void ASaveThatFailsUnlocksTheTablesAndClosesTheChannelAndTheProgressForm()
+		{
+			// the remote manager stops once the connection is checked
+			StartRemoteManager(1);
+			int channels = ChannelServices.RegisteredChannels.Length;
+			SaveWithJunkFolder();
+
+			Assert.Contains("The remote manager has stopped.", (string)Assert.Single(Modals.Shown));
+			Code4 other = new Code4();
+			other.connect("", "", "", "", "");
+			other.lockAttempts = 1;
+			foreach (string table in new[] { "PP4_USERS", "PP4_USERS_PROXY" })
+			{
+				Data4 data = new Data4(other, table);
+				Assert.Equal(0, data.lockAll());
+				data.close();
+			}
+			other.initUndo();
+			Assert.Equal(channels, ChannelServices.RegisteredChannels.Length);
+			foreach (Form form in Application.OpenForms)
+				Assert.IsNotType<ProgressFormEx>(form);
 		}
 	}
 }
