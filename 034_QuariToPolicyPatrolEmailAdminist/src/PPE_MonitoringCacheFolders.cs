@@ -132,6 +132,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			return null;
 		}
 
+		public void Remove(PPE_MonitoringCacheFolder Folder)
+		{
+			list.RemoveAt(list.IndexOfValue(Folder));
+		}
+
 		private class PPE_MonitoringCacheFoldersEnumerator : MarshalByRefObject, IEnumerator
 		{
 			private PPE_MonitoringCacheFolders Items;

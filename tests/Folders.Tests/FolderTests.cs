@@ -5,6 +5,7 @@ extern alias folders;
 using System.Collections;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using CodeBase;
 using QuariTo.PolicyPatrol.Email.Administration.Components;
@@ -158,6 +159,28 @@ namespace Folders.Tests
 			foreach (Node node in Folders.FolderNode.Items)
 				Assert.NotSame(empty.FolderNode, node);
 			Assert.NotNull(Row("PP4_MONITOR_FOLDERS", "MONITOR_ID", kept.FolderID, "NAME"));
+		}
+
+		[Fact]
+		public void ADeletedFolderIsNoLongerServed()
+		{
+			PP_Folder gone = CreateFolder("Held gone", Server.Dir("q-gone"), null);
+			WaitForServer(gone.FolderID);
+
+			ShowTasklist(gone);
+			Modals.Answer(DialogResult.Yes);
+			Invoke(Tasklist, "contextMenuDeleteFolder_Click");
+			Modals.Check();
+
+			// the remote manager drops the folder once it has read the table again (at most 20 s)
+			bool served = true;
+			for (int i = 0; i < 200 && served; i++)
+			{
+				WithCache(cache => served = cache.GetFolder(gone.FolderID) != null);
+				if (served)
+					Thread.Sleep(100);
+			}
+			Assert.False(served, "the remote manager still serves folder " + gone.FolderID);
 		}
 	}
 }

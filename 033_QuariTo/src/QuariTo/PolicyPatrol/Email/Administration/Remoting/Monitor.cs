@@ -493,7 +493,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
         /// <summary>
         /// This merges the current table contents into FolderList. New IDs are created and started,
-        /// and existing IDs have their action and path refreshed.
+        /// existing IDs have their action and path refreshed, and folders whose rows are gone are
+        /// stopped and dropped.
         /// </summary>
         private void UpdateMonitoringFolderList(PPE_MonitoringCacheFolders FolderList)
         {
@@ -551,6 +552,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                 #endregion
 
                 #region Perform the import
+                // The IDs of the rows still in the table
+                System.Collections.ArrayList TableIDs = new System.Collections.ArrayList();
                 // For each folder...
                 dataMonitoringFolders.top();
                 while (dataMonitoringFolders.eof() == 0)
@@ -558,9 +561,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                     // If it exists in the outbound stuff add it to the list
                     if (dataMonitoringFolders.deleted() == 0 && dataOutFolders.seek(fieldMonitor_MonitorID.getInt()) == 0)
                     {
+                        TableIDs.Add(fieldMonitor_MonitorID.getInt());
                         // A folder that is already in the list keeps its name, description and
                         // messages. Only its action and path are refreshed. Rows that drop out of
-                        // the table are never removed here.
+                        // the table are removed after the loop.
                         PPE_MonitoringCacheFolder ExisitingFolder = FolderList.GetByID(fieldMonitor_MonitorID.getInt(), true);
                         if (ExisitingFolder == null)
                         {
@@ -757,6 +761,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                     dataMonitoringFolders.skip();
                 }
 
+                RemoveDroppedFolders(FolderList, TableIDs);
+
                 dataMonitoringFolders.close();
 
                 #endregion
@@ -778,6 +784,26 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
                 if (dataMonitoringFolders != null)
                 {
                     dataMonitoringFolders.close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stops and drops each folder of FolderList, at any depth, whose ID is not in TableIDs.
+        /// </summary>
+        private void RemoveDroppedFolders(PPE_MonitoringCacheFolders FolderList, System.Collections.ArrayList TableIDs)
+        {
+            for (int i = FolderList.Count - 1; i >= 0; i--)
+            {
+                PPE_MonitoringCacheFolder folder = FolderList.GetAt(i);
+                if (TableIDs.Contains(folder.ID))
+                {
+                    RemoveDroppedFolders(folder.Children, TableIDs);
+                }
+                else
+                {
+                    folder.Dispose();
+                    FolderList.Remove(folder);
                 }
             }
         }
