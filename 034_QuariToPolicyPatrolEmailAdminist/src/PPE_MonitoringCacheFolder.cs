@@ -460,6 +460,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			try
 			{
 				grpmsg = new PPE_MonitoringCacheGroupedMessage();
+				lock(messagelist)
 				foreach (PPE_MonitoringCacheMessage msg in messagelist)
 				{
 					if (msg.GroupID.Equals(GroupID))
@@ -504,6 +505,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			{
 				if (FolderHasInitalized)
 				{
+					lock(messagelist)
 					foreach (PPE_MonitoringCacheMessage msg in messagelist)
 					{
 						if ((!msg.DeliveredOrDeleted) && (msg.MessageRecipients.Contains(User)))
@@ -528,6 +530,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				grpmsgs = new PPE_MonitoringCacheGroupedMessages();
 				if (FolderHasInitalized)
 				{
+					lock(messagelist)
 					foreach (PPE_MonitoringCacheMessage msg in messagelist)
 					{
 						if ((!msg.DeliveredOrDeleted) && (msg.MessageRecipients.Contains(User)))
@@ -552,6 +555,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				grpmsgs = new PPE_MonitoringCacheGroupedMessages();
 				if (FolderHasInitalized)
 				{
+					lock(messagelist)
 					foreach (PPE_MonitoringCacheMessage msg in messagelist)
 					{
 						if ((!msg.DeliveredOrDeleted) && (msg.MessageRecipients.Contains(User)))
@@ -581,6 +585,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				{
 					if (UserList.Count > 0)
 					{
+						lock(messagelist)
 						foreach (PPE_MonitoringCacheMessage msg in messagelist)
 						{
 							if ((!msg.DeliveredOrDeleted) && (msg.MessageRecipients.Contains(UserList)))
@@ -608,6 +613,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				{
 					if (UserList.Count > 0)
 					{
+						lock(messagelist)
 						foreach (PPE_MonitoringCacheMessage msg in messagelist)
 						{
 							if ((!msg.DeliveredOrDeleted) && (msg.MessageRecipients.Contains(UserList)))
@@ -641,6 +647,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				{
 					progressctr = 0;
 					progresscount = messagelist.Count;
+					lock(messagelist)
 					foreach (PPE_MonitoringCacheMessage msg in messagelist)
 					{
 						progressctr += 1;
@@ -738,6 +745,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				{
 					progressctr = 0;
 					progresscount = messagelist.Count;
+					lock(messagelist)
 					foreach (PPE_MonitoringCacheMessage msg in messagelist)
 					{
 						progressctr += 1;
@@ -3413,8 +3421,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			}
 		}
 		/// <summary>
-		/// Removes by file name only (e.Name), without the directory, and without taking the list
-		/// lock.
+		/// Removes by file name only (e.Name), without the directory, under the same list lock as
+		/// a rescan, the timed pass and the searches.
 		/// </summary>
 		private void watcher_Deleted(object sender, FileSystemEventArgs e)
 		{
@@ -3422,8 +3430,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			{
 				MonitoringLogUtils.LogToFile(this, "watcher_Deleted triggered (%1)", e.FullPath);
 
-				watcher_triggered = true;
-				messagelist.Remove(e.Name);
+				lock(messagelist)
+				{
+					watcher_triggered = true;
+					messagelist.Remove(e.Name);
+				}
 			}
 			catch (System.Exception exc)
 			{
@@ -3452,7 +3463,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		/// <summary>
 		/// Timed pass over all cached messages. The timer is stopped for the whole pass and
 		/// restarted in finally, so a slow pass never overlaps the next tick and the timer restarts
-		/// even if the pass throws.
+		/// even if the pass throws. The pass holds the list lock, so a rescan cannot add or drop
+		/// entries under its index.
 		/// </summary>
 		private void restimerfldact_Tick(object sender, EventArgs ee)
 		{
@@ -3460,6 +3472,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 			{
 				// 5.2: New auto deliver function
 				restimerfldact.Stop();
+				lock(messagelist)
 				for (int i = 0; i < messagelist.Count; i++)
 				{
 					// Messages whose file name carries an "_ad" schedule are auto-delivered first.
