@@ -240,10 +240,11 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 				lobjMessage.Append(UserName + "\t");
 				lobjMessage.Append(Action + "\t");
 				lobjMessage.Append(Result + "\t");
-				lobjMessage.Append(Sender + "\t");
+				// The sender comes as the message's x-sender line gives it, where a tab may follow
+				// the colon: a tab or line break in it is written as a space, so the columns stay
+				// in place. Recipients come trimmed and subjects without control characters.
+				lobjMessage.Append(System.Text.RegularExpressions.Regex.Replace(Sender + "", "[\t\r\n]", " ") + "\t");
 				lobjMessage.Append(Recipient + "\t");
-				// Fields are not escaped, so a tab or newline in any value shifts or splits the
-				// columns.
 				lobjMessage.Append(Subject + "\t");
 				// Zero or a negative size leaves the column empty rather than writing a number.
 				lobjMessage.Append(Size > 0 ? Size.ToString() : "");

@@ -40,7 +40,7 @@ namespace Remoting.Tests
 	public class MonitoringCacheFolderTests : IDisposable
 	{
 		private const int FolderID = 7;
-		private readonly string g_db, g_quarantine, g_pickup, g_pending;
+		private readonly string g_db, g_quarantine, g_pickup, g_pending, g_logs;
 		private PPE_MonitoringCacheFolders g_folders = null;
 
 		public MonitoringCacheFolderTests(RegistryFixture fixture)
@@ -51,7 +51,8 @@ namespace Remoting.Tests
 			g_quarantine = Path.Combine(data, "quarantine");
 			g_pickup = Path.Combine(data, "pickup");
 			g_pending = Path.Combine(data, "pending");
-			foreach (string dir in new string[] { g_db, g_quarantine, g_pickup, g_pending, Path.Combine(data, "logs") })
+			g_logs = Path.Combine(data, "logs");
+			foreach (string dir in new string[] { g_db, g_quarantine, g_pickup, g_pending, g_logs })
 				Directory.CreateDirectory(dir);
 
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\QuariTo\Policy Patrol\5"))
@@ -59,8 +60,8 @@ namespace Remoting.Tests
 				key.SetValue("DataPath", g_db);
 				key.SetValue("PickupPath", g_pickup);
 				key.SetValue("PendingPath", g_pending);
-				key.SetValue("LogPath", Path.Combine(data, "logs"));
-				key.SetValue("AuditLogPath", Path.Combine(data, "logs"));
+				key.SetValue("LogPath", g_logs);
+				key.SetValue("AuditLogPath", g_logs);
 			}
 
 			WriteMessage("m1", "alice@example.com", "bob@example.org", "Quarterly figures", "203.0.113.5");
@@ -293,6 +294,25 @@ namespace Remoting.Tests
 			Assert.False(File.Exists(Path.Combine(g_quarantine, "m2.eml")));
 			Assert.True(msg.DeliveredOrDeleted);
 			Assert.Equal(0, folder.GetMessageCount(new PPE_MonitoringCacheUser("dave@example.org")));
+		}
+
+		[Fact]
+		public void DeliveryAuditRowKeepsItsColumnsWhenTheSenderLineHoldsATab()
+		{
+			// "x-sender:<tab>erin@example.com"
+			WriteMessage("m3", "\terin@example.com", "frank@example.org", "Budget plan", "192.0.2.9");
+			PPE_MonitoringCacheFolder folder = OpenFolder();
+
+			Assert.True(folder.Deliver(folder.Messages.GetByFilename("m3.eml"), "127.0.0.1", "admin", false));
+
+			// the header row and the delivery's row, each of 11 columns
+			string[] rows = File.ReadAllLines(Path.Combine(g_logs, "PPE_AUDIT" + DateTime.Now.ToString("yyyyMMdd") + ".log"));
+			Assert.Equal(2, rows.Length);
+			string[] columns = rows[1].Split('\t');
+			Assert.Equal(11, columns.Length);
+			Assert.Equal("erin@example.com", columns[7].Trim());
+			Assert.Equal("frank@example.org", columns[8]);
+			Assert.Equal("Budget plan", columns[9]);
 		}
 
 		[Fact]
