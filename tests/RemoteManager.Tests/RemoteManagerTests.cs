@@ -138,6 +138,16 @@ namespace RemoteManager.Tests
 		}
 
 		[Fact]
+		public void FolderThatIsNotMonitoredCountsNoMessages()
+		{
+			WithCache(cache =>
+			{
+				Assert.Equal(0, cache.GetMessageCount(ServiceFixture.GoneID));
+				Assert.Equal(0, cache.GetMessageCount("grace@example.org", ServiceFixture.GoneID));
+			});
+		}
+
+		[Fact]
 		public void DeliverHandsMessageToPickup()
 		{
 			WithCache(cache =>

@@ -82,9 +82,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 				folder = Monitor.MonitoringCacheFolders.GetByID(FolderID, true);
 				SearchUserObject = new PPE_MonitoringCacheUser(PPE_MonitoringCacheUserTypeEnum.EveryoneAddress);
-				// FolderID must name an existing folder. Unlike the GetMessages overloads, this
-				// method has no not-found branch.
-				iCount = folder.GetMessageCount(SearchUserObject);
+				// An unknown folder id counts 0, as the GetMessages overloads give it an empty list.
+				iCount = (folder != null) ? folder.GetMessageCount(SearchUserObject) : 0;
 
 				return iCount;
 			}
@@ -109,9 +108,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 
 				folder = Monitor.MonitoringCacheFolders.GetByID(FolderID, true);
 				SearchUserObject = new PPE_MonitoringCacheUser(CurrentUserEmailAddress);
-				// FolderID must name an existing folder. Unlike the GetMessages overloads, this
-				// method has no not-found branch.
-				iCount = folder.GetMessageCount(SearchUserObject);
+				// An unknown folder id counts 0, as the GetMessages overloads give it an empty list.
+				iCount = (folder != null) ? folder.GetMessageCount(SearchUserObject) : 0;
 
 				return iCount;
 			}
