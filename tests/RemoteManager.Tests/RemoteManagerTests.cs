@@ -298,6 +298,13 @@ namespace RemoteManager.Tests
 		#endregion
 
 		[Fact]
+		public void QuotedPrintableBodyKeepsEveryCharacter()
+		{
+			// "Łódź": each of its letters beyond ASCII as the bytes of its UTF-8 form
+			Assert.Equal("=C5=81=C3=B3d=C5=BA", MiscUtils.EncodeBodyAsQuotedPrintable("\u0141\u00F3d\u017A"));
+		}
+
+		[Fact]
 		public void HousekeepingRemovesOnlyOldLogs()
 		{
 			string oldLog = Path.Combine(g_service.Logs, "PPE_RM20200101.log");

@@ -605,16 +605,18 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Remoting
 		{
 			StringBuilder sb = new StringBuilder();
 			sbyte bt;
-			for(int i=0;i<body.Length;i++)
+			// The text is encoded as UTF-8 bytes, so a character above 127 becomes one =XX
+			// escape for each of its bytes.
+			byte[] bytes = Encoding.UTF8.GetBytes(body);
+			for(int i=0;i<bytes.Length;i++)
 			{
-				// The char is narrowed to a signed byte, so characters above 127 become negative
-				// and are always escaped from their low 8 bits only.
-				bt = (sbyte)body[i];
+				// A byte above 127 is negative as a signed byte and is always escaped.
+				bt = (sbyte)bytes[i];
 				// Printable ASCII except '=' (61) passes through, along with CR, LF, tab and
 				// space. Everything else becomes =XX.
 				if (( bt > 32 && bt<61) || (bt>61 && bt < 127) || bt == 13 || bt == 10 || bt == 9 || bt == 32)
 				{
-					sb.Append(body[i]);
+					sb.Append((char)bytes[i]);
 				} 
 				else 
 				{
