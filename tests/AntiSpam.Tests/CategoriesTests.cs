@@ -206,5 +206,24 @@ namespace AntiSpam.Tests
 			((Control)Private(name, "txtCategoryName")).Text = "Bulk 2";
 			Assert.True(name.ValidateData(false));
 		}
+
+		/// <summary>The action page of an anti-spam item, shown as a wizard shows it.</summary>
+		private ucStep_ActionEx ActionPage()
+		{
+			ucStep_ActionEx page = new ucStep_ActionEx();
+			page.Folder = AntiSpam.ParentFolder;
+			page.ItemDataList = new PP_ItemDataList();
+			string t, d, i; System.Drawing.Image w, p; int si, sc; bool b, n;
+			page.Init(out t, out d, out i, out w, out p, out si, out sc, out b, out n);
+			return page;
+		}
+
+		[Fact]
+		public void TheActionPageRefusesAMoveWithoutAFolder()
+		{
+			ucStep_ActionEx page = ActionPage();
+			((RadioButton)Private(page, "radioMove")).Checked = true;
+			Assert.False(page.ValidateData(false));
+		}
 	}
 }

@@ -1245,8 +1245,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				}
 
 				// txtFolder.Tag starts as "0" in the designer and is only replaced by a folder id,
-				// so this null check does not catch a folder that was never chosen.
-				if (this.radioMove.Checked && this.txtFolder.Tag == null)
+				// so a folder that was never chosen reads as 0.
+				if (this.radioMove.Checked && Convert.ToInt32(this.txtFolder.Tag) == 0)
 				{
 					if (ShowMessages) MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_STEP_ACTION_VALIDATION_NOFOLDERSPECIFIED"), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return false;
