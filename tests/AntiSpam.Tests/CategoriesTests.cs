@@ -225,5 +225,14 @@ namespace AntiSpam.Tests
 			((RadioButton)Private(page, "radioMove")).Checked = true;
 			Assert.False(page.ValidateData(false));
 		}
+
+		[Fact]
+		public void TheActionPageRefusesATagWithoutATemplate()
+		{
+			ucStep_ActionEx page = ActionPage();
+			((RadioButton)Private(page, "radioIdentify")).Checked = true;
+			((CheckBox)Private(page, "chkTag")).Checked = true;
+			Assert.False(page.ValidateData(false));
+		}
 	}
 }

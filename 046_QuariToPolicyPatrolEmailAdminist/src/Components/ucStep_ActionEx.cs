@@ -1263,9 +1263,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					return false;
 				}
 
-				// txtTemplate.Tag likewise starts as "0", so a template that was never chosen is
-				// not caught here.
-				if (this.chkTag.Checked && this.txtTemplate.Tag == null)
+				// txtTemplate.Tag likewise starts as "0", so a template that was never chosen
+				// reads as 0.
+				if (this.chkTag.Checked && Convert.ToInt32(this.txtTemplate.Tag) == 0)
 				{
 					if (ShowMessages) MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_ANTISPAM_WIZARD_STEP_ACTION_VALIDATION_NOTAGSPECIFIED"), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return false;
