@@ -234,5 +234,17 @@ namespace AntiSpam.Tests
 			((CheckBox)Private(page, "chkTag")).Checked = true;
 			Assert.False(page.ValidateData(false));
 		}
+
+		[Fact]
+		public void TheActionPageRefusesAnEmptyRejectCode()
+		{
+			ucStep_ActionEx page = ActionPage();
+			((RadioButton)Private(page, "radioReject")).Checked = true;
+			Xceed.Editors.WinNumericTextBox code = (Xceed.Editors.WinNumericTextBox)Private(page, "txtRejectCode");
+			code.Value = null;
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			typeof(ucStep_ActionEx).GetMethod("txtRejectCode_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { code, e });
+			Assert.True(e.Cancel);
+		}
 	}
 }

@@ -1825,7 +1825,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				const int MAX = 599;
 
 				// Check for valid range
-                if ((int)(sender as Xceed.Editors.WinNumericTextBox).Value < MIN || (int)(sender as Xceed.Editors.WinNumericTextBox).Value > MAX)
+                if (Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) < MIN || Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) > MAX)
 				{
 					// Avoid showing the dialog multiple times
 					if( (sender as Xceed.Editors.WinNumericTextBox).Enabled)
