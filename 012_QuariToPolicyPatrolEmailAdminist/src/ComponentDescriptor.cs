@@ -754,10 +754,6 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				tags.add("TAG_WLDCRD", "HAS_WLDCRD", "", 0, 0);
 				tags.add("TAG_FOLDER", "FOLDER_ID", "", 0, 0);
 
-				// Only the tag list built here, holding just TAG_PK, is passed to create.
-				tags = new CodeBase.Tag4info(cb);
-				tags.add("TAG_PK", "RECIP_ID", "", 0, 0);
-
 				table.create(ref cb, "PP4_RECIPVER", ref fields, ref tags);
 
 				if(table.isValid() == 0)

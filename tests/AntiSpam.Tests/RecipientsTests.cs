@@ -171,6 +171,27 @@ namespace AntiSpam.Tests
 		}
 
 		[Fact]
+		public void TheLookupTableIsCreatedWithItsIndexesAndAUniqueKey()
+		{
+			CodeBase.Data4 data = new CodeBase.Data4(Computer.Codebase, "PP4_RECIPVER");
+			CodeBase.Tag4 tag = new CodeBase.Tag4();
+			string tags = "";
+			for (tag.initFirst(data); tag.isValid() != 0; tag.initNext())
+				tags += tag.alias() + " ";
+			Assert.Equal("TAG_PK TAG_TYPE TAG_ENABLE TAG_DOM TAG_HASH TAG_AHASH TAG_WLDCRD TAG_FOLDER ", tags);
+
+			// a second lookup with the same key is refused
+			CodeBase.Field4 id = new CodeBase.Field4(data, "RECIP_ID");
+			data.appendStart();
+			id.assignInt(7);
+			Assert.Equal(0, data.append());
+			data.appendStart();
+			id.assignInt(7);
+			Assert.NotEqual(0, data.append());
+			data.close();
+		}
+
+		[Fact]
 		public void AnLdapLookupNeedsAServerAndAQueryWithTheAddress()
 		{
 			AS.ucStep2_RECIP_LDAP step = new AS.ucStep2_RECIP_LDAP();
