@@ -1700,13 +1700,13 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// is left as it is. Because the validators cancel focus changes rather than fix
 				// the value, this is the last point where an out-of-range threshold or delay is
 				// turned off before the page is left.
-				if ((int)txtAddressHarvestThreshold.Value < 1 || (int)txtAddressHarvestThreshold.Value > 999)
+				if (Convert.ToInt32(txtAddressHarvestThreshold.Value) < 1 || Convert.ToInt32(txtAddressHarvestThreshold.Value) > 999)
 				{
 					this.chkDropSMTPConnection.Checked=false;
 				}
 				// Same rule as the harvest threshold, for the reject delay: a value below 1 or
 				// above 999 switches the delay off instead of being saved as active.
-				if ((int)txtRejectDelay.Value < 1 || (int)txtRejectDelay.Value > 999)
+				if (Convert.ToInt32(txtRejectDelay.Value) < 1 || Convert.ToInt32(txtRejectDelay.Value) > 999)
 				{
 					this.chkRejectDelay.Checked=false;
 				}
@@ -2228,7 +2228,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// The valid range is 1..999. Out-of-range input cancels validation, so focus
 				// cannot leave the box. The message box is shown only while the box is enabled,
 				// and the cancel applies even when it is disabled.
-				if ((int)((Xceed.Editors.WinNumericTextBox)sender).Value < minval || (int)((Xceed.Editors.WinNumericTextBox)sender).Value > maxval) 
+				if (Convert.ToInt32(((Xceed.Editors.WinNumericTextBox)sender).Value) < minval || Convert.ToInt32(((Xceed.Editors.WinNumericTextBox)sender).Value) > maxval) 
 				{
 					if (((Xceed.Editors.WinNumericTextBox)sender).Enabled==true)
 					{
@@ -2251,7 +2251,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
                 int maxval = 999;
                 // The same 1..999 rule is used for the reject delay. The box is disabled while the
                 // delay option is off.
-                if ((int)((Xceed.Editors.WinNumericTextBox)sender).Value < minval || (int)((Xceed.Editors.WinNumericTextBox)sender).Value > maxval)
+                if (Convert.ToInt32(((Xceed.Editors.WinNumericTextBox)sender).Value) < minval || Convert.ToInt32(((Xceed.Editors.WinNumericTextBox)sender).Value) > maxval)
                 {
                     if (((Xceed.Editors.WinNumericTextBox)sender).Enabled == true)
                     {

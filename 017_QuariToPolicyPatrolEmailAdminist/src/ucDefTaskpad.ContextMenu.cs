@@ -50,10 +50,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				//maximum number
 				int max = 9999;
 
-				// Value is cast to int before the 1..9999 range check; any exception here (e.g. a
-				// null Value) lands in the empty catch, and the field then passes validation
-				// without Cancel being set.
-				if (((int)((WinNumericTextBox)sender).Value < min) || (((int)((WinNumericTextBox)sender).Value > max)))
+				// Value is read as an int before the 1..9999 range check, so a cleared box reads
+				// as 0 and is refused; any exception here lands in the empty catch, and the field
+				// then passes validation without Cancel being set.
+				if ((Convert.ToInt32(((WinNumericTextBox)sender).Value) < min) || ((Convert.ToInt32(((WinNumericTextBox)sender).Value) > max)))
 				{
 					if(((WinNumericTextBox)sender).Enabled)
 					{

@@ -304,7 +304,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// Retention is valid only for a whole number from 1 to 9999 with a unit picked.
 				// Anything else, such as 0, 10000 or no selected unit, turns maintenance off
 				// rather than keeping a bad setting.
-				if( (int)txtMaintValue.Value < 1 || (int)txtMaintValue.Value > 9999 || comboMaintUnit.SelectedIndex == -1 )
+				if( Convert.ToInt32(txtMaintValue.Value) < 1 || Convert.ToInt32(txtMaintValue.Value) > 9999 || comboMaintUnit.SelectedIndex == -1 )
 				{
 					// Reset if wrong value
 					chkMaintenance.Checked = false;

@@ -943,8 +943,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				// a valid code is entered.
 				int iMinHTTP = 200;
 				int iMaxHTTP = 599;
-				if  ((int)(sender as Xceed.Editors.WinNumericTextBox).Value < iMinHTTP || 
-					(int)(sender as Xceed.Editors.WinNumericTextBox).Value > iMaxHTTP)
+				if  (Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) < iMinHTTP || 
+					Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) > iMaxHTTP)
 				{
 					// When the panel is disabled the value is still checked and focus is still
 					// held, but no message box is shown.

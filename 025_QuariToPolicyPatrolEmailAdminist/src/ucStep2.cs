@@ -1757,7 +1757,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         long minValue = 1;
         long maxValue = 9999;
 
-        if((int)(sender as Xceed.Editors.WinNumericTextBox).Value < minValue || (int)(sender as Xceed.Editors.WinNumericTextBox).Value > maxValue)
+        if(Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) < minValue || Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) > maxValue)
         {
           // The message appears only while the box is enabled, but the value is rejected either
           // way.

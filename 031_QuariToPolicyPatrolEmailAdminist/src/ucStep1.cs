@@ -706,7 +706,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				
 				// Port must be 1 to 99999; cancelling keeps focus in the box until a value in
 				// range is entered.
-				if((int)(sender as WinNumericTextBox).Value < iMin || (int)(sender as WinNumericTextBox).Value > iMax)
+				if(Convert.ToInt32((sender as WinNumericTextBox).Value) < iMin || Convert.ToInt32((sender as WinNumericTextBox).Value) > iMax)
 				{
 					// The message is shown only for an enabled box, but an out-of-range value is
 					// cancelled either way.
@@ -730,7 +730,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				int iMax = 9999;
 				
 				// Interval must be 1 to 9999 minutes; ValidateData also rejects 0 for this box.
-				if((int)(sender as WinNumericTextBox).Value < iMin || (int)(sender as WinNumericTextBox).Value > iMax)
+				if(Convert.ToInt32((sender as WinNumericTextBox).Value) < iMin || Convert.ToInt32((sender as WinNumericTextBox).Value) > iMax)
 				{
 					if((sender as WinNumericTextBox).Enabled)
 					{

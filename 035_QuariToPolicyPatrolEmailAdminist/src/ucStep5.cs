@@ -881,9 +881,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 				int maxvalue = 99;
 				
 				// The repeat value must lie from 1 to 99, and the text box takes at most two
-				// digits. A null or non-int Value throws, and the empty catch then lets focus
-				// leave with no message.
-				if ((int)(sender as WinNumericTextBox).Value < minvalue || (int)(sender as WinNumericTextBox).Value > maxvalue)
+				// digits. A cleared box reads as 0, so it is refused like any other value out of
+				// range.
+				if (Convert.ToInt32((sender as WinNumericTextBox).Value) < minvalue || Convert.ToInt32((sender as WinNumericTextBox).Value) > maxvalue)
 				{
 					// The message is shown only for an enabled box, but focus is held in both
 					// cases until the value is in range.

@@ -260,7 +260,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
             {
                 int minvalue = 1;
                 int maxvalue = 9;
-                if ((int)(sender as Xceed.Editors.WinNumericTextBox).Value < minvalue || (int)(sender as Xceed.Editors.WinNumericTextBox).Value > maxvalue)
+                if (Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) < minvalue || Convert.ToInt32((sender as Xceed.Editors.WinNumericTextBox).Value) > maxvalue)
                 {
                     if ((sender as Xceed.Editors.WinNumericTextBox).Enabled)
                     {

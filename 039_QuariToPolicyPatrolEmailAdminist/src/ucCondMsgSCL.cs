@@ -369,9 +369,10 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             try
             {
-                // Level values must lie in -1..9. An out-of-range value cancels validation even
-                // when the box is disabled, but the message is shown only for an enabled box.
-                if (((int)(sender as WinNumericTextBox).Value < -1) || ((int)(sender as WinNumericTextBox).Value > 9))
+                // Level values must lie in -1..9; a cleared box has no value and is refused too.
+                // An out-of-range value cancels validation even when the box is disabled, but the
+                // message is shown only for an enabled box.
+                if ((sender as WinNumericTextBox).Value == null || ((int)(sender as WinNumericTextBox).Value < -1) || ((int)(sender as WinNumericTextBox).Value > 9))
                 {
                     if ((sender as WinNumericTextBox).Enabled)
                     {
@@ -393,7 +394,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         {
             try
             {
-                if (((int)(sender as WinNumericTextBox).Value < -1) || ((int)(sender as WinNumericTextBox).Value > 9))
+                if ((sender as WinNumericTextBox).Value == null || ((int)(sender as WinNumericTextBox).Value < -1) || ((int)(sender as WinNumericTextBox).Value > 9))
                 {
                     if ((sender as WinNumericTextBox).Enabled)
                     {

@@ -246,5 +246,16 @@ namespace AntiSpam.Tests
 			typeof(ucStep_ActionEx).GetMethod("txtRejectCode_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { code, e });
 			Assert.True(e.Cancel);
 		}
+
+		[Fact]
+		public void TheCategoryActionPageRefusesAnEmptyRejectCode()
+		{
+			Cat.ucStep1 primary = new Cat.ucStep1();
+			Xceed.Editors.WinNumericTextBox code = (Xceed.Editors.WinNumericTextBox)Private(primary, "txtRejectCode");
+			code.Value = null;
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			typeof(Cat.ucStep1).GetMethod("txtRejectCode_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(primary, new object[] { code, e });
+			Assert.True(e.Cancel);
+		}
 	}
 }

@@ -180,6 +180,19 @@ namespace Archive.Tests
 		}
 
 		[Fact]
+		public void LeavingTurnsOffMaintenanceWithAClearedPeriod()
+		{
+			DataUtils.SetSystemParameter(Computer.Codebase, "SYS_BACKUP_ENABLE", "1");
+			DataUtils.SetSystemParameter(Computer.Codebase, "$SYS_BACKUP_SERVER", "SQLSRV01");
+			ShowTaskpad(new Backup.ComponentDescriptor(Computer));
+			((CheckBox)Private(Taskpad, "chkMaintenance")).Checked = true;
+			((Xceed.Editors.WinComboBox)Private(Taskpad, "comboMaintUnit")).SelectedIndex = 1;
+			((Xceed.Editors.WinNumericTextBox)Private(Taskpad, "txtMaintValue")).Value = null;
+			Taskpad.Leaving();
+			Assert.Equal("0", Parameter("SYS_BACKUP_MAINTENANCE"));
+		}
+
+		[Fact]
 		public void ArchiveConditionsKeepTheSelectedUsers()
 		{
 			LicensedUsers("alice@example.com", "bob@example.org");

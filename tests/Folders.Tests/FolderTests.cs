@@ -182,5 +182,16 @@ namespace Folders.Tests
 			}
 			Assert.False(served, "the remote manager still serves folder " + gone.FolderID);
 		}
+
+		[Fact]
+		public void TheFolderWizardRefusesAClearedDelay()
+		{
+			F.ucStep2 step = new F.ucStep2();
+			Xceed.Editors.WinNumericTextBox delay = (Xceed.Editors.WinNumericTextBox)Private(step, "txtDelay");
+			delay.Value = null;
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			typeof(F.ucStep2).GetMethod("txtDelay_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(step, new object[] { delay, e });
+			Assert.True(e.Cancel);
+		}
 	}
 }

@@ -180,6 +180,17 @@ namespace POP3.Tests
 			Assert.True(step2.ValidateData(false));
 		}
 
+		[Fact]
+		public void AnAccountRefusesAClearedPort()
+		{
+			ucStep1 step1 = new ucStep1();
+			Xceed.Editors.WinNumericTextBox port = (Xceed.Editors.WinNumericTextBox)Private(step1, "txtPort");
+			port.Value = null;
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			typeof(ucStep1).GetMethod("txtPort_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(step1, new object[] { port, e });
+			Assert.True(e.Cancel);
+		}
+
 		private string[] Messages()
 		{
 			ArrayList texts = new ArrayList();

@@ -337,5 +337,16 @@ namespace Reports.Tests
 			Assert.DoesNotContain("Cheap watches", digest.HtmlBody);
 			Assert.DoesNotContain("Meeting notes", digest.HtmlBody);
 		}
+
+		[Fact]
+		public void TheScheduleStepRefusesAClearedRepeat()
+		{
+			Jobs.ucStep5 step = new Jobs.ucStep5();
+			Xceed.Editors.WinNumericTextBox every = (Xceed.Editors.WinNumericTextBox)Private(step, "txtEvery");
+			every.Value = null;
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			typeof(Jobs.ucStep5).GetMethod("txtEvery_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(step, new object[] { every, e });
+			Assert.True(e.Cancel);
+		}
 	}
 }

@@ -523,15 +523,14 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Utils
 		/// </summary>
 		private void txtInterval_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// If Value cannot be cast to int, the exception is swallowed and the value passes
-			// here. btnOK_Click's Convert.ToInt32 turns a null Value into 0, which fails its
-			// check.
+			// A cleared box reads as 0, as in btnOK_Click, so it is refused here as out of
+			// range.
 			try
 			{
 				int nLo=1;
 				int nHi=999;
-				if(((int)((sender as WinNumericTextBox).Value) < nLo) ||
-						((int)((sender as WinNumericTextBox).Value) > nHi))
+				if((Convert.ToInt32((sender as WinNumericTextBox).Value) < nLo) ||
+						(Convert.ToInt32((sender as WinNumericTextBox).Value) > nHi))
 				{
 					// A disabled box gets no message box, but it is still held by e.Cancel.
 					if((sender as WinNumericTextBox).Enabled) 
