@@ -258,9 +258,9 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
 					}
 				}		
 
-				// Tag stays null until a template is chosen in btnTag_Click or loaded in Init, so
-				// a checked box with no selection is caught here.
-				if(chkTag.Checked == true && txtTemplate.Tag == null) 
+				// Tag stays null until a template is chosen in btnTag_Click or loaded in Init,
+				// where a missing TAG_ID loads as 0, so a template never chosen reads as 0 here.
+				if(chkTag.Checked == true && Convert.ToInt32(txtTemplate.Tag) == 0) 
 				{
 					if(ShowMessages)
 					{

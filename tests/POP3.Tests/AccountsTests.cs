@@ -191,6 +191,19 @@ namespace POP3.Tests
 			Assert.True(e.Cancel);
 		}
 
+		[Fact]
+		public void AnAccountThatAddsATagNeedsItsTemplate()
+		{
+			ucStep1 step1 = new ucStep1();
+			step1.Folder = Folder;
+			step1.ItemDataList = new PP_ItemDataList();
+			step1.ItemDataList.UpdateItem("ADD_TAG", true);
+			string t, d, i; System.Drawing.Image w, p; int si, sc; bool b, n;
+			step1.Init(out t, out d, out i, out w, out p, out si, out sc, out b, out n);
+			Login(step1, "pop.corp.example", 110, "sales", "s3cret", "sales@corp.example");
+			Assert.False(step1.ValidateData(true));
+		}
+
 		private string[] Messages()
 		{
 			ArrayList texts = new ArrayList();
