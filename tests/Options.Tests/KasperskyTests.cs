@@ -117,6 +117,19 @@ namespace Options.Tests
 		}
 
 		[Fact]
+		public void LeavingAfterARefreshWithADisclaimerButNoTemplateTurnsTheDisclaimerOff()
+		{
+			// the refresh reads the stored template id, 0 while none was picked
+			((CheckBox)Field("chkDisclaimer")).Checked = true;
+			Taskpad.UpdateInformation();
+
+			Modals.Answer(DialogResult.OK);
+			Taskpad.Leaving();
+			Modals.Check();
+			Assert.Equal("0", Options.Param(Computer, "SYS_KASPERSKY_DISCLAIMER"));
+		}
+
+		[Fact]
 		public void TheUpdateIntervalIsKeptInItsUnitAndHandedOnInMinutes()
 		{
 			Xceed.Editors.WinNumericTextBox interval = (Xceed.Editors.WinNumericTextBox)Field("txtInterval");

@@ -186,7 +186,7 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
       {
         //check that a disclaimer was selected
         if (this.Folder.Component.Computer.Disconnecting == false && this.chkDisclaimer.Enabled == true && this.chkDisclaimer.Checked == true &&
-          this.txtDisclaimer.Tag == null)
+          MiscUtils.ToInt32(this.txtDisclaimer.Tag) == 0)
         {
           //tell the user that it failed...
           MessageBox.Show(this.FindForm(), ResourceUtils.GetString("PP4_KASPERSKY_TASKPAD_VALIDATION_NODISCLAIMERSPECIFIED"), ResourceUtils.GetString("MSGBOX_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -317,8 +317,8 @@ namespace QuariTo.PolicyPatrol.Email.Administration.Components
         //update disclaimer id label
         if (this.chkDisclaimer.Checked == true)
         {
-          // Tag holds the template id. Leaving() and btnDisclaimer_Click use a null Tag to mean no
-          // template has been chosen.
+          // Tag holds the template id, 0 while none has been chosen; Leaving() reads a null or 0
+          // Tag as no template.
           this.txtDisclaimer.Tag = DataUtils.GetSystemParameterInt(this.Folder.Component.Computer.Codebase, "SYS_KASPERSKY_DISCLAIMERID", 0);
           this.txtDisclaimer.Text = DataUtils.GetTableValue(this.Folder.Component.Computer.Codebase, "PP4_TEMPLATES", "TMPL_ID=" + this.txtDisclaimer.Tag.ToString(), "NAME");
         }
