@@ -240,22 +240,13 @@ namespace AntiSpam.Tests
 		{
 			ucStep_ActionEx page = ActionPage();
 			((RadioButton)Private(page, "radioReject")).Checked = true;
-			Xceed.Editors.WinNumericTextBox code = (Xceed.Editors.WinNumericTextBox)Private(page, "txtRejectCode");
-			code.Value = null;
-			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
-			typeof(ucStep_ActionEx).GetMethod("txtRejectCode_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { code, e });
-			Assert.True(e.Cancel);
+			Assert.True(Modals.ClearedBoxIsRefused(page, "txtRejectCode"));
 		}
 
 		[Fact]
 		public void TheCategoryActionPageRefusesAnEmptyRejectCode()
 		{
-			Cat.ucStep1 primary = new Cat.ucStep1();
-			Xceed.Editors.WinNumericTextBox code = (Xceed.Editors.WinNumericTextBox)Private(primary, "txtRejectCode");
-			code.Value = null;
-			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
-			typeof(Cat.ucStep1).GetMethod("txtRejectCode_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(primary, new object[] { code, e });
-			Assert.True(e.Cancel);
+			Assert.True(Modals.ClearedBoxIsRefused(new Cat.ucStep1(), "txtRejectCode"));
 		}
 	}
 }

@@ -186,12 +186,7 @@ namespace Folders.Tests
 		[Fact]
 		public void TheFolderWizardRefusesAClearedDelay()
 		{
-			F.ucStep2 step = new F.ucStep2();
-			Xceed.Editors.WinNumericTextBox delay = (Xceed.Editors.WinNumericTextBox)Private(step, "txtDelay");
-			delay.Value = null;
-			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
-			typeof(F.ucStep2).GetMethod("txtDelay_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(step, new object[] { delay, e });
-			Assert.True(e.Cancel);
+			Assert.True(Shared.Tests.Modals.ClearedBoxIsRefused(new F.ucStep2(), "txtDelay"));
 		}
 	}
 }

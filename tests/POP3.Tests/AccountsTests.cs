@@ -183,12 +183,7 @@ namespace POP3.Tests
 		[Fact]
 		public void AnAccountRefusesAClearedPort()
 		{
-			ucStep1 step1 = new ucStep1();
-			Xceed.Editors.WinNumericTextBox port = (Xceed.Editors.WinNumericTextBox)Private(step1, "txtPort");
-			port.Value = null;
-			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
-			typeof(ucStep1).GetMethod("txtPort_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(step1, new object[] { port, e });
-			Assert.True(e.Cancel);
+			Assert.True(Modals.ClearedBoxIsRefused(new ucStep1(), "txtPort"));
 		}
 
 		[Fact]

@@ -341,12 +341,7 @@ namespace Reports.Tests
 		[Fact]
 		public void TheScheduleStepRefusesAClearedRepeat()
 		{
-			Jobs.ucStep5 step = new Jobs.ucStep5();
-			Xceed.Editors.WinNumericTextBox every = (Xceed.Editors.WinNumericTextBox)Private(step, "txtEvery");
-			every.Value = null;
-			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
-			typeof(Jobs.ucStep5).GetMethod("txtEvery_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(step, new object[] { every, e });
-			Assert.True(e.Cancel);
+			Assert.True(Modals.ClearedBoxIsRefused(new Jobs.ucStep5(), "txtEvery"));
 		}
 	}
 }

@@ -177,6 +177,19 @@ namespace Shared.Tests
 			throw new ArgumentException(name);
 		}
 
+		/// <summary>
+		/// Clears a page's number box and runs its Validating handler, as leaving the box does;
+		/// true where the handler refuses the empty box.
+		/// </summary>
+		public static bool ClearedBoxIsRefused(Control page, string box)
+		{
+			object field = Field(page, box);
+			field.GetType().GetProperty("Value").SetValue(field, null);
+			System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+			page.GetType().GetMethod(box + "_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { field, e });
+			return e.Cancel;
+		}
+
 		public void Dispose()
 		{
 			g_timer.Stop();
