@@ -3,8 +3,8 @@
 // filter (with the console's alternate hash) and is removed; recipients are added once, not where
 // the filter holds them or their domain; messages teach the Bayesian filter as spam or legitimate;
 // the folder is searched with an XML query for its raw items; a folder or item that cannot be
-// reached gives nothing; the service started and stopped with no
-// valid licence leaves the messages and keeps the history of handled items.
+// reached gives nothing; the service started and stopped with no valid licence leaves the messages
+// and keeps the history of handled items.
 using System;
 using System.Collections;
 using System.IO;
